@@ -1,0 +1,9 @@
+namespace RalreLor
+{
+    /// <summary>
+    /// Declares no members, so this type holds no state or behavior.
+    /// </summary>
+    internal class SdbzdZ03
+    {
+    }
+}
