@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using dog_net_windows;
 using Tommy;
 using RalreLor;
 

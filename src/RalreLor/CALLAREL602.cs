@@ -2,12 +2,9 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using DotNetDog;
-using RalreLor.StaticFunction;
-using RalreLor.SubProgram;
-using Function2 = RalreLor.StaticFunction.Function2;
-using Scsb602 = RalreLor.SubProgram.Scsb602;
-using Scsb801 = RalreLor.SubProgram.Scsb801;
+using Function2 = RalreLor.Function2;
+using Scsb602 = RalreLor.Scsb602;
+using Scsb801 = RalreLor.Scsb801;
 
 namespace RalreLor
 {

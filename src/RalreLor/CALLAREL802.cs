@@ -265,7 +265,7 @@ namespace RalreLor
             IT = 0;
             int YY = StaticParameter.KTRY;
             string finalreportname1, NMGA;
-            string FFF, SA;
+            string FFF; int SA;
             string FH, FE;
             int KC, FFA, FEA, FG, GASW, GAcrl;
             int NF, NE, ND, NC, NB, N9, N5, N4, N3, N2, N0, N1;

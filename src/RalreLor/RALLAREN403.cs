@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Collections;
 using System.Text.RegularExpressions;
 

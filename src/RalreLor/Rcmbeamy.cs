@@ -1,5 +1,4 @@
 using System.Net.NetworkInformation;
-using System.Runtime.Intrinsics.Arm;
 using System.Security.Cryptography.X509Certificates;
 using Tommy;
 using static System.Collections.Specialized.BitVector32;

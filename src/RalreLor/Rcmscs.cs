@@ -82,7 +82,7 @@ namespace RalreLor
                 FontCollection collection = new FontCollection();
                 // The font is loaded from the Windows fonts folder found through the windir
                 // variable, so this only runs on Windows with that font file installed.
-                FontFamily family = collection.Add(Path.Combine(Environment.GetEnvironmentVariable("windir"), "Fonts/simhei.TTF"));
+                FontFamily family = collection.Add(System.IO.Path.Combine(Environment.GetEnvironmentVariable("windir"), "Fonts/simhei.TTF"));
                 Font formfont = new Font(family, 120);
                 SixLabors.ImageSharp.Drawing.Processing.IBrush brush12 = Brushes.BackwardDiagonal(Color.Green, Color.White);
                 YS = 1824 - (1150 + 0.5f * H1S);

@@ -55,7 +55,7 @@ namespace RalreLor
             Image img = new Image<Rgba32>(1000, 1000);
             img.Mutate(x => x.Fill(Color.White));
 
-            var fonts = new FontCollection().Add(Path.Combine(Environment.GetEnvironmentVariable("windir"), "Fonts/simhei.TTF"));
+            var fonts = new FontCollection().Add(System.IO.Path.Combine(Environment.GetEnvironmentVariable("windir"), "Fonts/simhei.TTF"));
             var formfont = new Font(fonts, 80);
 
             A = B1S - 2.0f * AA;

@@ -10,7 +10,7 @@ using Path = SixLabors.ImageSharp.Drawing.Path;
 
 namespace RalreLor
 {
-    internal class SCSFIG
+    internal partial class SCSFIG
     {
         /// <summary>
         /// IB is the width, IH the height and IR the corner radius. JFF picks the layout: 1 for

@@ -10,7 +10,7 @@ using System.Numerics;
 
 namespace RalreLor
 {
-    class SCSFIG
+    partial class SCSFIG
     {
         /// <summary>
         /// Draws the cross-section of a member of web width IB, total height IH and flange width
@@ -51,7 +51,7 @@ namespace RalreLor
             FontCollection fontcollection = new FontCollection();
             // The font file must exist under %windir%\Fonts, or loading it fails before anything
             // is drawn.
-            FontFamily fontfamily = fontcollection.Add(Path.Combine(Environment.GetEnvironmentVariable("windir"), "Fonts/simhei.TTF"));
+            FontFamily fontfamily = fontcollection.Add(System.IO.Path.Combine(Environment.GetEnvironmentVariable("windir"), "Fonts/simhei.TTF"));
             var formfont = new Font(fontfamily, 80);
             // Blue hatching on white marks the concrete area.
             IBrush bru1 = Brushes.Horizontal(Color.Blue, Color.White);

@@ -9,7 +9,7 @@ using SixLabors.ImageSharp.Processing;
 
 namespace RalreLor
 {
-	internal class SCSFIG
+	internal partial class SCSFIG
 	{
 		/// <summary>
 		/// Draws the section into a 1000x1000 image and saves it as bar1.jpg in the current working

@@ -16,7 +16,7 @@ namespace RalreLor
     /// Draws section sketches for the design tool onto a 1000 x 1000 canvas and saves them as a
     /// JPEG.
     /// </summary>
-    internal class SCSFIG
+    internal partial class SCSFIG
     {
         /// <summary>
         /// Draws one section and its labels and writes "bar1.jpg" to the current directory,

@@ -16,7 +16,7 @@ using System.Numerics;
 
 namespace RalreLor
 {
-    class SCSFIG
+    partial class SCSFIG
     {
         /// <summary>
         /// Draws the diagram for outer size ID0, inner size ID and marking count JZS, and writes it

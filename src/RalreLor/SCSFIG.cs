@@ -9,10 +9,9 @@ using SixLabors.ImageSharp.Processing;
 using SixLabors.ImageSharp.Drawing;
 using SixLabors.ImageSharp.Formats.Gif;
 using System.Runtime.CompilerServices;
-using System.Runtime.Intrinsics.X86;
 
 namespace RalreLor {
-    class SCSFIG {
+    partial class SCSFIG {
         public static void SFIG603(int KEYID,int KZY,int NBAR,int IB,int IH,int IHSP,int IB2)
         {
             //

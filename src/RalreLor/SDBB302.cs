@@ -1,4 +1,3 @@
-using LC;
 using System;
 using System.IO;
 

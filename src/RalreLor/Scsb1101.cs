@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using dog;
 namespace RalreLor
 {
     internal class Scsb1101

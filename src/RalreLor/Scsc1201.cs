@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
-using DllJgjc;
 
-using CreatJxlhtIc;
 
 
 namespace RalreLor

@@ -57,20 +57,20 @@ namespace RalreLor
 
             }
             string TXT2 = "";
-            FYC0 = Rallaren1.GETFY(in IS0);
-            FYB0 = Rallaren1.GETFY(in ISS);
-            FYH = Rallaren1.GETFY(in JSS);
+            FYC0 = Rallaren1.GETFY(IS0);
+            FYB0 = Rallaren1.GETFY(ISS);
+            FYH = Rallaren1.GETFY(JSS);
             RN = (double)IC0;
-            FZ = Rallaren0.GETFCD(in RN);
+            FZ = Rallaren0.GETFCD(RN);
             FM1 = (double)ICM;
-            FuZ = Rallaren0.GETFCD(in FM1);
-            fc = Rallaren0.GETFCK(in RN);
-            FYB2 = Rcmjpj1.FASGJ(in IDG);
+            FuZ = Rallaren0.GETFCD(FM1);
+            fc = Rallaren0.GETFCK(RN);
+            FYB2 = Rcmjpj1.FASGJ(IDG);
             fopen = File.Open(fc804new, FileMode.Append, FileAccess.Write);
             var f2 = new StreamWriter(fopen);
 
             TXT2 = "水泥复合砂浆钢筋网加固(HPFL)轴压矩形柱扩大成圆柱柱正截面承载力复核";
-            Swritex.TEXHEAD2(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, 804, in NMGJ, in TXT2);
+            Swritex.TEXHEAD2(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, 804, NMGJ, TXT2);
             TexFIG1A.TEXRCFIG(IB, IH, IC, IT);
             fopen = new FileStream("temp9.tex", FileMode.Append, FileAccess.Write);
             // On .NET 6, GetEncoding("GB2312") works only after a code pages encoding provider is

@@ -405,7 +405,7 @@ namespace RalreLor
             Image<Rgba32> image = new(width: 1000, height: 1000);
             image.Mutate(x => x.Fill(Color.White));
             // Create a font collection and load a font file.
-            FontFamily fontFamily = new FontCollection().Add(Path.Combine(Environment.GetEnvironmentVariable("windir"), "Fonts/simhei.TTF"));
+            FontFamily fontFamily = new FontCollection().Add(System.IO.Path.Combine(Environment.GetEnvironmentVariable("windir"), "Fonts/simhei.TTF"));
             Font formfont = new(fontFamily, 80);
             float B1SS, H1SS;
             B1SS = B1S - 2.0f * XIAOSHU;

@@ -1,4 +1,3 @@
-using dog;
 using Tommy;
 using System;
 using System.IO;

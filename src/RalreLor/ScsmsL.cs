@@ -82,7 +82,7 @@ internal class ScsmsL
             if (TT >= 0.01)
             {
                 // 1.1.1绘制圆弧与箭头
-                IPath segment = new Path(
+                IPath segment = new SixLabors.ImageSharp.Drawing.Path(
                     new ArcLineSegment(
                         new PointF(500, 500),
                         new SizeF(100, 100),
@@ -220,7 +220,7 @@ internal class ScsmsL
         image.Mutate(x => x.DrawLines(Color.Crimson, 5, new PointF(500, 550), new PointF(525, 525)));
         //1.2.2绘制弯矩
 
-        IPath segment = new Path(
+        IPath segment = new SixLabors.ImageSharp.Drawing.Path(
             new ArcLineSegment(
                 new PointF(500, 400),
                 new SizeF(100, 100),

@@ -15,7 +15,6 @@ using SixLabors.ImageSharp.PixelFormats;
 using SixLabors.Fonts;
 using RalreLor;
 using SixLabors.ImageSharp.Metadata;
-using dog_net_windows;
 
 namespace RalreLor
 {

@@ -1,0 +1,153 @@
+using System.Collections.Concurrent;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using RalreLor;
+
+namespace RALLAREN.Tests;
+
+/// <summary>
+/// Runs Windows Forms work on one UI thread, answers message boxes, and gives each test a fresh
+/// working directory and project folder (PATHL) as MainForm's start does.
+/// </summary>
+public static class Ui
+{
+    private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+    private static readonly string Root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rallaren-tests-" + Guid.NewGuid().ToString("N"));
+
+    /// <summary>Texts of the message boxes answered since the test began.</summary>
+    public static readonly List<string> Messages = new List<string>();
+
+    static Ui()
+    {
+        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        var thread = new Thread(() =>
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) => AnswerMessageBoxes();
+            timer.Start();
+            foreach (var action in Work.GetConsumingEnumerable())
+                action();
+        }) { IsBackground = true };
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+    }
+
+    /// <summary>The project folder of the current test, ending in "\" as the program keeps it.</summary>
+    public static string Project => StaticParameter.PATHL;
+
+    /// <summary>Runs the test body on the UI thread in a fresh working directory and project folder.</summary>
+    public static void Run(Action body)
+    {
+        Exception error = null;
+        using (var done = new ManualResetEventSlim())
+        {
+            Work.Add(() =>
+            {
+                try
+                {
+                    var work = System.IO.Path.Combine(Root, Guid.NewGuid().ToString("N"));
+                    Directory.CreateDirectory(System.IO.Path.Combine(work, "project"));
+                    Environment.CurrentDirectory = work;
+                    StaticParameter.PATHL = System.IO.Path.Combine(work, "project") + "\\";
+                    Messages.Clear();
+                    body();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                finally
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                        form.Dispose();
+                    done.Set();
+                }
+            });
+            done.Wait();
+        }
+        if (error != null)
+            throw new Exception(error.Message, error);
+    }
+
+    /// <summary>Answers every open message box with Yes or OK and keeps its text.</summary>
+    private static void AnswerMessageBoxes()
+    {
+        foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+        {
+            if (!form.GetType().Name.Contains("MessageBox"))
+                continue;
+            var texts = All(form).Where(c => !(c is Button)).Select(c => c.Text).Where(t => t != "");
+            Messages.Add(form.Text + ": " + string.Join(" ", texts));
+            var button = All(form).OfType<Button>()
+                .OrderBy(b => b.DialogResult == DialogResult.Yes ? 0 : b.DialogResult == DialogResult.OK ? 1 : 2).FirstOrDefault();
+            if (button != null)
+                button.PerformClick();
+            else
+                form.Close();
+        }
+    }
+
+    private static IEnumerable<Control> All(Control parent) =>
+        parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+    /// <summary>Opens a dialog as MainForm's handler does (title and KEYID set after the constructor), without blocking.</summary>
+    public static T Open<T>(int keyid, string title = "") where T : Form, new()
+    {
+        var form = new T();
+        StaticParameter.formtitle = title;
+        StaticParameter.KEYID = keyid;
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    /// <summary>A control of a form by its field name.</summary>
+    public static T Get<T>(Form form, string name) where T : Control =>
+        (T)form.Controls.Find(name, true).FirstOrDefault()
+        ?? (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+    /// <summary>Types the given values into the named boxes and leaves each, as a user would.</summary>
+    public static void Fill(Form form, params (string name, string value)[] values)
+    {
+        foreach (var (name, value) in values)
+        {
+            var control = Get<Control>(form, name);
+            if (control is ComboBox combo && combo.DropDownStyle == ComboBoxStyle.DropDownList)
+                combo.SelectedItem = combo.Items.Cast<object>().First(i => i.ToString() == value);
+            else if (control is NumericUpDown number)
+                number.Value = decimal.Parse(value);
+            else
+                control.Text = value;
+        }
+        Application.DoEvents();
+    }
+
+    /// <summary>Clicks a button and lets the form handle what follows.</summary>
+    public static void Click(Form form, string name = "button1")
+    {
+        Get<Button>(form, name).PerformClick();
+        Application.DoEvents();
+    }
+
+    /// <summary>The text of a LaTeX report (temp9.tex or its copy), which the routines write in GB2312.</summary>
+    public static string Report(string path) => File.ReadAllText(path, Encoding.GetEncoding("GB2312"));
+
+    /// <summary>True when bar1.jpg was written after the given time and is not blank white.</summary>
+    public static bool PictureDrawnSince(DateTime time)
+    {
+        if (!File.Exists("bar1.jpg") || File.GetLastWriteTimeUtc("bar1.jpg") < time.AddSeconds(-1))
+            return false;
+        using (var image = SixLabors.ImageSharp.Image.Load<SixLabors.ImageSharp.PixelFormats.Rgba32>("bar1.jpg"))
+        {
+            for (var y = 0; y < image.Height; y++)
+                for (var x = 0; x < image.Width; x++)
+                {
+                    var p = image[x, y];
+                    if (p.R < 200 || p.G < 200 || p.B < 200)
+                        return true;
+                }
+        }
+        return false;
+    }
+}
