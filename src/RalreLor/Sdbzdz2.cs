@@ -163,9 +163,9 @@ namespace RalreLor
             if (IBF <= IB)// ===========正算开始==============
             {
                 tp1.WriteLine("由CJJ/T239-2016式(5.2.3-1)\\\\[9pt]");
-                uab = (fs1 * AS1 - fs1b * AS1B) / (fcd1 * IB);
+                uab = (fs1 * AS1 - fs1b * AS1B) / (fcc * IB);
                 tp1.WriteLine(@"$x=\frac{{f_{{sd1}}A_{{s1}}-f'_{{sd1}}A'_{{s1}}}}{{f_{{cc}}b}}=\frac{{{0,4:F0}\times{1,7:F1}-{2,4:F0}\times{3,7:F1}}}{{{4,4:F1}\times{5,4}}}={6,7:F1}mm$\\[9pt]",
-                                fs1, AS1, fs1b, AS1B, fcd1, IB, uab);
+                                fs1, AS1, fs1b, AS1B, fcc, IB, uab);
                 tp2.WriteLine(" x=(Fsd1×As1-F'sd1×A's1)/(Fcd×b)={0,7:F1}mm", uab);
                 if (uab <= uaa * af)
                 {
@@ -178,27 +178,27 @@ namespace RalreLor
                         tp2.WriteLine(" 且x<2a's1={0,4}mm,由CJJ/T239-2016式(5.2.3-5)重求x", 2 * IA2B);
                         tp1.WriteLine(@"且$x< 2a'_{{s1}}=2\times{0,3}={1,4}mm$\\[9pt]", IA2B, 2 * IA2B);
                         tp1.WriteLine("由CJJ/T239-2016式(5.2.3-5)重求$x$\\\\[9pt]");
-                        uab = (fs1 * AS1) / (fcd1 * n);
+                        uab = (fs1 * AS1) / (fcc * n);
                         tp1.WriteLine(@"$x=\frac{{f_{{sd1}}A_{{s1}}}}{{f_{{cc}}b}}=\frac{{{0,4:F0}\times{1,7:F1}}}{{{2,4:F1}\times{3,4}}}={4,7:F1}mm$\\[9pt]",
-                                        fs1, AS1, fcd1, IB, uab);
+                                        fs1, AS1, fcc, IB, uab);
                         tp2.WriteLine(" x=(Fsd1×As1)/(Fcd×b)={0,7:F1}mm", uab);
                         // uac is in N·mm. Dividing by 10^6 gives kN·m, e.g. 1.5e9 N·mm prints as
                         // 1500.00 kN·m.
-                        uac = fcd1 * IB * uab * (a - A1 - uab / 2) - fs1 * AS1 * (IHCB + A1B - A1);
+                        uac = fcc * IB * uab * (a - A1 - uab / 2) - fs1 * AS1 * (IHCB + A1B - A1);
                         tp2.WriteLine(" γ0×Md=Fcd×B×(h02-x/2)-Fsd1×As1×(Hc+as1-as2)={0,9:F2}kN-m", uac / 1000000);
                         tp1.WriteLine(@"$\gamma_0M_d=f_{cc}bx(h_{02}-x/2)-f_{sd1}A_{s1}(h_{c}+a_{s1}-a_{s2})$\\[9pt]");
                         tp1.WriteLine(@"\indent$={0,4:F1}\times{1,4}\times{2,7:F1}\times({3,7:F1}-{4,7:F1}/2)-{5,4:F0}\times{6,7:F1}\times({7,4}+{8,5:F1}-{9,5:F1})$\\[9pt]",
-                                        fcd1, IB, uab, h02, uab, fs1, AS1, IHCB, A1B, A1);
+                                        fcc, IB, uab, h02, uab, fs1, AS1, IHCB, A1B, A1);
                         tp1.WriteLine(@"\indent$={0,9:F2}kN\bullet m$\\[9pt]", uac / 1000000);
                     }
                     else
                     {
                         tp1.WriteLine(@"且$x\geq 2a'_{{s1}}=2\times{0,3}={1,4}mm$\\[9pt]", IA2B, 2 * IA2B);
-                        uac = fcd1 * IB * uab * (a - A1 - uab / 2) + fs1b * AS1B * (a - A1 - IA2B) - fs1 * AS1 * (IHCB + A1B - A1);
+                        uac = fcc * IB * uab * (a - A1 - uab / 2) + fs1b * AS1B * (a - A1 - IA2B) - fs1 * AS1 * (IHCB + A1B - A1);
                         tp2.WriteLine(" γ0×Md=0.9Fy×As×(h0-x/2)+Fy0×As1×(h01-x/2)+F'y0×A's1×(x/2-a')={0,9:F2}kN-m", uac / 1000000);
                         tp1.WriteLine(@"$\gamma_0M_d=f_cbx(h_{02}-x/2)+f'_{sd1}A'_{s1}(h_{02}-a'_{s1})-f_{sd1}A_{s1}(h_c+a_{s1}-a_{s2})$\\[9pt]");
                         tp1.WriteLine(@"\indent$={0,4:F1}\times{1,4}\times{2,7:F1}\times({3,7:F1}-{4,7:F1}/2)+{5,4:F0}\times{6,7:F1}\times({7,7:F1}-{8,3})$\\[9pt]",
-                                        fcd1, IB, uab, h02, uab, fs1b, AS1B, h02, IA2B);
+                                        fcc, IB, uab, h02, uab, fs1b, AS1B, h02, IA2B);
                         tp1.WriteLine(@"\indent$-{0,4:F0}\times{1,7:F1}\times({2,4}+{3,5:F1}-{4,5:F1})={5,9:F2}kN\bullet m$\\[9pt]",
                                         fs1, AS1, IHCB, A1B, A1, uac / 1000000);
                     }
@@ -353,7 +353,7 @@ namespace RalreLor
                     }
                     tp1.WriteLine(@"\hspace{2em}4、计算截面受弯承载力$M_u$\\[7pt]");
                     tp1.WriteLine(@"$x>h'_{f2}$\\[9pt]");
-                    uac = fcd1 * (n * uab * (h02 - uab / 2) + (IBF - IB) * (uad) * (h02 - 0.5 * uad));
+                    uac = fcc * (n * uab * (h02 - uab / 2) + (IBF - IB) * (uad) * (h02 - 0.5 * uad));
                     uac = uac + fs1b * AS1B * (a - A1 - IA2B) - fs1 * AS1 * (IHCB + A1B - A1);
                     tp2.WriteLine(" Mu1=Fcc×[B×x(H02-x/2)+(b'f-b)h'f2(H02-h'f2/2)]={0,7:F2}kN-m", uac / 1000000);
                     if (AS1B > 0)
@@ -366,7 +366,7 @@ namespace RalreLor
                         tp1.WriteLine(@"$\gamma_0M_d=f_{cc}[bx(h_{02}-0.5x)+(b'_f-b)h'_{f2}(h_{02}-0.5h'_{f2})]$\\[9pt]");
                     }
                     tp1.WriteLine(@"\indent$={0,5:F2}\times[{1,4}\times{2,6:F1}\times({3,7:F1}-{4,6:F1}/2)+({5,5}-{6,4})\times{7,3}\times({8,7:F1}-{9,3}/2)]$\\[9pt]",
-                                    fcd1, IB, uab, h02, uab, IBF, IB, uad, h02, uad);
+                                    fcc, IB, uab, h02, uab, IBF, IB, uad, h02, uad);
                     if (AS1B > 0)
                     {
                         tp1.WriteLine(@"\indent$+{0,4:F0}\times{1,7:F1}\times({2,7:F1}-{3,3})-{4,4:F0}\times{5,7:F1}\times({6,4}+{7,5:F1}-{8,5:F1})={9,9:F2}kN\bullet m$\\[9pt]",

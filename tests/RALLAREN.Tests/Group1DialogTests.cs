@@ -1,0 +1,77 @@
+using RalreLor;
+
+namespace RALLAREN.Tests;
+
+/// <summary>The group-1 dialogs (101–108) opened as MainForm's handlers open them.</summary>
+public class Group1DialogTests
+{
+    /// <summary>
+    /// Opens the dialog, fills the inputs, clicks 计算 and checks that the result line, the brief,
+    /// the .OUT copy, the report PATHL + NMGA and the preview were written. Returns the result line.
+    /// </summary>
+    private static string Calculate<T>(int keyid, string title, string outName, params (string, string)[] inputs) where T : Form, new()
+    {
+        var line = "";
+        Ui.Run(() =>
+        {
+            var start = DateTime.UtcNow;
+            var form = Ui.Open<T>(keyid, title);
+            Assert.Equal(title, form.Text);
+            Ui.Fill(form, inputs);
+            Ui.Click(form);
+            line = Ui.Get<TextBox>(form, "textBox2").Text;
+            var brief = Ui.Get<TextBox>(form, "textBox3").Text;
+            Assert.True(brief.Length > 100, brief);
+            Assert.Equal(File.ReadAllText("text8.tex"), File.ReadAllText(Ui.Project + outName + ".OUT"));
+            Assert.Equal("T1b" + keyid + ".tex", StaticParameter.NMGA);
+            Assert.Contains(@"\end{document}", Ui.Report(Ui.Project + StaticParameter.NMGA));
+            Assert.True(Ui.PictureDrawnSince(start));
+            Assert.True(Ui.Get<Button>(form, "ConvertToWord").Enabled);
+            Assert.Empty(Ui.Messages);
+        });
+        return line;
+    }
+
+    /// <summary>A bad input shows an error box ("错误！"; Mono draws the message text itself) and leaves no brief and no report.</summary>
+    private static void Refused<T>(int keyid, string title, string outName, params (string, string)[] inputs) where T : Form, new()
+    {
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<T>(keyid, title);
+            Ui.Fill(form, inputs);
+            Ui.Click(form);
+            Assert.Contains(Ui.Messages, m => m.StartsWith("错误！"));
+            Assert.Equal("输入数据有误，或超出软件能力！", Ui.Get<TextBox>(form, "textBox2").Text);
+            Assert.False(File.Exists(Ui.Project + outName + ".OUT"));
+            Assert.False(File.Exists(Ui.Project + StaticParameter.NMGA));
+        });
+    }
+
+    private const string T101 = "RALLAREN-101矩形、T形梁受拉区增大截面加固复核";
+    private const string T102 = "RALLAREN-102矩形、T形梁受压区增大截面加固复核";
+
+    [Fact]
+    public void TensionSideEnlargementMomentGrowsWithTheAddedBars()
+    {
+        var small = Calculate<RALLAREN101>(101, T101, "受拉区增大梁复核", ("textBox1", "T1"), ("textBox15", "800"));
+        var large = Calculate<RALLAREN101>(101, T101, "受拉区增大梁复核", ("textBox1", "T1"), ("textBox15", "1600"));
+        Assert.StartsWith("x=", small.Trim());
+        Assert.True(Moment(large) > Moment(small), small + " / " + large);
+    }
+
+    [Fact]
+    public void CompressionSideEnlargementCountsTheNewConcrete()
+    {
+        var c25 = Calculate<RALLAREN101>(102, T102, "受压区增大梁复核", ("textBox1", "T1"), ("textBox14", "2281"), ("comboBox2", "C25"));
+        var c50 = Calculate<RALLAREN101>(102, T102, "受压区增大梁复核", ("textBox1", "T1"), ("textBox14", "2281"), ("comboBox2", "C50"));
+        Assert.True(Moment(c50) > Moment(c25), c25 + " / " + c50);
+    }
+
+    [Fact]
+    public void BeamDialogRefusesANarrowSection() =>
+        Refused<RALLAREN101>(101, T101, "受拉区增大梁复核", ("textBox1", "T1"), ("textBox4", "20"));
+
+    /// <summary>The last number of a result line such as "x= 120.0mm, 加固后梁γ0×Md= 512.30kN·m".</summary>
+    private static double Moment(string line) =>
+        double.Parse(System.Text.RegularExpressions.Regex.Match(line, @"=\s*([-0-9.]+)kN").Groups[1].Value);
+}
