@@ -219,11 +219,11 @@ namespace RalreLor
                                 // Reached when X > 2(IA1B+IHCB); the original compression steel
                                 // counts here, with its strength taken equal to hor0.
                                 FSW9.WriteLine("且$x\\geq 2a'_{{s1}}=2\\times{0,3}={1,4}mm$\\\\[9pt]",IA1B,2*IA1B);
-                                xdpmu1 = fcd0 * IB * X * (ipp - IA2 - X / 2) + hor0 * AS1B * (ipp - IA2 - IA1B) - hor0 * AS1 * (IHC + A1 - IA2);
+                                xdpmu1 = xdpfcc * IB * X * (ipp - IA2 - X / 2) + hor0 * AS1B * (ipp - IA2 - IA1B) - hor0 * AS1 * (IHC + A1 - IA2);
                                 FSW8.WriteLine(" γ0×Md=0.9Fy×As×(h0-x/2)+Fy0×As1×(h01-x/2)+F'y0×A's1×(x/2-a')={0,9:F2}kN-m",xdpmu1/1000000);
-                                FSW9.WriteLine("$\\gamma_0M_d=f_cbx(h_{02}-x/2)+f'_{sd1}A'_{s1}(h_{02}-a'_{s1})-f_{sd1}A_{s1}(h_c+a_{s1}-a_{s2})$\\\\[9pt]");
+                                FSW9.WriteLine("$\\gamma_0M_d=f_{cc}bx(h_{02}-x/2)+f'_{sd1}A'_{s1}(h_{02}-a'_{s1})-f_{sd1}A_{s1}(h_c+a_{s1}-a_{s2})$\\\\[9pt]");
                     FSW9.WriteLine("\\indent$={0,4:F1}\\times{1,4}\\times{2,7:F1}\\times({3,4}-{4,7:F1}/2)+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,3})$\\\\[9pt]",
-                     fcd0, IB, X, ipp - IA2, X, hor0, AS1B, ipp - IA2, IA1B);
+                     xdpfcc, IB, X, ipp - IA2, X, hor0, AS1B, ipp - IA2, IA1B);
                     FSW9.WriteLine("\\indent$-{0,4:F0}\\times{1,7:F1}\\times({2,4}+{3,5:F1}-{4,3})={5,9:F2}kN\\bullet m$\\\\[9pt]",
                      hor0, AS1, IHC, A1, IA2, xdpmu1 / 1000000);
                             }
@@ -237,14 +237,14 @@ namespace RalreLor
                 FSW8.WriteLine(" x>ξb×h00, 用x=ξb×h00计算。");
                             FSW9.WriteLine("$x>\\xi_bh_{{00}}$,\\ 用$x=\\xi_bh_{{00}}={0,5:F2}\\times{1,6:F1}={2,6:F1}mm$计算。\\\\[9pt]",psb5,px,psb5*px);
                             FSW9.WriteLine("$M_u=f_{cc}bh^2_{00}\\xi_b(1-\\xi_b/2)$\\\\[9pt]");
-                            FSW9.WriteLine("$+f'_{sd1}A'_{s1}(h_{00}-h'_c-a'_{s1})+f'_{sd2}A'_{s2}(h_{00}-a'_{s2})$\\\\[9pt]");
+                            FSW9.WriteLine("$+f'_{sd1}A'_{s1}(h_{00}-h'_c-a'_{s1})+\\alpha_sf'_{sd2}A'_{s2}(h_{00}-a'_{s2})$\\\\[9pt]");
                             // X is not set to ξb·h00 here, so the summary line still shows the
                             // computed depth.
-                            xdpmu1 =xdpfcc * IB * px * px * psb5 * (1 - 0.5 * psb5) + hor0 * AS1B * (px - IHCB - IA1B) + hor0 * AS2B * (px - IA2B);
+                            xdpmu1 =xdpfcc * IB * px * px * psb5 * (1 - 0.5 * psb5) + hor0 * AS1B * (px - IHCB - IA1B) + 0.9 * hor1 * AS2B * (px - IA2B);
                             FSW9.WriteLine("\\indent$={0,5:F2}\\times{1,4}\\times{2,8:F1}^2\\times{3,5:F3}\\times(1-{4,5:F3}/2)$\\\\[9pt]",
                      xdpfcc, IB, px, psb5, psb5);
-                            FSW9.WriteLine("\\indent$+{0,4:F0}\\times{1,7:F1}\\times({2,7:F1}-{3,3}-{4,3})+{5,4:F0}\\times{6,7:F1}\\times({7,7:F1}-{8,3})={9,9:F2}kN\\bullet m$\\\\[9pt]",
-                             hor0, AS1B, px, IHCB, IA1B, hor0, AS2B, px, IA2B, xdpmu1 / 1000000);
+                            FSW9.WriteLine("\\indent$+{0,4:F0}\\times{1,7:F1}\\times({2,7:F1}-{3,3}-{4,3})+0.9\\times{5,4:F0}\\times{6,7:F1}\\times({7,7:F1}-{8,3})={9,9:F2}kN\\bullet m$\\\\[9pt]",
+                             hor0, AS1B, px, IHCB, IA1B, hor1, AS2B, px, IA2B, xdpmu1 / 1000000);
                             FSW8.WriteLine(" Mu=Fcc×b×h00^2×ξb×(1-ξb/2)+F'sd1×A's1×(h0-h'c-a's1)");
                 FSW8.WriteLine(" +Fsd2×A's2×(h00-a's2)={0,9:F2}kN·m", xdpmu1 / 1000000);
                         }
@@ -312,7 +312,7 @@ namespace RalreLor
                                 FSW9.WriteLine("据CJJ/T239-2016式(5.2.3-6)\\\\[9pt]");
                                 FSW9.WriteLine("$\\gamma_0M_d=f_{cc}b'_fx(h_{02}-0.5x)+\\alpha_sf'_{sd2}A'_{s2}(h_{02}-a'_{s2})-f_{sd1}A_{s1}(h_{01}+a_{s1}-a_{s2})$\\\\[9pt]");
                         FSW8.WriteLine(" γ0×Md=Fcc×B'f×x(H02-x/2)+αs×F'sd2×A's2×(h02-a's2)-Fsd1×Asd1×(hc+as1-as2)");
-                                xdpxx = xdpfcc * BF * X * (IH0 - X / 2) + 0.9 * hor1 * AS2B * (px - IA2B);
+                                xdpxx = xdpfcc * BF * X * (IH0 - X / 2) + 0.9 * hor1 * AS2B * (IH0 - IA2B);
                                 xdpmu1 = xdpxx - hor0 * AS1 * (IHC + A1 - IA2);
                                 FSW8.WriteLine(" ={0,5:F2}×{1,6}×{2,6:F1}×({3,6}-{4,6:F1}/2)+0.9×{5,7:F1}×{6,7:F1}×({7,6}-{8,3})", xdpfcc, BF, X, IH0, X, hor1, AS2B, IH0, IA2B);
                         FSW8.WriteLine(" -{0,7:F1}×{1,7:F1}×({2,6}+{3,6:F1}-{4,3})={5,8:F1}kN·m", hor0, AS1, IHC, A1, IA2, xdpmu1 / 1000000);
@@ -369,14 +369,14 @@ namespace RalreLor
                                     FSW9.WriteLine("$x>\\xi_bh_{{00}}$,\\ 用$x=\\xi_bh_{{00}}={0,5:F2}\\times{1,6:F1}={2,6:F1}mm$计算。\\\\[9pt]",
                                         psb5, px, psb5 * px);
                                     FSW9.WriteLine("$M_u=f_{cc}(b'_f-b)h'_{f2}(h_{00}-h'_{f2}/2)+f_{cc}bh^2_{00}\\xi_b(1-\\xi_b/2)$\\\\[9pt]");
-                                    FSW9.WriteLine("$+f'_{sd1}A'_{s1}(h_{00}-h'_c-a'_{s1})+f'_{sd2}A'_{s2}(h_{00}-a'_{s2})$\\\\[9pt]");
-                                    xdpmu1 = xdpfcc * (BF - B) * jif50 * (px - 0.5 * jif50) + xdpfcc * B * px * px * psb5 * (1 - 0.5 * psb5) + hor0 * AS1B * (px - IHCB - IA1B) + hor0 * AS2B * (px - IA2B);
+                                    FSW9.WriteLine("$+f'_{sd1}A'_{s1}(h_{00}-h'_c-a'_{s1})+\\alpha_sf'_{sd2}A'_{s2}(h_{00}-a'_{s2})$\\\\[9pt]");
+                                    xdpmu1 = xdpfcc * (BF - B) * jif50 * (px - 0.5 * jif50) + xdpfcc * B * px * px * psb5 * (1 - 0.5 * psb5) + hor0 * AS1B * (px - IHCB - IA1B) + 0.9 * hor1 * AS2B * (px - IA2B);
                                     FSW9.WriteLine("\\indent$={0,5:F2}\\times({1,6}-{2,4})\\times{3,4}\\times({4,7:F1}-{5,4}/2)$\\\\[9pt]",
                                         xdpfcc, BF, B, jif50, px, jif50);
                                     FSW9.WriteLine("\\indent$+{0,5:F2}\\times{1,4}\\times{2,8:F1}^2\\times{3,5:F3}\\times(1-{4,5:F3}/2)$\\\\[9pt]",
                                         xdpfcc, B, px, psb5, psb5);
-                                    FSW9.WriteLine("\\indent$+{0,4:F0}\\times{1,7:F1}\\times({2,7:F1}-{3,3}-{4,3})+{5,4:F0}\\times{6,7:F1}\\times({7,7:F1}-{8,3})={9,7:F2}kN\\bullet m$\\\\[9pt]",
-                                        hor0, AS1B, px, IHCB, IA1B, hor0, AS2B, px, IA2B, xdpmu1 / 1000000);
+                                    FSW9.WriteLine("\\indent$+{0,4:F0}\\times{1,7:F1}\\times({2,7:F1}-{3,3}-{4,3})+0.9\\times{5,4:F0}\\times{6,7:F1}\\times({7,7:F1}-{8,3})={9,7:F2}kN\\bullet m$\\\\[9pt]",
+                                        hor0, AS1B, px, IHCB, IA1B, hor1, AS2B, px, IA2B, xdpmu1 / 1000000);
                             FSW8.WriteLine(" Mu=Fcc×(b'f-b)×h'f×(h00-h'f/2)+Fcc×b×h00^2×ξb×(1-ξb/2)");
                             FSW8.WriteLine(" +F'sd1×A's1×(h0-h'c-a's1)+Fsd2×A's2×(h00-a's2)={0,9:F2}kN·m", xdpmu1 / 1000000);
                                 }//   IF7

@@ -71,6 +71,20 @@ public class Group1DialogTests
     public void BeamDialogRefusesANarrowSection() =>
         Refused<RALLAREN101>(101, T101, "受拉区增大梁复核", ("textBox1", "T1"), ("textBox4", "20"));
 
+    private const string T103 = "RALLAREN-103 矩形、T形梁受压和受拉区增大截面加固复核";
+
+    [Fact]
+    public void BothSidesEnlargementMomentGrowsWithTheAddedTensionBars()
+    {
+        var small = Calculate<RALLAREN103>(103, T103, "拉压区增大梁复核", ("textBox1", "T1"), ("textBox15", "800"));
+        var large = Calculate<RALLAREN103>(103, T103, "拉压区增大梁复核", ("textBox1", "T1"), ("textBox15", "1600"));
+        Assert.True(Moment(large) > Moment(small), small + " / " + large);
+    }
+
+    [Fact]
+    public void BothSidesDialogRefusesMissingTensionBars() =>
+        Refused<RALLAREN103>(103, T103, "拉压区增大梁复核", ("textBox1", "T1"), ("textBox14", "0"), ("textBox15", "0"));
+
     /// <summary>The last number of a result line such as "x= 120.0mm, 加固后梁γ0×Md= 512.30kN·m".</summary>
     private static double Moment(string line) =>
         double.Parse(System.Text.RegularExpressions.Regex.Match(line, @"=\s*([-0-9.]+)kN").Groups[1].Value);
