@@ -56,7 +56,7 @@ public class Group1DialogTests
         var small = Calculate<RALLAREN101>(101, T101, "受拉区增大梁复核", ("textBox1", "T1"), ("textBox15", "800"));
         var large = Calculate<RALLAREN101>(101, T101, "受拉区增大梁复核", ("textBox1", "T1"), ("textBox15", "1600"));
         Assert.StartsWith("x=", small.Trim());
-        Assert.True(Moment(large) > Moment(small), small + " / " + large);
+        Assert.True(Kn(large) > Kn(small), small + " / " + large);
     }
 
     [Fact]
@@ -64,7 +64,7 @@ public class Group1DialogTests
     {
         var c25 = Calculate<RALLAREN101>(102, T102, "受压区增大梁复核", ("textBox1", "T1"), ("textBox14", "2281"), ("comboBox2", "C25"));
         var c50 = Calculate<RALLAREN101>(102, T102, "受压区增大梁复核", ("textBox1", "T1"), ("textBox14", "2281"), ("comboBox2", "C50"));
-        Assert.True(Moment(c50) > Moment(c25), c25 + " / " + c50);
+        Assert.True(Kn(c50) > Kn(c25), c25 + " / " + c50);
     }
 
     [Fact]
@@ -78,14 +78,38 @@ public class Group1DialogTests
     {
         var small = Calculate<RALLAREN103>(103, T103, "拉压区增大梁复核", ("textBox1", "T1"), ("textBox15", "800"));
         var large = Calculate<RALLAREN103>(103, T103, "拉压区增大梁复核", ("textBox1", "T1"), ("textBox15", "1600"));
-        Assert.True(Moment(large) > Moment(small), small + " / " + large);
+        Assert.True(Kn(large) > Kn(small), small + " / " + large);
     }
 
     [Fact]
     public void BothSidesDialogRefusesMissingTensionBars() =>
         Refused<RALLAREN103>(103, T103, "拉压区增大梁复核", ("textBox1", "T1"), ("textBox14", "0"), ("textBox15", "0"));
 
-    /// <summary>The last number of a result line such as "x= 120.0mm, 加固后梁γ0×Md= 512.30kN·m".</summary>
-    private static double Moment(string line) =>
+    private const string T104 = "RALLAREN-104仅增高梁斜截面焊U形箍加固复核";
+    private const string T105 = "RALLAREN-105三面、四面围套混凝土加固梁斜截面受剪承载力复核";
+
+    [Fact]
+    public void HeightenedBeamShearGrowsWithTheOldStirrups()
+    {
+        var small = Calculate<RALLAREN104>(104, T104, "仅增高梁受剪复核", ("textBox1", "T1"), ("textBox15", "101"));
+        var large = Calculate<RALLAREN104>(104, T104, "仅增高梁受剪复核", ("textBox1", "T1"), ("textBox15", "201"));
+        Assert.StartsWith("Vu=", small);
+        Assert.True(Kn(large) > Kn(small), small + " / " + large);
+    }
+
+    [Fact]
+    public void JacketedBeamShearGrowsWithTheNewStirrups()
+    {
+        var small = Calculate<RALLAREN104>(105, T105, "三面围套受剪复核", ("textBox1", "T1"), ("textBox23", "101"));
+        var large = Calculate<RALLAREN104>(105, T105, "三面围套受剪复核", ("textBox1", "T1"), ("textBox23", "226"));
+        Assert.True(Kn(large) > Kn(small), small + " / " + large);
+    }
+
+    [Fact]
+    public void ShearDialogRefusesAZeroStirrupSpacing() =>
+        Refused<RALLAREN104>(105, T105, "三面围套受剪复核", ("textBox1", "T1"), ("textBox22", "0"));
+
+    /// <summary>The first value in kN of a result line, e.g. Md of "x= 120.0mm, 加固后梁γ0×Md= 512.30kN·m".</summary>
+    private static double Kn(string line) =>
         double.Parse(System.Text.RegularExpressions.Regex.Match(line, @"=\s*([-0-9.]+)kN").Groups[1].Value);
 }
