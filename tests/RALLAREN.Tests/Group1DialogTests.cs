@@ -109,6 +109,30 @@ public class Group1DialogTests
     public void ShearDialogRefusesAZeroStirrupSpacing() =>
         Refused<RALLAREN104>(105, T105, "三面围套受剪复核", ("textBox1", "T1"), ("textBox22", "0"));
 
+    private const string T106 = "RALLAREN-106增大截面法轴压柱加固复核";
+    private const string T107 = "RALLAREN-107增大截面法轴压圆形柱加固复核";
+
+    [Fact]
+    public void RectangularColumnCapacityGrowsWithTheAddedBars()
+    {
+        var small = Calculate<RALLAREN106>(106, T106, "增截面轴压矩形柱", ("textBox1", "T1"), ("textBox12", "804"));
+        var large = Calculate<RALLAREN106>(106, T106, "增截面轴压矩形柱", ("textBox1", "T1"), ("textBox12", "1608"));
+        Assert.StartsWith("φ=", small);
+        Assert.True(Kn(large) > Kn(small), small + " / " + large);
+    }
+
+    [Fact]
+    public void RoundColumnCapacityGrowsWithTheJacket()
+    {
+        var small = Calculate<RALLAREN106>(107, T107, "增截面轴压圆形柱", ("textBox1", "T1"), ("textBox9", "500"));
+        var large = Calculate<RALLAREN106>(107, T107, "增截面轴压圆形柱", ("textBox1", "T1"), ("textBox9", "600"));
+        Assert.True(Kn(large) > Kn(small), small + " / " + large);
+    }
+
+    [Fact]
+    public void AxialColumnDialogRefusesAJacketSmallerThanTheColumn() =>
+        Refused<RALLAREN106>(107, T107, "增截面轴压圆形柱", ("textBox1", "T1"), ("textBox9", "300"));
+
     /// <summary>The first value in kN of a result line, e.g. Md of "x= 120.0mm, 加固后梁γ0×Md= 512.30kN·m".</summary>
     private static double Kn(string line) =>
         double.Parse(System.Text.RegularExpressions.Regex.Match(line, @"=\s*([-0-9.]+)kN").Groups[1].Value);
