@@ -146,7 +146,7 @@ namespace RalreLor{
                 // normally.
                 string TEXT1 = $"φ={PSL0,5:f3}; Nu={NU / 1000,8:f2}kN";
                 StaticParameter.TXT = TEXT1;
-                if (NU >= 1000 * ZL)
+                if (NU >= 1000 * GAM * ZL)
                 {
                     swFromFil.WriteLine($" Nu≥γ0×Nd, 满足弯矩平面外承载力要求。");
                     sw8To9.WriteLine("$N_u\\geq \\gamma_0N$,\\ 满足弯矩平面外承载力要求。\\\\[9pt]");
@@ -360,11 +360,6 @@ namespace RalreLor{
 
                 while (NT < 15001);
 
-            // The sign-change exit of the second root search jumps back here. Stress determination
-            // and the KEY dispatch then run again with the new x, on the writers opened after the
-            // previous SIGSANDK call.
-            L0:;
-
                 // Both writers are closed before SIGSANDK because it opens text8.tex and temp9.tex
                 // again in Append mode. A FileStream opened for writing lets others only read, so
                 // a second writer on an open file would throw IOException. Both are reopened in
@@ -397,7 +392,6 @@ namespace RalreLor{
                     sw8To9.WriteLine("$={0,20:f0}$\\\\[9pt]", D1D1);
                     D1D1 = D1D1 / AA;
                     CC = CC2 / AA;
-                    BB = BB / AA;
                     sw8To9.WriteLine("规一化得$A=1,\\ B={0,8:f1},\\ C={1,12:f1},\\ D={2,12:f1}$\\\\[9pt]", BB, CC, D1D1);
 
                     TEST1 = 1;
@@ -425,7 +419,7 @@ namespace RalreLor{
                             {
                                 x = XB - 0.5;
                                 swFromFil.WriteLine($" 求解结束x={x,7:f1}mm");
-                                goto L0;
+                                break;
                             }
                             else
                             {

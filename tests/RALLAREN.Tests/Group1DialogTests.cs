@@ -133,6 +133,29 @@ public class Group1DialogTests
     public void AxialColumnDialogRefusesAJacketSmallerThanTheColumn() =>
         Refused<RALLAREN106>(107, T107, "增截面轴压圆形柱", ("textBox1", "T1"), ("textBox9", "300"));
 
+    private const string T108 = "RALLAREN-108偏心受压矩形柱对称增大截面加固正截面的承载力复核";
+
+    /// <summary>
+    /// With these inputs the far new bars yield and the old ones stay elastic, so the cubic is solved
+    /// a second time (the path that once divided B twice and looped): it ends, once, and Nu falls as
+    /// M grows.
+    /// </summary>
+    [Fact]
+    public void EccentricColumnCapacityFallsAsTheMomentGrows()
+    {
+        var inputs = new[] { ("textBox1", "T1"), ("comboBox3", "400"), ("textBox15", "700") };
+        var small = Calculate<RALLAREN108>(108, T108, "增截面偏压柱复核", inputs.Append(("textBox16", "100")).ToArray());
+        var brief = File.ReadAllText(Ui.Project + "增截面偏压柱复核.OUT");
+        var large = Calculate<RALLAREN108>(108, T108, "增截面偏压柱复核", inputs.Append(("textBox16", "130")).ToArray());
+        Assert.Single(System.Text.RegularExpressions.Regex.Matches(brief, "求解结束x="));
+        Assert.StartsWith("x=", small);
+        Assert.True(Kn(large) < Kn(small), small + " / " + large);
+    }
+
+    [Fact]
+    public void EccentricColumnDialogRefusesNoAxialForce() =>
+        Refused<RALLAREN108>(108, T108, "增截面偏压柱复核", ("textBox1", "T1"), ("textBox15", "0"));
+
     /// <summary>The first value in kN of a result line, e.g. Md of "x= 120.0mm, 加固后梁γ0×Md= 512.30kN·m".</summary>
     private static double Kn(string line) =>
         double.Parse(System.Text.RegularExpressions.Regex.Match(line, @"=\s*([-0-9.]+)kN").Groups[1].Value);
