@@ -12,6 +12,9 @@ public class RALLAREN101 : Form
     /// <summary>Grades that Rallaren0.GTCKB knows (ξb is 0 for any other grade).</summary>
     internal static readonly string[] Concrete = { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70" };
 
+    /// <summary>Grades for the routines that need no ξb (104–108): C20 … C80.</summary>
+    internal static readonly string[] ConcreteToC80 = Concrete.Concat(new[] { "C75", "C80" }).ToArray();
+
     public RALLAREN101()
     {
         InitializeComponent();
@@ -222,13 +225,6 @@ public class RALLAREN101 : Form
 
     private void InitializeComponent()
     {
-        this.groupBox1 = new GroupBox();
-        this.textBox1 = new TextBox { Text = "L1" };
-        this.textBox2 = new TextBox();
-        this.textBox3 = new TextBox();
-        this.pictureBox1 = new PictureBox();
-        this.button1 = new Button();
-        this.ConvertToWord = new Button();
         var g = this.groupBox1;
         this.textBox4 = NumberBox(g, 1, "textBox4", "截面宽度 b (mm)", "300");
         this.textBox5 = NumberBox(g, 2, "textBox5", "原截面高度 h1 (mm)", "600");
@@ -256,10 +252,10 @@ public class RALLAREN101 : Form
         this.Load += new EventHandler(this.RALLAREN101_Load);
     }
 
-    private GroupBox groupBox1;
-    private TextBox textBox1;
-    private TextBox textBox2;
-    private TextBox textBox3;
+    private GroupBox groupBox1 = new GroupBox();
+    private TextBox textBox1 = new TextBox { Text = "L1" };
+    private TextBox textBox2 = new TextBox();
+    private TextBox textBox3 = new TextBox();
     private TextBox textBox4;
     private TextBox textBox5;
     private TextBox textBox6;
@@ -278,7 +274,7 @@ public class RALLAREN101 : Form
     private ComboBox comboBox2;
     private ComboBox comboBox3;
     private ComboBox comboBox4;
-    public PictureBox pictureBox1;
-    private Button button1;
-    private Button ConvertToWord;
+    public PictureBox pictureBox1 = new PictureBox();
+    private Button button1 = new Button();
+    private Button ConvertToWord = new Button();
 }

@@ -50,13 +50,6 @@ public class RALLAREN103 : Form
 
     private void InitializeComponent()
     {
-        this.groupBox1 = new GroupBox();
-        this.textBox1 = new TextBox { Text = "L1" };
-        this.textBox2 = new TextBox();
-        this.textBox3 = new TextBox();
-        this.pictureBox1 = new PictureBox();
-        this.button1 = new Button();
-        this.ConvertToWord = new Button();
         var g = this.groupBox1;
         this.textBox4 = RALLAREN101.NumberBox(g, 1, "textBox4", "截面宽度 b (mm)", "300");
         this.textBox5 = RALLAREN101.NumberBox(g, 2, "textBox5", "原截面高度 h1 (mm)", "600");
@@ -82,10 +75,10 @@ public class RALLAREN103 : Form
         this.Load += new EventHandler(this.RALLAREN103_Load);
     }
 
-    private GroupBox groupBox1;
-    private TextBox textBox1;
-    private TextBox textBox2;
-    private TextBox textBox3;
+    private GroupBox groupBox1 = new GroupBox();
+    private TextBox textBox1 = new TextBox { Text = "L1" };
+    private TextBox textBox2 = new TextBox();
+    private TextBox textBox3 = new TextBox();
     private TextBox textBox4;
     private TextBox textBox5;
     private TextBox textBox6;
@@ -104,7 +97,7 @@ public class RALLAREN103 : Form
     private ComboBox comboBox2;
     private ComboBox comboBox3;
     private ComboBox comboBox4;
-    public PictureBox pictureBox1;
-    private Button button1;
-    private Button ConvertToWord;
+    public PictureBox pictureBox1 = new PictureBox();
+    private Button button1 = new Button();
+    private Button ConvertToWord = new Button();
 }

@@ -69,14 +69,6 @@ public class RALLAREN104 : Form
 
     private void InitializeComponent()
     {
-        var concrete = new[] { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" };
-        this.groupBox1 = new GroupBox();
-        this.textBox1 = new TextBox { Text = "L1" };
-        this.textBox2 = new TextBox();
-        this.textBox3 = new TextBox();
-        this.pictureBox1 = new PictureBox();
-        this.button1 = new Button();
-        this.ConvertToWord = new Button();
         var g = this.groupBox1;
         this.textBox4 = RALLAREN101.NumberBox(g, 1, "textBox4", "原截面宽度 b1 (mm)", "300");
         this.textBox5 = RALLAREN101.NumberBox(g, 2, "textBox5", "原截面高度 h1 (mm)", "600");
@@ -84,7 +76,7 @@ public class RALLAREN104 : Form
         this.textBox7 = RALLAREN101.NumberBox(g, 4, "textBox7", "T形截面翼缘高度 h'f (mm)", "0");
         this.textBox8 = RALLAREN101.NumberBox(g, 5, "textBox8", "原受拉筋合力点至原截面近边 as1 (mm)", "40", false);
         this.textBox9 = RALLAREN101.NumberBox(g, 6, "textBox9", "新增受拉筋合力点至新截面近边 as2 (mm)", "40");
-        this.comboBox1 = RALLAREN101.ChoiceBox(g, 7, "comboBox1", "原混凝土强度等级", concrete, "C30");
+        this.comboBox1 = RALLAREN101.ChoiceBox(g, 7, "comboBox1", "原混凝土强度等级", RALLAREN101.ConcreteToC80, "C30");
         this.comboBox2 = RALLAREN101.ChoiceBox(g, 8, "comboBox2", "原纵筋强度等级 (MPa)", StaticParameter.CGJ, "335");
         this.comboBox3 = RALLAREN101.ChoiceBox(g, 9, "comboBox3", "后配纵筋强度等级 (MPa)", StaticParameter.CGJ, "400");
         this.comboBox4 = RALLAREN101.ChoiceBox(g, 10, "comboBox4", "原箍筋强度等级 (MPa)", StaticParameter.CGJ, "235");
@@ -110,10 +102,10 @@ public class RALLAREN104 : Form
         this.Load += new EventHandler(this.RALLAREN104_Load);
     }
 
-    private GroupBox groupBox1;
-    private TextBox textBox1;
-    private TextBox textBox2;
-    private TextBox textBox3;
+    private GroupBox groupBox1 = new GroupBox();
+    private TextBox textBox1 = new TextBox { Text = "L1" };
+    private TextBox textBox2 = new TextBox();
+    private TextBox textBox3 = new TextBox();
     private TextBox textBox4;
     private TextBox textBox5;
     private TextBox textBox6;
@@ -139,7 +131,7 @@ public class RALLAREN104 : Form
     private ComboBox comboBox5;
     private ComboBox comboBox6;
     private ComboBox comboBox7;
-    public PictureBox pictureBox1;
-    private Button button1;
-    private Button ConvertToWord;
+    public PictureBox pictureBox1 = new PictureBox();
+    private Button button1 = new Button();
+    private Button ConvertToWord = new Button();
 }

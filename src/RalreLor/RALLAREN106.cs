@@ -63,17 +63,9 @@ public class RALLAREN106 : Form
 
     private void InitializeComponent()
     {
-        var concrete = new[] { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" };
-        this.groupBox1 = new GroupBox();
-        this.textBox1 = new TextBox { Text = "Z1" };
-        this.textBox2 = new TextBox();
-        this.textBox3 = new TextBox();
-        this.pictureBox1 = new PictureBox();
-        this.button1 = new Button();
-        this.ConvertToWord = new Button();
         var g = this.groupBox1;
-        this.comboBox1 = RALLAREN101.ChoiceBox(g, 1, "comboBox1", "原混凝土强度等级", concrete, "C25");
-        this.comboBox2 = RALLAREN101.ChoiceBox(g, 2, "comboBox2", "加固混凝土强度等级", concrete, "C30");
+        this.comboBox1 = RALLAREN101.ChoiceBox(g, 1, "comboBox1", "原混凝土强度等级", RALLAREN101.ConcreteToC80, "C25");
+        this.comboBox2 = RALLAREN101.ChoiceBox(g, 2, "comboBox2", "加固混凝土强度等级", RALLAREN101.ConcreteToC80, "C30");
         this.comboBox3 = RALLAREN101.ChoiceBox(g, 3, "comboBox3", "原纵筋强度等级 (MPa)", StaticParameter.CGJ, "335");
         this.comboBox4 = RALLAREN101.ChoiceBox(g, 4, "comboBox4", "后配纵筋强度等级 (MPa)", StaticParameter.CGJ, "400");
         this.textBox10 = RALLAREN101.NumberBox(g, 5, "textBox10", "柱计算长度 l0 (mm)", "4000");
@@ -92,10 +84,10 @@ public class RALLAREN106 : Form
         this.Load += new EventHandler(this.RALLAREN106_Load);
     }
 
-    private GroupBox groupBox1;
-    private TextBox textBox1;
-    private TextBox textBox2;
-    private TextBox textBox3;
+    private GroupBox groupBox1 = new GroupBox();
+    private TextBox textBox1 = new TextBox { Text = "Z1" };
+    private TextBox textBox2 = new TextBox();
+    private TextBox textBox3 = new TextBox();
     private TextBox textBox4;
     private TextBox textBox5;
     private TextBox textBox6;
@@ -109,7 +101,7 @@ public class RALLAREN106 : Form
     private ComboBox comboBox2;
     private ComboBox comboBox3;
     private ComboBox comboBox4;
-    public PictureBox pictureBox1;
-    private Button button1;
-    private Button ConvertToWord;
+    public PictureBox pictureBox1 = new PictureBox();
+    private Button button1 = new Button();
+    private Button ConvertToWord = new Button();
 }

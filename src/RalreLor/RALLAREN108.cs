@@ -51,14 +51,6 @@ public class RALLAREN108 : Form
 
     private void InitializeComponent()
     {
-        var concrete = new[] { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" };
-        this.groupBox1 = new GroupBox();
-        this.textBox1 = new TextBox { Text = "Z1" };
-        this.textBox2 = new TextBox();
-        this.textBox3 = new TextBox();
-        this.pictureBox1 = new PictureBox();
-        this.button1 = new Button();
-        this.ConvertToWord = new Button();
         var g = this.groupBox1;
         this.textBox4 = RALLAREN101.NumberBox(g, 1, "textBox4", "原柱截面宽度 b1 (mm)", "300");
         this.textBox5 = RALLAREN101.NumberBox(g, 2, "textBox5", "原柱截面高度 h1 (mm)", "400");
@@ -67,8 +59,8 @@ public class RALLAREN108 : Form
         this.textBox8 = RALLAREN101.NumberBox(g, 5, "textBox8", "原受拉筋合力点至砼近边 as1 (mm)", "40");
         this.textBox9 = RALLAREN101.NumberBox(g, 6, "textBox9", "原受压筋合力点至砼近边 a's1 (mm)", "40");
         this.textBox10 = RALLAREN101.NumberBox(g, 7, "textBox10", "加固纵筋合力点至新截面近边 as2=a's2 (mm)", "40");
-        this.comboBox1 = RALLAREN101.ChoiceBox(g, 8, "comboBox1", "原混凝土强度等级", concrete, "C25");
-        this.comboBox2 = RALLAREN101.ChoiceBox(g, 9, "comboBox2", "加固混凝土强度等级", concrete, "C30");
+        this.comboBox1 = RALLAREN101.ChoiceBox(g, 8, "comboBox1", "原混凝土强度等级", RALLAREN101.ConcreteToC80, "C25");
+        this.comboBox2 = RALLAREN101.ChoiceBox(g, 9, "comboBox2", "加固混凝土强度等级", RALLAREN101.ConcreteToC80, "C30");
         this.comboBox3 = RALLAREN101.ChoiceBox(g, 10, "comboBox3", "原钢筋强度等级 (MPa)", StaticParameter.CGJ, "335");
         this.comboBox4 = RALLAREN101.ChoiceBox(g, 11, "comboBox4", "加固钢筋强度等级 (MPa)", StaticParameter.CGJ, "400");
         this.textBox11 = RALLAREN101.NumberBox(g, 12, "textBox11", "柱计算长度 l0 (mm)", "4000");
@@ -84,10 +76,10 @@ public class RALLAREN108 : Form
         this.Load += new EventHandler(this.RALLAREN108_Load);
     }
 
-    private GroupBox groupBox1;
-    private TextBox textBox1;
-    private TextBox textBox2;
-    private TextBox textBox3;
+    private GroupBox groupBox1 = new GroupBox();
+    private TextBox textBox1 = new TextBox { Text = "Z1" };
+    private TextBox textBox2 = new TextBox();
+    private TextBox textBox3 = new TextBox();
     private TextBox textBox4;
     private TextBox textBox5;
     private TextBox textBox6;
@@ -106,7 +98,7 @@ public class RALLAREN108 : Form
     private ComboBox comboBox3;
     private ComboBox comboBox4;
     private ComboBox comboBox5;
-    public PictureBox pictureBox1;
-    private Button button1;
-    private Button ConvertToWord;
+    public PictureBox pictureBox1 = new PictureBox();
+    private Button button1 = new Button();
+    private Button ConvertToWord = new Button();
 }
