@@ -153,19 +153,19 @@ namespace RalreLor
             // λ is clamped to the range 1 to 3. rr keeps the clamped value for the report.
             if (ypl < 1)
             {
-                Ag = 0.2 * Aw / (1 + 0.5);
+                Ag = 0.2 * Aw / (1 + 1.5);
                 rr = 1;
                 TEX1.WriteLine("<1$,\\ 取$\\lambda=1$\\\\[9pt]");
             }
             else if (ypl > 3)
             {
-                Ag = 0.2 * Aw / (3 + 0.5);
+                Ag = 0.2 * Aw / (3 + 1.5);
                 rr = 3;
                 TEX1.WriteLine(">3$,\\ 取$\\lambda=3$\\\\[9pt]");
             }
             else
             {
-                Ag = 0.2 *Aw / (ypl + 0.5);
+                Ag = 0.2 *Aw / (ypl + 1.5);
                 rr = ypl;
                 TEX1.WriteLine("$\\\\[9pt]");
             }
