@@ -484,8 +484,9 @@ namespace RalreLor
         }
 
         /// <summary>
-        /// Validates the inputs and counts failures in tt. It then draws the sketch and saves the
-        /// inputs. It shows text8.tex as the report and copies temp9.tex to the member file.
+        /// Validates the inputs and counts failures in tt. It then draws the sketch, runs the shear
+        /// calculation Scsb1103.SCSB1103 and saves the inputs. It shows text8.tex as the report and
+        /// copies temp9.tex to the member file.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
@@ -642,6 +643,7 @@ namespace RalreLor
             }
             else
             {
+                Scsb1103.SCSB1103(NNNN, memberName, h00, h0, ihf, bl, an, f, fww, ss, lame1, IDGD, js, jizong, KKJ, kky, FNOS, tx2, gz);
                 resultText = StaticParameter.TXT;
                 textBox3.Text = resultText;
             }
