@@ -296,6 +296,184 @@ internal class Anchor1
 		dw8.Close(); dw9.Close();
 	}
 
+	//SANCHORV计算
+
+	/// <summary>
+	/// Shear resistance of one, two or four post-installed anchors: KEYID 602 without a lever arm,
+	/// 603 with one. Inputs are those of SANCHOR1, with the shear V acting towards the lower edge,
+	/// so c1 = JD (edge distance in the load direction) and the left edge JL is the side edge c2.
+	/// IE is the shear eccentricity e_V, IALF the angle α between V and the normal to that edge.
+	/// 603 also takes the lever arm LB (mm), α_M (AM), KNUT = 1 when a nut clamps the fixture to
+	/// the concrete, and the tension ZN on the group (kN). Steel failure (GB50367-2013 16.2.3),
+	/// concrete edge failure (16.3.7 to 16.3.10) and pry-out (k·N^c_t) are checked; the smallest
+	/// governs and is compared with the design shear VD (kN).
+	/// </summary>
+	public static void SANCHORV(Int32 KEYID, String NMGJ, Int32 IH, Int32 IE, Int32 JL, Int32 JD, Int32 JS1, Int32 JS2, Int32 ICS, Int32 MPP, String MXH, Int32 IHEF, Int32 NMS, Int32 KSK, Double AS, Double DJM, Int32 IALF, Double VD, Int32 LB, Double AM, Int32 KNUT, Double ZN)
+	{
+		Int32 KEYJIXIE, JDM, KFAIL;
+		Double FUDT, FUDV, ACN;
+
+		System.IO.FileStream fp8 = new System.IO.FileStream("text8.tex", System.IO.FileMode.Create, System.IO.FileAccess.Write);
+		System.IO.StreamWriter dw8 = new System.IO.StreamWriter(fp8);
+		dw8.WriteLine(" 锚栓左边距c2={0,5}mm, 剪力指向的下边距c1={1,5}mm, 右、上边大于1.5hef", JL, JD);
+
+		String ATEXT = KEYID == 603 ? "有杠杆臂锚栓受剪承载力计算" : "无杠杆臂锚栓受剪承载力计算";
+		Swritex.TEXHEADD(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, KEYID, NMGJ, ATEXT);
+
+		// The right and upper edges are placed as in SANCHOR1.
+		Int32 JLW = 600;
+		Int32 JDW = 600;
+		if (1.5 * IHEF > 600)
+		{
+			JLW = (Int32)(1.5 * IHEF + 1);
+			JDW = (Int32)(1.5 * IHEF + 1);
+		}
+		Tfiganc1.TEXFIGANCHOR1(NMS, JL, JLW, JD, JDW, JS1, JS2, IHEF);
+		System.IO.FileStream fp9 = new System.IO.FileStream("temp9.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
+		System.IO.StreamWriter dw9 = new System.IO.StreamWriter(fp9, System.Text.Encoding.GetEncoding("GB2312"));
+
+		dw9.WriteLine("四、输入信息\\\\");
+		dw9.WriteLine("1、原构件信息\\\\");
+		dw9.WriteLine("\\begin{tabbing}");
+		dw9.WriteLine("\\hspace{{4em}}\\= 混凝土强度等级：\\ C{0,2}\\\\", ICS);
+		dw9.WriteLine("\\>构件厚度：  \\ $h={0,4}mm$\\\\", IH);
+		dw9.WriteLine("\\>剪力指向下边缘，下边距$c_1={0,4}mm$，左边距$c_2={1,4}mm$，上、右边距离{2,4}mm\\\\", JD, JL, JDW);
+		dw9.WriteLine("\\>锚栓数量$n={0,1}$,\\ $s_1={1,4}mm$,\\ $s_2={2,4}mm$\\\\", NMS, JS1, JS2);
+		dw9.WriteLine("\\end{tabbing}");
+		dw9.WriteLine("2、锚栓信息\\\\");
+		dw9.WriteLine("\\begin{tabbing}");
+		dw9.WriteLine("\\hspace{{4em}}\\= 锚栓型号：\\ {0}\\\\", MXH);
+		dw9.WriteLine("\\>单锚栓截面积： \\ $A_{{s}}={0,8:F1}mm^2$\\\\", AS);
+		dw9.WriteLine("\\>有效锚固深度$h_{{ef}}={0,4}mm$\\\\", IHEF);
+		dw9.WriteLine("\\end{tabbing}");
+		dw9.WriteLine("3、荷载和地震设防信息\\\\");
+		dw9.WriteLine("\\begin{tabbing}");
+		if (KSK == 5)
+			dw9.WriteLine("\\hspace{4em}\\= 非地震设防\\\\");
+		else
+			dw9.WriteLine("\\hspace{{4em}}\\= 地震设防烈度{0,1}度\\\\", KSK);
+		dw9.WriteLine("\\>剪力设计值$V={0,8:F2}kN$,\\ 剪力偏心距$e_V={1,4}mm$,\\ 剪力与边缘垂线夹角$\\alpha={2,3}^\\circ$\\\\", VD, IE, IALF);
+		dw8.WriteLine(" 锚栓数量n={0,1}, s1={1,4}mm, 有效锚固深度hef={2,4}mm, As={3,6:F1}mm^2, 构件厚度h={4,5}mm", NMS, JS1, IHEF, AS, IH);
+		dw8.WriteLine(" 剪力设计值V={0,8:F2}kN, eV={1,4}mm, α={2,3}°", VD, IE, IALF);
+		if (KEYID == 603)
+		{
+			dw9.WriteLine("\\>杠杆臂$l={0,4}mm$,\\ 约束系数$\\alpha_M={1,3:F1}$,\\ 锚栓拉力$N={2,8:F2}kN$\\\\", LB, AM, ZN);
+			dw8.WriteLine(" 杠杆臂l={0,4}mm, αM={1,3:F1}, 锚栓拉力N={2,8:F2}kN", LB, AM, ZN);
+		}
+		dw9.WriteLine("\\end{tabbing}");
+		dw9.WriteLine("五、计算系数\\\\");
+		// WRMDJ, WRMPP and CALACN open both files themselves, as in SANCHOR1.
+		dw9.Close(); dw8.Close();
+		WRMDJ(DJM, out FUDT, out FUDV);
+		WRMPP(MPP, MXH, out KEYJIXIE, out JDM, out KFAIL);
+		fp9 = System.IO.File.Open("temp9.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
+		dw9 = new System.IO.StreamWriter(fp9, System.Text.Encoding.GetEncoding("GB2312"));
+		fp8 = System.IO.File.Open("text8.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
+		dw8 = new System.IO.StreamWriter(fp8);
+
+		if (KFAIL == 0)
+		{
+			dw9.WriteLine("六、计算\\\\");
+			dw9.WriteLine("1、锚栓钢材受剪承载力计算\\\\[9pt]");
+			// ψE,v: 1.0 up to intensity 6 (non-seismic 5 included), 0.8 at 7, 0.7 at 8.
+			Double PEV = KSK <= 6 ? 1.0 : (KSK == 7 ? 0.8 : 0.7);
+			Double VA;
+			if (KEYID == 603)
+			{
+				// The elastic section modulus is taken on the diameter of the stressed area As.
+				Double DS = Math.Sqrt(4.0 * AS / Math.PI);
+				Double WEL = Math.PI * DS * DS * DS / 32.0;
+				Double SIG = 1000.0 * ZN / (NMS * AS);
+				Double L0 = KNUT == 1 ? LB : LB + 0.5 * JDM;
+				VA = 1.2 * PEV * WEL * FUDT * Math.Max(0.0, 1.0 - SIG / FUDT) * AM / L0 * NMS;
+				dw9.WriteLine("$W_{{el}}=\\pi d_s^3/32,\\ d_s=\\sqrt{{4A_s/\\pi}}={0,6:F2}mm,\\ W_{{el}}={1,8:F1}mm^3$\\\\[9pt]", DS, WEL);
+				dw9.WriteLine("$\\sigma=N/(nA_s)={0,7:F1}N/mm^2$\\\\[9pt]", SIG);
+				if (KNUT == 1)
+					dw9.WriteLine("基材表面有压紧的螺帽,\\ $l_0=l={0,6:F1}mm$\\\\[9pt]", L0);
+				else
+					dw9.WriteLine("基材表面无压紧的螺帽,\\ $l_0=l+0.5d={0,4}+0.5\\times{1,2}={2,6:F1}mm$\\\\[9pt]", LB, JDM, L0);
+				dw9.WriteLine("据GB50367-2013式(16.2.3-2)：\\\\[9pt]");
+				dw9.WriteLine("$V^a=1.2\\psi_{{E,v}}W_{{el}}f_{{ud,t}}(1-\\sigma/f_{{ud,t}})\\frac{{\\alpha_M}}{{l_0}}n=1.2\\times{0,4:F2}\\times{1,8:F1}\\times{2,4:F0}\\times(1-{3,6:F1}/{2,4:F0})\\times\\frac{{{4,3:F1}}}{{{5,6:F1}}}\\times{6,1}={7,9:F0}N$\\\\[9pt]",
+					PEV, WEL, FUDT, SIG, AM, L0, NMS, VA);
+				dw8.WriteLine(" Va=1.2ψEv×Wel×Fudt×(1-σ/Fudt)×αM/l0×n=1.2×{0,4:F2}×{1,8:F1}×{2,4:F0}×(1-{3,6:F1}/{2,4:F0})×{4,3:F1}/{5,6:F1}×{6,1}={7,9:F0}N",
+					PEV, WEL, FUDT, SIG, AM, L0, NMS, VA);
+			}
+			else
+			{
+				VA = PEV * FUDV * NMS * AS;
+				dw9.WriteLine("据GB50367-2013式(16.2.3-1)：\\\\[9pt]");
+				dw9.WriteLine("$V^a=\\psi_{{E,v}}f_{{ud,v}}nA_s={0,4:F2}\\times{1,4:F0}\\times{2,1}\\times{3,7:F1}={4,9:F0}N$\\\\[9pt]", PEV, FUDV, NMS, AS, VA);
+				dw8.WriteLine(" Va=ψEv×Fudv×n×As={0,4:F2}×{1,4:F0}×{2,1}×{3,7:F1}={4,9:F0}N", PEV, FUDV, NMS, AS, VA);
+			}
+
+			dw9.WriteLine("2、基材混凝土边缘楔形受剪承载力计算（四锚栓时按靠近下边缘一排计）\\\\[9pt]");
+			Double C1 = JD;
+			Double C2 = Math.Min(JL, JDW);
+			Double A0CV = 4.5 * C1 * C1;
+			Double HV = Math.Min(1.5 * C1, IH);
+			Double SV = NMS >= 2 ? Math.Min(JS1, 3.0 * C1) : 0.0;
+			Double ACV = (Math.Min(1.5 * C1, JL) + SV + Math.Min(1.5 * C1, JDW)) * HV;
+			Double PSV = Math.Min(1.0, 0.7 + 0.2 * C2 / C1);
+			Double PHV = Math.Max(1.0, Math.Pow(1.5 * C1 / IH, 1.0 / 3.0));
+			Double ALF = IALF * Math.PI / 180.0;
+			Double PAV = IALF <= 55 ? 1.0 : (IALF <= 90 ? 1.0 / (Math.Cos(ALF) + 0.5 * Math.Sin(ALF)) : 2.0);
+			Double PEVV = 1.0 / (1.0 + 2.0 * IE / (3.0 * C1));
+			Double PUV = 1.0;
+			Double PSIV = PSV * PHV * PAV * PEVV * PUV * ACV / A0CV;
+			dw9.WriteLine("据GB50367-2013式(16.3.9)：$A^0_{{c,V}}=4.5c_1^2=4.5\\times{0,4:F0}^2={1,10:F0}mm^2$\\\\[9pt]", C1, A0CV);
+			dw9.WriteLine("据GB50367-2013第16.3.10条：$A_{{c,V}}=[\\min(1.5c_1,c_2)+s+\\min(1.5c_1,c_r)]\\min(1.5c_1,h)$\\\\[9pt]");
+			dw9.WriteLine("$=({0,6:F1}+{1,6:F1}+{2,6:F1})\\times{3,6:F1}={4,10:F0}mm^2$\\\\[9pt]", Math.Min(1.5 * C1, JL), SV, Math.Min(1.5 * C1, JDW), HV, ACV);
+			dw9.WriteLine("据GB50367-2013第16.3.8条：\\\\[9pt]");
+			dw9.WriteLine("$\\psi_{{s,V}}=0.7+0.2c_2/c_1\\le1.0={0,5:F3}$,\\ $\\psi_{{h,V}}=(1.5c_1/h)^{{1/3}}\\ge1.0={1,5:F3}$\\\\[9pt]", PSV, PHV);
+			dw9.WriteLine("$\\psi_{{\\alpha,V}}={0,5:F3}$,\\ $\\psi_{{e,V}}=\\frac{{1}}{{1+2e_V/(3c_1)}}={1,5:F3}$,\\ 边缘无配筋$\\psi_{{u,V}}={2,4:F2}$\\\\[9pt]", PAV, PEVV, PUV);
+			dw9.WriteLine("$\\psi_V=\\psi_{{s,V}}\\psi_{{h,V}}\\psi_{{\\alpha,V}}\\psi_{{e,V}}\\psi_{{u,V}}A_{{c,V}}/A^0_{{c,V}}={0,6:F3}$\\\\[9pt]", PSIV);
+			dw8.WriteLine(" A0cV=4.5c1^2={0,10:F0}mm^2, AcV={1,10:F0}mm^2, ψsV={2,5:F3}, ψhV={3,5:F3}, ψαV={4,5:F3}, ψeV={5,5:F3}, ψV={6,6:F3}",
+				A0CV, ACV, PSV, PHV, PAV, PEVV, PSIV);
+			Double VC = 0.18 * PSIV * Math.Sqrt(ICS) * Math.Pow(C1, 1.5) * Math.Pow(JDM, 0.3) * Math.Pow(IHEF, 0.2);
+			dw9.WriteLine("据GB50367-2013式(16.3.7)：\\\\[9pt]");
+			dw9.WriteLine("$V^c=0.18\\psi_V\\sqrt{{f_{{cu,k}}}}c_1^{{1.5}}d_0^{{0.3}}h_{{ef}}^{{0.2}}=0.18\\times{0,6:F3}\\times\\sqrt{{{1,2}}}\\times{2,4:F0}^{{1.5}}\\times{3,2}^{{0.3}}\\times{4,4}^{{0.2}}={5,9:F0}N$\\\\[9pt]",
+				PSIV, ICS, C1, JDM, IHEF, VC);
+			dw8.WriteLine(" Vc=0.18ψV√(Fcuk)c1^1.5×d0^0.3×hef^0.2=0.18×{0,6:F3}×√({1,2})×{2,4:F0}^1.5×{3,2}^0.3×{4,4}^0.2={5,9:F0}N",
+				PSIV, ICS, C1, JDM, IHEF, VC);
+
+			dw9.WriteLine("3、基材混凝土剪撬破坏受剪承载力计算\\\\[9pt]");
+			// N^c_t as in SANCHOR1 without tension eccentricity (ψe,N = 1).
+			Double PSA = KEYJIXIE == 1 ? (ICS <= 30 ? 0.9 : 1.0) : (JDM <= 16 ? 0.9 : (JDM <= 20 ? 0.85 : 0.8));
+			Double CNT = KEYJIXIE == 1 ? 2.8 : 2.4;
+			dw9.Close(); dw8.Close();
+			CALACN(JL, JLW, JD, JDW, JS1, JS2, IHEF, NMS, out ACN);
+			fp9 = System.IO.File.Open("temp9.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
+			dw9 = new System.IO.StreamWriter(fp9, System.Text.Encoding.GetEncoding("GB2312"));
+			fp8 = System.IO.File.Open("text8.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
+			dw8 = new System.IO.StreamWriter(fp8);
+			Double A0CN = 9.0 * IHEF * IHEF;
+			Double PSIN = 0.95 * ACN / A0CN;
+			Double NCT = CNT * PSA * PSIN * Math.Sqrt(ICS) * Math.Pow(IHEF, 1.5);
+			String PSNAME = KEYJIXIE == 1 ? "\\psi_a" : "\\psi_b";
+			dw9.WriteLine("据GB50367-2013式(16.3.3-1)：$\\psi_N=\\psi_{{s,h}}A_{{c,N}}/A^0_{{c,N}}=0.95\\times{0,10:F0}/{1,10:F0}={2,5:F3}$\\\\[9pt]", ACN, A0CN, PSIN);
+			dw9.WriteLine("据GB50367-2013式(16.3.2)：$N^c_t={0,3:F1}{1}\\psi_N\\sqrt{{f_{{cu,k}}}}h_{{ef}}^{{1.5}}={0,3:F1}\\times{2,5:F3}\\times{3,5:F3}\\times\\sqrt{{{4,2}}}\\times{5,4}^{{1.5}}={6,9:F0}N$\\\\[9pt]",
+				CNT, PSNAME, PSA, PSIN, ICS, IHEF, NCT);
+			Double KCP = IHEF < 60 ? 1.0 : 2.0;
+			Double VCP = KCP * NCT;
+			dw9.WriteLine("剪撬破坏按JGJ145-2013第6.2节,\\ $h_{{ef}}{0}60mm$时$k={1,3:F1}$：\\\\[9pt]", IHEF < 60 ? "<" : "\\ge", KCP);
+			dw9.WriteLine("$V^{{cp}}=kN^c_t={0,3:F1}\\times{1,9:F0}={2,9:F0}N$\\\\[9pt]", KCP, NCT, VCP);
+			dw8.WriteLine(" ψN={0,5:F3}, Nct={1,9:F0}N, Vcp=k×Nct={2,3:F1}×{1,9:F0}={3,9:F0}N", PSIN, NCT, KCP, VCP);
+
+			Double VU = VA;
+			String MODE = "锚栓钢材破坏";
+			if (VC < VU) { VU = VC; MODE = "混凝土边缘破坏"; }
+			if (VCP < VU) { VU = VCP; MODE = "混凝土剪撬破坏"; }
+			String PASS = 1000.0 * VD <= VU ? "满足要求" : "不满足要求";
+			dw9.WriteLine("4、取三者较小值,\\ {0}控制,\\ $V_u={1,9:F0}N$\\\\[9pt]", MODE, VU);
+			dw9.WriteLine("$V={0,9:F0}N{1} V_u={2,9:F0}N$,\\ {3}\\\\[9pt]", 1000.0 * VD, 1000.0 * VD <= VU ? "\\le" : ">", VU, PASS);
+			dw8.WriteLine(" 取三者较小值, {0}控制, Vu={1,9:F0}N, V={2,9:F0}N, {3}", MODE, VU, 1000.0 * VD, PASS);
+			StaticParameter.TXT = String.Format("{0}控制Vu={1,7:F2}kN,V={2,7:F2}kN{3}", MODE, VU / 1000, VD, PASS);
+		}
+
+		dw9.WriteLine("\\end{document}");
+		dw8.Close(); dw9.Close();
+	}
+
 	/// <summary>
 	/// Returns the projected cone area A_c,N in mm^2 for one, two or four anchors. Branches are
 	/// tried in order and the first matching edge pattern wins. ACN stays 0 when no branch matches,
@@ -338,28 +516,28 @@ internal class Anchor1
 				// = 75000 mm^2, against 90000 for a free anchor.
 				ACN = (JL + 0.5 * scrN) * scrN;
 						dw9.WriteLine("$A_{{c,N}}=(c_1+0.5s_{{cr,N}})s_{{cr,N}}=({0,4}+0.5\\times{1,6:F1})\\times{2,6:F1}={3,10:F0}mm^2$\\\\[9pt]", JL, scrN, scrN, ACN);
-						dw8.WriteLine(" AcN=(c1+0.5×ScrN)ScrN=({0,4}+0.5×{1,6:F1})×{2,6:F1}={3,9:F1}mm^2", JL, scrN, scrN, A0Cn);
+						dw8.WriteLine(" AcN=(c1+0.5×ScrN)ScrN=({0,4}+0.5×{1,6:F1})×{2,6:F1}={3,9:F1}mm^2", JL, scrN, scrN, ACN);
 					}
 				else if (JL >= AHEFSAB & JU < AHEFSAB & JR >= AHEFSAB & JD >= AHEFSAB) //3上边锚栓距边距C2小等于1.5hef//
 					{
 					dw9.WriteLine("单锚栓,\\ 有一边边距$c\\le c_{cr,N}$,\\ 其余边距均满足$c>c_{cr,N}$,\\ 据GB50367-2013式(16.3.5-2)为：\\\\[9pt]");
 					ACN = (JU + 0.5 * scrN) * scrN;
 				dw9.WriteLine("$A_{{c,N}}=(c_1+0.5s_{{cr,N}})s_{{cr,N}}=({0,4}+0.5\\times{1,6:F1})\\times{2,6:F1}={3,10:F0}mm^2$\\\\[9pt]", JL, scrN, scrN, ACN);
-					dw8.WriteLine(" AcN=(c1+0.5×ScrN)ScrN=({0,4}+0.5×{1,6:F1})×{2,6:F1}={3,9:F1}mm^2", JL, scrN, scrN, A0Cn);
+					dw8.WriteLine(" AcN=(c1+0.5×ScrN)ScrN=({0,4}+0.5×{1,6:F1})×{2,6:F1}={3,9:F1}mm^2", JL, scrN, scrN, ACN);
 				}
 				else if (JL >= AHEFSAB & JU >= AHEFSAB & JR < AHEFSAB & JD >= AHEFSAB) //4右边锚栓距边距C2小等1.5hef//
 					{
 					dw9.WriteLine("单锚栓,\\ 有一边边距$c\\le c_{cr,N}$,\\ 其余边距均满足$c>c_{cr,N}$,\\ 据GB50367-2013式(16.3.5-2)为：\\\\[9pt]");
 					ACN = (JR + 0.5 * scrN) * scrN;
 						dw9.WriteLine("$A_{{c,N}}=(c_1+0.5s_{{cr,N}})s_{{cr,N}}=({0,4}+0.5\\times{1,6:F1})\\times{2,6:F1}={3,10:F0}mm^2$\\\\[9pt]", JL, scrN, scrN, ACN);
-						dw8.WriteLine(" AcN=(c1+0.5×ScrN)ScrN=({0,4}+0.5×{1,6:F1})×{2,6:F1}={3,9:F1}mm^2", JL, scrN, scrN, A0Cn);
+						dw8.WriteLine(" AcN=(c1+0.5×ScrN)ScrN=({0,4}+0.5×{1,6:F1})×{2,6:F1}={3,9:F1}mm^2", JL, scrN, scrN, ACN);
 					}
 				else if (JL >= AHEFSAB & JU >= AHEFSAB & JR >= AHEFSAB & JD < AHEFSAB) //5下边锚栓距边距C2小等1.5hef//
 					{
 					dw9.WriteLine("单锚栓,\\ 有一边边距$c\\le c_{cr,N}$,\\ 其余边距均满足$c>c_{cr,N}$,\\ 据GB50367-2013式(16.3.5-2)为：\\\\[9pt]");
 					ACN = (JD + 0.5 * scrN) * scrN;
 					dw9.WriteLine("$A_{{c,N}}=s_{{cr,N}}(c_2+0.5s_{{cr,N}})={0,6:F1}\\times({1,4}+0.5\\times{2,6:F1})={3,10:F0}mm^2$\\\\[9pt]", scrN, JD, scrN, ACN);
-					dw8.WriteLine(" AcN=ScrN(c2+0.5×CcrN)={0,6:F1}×({1,4}+0.5×{2,6:F1})={3,9:F1}mm^2", scrN, JD, scrN, A0Cn);
+					dw8.WriteLine(" AcN=ScrN(c2+0.5×CcrN)={0,6:F1}×({1,4}+0.5×{2,6:F1})={3,9:F1}mm^2", scrN, JD, scrN, ACN);
 				}
 		}
 
@@ -375,7 +553,7 @@ internal class Anchor1
 					// 500×300 = 150000 mm^2.
 					ACN = (ASxshef + JS1 + ASxshef) * scrN;
 					dw9.WriteLine("$A_{{c,N}}=(s_{{cr,N}}+s_1)s_{{cr,N}}=({0,6:F1}+{1,4})\\times{2,6:F1}={3,10:F0}mm^2$\\\\[9pt]", scrN, JS1, scrN, ACN);
-					dw8.WriteLine(" AcN=(s1+ScrN)ScrN=({0,4}+{1,6:F1})×{2,6:F1}={3,9:F1}mm^2", JD, scrN, scrN, ACN);
+					dw8.WriteLine(" AcN=(s1+ScrN)ScrN=({0,4}+{1,6:F1})×{2,6:F1}={3,9:F1}mm^2", JS1, scrN, scrN, ACN);
 				}
 				else if (JL <= AHEFSAB & JU > AHEFSAB & JR > AHEFSAB & JD > AHEFSAB) //2左边锚栓距边距C1小等1.5hef--小于锚栓破坏锥体投影面基准面 //
 				{
@@ -413,7 +591,7 @@ internal class Anchor1
 					// A0.
 					ACN = 2.0 * A0Cn;
 				dw9.WriteLine("$A_{{c,N}}=2A^0_{{c,N}}=2\\times{0,9:F1}={1,10:F0}mm^2$\\\\[9pt]", A0Cn, ACN);
-				dw8.WriteLine(" AcN=2ScrN^2=2×{0,6:F1}^2={1,9:F1}mm^2", scrN, A0Cn);
+				dw8.WriteLine(" AcN=2ScrN^2=2×{0,6:F1}^2={1,9:F1}mm^2", scrN, ACN);
 			}
 			else if (JL <= AHEFSAB & JU > AHEFSAB & JR > AHEFSAB & JD > AHEFSAB) //2左边锚栓距边距C1小等1.5hef--小于影响不受其它锚栓和构件边缘影响的混凝土楔破坏锥体投影面积的边距剪切断面均准基准值的0.5倍的侧向尺寸//
 				{
@@ -564,7 +742,7 @@ internal class Anchor1
 						// Both spacings exceed 3hef, so the four cones are separate and full.
 						ACN = 4.0 * A0Cn;
 						dw9.WriteLine("$A_{{c,N}}=4A^0_{{c,N}}=4\\times{0,9:F1}={1,10:F0}mm^2$\\\\[9pt]", A0Cn, ACN);
-						dw8.WriteLine(" AcN=4ScrN^2=4×{0,6:F1}^2={1,9:F1}mm^2", scrN, A0Cn);
+						dw8.WriteLine(" AcN=4ScrN^2=4×{0,6:F1}^2={1,9:F1}mm^2", scrN, ACN);
 					}
 					else if (JL <= AHEFSAB & JU > AHEFSAB & JR > AHEFSAB & JD > AHEFSAB) //2左边锚栓距边距C1小等1.5hef小于影响不受其它锚栓和构件边缘影响的混凝土楔破坏锥体投影面积的边距剪切断面均准基准值的0.5倍的侧向尺寸//
 					{

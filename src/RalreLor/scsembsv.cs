@@ -199,8 +199,8 @@ internal class ScsembSV
         }
         double y2 = 0;
         double x2 = 0;
-        double SVTX;
-        double SVTY;
+        double SVTX = 0;
+        double SVTY = 0;
         if (TT >= 0.01)
         {
             for (int i = 0; i < NB; i++)
@@ -229,13 +229,14 @@ internal class ScsembSV
                 TT, y[0, NH - 1], y2, x2, SVTY);
             sw3.WriteLine(@"$V^T_{{si,y}}=\frac{{Tx_i}}{{\Sigma x^2_i+\Sigma y^2_i}}=\frac{{{0,9:F2}\times({1,7:F1})}}{{{2,9:F0}+{3,9:F0}}}={4,9:F2}kN$\\[9pt]",
                 TT, y[0, NH - 1], y2, x2, SVTY);
-            sw2.WriteLine(" 根据GB50367-2013式(F.2.4),外边缘右下角部一个锚栓承受的组合剪力设计值");
-            sw3.WriteLine(@"根据GB50367-2013式(F.2.4),外边缘右下角部一个锚栓承受的组合剪力设计值\\[5pt]");
-            // With Vx=30, Vy=60 and KZY=0: √((−5−4.76)²+(10+14.29)²) ≈ 26.18 kN.
-            th = Math.Sqrt(Math.Pow(SVX + SVTX, 2) + Math.Pow(SVY + SVTY, 2));
-            sw3.WriteLine(@"$V^g_{i,R}=\sqrt{[V^V_{ix}+V^T_{ix}]^2+[V^V_{iy}+V^T_{iy}]^2}$\\[9pt]");
-            sw3.WriteLine(@"$=\sqrt{{[({0,9:F2})+({1,9:F2})]^2+[({2,9:F2})+({3,9:F2})]^2}}={4,9:F2}kN$\\[9pt]", SVX, SVTX, SVY, SVTY, th);
         }
+        // Without torque V^T is 0 and the corner anchor still carries V^V.
+        sw2.WriteLine(" 根据GB50367-2013式(F.2.4),外边缘右下角部一个锚栓承受的组合剪力设计值");
+        sw3.WriteLine(@"根据GB50367-2013式(F.2.4),外边缘右下角部一个锚栓承受的组合剪力设计值\\[5pt]");
+        // With Vx=30, Vy=60 and KZY=0: √((−5−4.76)²+(10+14.29)²) ≈ 26.18 kN.
+        th = Math.Sqrt(Math.Pow(SVX + SVTX, 2) + Math.Pow(SVY + SVTY, 2));
+        sw3.WriteLine(@"$V^g_{i,R}=\sqrt{[V^V_{ix}+V^T_{ix}]^2+[V^V_{iy}+V^T_{iy}]^2}$\\[9pt]");
+        sw3.WriteLine(@"$=\sqrt{{[({0,9:F2})+({1,9:F2})]^2+[({2,9:F2})+({3,9:F2})]^2}}={4,9:F2}kN$\\[9pt]", SVX, SVTX, SVY, SVTY, th);
         sw2.WriteLine(" 右下角单锚栓组合剪力={0,9:F2}kN", th);
         string TXT = $"右下角锚栓组合剪力={th,9:F2}kN";
         // The caller reads the one-line result here; each run overwrites it.
