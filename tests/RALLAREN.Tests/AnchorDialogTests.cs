@@ -1,0 +1,101 @@
+using RalreLor;
+
+namespace RALLAREN.Tests;
+
+/// <summary>Anchor dialogs 601 to 607 and their group-a twins 1001 to 1007.</summary>
+public class AnchorDialogTests
+{
+    /// <summary>
+    /// Opens the dialog as its handler does, fills it, clicks 计算 and checks that the brief, the
+    /// .OUT file, the report PATHL + NMGA and bar1.jpg were written. Returns the result line.
+    /// </summary>
+    private static string Compute<T>(int keyid, string title, string outName, params (string, string)[] inputs) where T : Form, new()
+    {
+        var start = DateTime.UtcNow;
+        var form = Ui.Open<T>(keyid, title);
+        Ui.Fill(form, inputs);
+        Ui.Click(form);
+        var result = Ui.Get<TextBox>(form, "textBox2").Text;
+        Assert.Equal(File.ReadAllText("text8.tex"), Ui.Get<TextBox>(form, "textBox3").Text);
+        Assert.Equal(File.ReadAllText("text8.tex"), File.ReadAllText(Ui.Project + outName));
+        Assert.Contains("\\end{document}", Ui.Report(Ui.Project + StaticParameter.NMGA));
+        Assert.True(Ui.PictureDrawnSince(start), "bar1.jpg");
+        form.Dispose();
+        return result;
+    }
+
+    /// <summary>A harmless mistake: the message shows, the result line says so, no report is written.</summary>
+    private static void Rejects<T>(int keyid, params (string, string)[] inputs) where T : Form, new()
+    {
+        string Files() => string.Join("|", Directory.GetFiles(Ui.Project).Select(f => f + File.GetLastWriteTimeUtc(f).Ticks));
+        var before = Files();
+        var form = Ui.Open<T>(keyid);
+        Ui.Fill(form, inputs);
+        Ui.Click(form);
+        // Under Mono the helper sees the box title, not its text.
+        Assert.Contains(Ui.Messages, m => m.StartsWith("错误！"));
+        Assert.Equal(StaticParameter.IDF_STRING1, Ui.Get<TextBox>(form, "textBox2").Text);
+        Assert.Equal(before, Files());
+    }
+
+    [Fact]
+    public void TensionDialogComputesTheConeCapacity()
+    {
+        Ui.Run(() =>
+        {
+            // C30, one HDA anchor far from the edges: 2.8×0.9×0.95×√30×hef^1.5.
+            var r100 = Compute<RALLAREN601>(601, "RALLAREN-601锚栓受拉承载力计算", "锚栓受拉抗力计算.OUT");
+            Assert.Contains("Nct=  13.11kN", r100);
+            var r120 = Compute<RALLAREN601>(601, "RALLAREN-601锚栓受拉承载力计算", "锚栓受拉抗力计算.OUT", ("textBox10", "120"));
+            Assert.Contains("Nct=  17.24kN", r120);
+            Assert.Contains("AcN=ScrN^2=", File.ReadAllText("text8.tex"));
+            Rejects<RALLAREN601>(601, ("textBox11", "0"));
+        });
+    }
+
+    /// <summary>602: steel governs far from the edge, the concrete edge near it, pry-out at a shallow depth.</summary>
+    [Fact]
+    public void ShearWithoutLeverArmTakesTheGoverningFailureMode()
+    {
+        Ui.Run(() =>
+        {
+            const string title = "RALLAREN-602 无杠杆臂锚栓受剪承载力计算";
+            var steel = Compute<RALLAREN601>(602, title, "锚栓受剪抗力计算.OUT");
+            Assert.Equal("锚栓钢材破坏控制Vu=  15.17kN,V=  10.00kN满足要求", steel);
+            var edge = Compute<RALLAREN601>(602, title, "锚栓受剪抗力计算.OUT", ("textBox7", "60"));
+            Assert.Equal("混凝土边缘破坏控制Vu=   2.43kN,V=  10.00kN不满足要求", edge);
+            var pry = Compute<RALLAREN601>(602, title, "锚栓受剪抗力计算.OUT", ("textBox10", "50"), ("textBox12", "4.0"));
+            Assert.Equal("混凝土剪撬破坏控制Vu=   4.64kN,V=   4.00kN满足要求", pry);
+            Assert.Contains("Vcp=k×Nct=", File.ReadAllText("text8.tex"));
+            Rejects<RALLAREN601>(602, ("textBox7", "0"));
+        });
+    }
+
+    /// <summary>603: the lever-arm bending of the bolt governs and drops with the tension in it.</summary>
+    [Fact]
+    public void ShearWithLeverArmReducesTheSteelResistance()
+    {
+        Ui.Run(() =>
+        {
+            const string title = "RALLAREN-603 有杠杆臂锚栓受剪承载力计算";
+            var free = Compute<RALLAREN601>(603, title, "有杠杆臂锚栓受剪.OUT", ("textBox12", "0.5"));
+            Assert.Equal("锚栓钢材破坏控制Vu=   0.81kN,V=   0.50kN满足要求", free);
+            var pulled = Compute<RALLAREN601>(603, title, "有杠杆臂锚栓受剪.OUT", ("textBox12", "0.5"), ("textBox15", "10.0"));
+            Assert.Equal("锚栓钢材破坏控制Vu=   0.50kN,V=   0.50kN满足要求", pulled);
+            Assert.Contains("(16.2.3-2)", Ui.Report(Ui.Project + StaticParameter.NMGA));
+            Rejects<RALLAREN601>(603, ("textBox14", "0"));
+        });
+    }
+
+    /// <summary>The group-a form runs the 602 job for 1002 and names its report ba02.</summary>
+    [Fact]
+    public void GroupADialogComputesTheSameJob()
+    {
+        Ui.Run(() =>
+        {
+            var result = Compute<CALLAREL1001>(1002, "CALLAREL-1002 无杠杆臂锚栓受剪承载力计算", "锚栓受剪抗力计算.OUT", ("textBox7", "60"));
+            Assert.Equal("混凝土边缘破坏控制Vu=   2.43kN,V=  10.00kN不满足要求", result);
+            Assert.Equal("MS1ba02.tex", StaticParameter.NMGA);
+        });
+    }
+}
