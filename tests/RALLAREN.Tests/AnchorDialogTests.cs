@@ -87,6 +87,48 @@ public class AnchorDialogTests
         });
     }
 
+    [Fact]
+    public void TensionShearCheckComparesTheInteraction()
+    {
+        Ui.Run(() =>
+        {
+            const string title = "CALLAREL-604  锚栓受拉、剪复合作用承载力验算";
+            // βN = βV = 0.5 at α = 1.5 gives 2×0.5^1.5; N = Nc makes βN = 1.
+            Assert.Equal("(βn)^α+(βv)^α=  0.707满足。", Compute<RALLAREN604>(604, title, "锚栓拉剪受力验算.OUT"));
+            Assert.Equal("(βn)^α+(βv)^α=  1.354不满足！", Compute<RALLAREN604>(604, title, "锚栓拉剪受力验算.OUT", ("textBox4", "20.00")));
+            Rejects<RALLAREN604>(604, ("textBox5", "0"));
+        });
+    }
+
+    /// <summary>605: both formulas of F.1.2 for a 2×3 group at 150 mm; 606: the corner anchor with and without torque.</summary>
+    [Fact]
+    public void ActionValuesOfAnAnchorGroup()
+    {
+        Ui.Run(() =>
+        {
+            const string tension = "RALLAREN-605 锚栓拉力作用值计算", shear = "RALLAREN-606 锚栓剪力作用值计算";
+            Assert.Equal("单锚栓最大拉力Nh=    23.33kN", Compute<RALLAREN605>(605, tension, "锚栓拉力作用计算.OUT"));
+            Assert.Equal("单锚栓最大拉力Nh=    11.67kN", Compute<RALLAREN605>(605, tension, "锚栓拉力作用计算.OUT", ("textBox6", "2.00")));
+            Rejects<RALLAREN605>(605, ("textBox4", "0"));
+            // Without torque the corner anchor still takes √(5²+10²) kN.
+            Assert.Equal("右下角锚栓组合剪力=    11.18kN", Compute<RALLAREN605>(606, shear, "锚栓剪力作用计算.OUT"));
+            Assert.Equal("右下角锚栓组合剪力=    26.17kN", Compute<RALLAREN605>(606, shear, "锚栓剪力作用计算.OUT", ("textBox10", "10.00")));
+        });
+    }
+
+    [Fact]
+    public void BondedBarDialogComputesStrengthAndLength()
+    {
+        Ui.Run(() =>
+        {
+            const string title = "RALLAREN-607 植筋强度与锚固长度计算";
+            // HRB400 d=20: 330×314.16 N; l_d = 1.1×0.2×20×330/4.5.
+            Assert.Equal("N^b_t= 103.7kN, Ld=   323mm", Compute<RALLAREN607>(607, title, "植筋长度及力计算.OUT"));
+            Assert.Equal("N^b_t= 162.0kN, Ld=   454mm", Compute<RALLAREN607>(607, title, "植筋长度及力计算.OUT", ("comboBox3", "25")));
+            Rejects<RALLAREN607>(607, ("textBox5", "0"));
+        });
+    }
+
     /// <summary>The group-a form runs the 602 job for 1002 and names its report ba02.</summary>
     [Fact]
     public void GroupADialogComputesTheSameJob()
