@@ -238,7 +238,7 @@ internal class Anchor1
 				// ICS, the concrete grade number, is used as f_cu,k in N/mm^2. With ψa=1.0,
 				// ψN=0.95, C40 and hef=100: 2.8×0.95×√40×1000 ≈ 16823 N.
 				FAZH = 2.8 * ASYZ * ASFACUK * Math.Sqrt(ASICS) * Math.Pow(IHEF, 1.5);
-				dw9.WriteLine("$N^c_t=2.8\\psi_a\\psi_N\\sqrt{{f_{{cuk}}}}h^{{1.5}}_{{ef}}=2.8\\times{0,5:F2}\\times{1,5:F2}\\times\\sqrt{{{2,4:F0}}}\\times{3,4}" +
+				dw9.WriteLine("$N^c_t=2.8\\psi_a\\psi_N\\sqrt{{f_{{cuk}}}}h^{{1.5}}_{{ef}}=2.8\\times{0,5:F2}\\times{1,5:F2}\\times\\sqrt{{ {2,4:F0} }}\\times{3,4}" +
 					"^{{1.5}}={4,11:F0}N$\\\\[9pt]", ASYZ, ASFACUK, ASICS, IHEF, FAZH);
 				dw8.WriteLine(" Nct=2.8ψa×ψN√(Fcuk)×hef^(1.5)=2.8×{0,5:F2}×{1,5:F2}×√({2,4:F0})×{3,4}^(1.5)={4,11:F0}N",
 					ASYZ, ASFACUK, ASICS, IHEF, FAZH);
@@ -249,7 +249,7 @@ internal class Anchor1
 				// Bonded anchors use 2.4 and ψb in place of 2.8 and ψa. The same example with
 				// ψb=0.9 gives about 12978 N.
 				FAZH = 2.4 * ASNMYQ * ASFACUK * Math.Sqrt(ASICS) * Math.Pow(IHEF, 1.5);
-				dw9.WriteLine("$N^c_t=2.4\\psi_b\\psi_N\\sqrt{{f_{{cuk}}}}h^{{1.5}}_{{ef}}=2.4\\times{0,5:F2}\\times{1,5:F2}\\times\\sqrt{{{2,4:F0}}}\\times{3,4}" +
+				dw9.WriteLine("$N^c_t=2.4\\psi_b\\psi_N\\sqrt{{f_{{cuk}}}}h^{{1.5}}_{{ef}}=2.4\\times{0,5:F2}\\times{1,5:F2}\\times\\sqrt{{ {2,4:F0} }}\\times{3,4}" +
 					"^{{1.5}}={4,11:F0}N$\\\\[9pt]", ASNMYQ, ASFACUK, ASICS, IHEF, FAZH);
 				dw8.WriteLine(" Nct=2.4ψb×ψN√(Fcuk)×hef^(1.5)=2.4×{0,5:F2}×{1,5:F2}×√({2,4:F0})×{3,4}^(1.5)={4,11:F0}N",
 					ASNMYQ, ASFACUK, ASICS, IHEF, FAZH);
@@ -393,7 +393,7 @@ internal class Anchor1
 				else
 					dw9.WriteLine("基材表面无压紧的螺帽,\\ $l_0=l+0.5d={0,4}+0.5\\times{1,2}={2,6:F1}mm$\\\\[9pt]", LB, JDM, L0);
 				dw9.WriteLine("据GB50367-2013式(16.2.3-2)：\\\\[9pt]");
-				dw9.WriteLine("$V^a=1.2\\psi_{{E,v}}W_{{el}}f_{{ud,t}}(1-\\sigma/f_{{ud,t}})\\frac{{\\alpha_M}}{{l_0}}n=1.2\\times{0,4:F2}\\times{1,8:F1}\\times{2,4:F0}\\times(1-{3,6:F1}/{2,4:F0})\\times\\frac{{{4,3:F1}}}{{{5,6:F1}}}\\times{6,1}={7,9:F0}N$\\\\[9pt]",
+				dw9.WriteLine("$V^a=1.2\\psi_{{E,v}}W_{{el}}f_{{ud,t}}(1-\\sigma/f_{{ud,t}})\\frac{{\\alpha_M}}{{l_0}}n=1.2\\times{0,4:F2}\\times{1,8:F1}\\times{2,4:F0}\\times(1-{3,6:F1}/{2,4:F0})\\times\\frac{{ {4,3:F1} }}{{ {5,6:F1} }}\\times{6,1}={7,9:F0}N$\\\\[9pt]",
 					PEV, WEL, FUDT, SIG, AM, L0, NMS, VA);
 				dw8.WriteLine(" Va=1.2ψEv×Wel×Fudt×(1-σ/Fudt)×αM/l0×n=1.2×{0,4:F2}×{1,8:F1}×{2,4:F0}×(1-{3,6:F1}/{2,4:F0})×{4,3:F1}/{5,6:F1}×{6,1}={7,9:F0}N",
 					PEV, WEL, FUDT, SIG, AM, L0, NMS, VA);
@@ -421,7 +421,7 @@ internal class Anchor1
 			Double PUV = 1.0;
 			Double PSIV = PSV * PHV * PAV * PEVV * PUV * ACV / A0CV;
 			dw9.WriteLine("据GB50367-2013式(16.3.9)：$A^0_{{c,V}}=4.5c_1^2=4.5\\times{0,4:F0}^2={1,10:F0}mm^2$\\\\[9pt]", C1, A0CV);
-			dw9.WriteLine("据GB50367-2013第16.3.10条：$A_{{c,V}}=[\\min(1.5c_1,c_2)+s+\\min(1.5c_1,c_r)]\\min(1.5c_1,h)$\\\\[9pt]");
+			dw9.WriteLine("据GB50367-2013第16.3.10条：$A_{c,V}=[\\min(1.5c_1,c_2)+s+\\min(1.5c_1,c_r)]\\min(1.5c_1,h)$\\\\[9pt]");
 			dw9.WriteLine("$=({0,6:F1}+{1,6:F1}+{2,6:F1})\\times{3,6:F1}={4,10:F0}mm^2$\\\\[9pt]", Math.Min(1.5 * C1, JL), SV, Math.Min(1.5 * C1, JDW), HV, ACV);
 			dw9.WriteLine("据GB50367-2013第16.3.8条：\\\\[9pt]");
 			dw9.WriteLine("$\\psi_{{s,V}}=0.7+0.2c_2/c_1\\le1.0={0,5:F3}$,\\ $\\psi_{{h,V}}=(1.5c_1/h)^{{1/3}}\\ge1.0={1,5:F3}$\\\\[9pt]", PSV, PHV);

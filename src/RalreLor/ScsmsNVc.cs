@@ -121,7 +121,7 @@ namespace RalreLor
             TSTV.WriteLine($" (βn)^α+(βv)^α=({BtN,5:F3})^{ALF,3:F1}+({BtV,5:F3})^{ALF,3:F1}={BT,7:F3}");
             // The tripled braces put the whole exponent, such as "1.5", inside one TeX superscript
             // group.
-            GSTV.WriteLine($"$\\beta_N^\\alpha+\\beta_V^\\alpha={BtN,5:F3}^{{{ALF,3:F1}}}+{BtV,5:F3}^{{{ALF,3:F1}}}={BT,7:F3}$\\\\[9pt]");
+            GSTV.WriteLine($"$\\beta_N^\\alpha+\\beta_V^\\alpha={BtN,5:F3}^{{{ALF,3:F1} }}+{BtV,5:F3}^{{{ALF,3:F1} }}={BT,7:F3}$\\\\[9pt]");
             // A sum of exactly 1.0 counts as passing.
             if (BT > 1.0)
             {

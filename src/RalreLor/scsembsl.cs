@@ -139,7 +139,7 @@ internal class ScsembSL
         double th = ZL / (n + 1) - 1000 * XM * y[0] / y2;
         sw.WriteLine(" N/n-My_1/Σy_i^2={0,9:F2}/{1,3}-1000×{2,9:F2}×{3,7:F1}/{4,9:F0}={5,9:F2}",
             ZL, n + 1, XM, y[0], y2, th);
-        sw3.WriteLine(@"$N/n-My_1/\Sigma y^2_i=\frac{{{0,9:F2}}}{{{1,3}}}-\frac{{{2,9:F2}\times10^3\times{3,7:F1}}}{{{4,9:F0}}}={5,9:F2}$\\[9pt]",
+        sw3.WriteLine(@"$N/n-My_1/\Sigma y^2_i=\frac{{{0,9:F2} }}{{{1,3}}}-\frac{{{2,9:F2}\times10^3\times{3,7:F1} }}{{{4,9:F0} }}={5,9:F2}$\\[9pt]",
             ZL, n + 1, XM, y[0], y2, th);
         if (th < 0)
         {
@@ -175,7 +175,7 @@ internal class ScsembSL
             double N1 = ZL / (n + 1) + 1000 * XM * y[0] / y2;
             sw.WriteLine(" Nh=N/n+(My_1/Σy_i^2)={0,9:F2}/{1,3}+1000×{2,9:F2}×{3,7:F1}/{4,9:F1}={5,9:F2}kN",
                 ZL, n + 1, XM, y[0], y2, N1);
-            sw3.WriteLine(@"$N_h=N/n+(My_1/\Sigma y^2_i)=\frac{{{0,9:F2}}}{{{1,3}}}+\frac{{{2,9:F2}\times10^3\times{3,7:F1}}}{{{4,9:F1}}}={5,9:F2}kN$\\[9pt]",
+            sw3.WriteLine(@"$N_h=N/n+(My_1/\Sigma y^2_i)=\frac{{{0,9:F2} }}{{{1,3}}}+\frac{{{2,9:F2}\times10^3\times{3,7:F1} }}{{{4,9:F1} }}={5,9:F2}kN$\\[9pt]",
                 ZL, n + 1, XM, y[0], y2, N1);
             th = N1;
         }

@@ -222,12 +222,12 @@ internal class ScsembSV
             SVTX = 1000 * TT * x[0, NH - 1] / (y2 + x2);
             sw2.WriteLine(" V^T_{{si,x}}=Ty_i/(Σx_i^2+Σy_i^2)={0,9:F2}×({1,7:F1})/({2,9:F0}+{3,9:F0})={4,9:F2}kN",
                 TT, x[0, NH - 1], y2, x2, SVTX);
-            sw3.WriteLine(@"$V^T_{{si,x}}=\frac{{Ty_i}}{{\Sigma x^2_i+\Sigma y^2_i}}=\frac{{{0,9:F2}\times({1,7:F1})}}{{{2,9:F0}+{3,9:F0}}}={4,9:F2}kN$\\[9pt]",
+            sw3.WriteLine(@"$V^T_{{si,x}}=\frac{{Ty_i}}{{\Sigma x^2_i+\Sigma y^2_i}}=\frac{{{0,9:F2}\times({1,7:F1})}}{{{2,9:F0}+{3,9:F0} }}={4,9:F2}kN$\\[9pt]",
                 TT, x[0, NH - 1], y2, x2, SVTX);
             SVTY = 1000 * TT * y[0, NH - 1] / (y2 + x2);
             sw2.WriteLine(" V^T_{{si,y}}=Tx_i/(Σx_i^2+Σy_i^2)={0,9:F2}×({1,7:F1})/({2,9:F0}+{3,9:F0})={4,9:F2}kN",
                 TT, y[0, NH - 1], y2, x2, SVTY);
-            sw3.WriteLine(@"$V^T_{{si,y}}=\frac{{Tx_i}}{{\Sigma x^2_i+\Sigma y^2_i}}=\frac{{{0,9:F2}\times({1,7:F1})}}{{{2,9:F0}+{3,9:F0}}}={4,9:F2}kN$\\[9pt]",
+            sw3.WriteLine(@"$V^T_{{si,y}}=\frac{{Tx_i}}{{\Sigma x^2_i+\Sigma y^2_i}}=\frac{{{0,9:F2}\times({1,7:F1})}}{{{2,9:F0}+{3,9:F0} }}={4,9:F2}kN$\\[9pt]",
                 TT, y[0, NH - 1], y2, x2, SVTY);
         }
         // Without torque V^T is 0 and the corner anchor still carries V^V.

@@ -18,7 +18,10 @@ public class AnchorDialogTests
         var result = Ui.Get<TextBox>(form, "textBox2").Text;
         Assert.Equal(File.ReadAllText("text8.tex"), Ui.Get<TextBox>(form, "textBox3").Text);
         Assert.Equal(File.ReadAllText("text8.tex"), File.ReadAllText(Ui.Project + outName));
-        Assert.Contains("\\end{document}", Ui.Report(Ui.Project + StaticParameter.NMGA));
+        var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+        Assert.Contains("\\end{document}", report);
+        // A format item closed by "}}}" prints its format ("F2") instead of the number.
+        Assert.DoesNotMatch(@"[{(]\s*F\d", report);
         Assert.True(Ui.PictureDrawnSince(start), "bar1.jpg");
         form.Dispose();
         return result;
