@@ -55,17 +55,9 @@ internal class Anchor1
 		ATEXT = "锚栓受拉承载力计算";
 		Swritex.TEXHEADD(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 601, NMGJ, ATEXT);
 
-		Int32 JLW = 600;
-		Int32 JDW = 600;
-
-		// The right and upper edge distances are not inputs. They are 600 mm, or 1.5hef+1 rounded
-		// down once 1.5hef exceeds 600 (hef=500 gives 751). The report states these edges exceed
-		// 1.5hef. CALACN receives them as JU and JR.
-		if (1.5 * IHEF > 600)
-		{
-			JLW = (Int32)(1.5 * IHEF + 1);
-			JDW = (Int32)(1.5 * IHEF + 1);
-		}
+		// CALACN receives the far edges as JU and JR.
+		Int32 JLW = FAREDGE(IHEF);
+		Int32 JDW = JLW;
 		Tfiganc1.TEXFIGANCHOR1(NMS, JL, JLW, JD, JDW, JS1, JS2, IHEF);
 		//输出计算书到文本//ATEXT//
 		System.IO.FileStream fp9 = new System.IO.FileStream("temp9.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
@@ -296,6 +288,16 @@ internal class Anchor1
 		dw8.Close(); dw9.Close();
 	}
 
+	/// <summary>
+	/// The right and upper edge distances are not inputs. They are 600 mm, or 1.5hef+1 rounded
+	/// down once 1.5hef exceeds 600 (hef=500 gives 751). The report states these edges exceed
+	/// 1.5hef.
+	/// </summary>
+	public static Int32 FAREDGE(Int32 IHEF)
+	{
+		return 1.5 * IHEF > 600 ? (Int32)(1.5 * IHEF + 1) : 600;
+	}
+
 	//SANCHORV计算
 
 	/// <summary>
@@ -320,14 +322,8 @@ internal class Anchor1
 		String ATEXT = KEYID == 603 ? "有杠杆臂锚栓受剪承载力计算" : "无杠杆臂锚栓受剪承载力计算";
 		Swritex.TEXHEADD(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, KEYID, NMGJ, ATEXT);
 
-		// The right and upper edges are placed as in SANCHOR1.
-		Int32 JLW = 600;
-		Int32 JDW = 600;
-		if (1.5 * IHEF > 600)
-		{
-			JLW = (Int32)(1.5 * IHEF + 1);
-			JDW = (Int32)(1.5 * IHEF + 1);
-		}
+		Int32 JLW = FAREDGE(IHEF);
+		Int32 JDW = JLW;
 		Tfiganc1.TEXFIGANCHOR1(NMS, JL, JLW, JD, JDW, JS1, JS2, IHEF);
 		System.IO.FileStream fp9 = new System.IO.FileStream("temp9.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
 		System.IO.StreamWriter dw9 = new System.IO.StreamWriter(fp9, System.Text.Encoding.GetEncoding("GB2312"));
@@ -366,10 +362,7 @@ internal class Anchor1
 		dw9.Close(); dw8.Close();
 		WRMDJ(DJM, out FUDT, out FUDV);
 		WRMPP(MPP, MXH, out KEYJIXIE, out JDM, out KFAIL);
-		fp9 = System.IO.File.Open("temp9.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
-		dw9 = new System.IO.StreamWriter(fp9, System.Text.Encoding.GetEncoding("GB2312"));
-		fp8 = System.IO.File.Open("text8.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
-		dw8 = new System.IO.StreamWriter(fp8);
+		REOPEN(out dw9, out dw8);
 
 		if (KFAIL == 0)
 		{
@@ -442,10 +435,7 @@ internal class Anchor1
 			Double CNT = KEYJIXIE == 1 ? 2.8 : 2.4;
 			dw9.Close(); dw8.Close();
 			CALACN(JL, JLW, JD, JDW, JS1, JS2, IHEF, NMS, out ACN);
-			fp9 = System.IO.File.Open("temp9.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
-			dw9 = new System.IO.StreamWriter(fp9, System.Text.Encoding.GetEncoding("GB2312"));
-			fp8 = System.IO.File.Open("text8.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
-			dw8 = new System.IO.StreamWriter(fp8);
+			REOPEN(out dw9, out dw8);
 			Double A0CN = 9.0 * IHEF * IHEF;
 			Double PSIN = 0.95 * ACN / A0CN;
 			Double NCT = CNT * PSA * PSIN * Math.Sqrt(ICS) * Math.Pow(IHEF, 1.5);
@@ -472,6 +462,13 @@ internal class Anchor1
 
 		dw9.WriteLine("\\end{document}");
 		dw8.Close(); dw9.Close();
+	}
+
+	/// <summary>Reopens temp9.tex (GB2312) and text8.tex for appending once a helper has closed its own writers.</summary>
+	private static void REOPEN(out System.IO.StreamWriter dw9, out System.IO.StreamWriter dw8)
+	{
+		dw9 = new System.IO.StreamWriter(System.IO.File.Open("temp9.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write), System.Text.Encoding.GetEncoding("GB2312"));
+		dw8 = new System.IO.StreamWriter(System.IO.File.Open("text8.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write));
 	}
 
 	/// <summary>

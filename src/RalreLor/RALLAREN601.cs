@@ -26,16 +26,10 @@ public class RALLAREN601 : Form
 
     private void RALLAREN601_Load(object sender, EventArgs e)
     {
-        this.MaximizeBox = false;
-        this.Text = StaticParameter.formtitle;
-        StaticParameter.KFAIL = 0;
-        keyid = StaticParameter.KEYID;
-        // 1001 to 1003 are the same jobs as 601 to 603 under the building-code menu.
-        job = keyid > 1000 ? keyid - 400 : keyid;
+        job = Start(this, this.ConvertToWord, out keyid);
         this.panel1.Visible = job != 601;
         this.panel2.Visible = job == 603;
         this.label5.Text = job == 601 ? "拉力偏心距 e_N (mm)" : "剪力偏心距 e_V (mm)";
-        this.ConvertToWord.Enabled = false;
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -74,9 +68,8 @@ public class RALLAREN601 : Form
 
         StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
         StaticParameter.NMGJ = name;
-        // The right and upper edges are not inputs: the routines place them at 600 mm, or beyond
-        // 1.5hef, and the preview is drawn with the same distances.
-        var jw = 1.5 * ihef > 600 ? (int)(1.5 * ihef + 1) : 600;
+        // The preview is drawn with the far edges the routines use.
+        var jw = Anchor1.FAREDGE(ihef);
         this.pictureBox1.Image = null;
         if (job == 601)
         {
@@ -96,9 +89,18 @@ public class RALLAREN601 : Form
         Publish(this.pictureBox1, this.textBox2, this.textBox3, this.ConvertToWord, outName);
     }
 
-    private void ConvertToWord_Click(object sender, EventArgs e)
+    /// <summary>
+    /// Takes the title and KEYID the handler set after the constructor and returns the job:
+    /// 1001 to 1007 are the jobs 601 to 607 under the building-code menu.
+    /// </summary>
+    internal static int Start(Form form, Button word, out int keyid)
     {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
+        form.MaximizeBox = false;
+        form.Text = StaticParameter.formtitle;
+        StaticParameter.KFAIL = 0;
+        keyid = StaticParameter.KEYID;
+        word.Enabled = false;
+        return keyid > 1000 ? keyid - 400 : keyid;
     }
 
     /// <summary>Shows a bad input as the other forms do; nothing is computed or saved.</summary>
@@ -172,6 +174,7 @@ public class RALLAREN601 : Form
         picture = new PictureBox { Name = "pictureBox1", Location = new Point(600, 10), Size = new Size(280, 280), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
         calculate = new Button { Name = "button1", Text = "计算", Location = new Point(600, 310), Size = new Size(80, 34) };
         word = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(700, 310), Size = new Size(120, 34) };
+        word.Click += (s, e) => Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
         form.Controls.AddRange(new Control[] { name, result, brief, picture, calculate, word });
         form.ClientSize = new Size(890, 655);
         form.StartPosition = FormStartPosition.CenterParent;
@@ -183,7 +186,6 @@ public class RALLAREN601 : Form
         this.SuspendLayout();
         AddCommon(this, out this.textBox1, out this.textBox2, out this.textBox3, out this.pictureBox1, out this.button1, out this.ConvertToWord);
         this.button1.Click += new EventHandler(this.button1_Click);
-        this.ConvertToWord.Click += new EventHandler(this.ConvertToWord_Click);
 
         this.comboBox1 = AddCombo(this, "comboBox1", "混凝土强度等级", new object[] { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60" }, 2, 10, 45);
         this.textBox4 = AddBox(this, "textBox4", "构件厚度 h (mm)", "400", 10, 77, true);

@@ -21,12 +21,7 @@ public class RALLAREN604 : Form
 
     private void RALLAREN604_Load(object sender, EventArgs e)
     {
-        this.MaximizeBox = false;
-        this.Text = StaticParameter.formtitle;
-        StaticParameter.KFAIL = 0;
-        keyid = StaticParameter.KEYID;
-        job = keyid > 1000 ? keyid - 400 : keyid;
-        this.ConvertToWord.Enabled = false;
+        job = RALLAREN601.Start(this, this.ConvertToWord, out keyid);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -51,17 +46,11 @@ public class RALLAREN604 : Form
         RALLAREN601.Publish(this.pictureBox1, this.textBox2, this.textBox3, this.ConvertToWord, "锚栓拉剪受力验算.OUT");
     }
 
-    private void ConvertToWord_Click(object sender, EventArgs e)
-    {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
-    }
-
     private void InitializeComponent()
     {
         this.SuspendLayout();
         RALLAREN601.AddCommon(this, out this.textBox1, out this.textBox2, out this.textBox3, out this.pictureBox1, out this.button1, out this.ConvertToWord);
         this.button1.Click += new EventHandler(this.button1_Click);
-        this.ConvertToWord.Click += new EventHandler(this.ConvertToWord_Click);
         this.textBox4 = RALLAREN601.AddBox(this, "textBox4", "拉力作用设计值 N (kN)", "10.00", 10, 45, false);
         this.textBox5 = RALLAREN601.AddBox(this, "textBox5", "抗拉承载力设计值 Nc (kN)", "20.00", 10, 77, false);
         this.textBox6 = RALLAREN601.AddBox(this, "textBox6", "剪力作用设计值 V (kN)", "8.00", 10, 109, false);

@@ -23,11 +23,7 @@ public class RALLAREN605 : Form
 
     private void RALLAREN605_Load(object sender, EventArgs e)
     {
-        this.MaximizeBox = false;
-        this.Text = StaticParameter.formtitle;
-        StaticParameter.KFAIL = 0;
-        keyid = StaticParameter.KEYID;
-        job = keyid > 1000 ? keyid - 400 : keyid;
+        job = RALLAREN601.Start(this, this.ConvertToWord, out keyid);
         // 605 takes one or two rows of two to five columns; 606 up to five of each.
         this.comboBox1.Items.AddRange(job == 605 ? new object[] { "1", "2" } : new object[] { "1", "2", "3", "4", "5" });
         this.comboBox2.Items.AddRange(job == 605 ? new object[] { "2", "3", "4", "5" } : new object[] { "1", "2", "3", "4", "5" });
@@ -35,7 +31,6 @@ public class RALLAREN605 : Form
         this.comboBox2.SelectedIndex = this.comboBox2.Items.IndexOf("3");
         this.panel1.Visible = job == 605;
         this.panel2.Visible = job == 606;
-        this.ConvertToWord.Enabled = false;
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -71,17 +66,11 @@ public class RALLAREN605 : Form
             job == 605 ? "锚栓拉力作用计算.OUT" : "锚栓剪力作用计算.OUT");
     }
 
-    private void ConvertToWord_Click(object sender, EventArgs e)
-    {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
-    }
-
     private void InitializeComponent()
     {
         this.SuspendLayout();
         RALLAREN601.AddCommon(this, out this.textBox1, out this.textBox2, out this.textBox3, out this.pictureBox1, out this.button1, out this.ConvertToWord);
         this.button1.Click += new EventHandler(this.button1_Click);
-        this.ConvertToWord.Click += new EventHandler(this.ConvertToWord_Click);
         this.comboBox1 = RALLAREN601.AddCombo(this, "comboBox1", "锚栓排数", new object[0], -1, 10, 45);
         this.comboBox2 = RALLAREN601.AddCombo(this, "comboBox2", "锚栓列数", new object[0], -1, 10, 77);
         this.textBox4 = RALLAREN601.AddBox(this, "textBox4", "锚栓列间距 s (mm)", "150", 10, 109, true);

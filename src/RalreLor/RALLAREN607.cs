@@ -22,12 +22,7 @@ public class RALLAREN607 : Form
 
     private void RALLAREN607_Load(object sender, EventArgs e)
     {
-        this.MaximizeBox = false;
-        this.Text = StaticParameter.formtitle;
-        StaticParameter.KFAIL = 0;
-        keyid = StaticParameter.KEYID;
-        job = keyid > 1000 ? keyid - 400 : keyid;
-        this.ConvertToWord.Enabled = false;
+        job = RALLAREN601.Start(this, this.ConvertToWord, out keyid);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -61,17 +56,11 @@ public class RALLAREN607 : Form
         RALLAREN601.Publish(this.pictureBox1, this.textBox2, this.textBox3, this.ConvertToWord, "植筋长度及力计算.OUT");
     }
 
-    private void ConvertToWord_Click(object sender, EventArgs e)
-    {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
-    }
-
     private void InitializeComponent()
     {
         this.SuspendLayout();
         RALLAREN601.AddCommon(this, out this.textBox1, out this.textBox2, out this.textBox3, out this.pictureBox1, out this.button1, out this.ConvertToWord);
         this.button1.Click += new EventHandler(this.button1_Click);
-        this.ConvertToWord.Click += new EventHandler(this.ConvertToWord_Click);
         this.comboBox1 = RALLAREN601.AddCombo(this, "comboBox1", "混凝土强度等级", new object[] { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60" }, 2, 10, 45);
         this.comboBox4 = RALLAREN601.AddCombo(this, "comboBox4", "原箍筋直径 (mm)", new object[] { "6", "6.5", "8", "10", "12", "14", "16" }, 2, 10, 77);
         this.textBox4 = RALLAREN601.AddBox(this, "textBox4", "纵筋保护层厚度 c (mm)", "30", 10, 109, true);
