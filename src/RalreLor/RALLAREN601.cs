@@ -14,7 +14,6 @@ public class RALLAREN601 : Form
     private TextBox textBox10, textBox11, textBox12, textBox13, textBox14, textBox15;
     private ComboBox comboBox1, comboBox2, comboBox3, comboBox4, comboBox5, comboBox6, comboBox7;
     private CheckBox checkBox1;
-    private Label label5;
     private Panel panel1, panel2;
     private PictureBox pictureBox1;
     private Button button1, ConvertToWord;
@@ -29,7 +28,10 @@ public class RALLAREN601 : Form
         job = Start(this, this.ConvertToWord, out keyid);
         this.panel1.Visible = job != 601;
         this.panel2.Visible = job == 603;
-        this.label5.Text = job == 601 ? "拉力偏心距 e_N (mm)" : "剪力偏心距 e_V (mm)";
+        // The shear acts towards the lower edge, whose distance is c1 in the shear formulas.
+        ((Label)this.textBox5.Tag).Text = job == 601 ? "拉力偏心距 e_N (mm)" : "剪力偏心距 e_V (mm)";
+        ((Label)this.textBox6.Tag).Text = job == 601 ? "左边距 c1 (mm)" : "左边距 c2 (mm)";
+        ((Label)this.textBox7.Tag).Text = job == 601 ? "下边距 c2 (mm)" : "下边距(剪力指向) c1 (mm)";
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -131,11 +133,12 @@ public class RALLAREN601 : Form
         word.Enabled = true;
     }
 
-    /// <summary>A label with its number box to the right; an emptied box becomes "0" on leave.</summary>
+    /// <summary>A label (kept in Tag) with its number box to the right; an emptied box becomes "0" on leave.</summary>
     internal static TextBox AddBox(Control parent, string name, string label, string text, int x, int y, bool integer)
     {
-        parent.Controls.Add(new Label { Text = label, Location = new Point(x, y + 3), Size = new Size(205, 21) });
-        var box = new TextBox { Name = name, Text = text, Location = new Point(x + 210, y), Size = new Size(70, 25), TextAlign = HorizontalAlignment.Right };
+        var caption = new Label { Text = label, Location = new Point(x, y + 3), Size = new Size(205, 21) };
+        parent.Controls.Add(caption);
+        var box = new TextBox { Name = name, Text = text, Location = new Point(x + 210, y), Size = new Size(70, 25), TextAlign = HorizontalAlignment.Right, Tag = caption };
         if (integer) box.KeyPress += Function2.Textbox_KeyPressInt;
         else box.KeyPress += Function2.Textbox_KeyPressFloat;
         box.Leave += (s, e) =>
@@ -190,13 +193,12 @@ public class RALLAREN601 : Form
         this.comboBox1 = AddCombo(this, "comboBox1", "混凝土强度等级", new object[] { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60" }, 2, 10, 45);
         this.textBox4 = AddBox(this, "textBox4", "构件厚度 h (mm)", "400", 10, 77, true);
         this.textBox5 = AddBox(this, "textBox5", "拉力偏心距 e_N (mm)", "0", 10, 109, true);
-        this.label5 = (Label)this.Controls[this.Controls.Count - 2];
         this.textBox6 = AddBox(this, "textBox6", "左边距 c1 (mm)", "300", 10, 141, true);
         this.textBox7 = AddBox(this, "textBox7", "下边距 c2 (mm)", "300", 10, 173, true);
         this.comboBox4 = AddCombo(this, "comboBox4", "锚栓数量 n", new object[] { "1", "2", "4" }, 0, 10, 205);
         this.textBox8 = AddBox(this, "textBox8", "水平间距 s1 (mm)", "200", 10, 237, true);
         this.textBox9 = AddBox(this, "textBox9", "竖向间距 s2 (mm)", "200", 10, 269, true);
-        this.comboBox2 = AddCombo(this, "comboBox2", "锚栓类型", new object[] { "HDA 机械锚栓", "HVU+HAS 胶粘型", "FZA 机械锚栓", "FHB 胶粘型", "FHII-S 机械锚栓" }, 0, 300, 45, 95);
+        this.comboBox2 = AddCombo(this, "comboBox2", "锚栓类型", new object[] { "HDA", "HVU+HAS", "FZA", "FHB", "FHII-S" }, 0, 300, 45, 85);
         this.comboBox3 = AddCombo(this, "comboBox3", "锚栓型号", new object[] { " M6", " M8", "M10", "M12", "M14", "M16", "M20", "M24", "M25", "M27", "M28", "M30", "M32" }, 3, 300, 77);
         this.comboBox6 = AddCombo(this, "comboBox6", "锚栓性能等级", new object[] { "4.8", "5.8", "6.8", "8.8" }, 1, 300, 109);
         this.textBox11 = AddBox(this, "textBox11", "单锚栓截面积 As (mm^2)", "84.3", 300, 141, false);

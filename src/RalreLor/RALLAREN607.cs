@@ -68,8 +68,8 @@ public class RALLAREN607 : Form
         this.comboBox3 = RALLAREN601.AddCombo(this, "comboBox3", "植筋直径 d (mm)", new object[] { "8", "10", "12", "14", "16", "18", "20", "22", "25", "28", "32" }, 6, 10, 173);
         this.textBox5 = RALLAREN601.AddBox(this, "textBox5", "植筋间距 s1 (mm)", "150", 10, 205, true);
         this.textBox6 = RALLAREN601.AddBox(this, "textBox6", "植筋边距 s2 (mm)", "80", 10, 237, true);
-        this.comboBox5 = RALLAREN601.AddCombo(this, "comboBox5", "抗震设防烈度", new object[] { "6度及以下", "7度", "8度" }, 0, 300, 45, 90);
-        this.comboBox6 = RALLAREN601.AddCombo(this, "comboBox6", "场地类别", new object[] { "I、II类", "III、IV类" }, 0, 300, 77, 90);
+        this.comboBox5 = RALLAREN601.AddCombo(this, "comboBox5", "抗震设防烈度", new object[] { "6度及以下", "7度", "8度" }, 0, 300, 45, 85);
+        this.comboBox6 = RALLAREN601.AddCombo(this, "comboBox6", "场地类别", new object[] { "I、II类", "III、IV类" }, 0, 300, 77, 85);
         this.textBox7 = RALLAREN601.AddBox(this, "textBox7", "受力状态影响系数 ψbr", "1.00", 300, 109, false);
         this.textBox8 = RALLAREN601.AddBox(this, "textBox8", "孔壁潮湿影响系数 ψw", "1.00", 300, 141, false);
         this.textBox9 = RALLAREN601.AddBox(this, "textBox9", "环境温度影响系数 ψT", "1.00", 300, 173, false);
