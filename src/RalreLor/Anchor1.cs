@@ -430,13 +430,23 @@ internal class Anchor1
 				PSIV, ICS, C1, JDM, IHEF, VC);
 
 			dw9.WriteLine("3、基材混凝土剪撬破坏受剪承载力计算\\\\[9pt]");
-			// N^c_t as in SANCHOR1 without tension eccentricity (ψe,N = 1).
+			// N^c_t as in SANCHOR1 without tension eccentricity (ψe,N = 1). The cone area is taken in
+			// its general form, which gives CALACN's value wherever CALACN has a branch and also
+			// covers an anchor near both the left and the lower edge.
 			Double PSA = KEYJIXIE == 1 ? (ICS <= 30 ? 0.9 : 1.0) : (JDM <= 16 ? 0.9 : (JDM <= 20 ? 0.85 : 0.8));
 			Double CNT = KEYJIXIE == 1 ? 2.8 : 2.4;
-			dw9.Close(); dw8.Close();
-			CALACN(JL, JLW, JD, JDW, JS1, JS2, IHEF, NMS, out ACN);
-			REOPEN(out dw9, out dw8);
+			Double CCR = 1.5 * IHEF;
+			Double S1N = NMS >= 2 ? Math.Min(JS1, 2.0 * CCR) : 0.0;
+			Double S2N = NMS == 4 ? Math.Min(JS2, 2.0 * CCR) : 0.0;
+			Double BN = Math.Min(JL, CCR) + S1N + Math.Min(JDW, CCR);
+			Double HN = Math.Min(JD, CCR) + S2N + Math.Min(JLW, CCR);
+			ACN = BN * HN;
 			Double A0CN = 9.0 * IHEF * IHEF;
+			dw9.WriteLine("$c_{{cr,N}}=1.5h_{{ef}}={0,6:F1}mm,\\ s_{{cr,N}}=3h_{{ef}}$,\\ 据GB50367-2013式(16.3.4)：$A^0_{{c,N}}=s^2_{{cr,N}}={1,10:F0}mm^2$\\\\[9pt]", CCR, A0CN);
+			dw9.WriteLine("据GB50367-2013第16.3.5条（间距取不大于$s_{cr,N}$，边距取不大于$c_{cr,N}$）：\\\\[9pt]");
+			dw9.WriteLine("$A_{{c,N}}=(c_2+s_1+c_r)(c_1+s_2+c_u)=({0,6:F1}+{1,6:F1}+{2,6:F1})\\times({3,6:F1}+{4,6:F1}+{5,6:F1})={6,10:F0}mm^2$\\\\[9pt]",
+				Math.Min(JL, CCR), S1N, Math.Min(JDW, CCR), Math.Min(JD, CCR), S2N, Math.Min(JLW, CCR), ACN);
+			dw8.WriteLine(" AcN=(c2+s1+cr)(c1+s2+cu)={0,7:F1}×{1,7:F1}={2,10:F0}mm^2", BN, HN, ACN);
 			Double PSIN = 0.95 * ACN / A0CN;
 			Double NCT = CNT * PSA * PSIN * Math.Sqrt(ICS) * Math.Pow(IHEF, 1.5);
 			String PSNAME = KEYJIXIE == 1 ? "\\psi_a" : "\\psi_b";

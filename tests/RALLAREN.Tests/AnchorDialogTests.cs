@@ -56,7 +56,7 @@ public class AnchorDialogTests
         });
     }
 
-    /// <summary>602: steel governs far from the edge, the concrete edge near it, pry-out at a shallow depth.</summary>
+    /// <summary>602: steel governs far from the edge, the concrete edge near it (also at a corner), pry-out at a shallow depth.</summary>
     [Fact]
     public void ShearWithoutLeverArmTakesTheGoverningFailureMode()
     {
@@ -70,6 +70,10 @@ public class AnchorDialogTests
             var pry = Compute<RALLAREN601>(602, title, "锚栓受剪抗力计算.OUT", ("textBox10", "50"), ("textBox12", "4.0"));
             Assert.Equal("混凝土剪撬破坏控制Vu=   4.64kN,V=   4.00kN满足要求", pry);
             Assert.Contains("Vcp=k×Nct=", File.ReadAllText("text8.tex"));
+            // Near the left and the lower edge the cone area is still (100+150)², so pry-out keeps its capacity.
+            var corner = Compute<RALLAREN601>(602, title, "锚栓受剪抗力计算.OUT", ("textBox6", "100"), ("textBox7", "100"));
+            Assert.Equal("混凝土边缘破坏控制Vu=   3.91kN,V=  10.00kN不满足要求", corner);
+            Assert.Contains("AcN=(c2+s1+cr)(c1+s2+cu)=  250.0×  250.0=     62500mm^2", File.ReadAllText("text8.tex"));
             Rejects<RALLAREN601>(602, ("textBox7", "0"));
         });
     }
