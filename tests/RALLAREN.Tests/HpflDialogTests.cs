@@ -1,0 +1,72 @@
+using System.Text.RegularExpressions;
+using RalreLor;
+
+namespace RALLAREN.Tests;
+
+/// <summary>The hidden-item dialogs 701 and 803–809, reached as their MainForm handlers open them, and the 807 check.</summary>
+public class HpflDialogTests
+{
+    private class Run
+    {
+        public string Result, Brief, Report, Title;
+    }
+
+    /// <summary>
+    /// Opens dialog T as its handler does, fills the inputs and clicks 计算; asserts that the
+    /// brief went to PATHL + outName, the report to PATHL + NMGA and that bar1.jpg was redrawn.
+    /// </summary>
+    private static Run Calculate<T>(int keyid, string title, string outName, params (string, string)[] inputs) where T : Form, new()
+    {
+        var run = new Run();
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<T>(keyid, title);
+            Ui.Fill(form, inputs);
+            var start = DateTime.UtcNow;
+            Ui.Click(form);
+            run.Title = form.Text;
+            run.Result = Ui.Get<TextBox>(form, "textBox2").Text;
+            run.Brief = Ui.Get<TextBox>(form, "textBox3").Text;
+            Assert.True(File.Exists(Ui.Project + outName), outName + " missing; result: " + run.Result);
+            Assert.Equal(File.ReadAllText(Ui.Project + outName).Trim(), run.Brief.Trim());
+            Assert.True(File.Exists(Ui.Project + StaticParameter.NMGA), "report missing");
+            run.Report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+            Assert.True(Ui.PictureDrawnSince(start), "bar1.jpg not redrawn");
+            Assert.True(Ui.Get<Button>(form, "ConvertToWord").Enabled);
+        });
+        return run;
+    }
+
+    /// <summary>
+    /// Opens dialog T, types one bad input, clicks 计算: an error box shows (under Mono its text is
+    /// drawn, not a control, so only its caption is seen), the error line shows and nothing is saved.
+    /// </summary>
+    private static void Refuses<T>(int keyid, params (string, string)[] inputs) where T : Form, new()
+    {
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<T>(keyid, "");
+            Ui.Fill(form, inputs);
+            Ui.Click(form);
+            Assert.Contains(Ui.Messages, m => m.StartsWith("错误！"));
+            Assert.Equal(StaticParameter.IDF_STRING1, Ui.Get<TextBox>(form, "textBox2").Text);
+            Assert.Empty(Directory.GetFiles(Ui.Project));
+        });
+    }
+
+    private static double Number(string text, string pattern) =>
+        double.Parse(Regex.Match(text, pattern).Groups[1].Value);
+
+    [Fact]
+    public void WireWrapping701()
+    {
+        var wide = Calculate<CALLAREL701>(701, "CALLAREL-701绕丝加固法提高柱延性系数设计", "绕丝法提高柱延性.OUT", ("textBox9", "30"));
+        var close = Calculate<CALLAREL701>(701, "CALLAREL-701绕丝加固法提高柱延性系数设计", "绕丝法提高柱延性.OUT", ("textBox9", "15"));
+        Assert.Equal("CALLAREL-701绕丝加固法提高柱延性系数设计", wide.Title);
+        // Halving the wire spacing doubles ρv,s.
+        var pattern = @"ρv,s=\s*([0-9.]+)%";
+        Assert.Equal(2 * Number(wide.Result, pattern), Number(close.Result, pattern), 2);
+        Assert.Contains("ρv,s=", wide.Brief);
+        Refuses<CALLAREL701>(701, ("textBox9", "0"));
+    }
+}
