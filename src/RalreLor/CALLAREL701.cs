@@ -66,15 +66,15 @@ public class CALLAREL701 : Form
     private const int Column = 370, Row = 32, Top = 45;
 
     /// <summary>Adds a label for the input at grid cell (col, row).</summary>
-    private static void Caption(Form form, string text, int col, int row)
+    private static void Caption(Form form, string name, string text, int col, int row)
     {
-        form.Controls.Add(new Label { Text = text, Location = new Point(10 + col * Column, Top + 3 + row * Row), Size = new Size(270, 24) });
+        form.Controls.Add(new Label { Name = name + "Label", Text = text, Location = new Point(10 + col * Column, Top + 3 + row * Row), Size = new Size(270, 24) });
     }
 
     /// <summary>Adds a number box with its label; isFloat lets it take a decimal point.</summary>
     internal static TextBox NumberBox(Form form, string name, string label, string value, int col, int row, bool isFloat = false)
     {
-        Caption(form, label, col, row);
+        Caption(form, name, label, col, row);
         var box = new TextBox { Name = name, Text = value, Location = new Point(280 + col * Column, Top + row * Row), Size = new Size(80, 26), TextAlign = HorizontalAlignment.Right };
         box.KeyPress += isFloat ? Function2.Textbox_KeyPressFloat : Function2.Textbox_KeyPressInt;
         box.Leave += (s, e) =>
@@ -89,7 +89,7 @@ public class CALLAREL701 : Form
     /// <summary>Adds a drop-down list with its label and the given item selected.</summary>
     internal static ComboBox ListBox(Form form, string name, string label, object[] items, string value, int col, int row)
     {
-        Caption(form, label, col, row);
+        Caption(form, name, label, col, row);
         var combo = new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(280 + col * Column, Top + row * Row), Size = new Size(80, 26) };
         combo.Items.AddRange(items);
         combo.SelectedItem = value;
@@ -100,12 +100,21 @@ public class CALLAREL701 : Form
     /// <summary>Adds a counter (0 to 20) with its label.</summary>
     internal static NumericUpDown Count(Form form, string name, string label, int value, int col, int row)
     {
-        Caption(form, label, col, row);
+        Caption(form, name, label, col, row);
         var number = new NumericUpDown { Name = name, Maximum = 20, Value = value, Location = new Point(280 + col * Column, Top + row * Row), Size = new Size(80, 26) };
         number.Enter += Function2.SelectAll;
         number.Leave += Function2.numericUpDown_KeyLeave;
         form.Controls.Add(number);
         return number;
+    }
+
+    /// <summary>Shows or hides an input together with its label, for dialogs serving several KEYIDs.</summary>
+    internal static void Shown(Control input, bool visible)
+    {
+        input.Visible = visible;
+        var label = input.Parent?.Controls[input.Name + "Label"];
+        if (label != null)
+            label.Visible = visible;
     }
 
     /// <summary>Adds a check box spanning the label and input columns of a grid cell.</summary>
@@ -123,7 +132,7 @@ public class CALLAREL701 : Form
     /// </summary>
     internal static void Frame(Form form, int rows, out TextBox name, out TextBox result, out TextBox brief, out PictureBox picture, out Button calculate, out Button word)
     {
-        Caption(form, "构件名称", 0, -1);
+        Caption(form, "textBox1", "构件名称", 0, -1);
         name = new TextBox { Name = "textBox1", Location = new Point(280, Top - Row), Size = new Size(80, 26) };
         name.KeyPress += Function2.Textbox_KeyPressFileName;
         name.Leave += Function2.FileNameTextBox_KeyLeave;

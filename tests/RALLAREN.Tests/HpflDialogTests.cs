@@ -69,4 +69,18 @@ public class HpflDialogTests
         Assert.Contains("ρv,s=", wide.Brief);
         Refuses<CALLAREL701>(701, ("textBox9", "0"));
     }
+
+    [Theory]
+    [InlineData(803, "CALLAREL-803 HPFL轴压构件加固复核", "HPFL轴压柱加固复核.OUT")]
+    [InlineData(804, "CALLAREL-804 HPFL轴压矩形柱加固成圆柱复核", "HPFL矩形柱成圆柱.OUT")]
+    public void AxialColumn803And804(int keyid, string title, string outName)
+    {
+        var thin = Calculate<CALLAREL803>(keyid, title, outName, ("textBox10", "25"));
+        var thick = Calculate<CALLAREL803>(keyid, title, outName, ("textBox10", "40"));
+        // A thicker mortar layer adds to N2, so the strengthened Nu grows.
+        var pattern = @"加固后Nu=\s*([0-9.]+)kN";
+        Assert.True(Number(thick.Result, pattern) > Number(thin.Result, pattern), thin.Result + " / " + thick.Result);
+        Assert.Contains("N2=", thin.Brief);
+        Refuses<CALLAREL803>(keyid, ("textBox10", "10"));
+    }
 }
