@@ -222,7 +222,7 @@ namespace RalreLor
 
                 SteelNewdata.WriteLine(@"原柱压弯承载力"+@"$M_{{u0}}={0,7:F2}kN\bullet m\geq M={1,12:F2}kN\bullet m"+@",$不必加固！\\",FY/1000000.0,XM);
                 SteelStreamWriter1.WriteLine(" 原柱压弯承载力Mu0={0,12:F2}kN·m≥M={1,12:F2}kN·m,不必加固！", FY / 1000000.0, XM);
-                TXT5 = $"Mu0={FY/1000000.0,12:F2}kN·m≥N,不必加固！";
+                TXT5 = $"Mu0={FY/1000000.0,12:F2}kN·m≥M,不必加固！";
             }
             else
             {

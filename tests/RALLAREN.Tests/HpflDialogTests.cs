@@ -83,4 +83,29 @@ public class HpflDialogTests
         Assert.Contains("N2=", thin.Brief);
         Refuses<CALLAREL803>(keyid, ("textBox10", "10"));
     }
+
+    [Fact]
+    public void EccentricColumnDesign805()
+    {
+        const string title = "CALLAREL-805 HPFL偏压矩形柱加固设计";
+        var small = Calculate<CALLAREL805>(805, title, "HPFL偏压柱加固设计.OUT", ("textBox13", "300.0"));
+        var large = Calculate<CALLAREL805>(805, title, "HPFL偏压柱加固设计.OUT", ("textBox13", "400.0"));
+        // A larger M2 needs more mesh steel A'se.
+        var pattern = @"Ase=\s*([0-9.]+)mm";
+        Assert.True(Number(large.Result, pattern) > Number(small.Result, pattern), small.Result + " / " + large.Result);
+        Refuses<CALLAREL805>(805, ("textBox13", "0"));
+    }
+
+    [Fact]
+    public void EccentricColumnCheck806()
+    {
+        const string title = "CALLAREL-806 HPFL偏压构件加固复核（已知e0求N）";
+        var near = Calculate<CALLAREL805>(806, title, "HPFL偏压柱加固复核.OUT", ("textBox17", "200.0"));
+        var far = Calculate<CALLAREL805>(806, title, "HPFL偏压柱加固复核.OUT", ("textBox17", "400.0"));
+        // A larger eccentricity lowers the axial capacity.
+        var pattern = @"Nu=\s*([0-9.]+)kN";
+        Assert.True(Number(near.Result, pattern) > Number(far.Result, pattern), near.Result + " / " + far.Result);
+        Assert.Contains("大偏心受压", far.Brief);
+        Refuses<CALLAREL805>(806, ("textBox18", "1.5"));
+    }
 }
