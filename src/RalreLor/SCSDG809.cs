@@ -128,7 +128,7 @@ namespace RalreLor
             // the report keeps its order and no handle is held open during the call.
             SW1.Close();
             sw.Close();
-            Bmmu0.BMMU0(IA, IA, IB, IH, 0, 0, ICS, ISS, out _, out _, AS, ASB, RFC, out var DUMU);
+            Bmmu0.BMMU0(IA, IAB, IB, IH, 0, 0, ICS, ISS, out _, out _, AS, ASB, RFC, out var DUMU);
             SW = System.IO.File.Open("temp9.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
             SW1 = new System.IO.StreamWriter(SW, Encoding.GetEncoding("GB2312"));
             SD = System.IO.File.Open("text8.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);

@@ -108,4 +108,30 @@ public class HpflDialogTests
         Assert.Contains("大偏心受压", far.Brief);
         Refuses<CALLAREL805>(806, ("textBox18", "1.5"));
     }
+
+    [Fact]
+    public void BeamCrackWidth808()
+    {
+        const string title = "CALLAREL-808 HPFL受弯构件裂缝宽度计算";
+        var light = Calculate<CALLAREL808>(808, title, "HPFL梁裂缝宽度.OUT", ("textBox9", "150.0"));
+        var heavy = Calculate<CALLAREL808>(808, title, "HPFL梁裂缝宽度.OUT", ("textBox9", "250.0"));
+        var pattern = @"Wmax=\s*([0-9.]+)mm";
+        Assert.True(Number(heavy.Result, pattern) > Number(light.Result, pattern), light.Result + " / " + heavy.Result);
+        Assert.Contains("σ_sq=", light.Brief);
+        Refuses<CALLAREL808>(808, ("numericUpDown1", "0"));
+    }
+
+    [Fact]
+    public void BeamDeflection809()
+    {
+        const string title = "CALLAREL-809 HPFL受弯构件挠度计算";
+        var light = Calculate<CALLAREL809>(809, title, "HPFL梁挠度计算.OUT", ("textBox13", "150.0"));
+        var heavy = Calculate<CALLAREL809>(809, title, "HPFL梁挠度计算.OUT", ("textBox6", "60"), ("textBox13", "250.0"));
+        var pattern = @"总挠度f=\s*([0-9.]+)mm";
+        Assert.True(Number(heavy.Result, pattern) > Number(light.Result, pattern), light.Result + " / " + heavy.Result);
+        // Mu0 of the original beam takes a' = 35 mm, not a = 60 mm (SCSDG809 passed a for a').
+        Assert.Matches(@"\(\s*540-\s*35\)", heavy.Report);
+        Assert.DoesNotMatch(@"\(\s*540-\s*60\)", heavy.Report);
+        Refuses<CALLAREL809>(809, ("textBox12", "0"));
+    }
 }
