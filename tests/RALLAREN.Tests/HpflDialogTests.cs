@@ -134,4 +134,83 @@ public class HpflDialogTests
         Assert.DoesNotMatch(@"\(\s*540-\s*60\)", heavy.Report);
         Refuses<CALLAREL809>(809, ("textBox12", "0"));
     }
+
+    [Fact]
+    public void ColumnShearCheck807()
+    {
+        const string title = "CALLAREL-807 HPFL矩形截面柱斜截面承载力复核";
+        var wide = Calculate<CALLAREL807>(807, title, "HPFL柱斜截面复核.OUT", ("textBox9", "100"));
+        var close = Calculate<CALLAREL807>(807, title, "HPFL柱斜截面复核.OUT", ("textBox9", "50"));
+        // A closer mesh carries more shear.
+        var pattern = @"Vu=\s*([0-9.]+)kN";
+        Assert.True(Number(close.Result, pattern) > Number(wide.Result, pattern), wide.Result + " / " + close.Result);
+        Assert.Contains("Vcm=", wide.Brief);
+        Assert.Contains("CECS242-2016公式(5.4.3-1)", wide.Report);
+        Refuses<CALLAREL807>(807, ("comboBox7", "A类建筑"));
+    }
+
+    private class Shear
+    {
+        public int Kdz, Labc = 3, Hn = 3000, Js = 150, Jzs = 2, Idg = 8, Jdg = 6, Isv = 100;
+        public double N = 800, V = 250;
+        public string Result, Brief, Report;
+
+        /// <summary>Runs SCSCV807 on a 400×500 C30 column (a = 40, t = 25, M40, V0k = 50 kN).</summary>
+        public Shear Check()
+        {
+            Ui.Run(() =>
+            {
+                StaticParameter.NMGA = "Z1b807.tex";
+                Scscv807.SCSCV807("Z1", 400, 500, 40, 30, 300, 300, Idg, Jdg, Js, Jzs, Isv, 40, 25, Kdz, Labc, Hn, N, 50, V);
+                Result = StaticParameter.TXT;
+                Brief = File.ReadAllText("text8.tex");
+                Report = Ui.Report("temp9.tex");
+            });
+            return this;
+        }
+    }
+
+    [Fact]
+    public void ShearCheck807PassesAndFails()
+    {
+        var pass = new Shear { V = 250 }.Check();
+        var fail = new Shear { V = 500 }.Check();
+        Assert.EndsWith("满足。", pass.Result);
+        Assert.EndsWith("不满足！", fail.Result);
+        // GB50010 (6.3.12): 1.75/(3+1)·1.43·400·460 + 270·2·50.3·460/150 + 0.07·800000 N, with λ = 3000/920 clamped to 3.
+        var vu0 = (1.75 / 4 * 1.43 * 400 * 460 + 270 * 2 * 50.3 * 460 / 150.0 + 0.07 * 800000) / 1000;
+        Assert.Equal(vu0, Number(pass.Brief, @"0\.07N=\s*([0-9.]+)kN"), 1);
+        Assert.Contains("取$\\lambda=3$", pass.Report);
+        Assert.Contains("\\frac{ 100.6 }{150}", pass.Report);
+        var vu = Number(pass.Result, @"Vu=\s*([0-9.]+)kN");
+        Assert.True(vu > vu0 && vu <= 1.6 * vu0, pass.Result);
+    }
+
+    [Fact]
+    public void ShearCheck807SeismicBranches()
+    {
+        var classC = new Shear { Kdz = 1, Labc = 3 }.Check();
+        var classA = new Shear { Kdz = 1, Labc = 1 }.Check();
+        Assert.Contains("GB50010-2010式(11.4.7)", classC.Report);
+        Assert.Contains("GB50010-2010公式(11.4.6)", classC.Report);
+        Assert.Contains("0.8500", classC.Report);
+        Assert.Contains("GB50023-2009附录E", classA.Report);
+        Assert.Contains("0.7225", classA.Report);
+        Assert.Contains("2.1", classA.Report);
+        Assert.NotEqual(Number(classC.Result, @"Vu=\s*([0-9.]+)kN"), Number(classA.Result, @"Vu=\s*([0-9.]+)kN"));
+    }
+
+    [Fact]
+    public void ShearCheck807Limits()
+    {
+        // A short column takes λ = 1, and a large N counts only up to 0.3fcA.
+        var stubby = new Shear { Hn = 600, N = 5000 }.Check();
+        Assert.Contains("取$\\lambda=1$", stubby.Report);
+        Assert.Contains("取$N=0.3f_cA$", stubby.Report);
+        // A dense mesh is capped at 1.6Vu0; dense stirrups cap Vu0 at the section limit [V0].
+        var mesh = new Shear { Isv = 30, Jdg = 10 }.Check();
+        Assert.Contains("取$V_u=1.6V_{u0}", mesh.Report);
+        var stirrups = new Shear { Js = 30, Jzs = 4, Idg = 16 }.Check();
+        Assert.Contains("取$V_{u0}=[V_0]", stirrups.Report);
+    }
 }
