@@ -27,18 +27,14 @@ public class CALLAREL701 : Form
         textBox5 = NumberBox(this, "textBox5", "柱截面高度 h 或直径 D (mm)", "500", 0, 1);
         textBox6 = NumberBox(this, "textBox6", "纵筋保护层厚度 c (mm)", "30", 0, 2);
         textBox7 = NumberBox(this, "textBox7", "倒角半径 r (mm)", "25", 0, 3);
-        comboBox1 = ListBox(this, "comboBox1", "原箍筋直径 d (mm)", new object[] { "6", "6.5", "8", "10", "12", "14", "16" }, "8", 0, 4);
-        comboBox2 = ListBox(this, "comboBox2", "原箍筋强度等级 (MPa)", new object[] { "235", "300", "335", "400", "500" }, "300", 0, 5);
+        comboBox1 = ListBox(this, "comboBox1", "原箍筋直径 d (mm)", Diameters, "8", 0, 4);
+        comboBox2 = ListBox(this, "comboBox2", "原箍筋强度等级 (MPa)", Steels, "300", 0, 5);
         textBox8 = NumberBox(this, "textBox8", "原箍筋间距 s (mm)", "100", 1, 0);
         numericUpDown1 = Count(this, "numericUpDown1", "b边箍筋肢数 n (圆柱:3或4加拉筋)", 2, 1, 1);
         numericUpDown2 = Count(this, "numericUpDown2", "h边箍筋肢数 m", 2, 1, 2);
         comboBox3 = ListBox(this, "comboBox3", "绕丝直径 d (mm)", new object[] { "5", "7", "9" }, "5", 1, 3);
         textBox9 = NumberBox(this, "textBox9", "绕丝间距 s_s (mm)", "30", 1, 4);
-        Frame(this, 6, out textBox1, out textBox2, out textBox3, out pictureBox1, out button1, out ConvertToWord);
-        textBox1.Text = "Z1";
-        button1.Click += button1_Click;
-        Name = "CALLAREL701";
-        Load += (s, e) => Text = StaticParameter.formtitle;
+        Frame(this, 6, "Z1", button1_Click, out textBox1, out textBox2, out textBox3, out pictureBox1, out button1, out ConvertToWord);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -54,16 +50,19 @@ public class CALLAREL701 : Form
                  & Check(jss > 0, "绕丝间距不能是 0 ！");
         if (Refused(ok, keyid, textBox2, textBox3))
             return;
-        StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, textBox1.Text);
-        pictureBox1.Image = null;
-        Scschara.FIGSTRIP(b, h, nb, nh);
-        ShowPicture(pictureBox1);
+        Start(keyid, textBox1.Text, pictureBox1, () => Scschara.FIGSTRIP(b, h, nb, nh));
         Scschara.SCSCHARA(textBox1.Text, c, b, Bgpdlgr.GTCOMBGD(comboBox1.Text), int.Parse(comboBox3.Text), h, r,
             int.Parse(comboBox2.Text), js, jss, nb, nh);
         ShowResult(textBox2, textBox3, ConvertToWord, "绕丝法提高柱延性.OUT");
     }
 
     private const int Column = 370, Row = 32, Top = 45;
+
+    /// <summary>Items of the grade and diameter lists the dialogs share.</summary>
+    internal static readonly object[] Concretes = { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60" };
+    internal static readonly object[] Steels = { "235", "300", "335", "400", "500" };
+    internal static readonly object[] Diameters = { "6", "6.5", "8", "10", "12", "14", "16" };
+    internal static readonly object[] Mortars = { "M30", "M35", "M40", "M45", "M50" };
 
     /// <summary>Adds a label for the input at grid cell (col, row).</summary>
     private static void Caption(Form form, string name, string text, int col, int row)
@@ -126,19 +125,22 @@ public class CALLAREL701 : Form
     }
 
     /// <summary>
-    /// Adds the member name box, the 计算 and 转换为Word buttons, the picture, the result line and
-    /// the brief box below an input grid of the given number of rows and two columns, sizes the
-    /// window to show them all, and makes every input change clear the shown result.
+    /// Adds the member name box (holding member), the 计算 button (running calculate), the
+    /// 转换为Word button, the picture, the result line and the brief box below an input grid of the
+    /// given number of rows and two columns, sizes the window to show them all, makes every input
+    /// change clear the shown result, and shows the handler's title when the form loads.
     /// </summary>
-    internal static void Frame(Form form, int rows, out TextBox name, out TextBox result, out TextBox brief, out PictureBox picture, out Button calculate, out Button word)
+    internal static void Frame(Form form, int rows, string member, EventHandler calculate, out TextBox name, out TextBox result, out TextBox brief,
+        out PictureBox picture, out Button button, out Button word)
     {
         Caption(form, "textBox1", "构件名称", 0, -1);
-        name = new TextBox { Name = "textBox1", Location = new Point(280, Top - Row), Size = new Size(80, 26) };
+        name = new TextBox { Name = "textBox1", Text = member, Location = new Point(280, Top - Row), Size = new Size(80, 26) };
         name.KeyPress += Function2.Textbox_KeyPressFileName;
         name.Leave += Function2.FileNameTextBox_KeyLeave;
         var left = 2 * Column + 10;
         picture = new PictureBox { Name = "pictureBox1", Location = new Point(left, 10), Size = new Size(260, 260), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
-        calculate = new Button { Name = "button1", Text = "计算", Location = new Point(left, 280), Size = new Size(100, 32) };
+        button = new Button { Name = "button1", Text = "计算", Location = new Point(left, 280), Size = new Size(100, 32) };
+        button.Click += calculate;
         word = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(left + 120, 280), Size = new Size(140, 32), Enabled = false };
         word.Click += (s, e) => Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
         var y = Math.Max(Top + rows * Row, 320) + 8;
@@ -164,7 +166,9 @@ public class CALLAREL701 : Form
             else if (input is NumericUpDown number)
                 number.ValueChanged += changed;
         }
-        form.Controls.AddRange(new Control[] { name, picture, calculate, word, result, brief });
+        form.Controls.AddRange(new Control[] { name, picture, button, word, result, brief });
+        form.Name = form.GetType().Name;
+        form.Load += (s, e) => form.Text = StaticParameter.formtitle;
         form.ClientSize = new Size(left + 270, y + 284);
         form.MaximizeBox = false;
         form.StartPosition = FormStartPosition.CenterParent;
@@ -190,6 +194,17 @@ public class CALLAREL701 : Form
         result.Text = StaticParameter.IDF_STRING1;
         brief.Text = "";
         return true;
+    }
+
+    /// <summary>
+    /// Names the report of this calculation (NMGA), lets draw write bar1.jpg and shows it.
+    /// </summary>
+    internal static void Start(int keyid, string name, PictureBox picture, Action draw)
+    {
+        StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
+        picture.Image = null;
+        draw();
+        ShowPicture(picture);
     }
 
     /// <summary>Shows bar1.jpg through a copy, so the file stays free for the next drawing.</summary>

@@ -23,19 +23,18 @@ public class CALLAREL805 : Form
 
     private void InitializeComponent()
     {
-        var grades = new object[] { "235", "300", "335", "400", "500" };
         textBox4 = CALLAREL701.NumberBox(this, "textBox4", "柱截面宽度 b (mm)", "400", 0, 0);
         textBox5 = CALLAREL701.NumberBox(this, "textBox5", "柱截面高度 h (mm)", "500", 0, 1);
         textBox6 = CALLAREL701.NumberBox(this, "textBox6", "纵筋合力点至近边距离 a=a' (mm)", "40", 0, 2);
         textBox7 = CALLAREL701.NumberBox(this, "textBox7", "倒角半径 r (mm)", "20", 0, 3);
         textBox8 = CALLAREL701.NumberBox(this, "textBox8", "柱计算长度 l0 (mm)", "4000", 0, 4);
-        comboBox1 = CALLAREL701.ListBox(this, "comboBox1", "混凝土强度等级", new object[] { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60" }, "C30", 0, 5);
-        comboBox2 = CALLAREL701.ListBox(this, "comboBox2", "原纵筋强度等级 (MPa)", grades, "335", 0, 6);
+        comboBox1 = CALLAREL701.ListBox(this, "comboBox1", "混凝土强度等级", CALLAREL701.Concretes, "C30", 0, 5);
+        comboBox2 = CALLAREL701.ListBox(this, "comboBox2", "原纵筋强度等级 (MPa)", CALLAREL701.Steels, "335", 0, 6);
         textBox9 = CALLAREL701.NumberBox(this, "textBox9", "原纵筋截面积 As=A's (mm^2)", "1256.0", 0, 7, true);
         checkBox1 = CALLAREL701.Option(this, "checkBox1", "考虑柱自身挠曲二阶效应", true, 0, 8);
         checkBox2 = CALLAREL701.Option(this, "checkBox2", "抗震设计", false, 0, 9);
-        comboBox3 = CALLAREL701.ListBox(this, "comboBox3", "网片钢筋强度等级 (MPa)", grades, "300", 1, 0);
-        comboBox4 = CALLAREL701.ListBox(this, "comboBox4", "网片横向钢筋直径 d (mm)", new object[] { "6", "6.5", "8", "10", "12", "14", "16" }, "6", 1, 1);
+        comboBox3 = CALLAREL701.ListBox(this, "comboBox3", "网片钢筋强度等级 (MPa)", CALLAREL701.Steels, "300", 1, 0);
+        comboBox4 = CALLAREL701.ListBox(this, "comboBox4", "网片横向钢筋直径 d (mm)", CALLAREL701.Diameters, "6", 1, 1);
         textBox10 = CALLAREL701.NumberBox(this, "textBox10", "网片钢筋间距 s_h (mm)", "100", 1, 2);
         textBox11 = CALLAREL701.NumberBox(this, "textBox11", "砂浆层厚度 t (mm)", "25", 1, 3);
         textBox12 = CALLAREL701.NumberBox(this, "textBox12", "加固前轴力标准值 N0k (kN)", "300.0", 1, 4, true);
@@ -54,16 +53,12 @@ public class CALLAREL805 : Form
             signed.KeyPress -= Function2.Textbox_KeyPressFloat;
             signed.KeyPress += Function2.Textbox_KeyPressFloatPoNe;
         }
-        CALLAREL701.Frame(this, 10, out textBox1, out textBox2, out textBox3, out pictureBox1, out button1, out ConvertToWord);
-        textBox1.Text = "Z1";
-        button1.Click += button1_Click;
-        Name = "CALLAREL805";
+        CALLAREL701.Frame(this, 10, "Z1", button1_Click, out textBox1, out textBox2, out textBox3, out pictureBox1, out button1, out ConvertToWord);
         Load += CALLAREL805_Load;
     }
 
     private void CALLAREL805_Load(object sender, EventArgs e)
     {
-        Text = StaticParameter.formtitle;
         var design = StaticParameter.KEYID == 805;
         foreach (var input in new Control[] { textBox13, textBox14, textBox15, comboBox5, checkBox2 })
             CALLAREL701.Shown(input, design);
@@ -93,13 +88,10 @@ public class CALLAREL805 : Form
         if (CALLAREL701.Refused(ok, keyid, textBox2, textBox3))
             return;
         var name = textBox1.Text;
-        StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
         int ic0 = Rallaren0.GTCOMBCO(comboBox1.Text), is0 = int.Parse(comboBox2.Text), iss = int.Parse(comboBox3.Text);
         int idg = Bgpdlgr.GTCOMBGD(comboBox4.Text), second = checkBox1.Checked ? 1 : 0;
         double as0 = double.Parse(textBox9.Text), n0 = double.Parse(textBox12.Text);
-        pictureBox1.Image = null;
-        SCSFIG.SFIG13(keyid, 4, b, h, h, b);
-        CALLAREL701.ShowPicture(pictureBox1);
+        CALLAREL701.Start(keyid, name, pictureBox1, () => SCSFIG.SFIG13(keyid, 4, b, h, h, b));
         if (keyid == 805)
             Scscc805.SCSC805(name, a, b, h, ic0, is0, iss, idg, seismic, second, r, sh, t, labc, l0, as0, n0, m2, double.Parse(textBox14.Text), n);
         else

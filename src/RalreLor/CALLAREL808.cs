@@ -22,30 +22,25 @@ public class CALLAREL808 : Form
 
     private void InitializeComponent()
     {
-        var grades = new object[] { "235", "300", "335", "400", "500" };
         var bars = new object[] { "12", "14", "16", "18", "20", "22", "25", "28", "32" };
         textBox4 = CALLAREL701.NumberBox(this, "textBox4", "梁截面宽度 b (mm)", "250", 0, 0);
         textBox5 = CALLAREL701.NumberBox(this, "textBox5", "梁截面高度 h (mm)", "600", 0, 1);
         textBox6 = CALLAREL701.NumberBox(this, "textBox6", "受拉钢筋合力点至近边距离 a (mm)", "40", 0, 2);
         textBox7 = CALLAREL701.NumberBox(this, "textBox7", "保护层厚度 c_s (mm)", "25", 0, 3);
-        comboBox1 = CALLAREL701.ListBox(this, "comboBox1", "混凝土强度等级", new object[] { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60" }, "C30", 0, 4);
-        comboBox2 = CALLAREL701.ListBox(this, "comboBox2", "原纵筋强度等级 (MPa，定E_s)", grades, "335", 0, 5);
+        comboBox1 = CALLAREL701.ListBox(this, "comboBox1", "混凝土强度等级", CALLAREL701.Concretes, "C30", 0, 4);
+        comboBox2 = CALLAREL701.ListBox(this, "comboBox2", "原纵筋强度等级 (MPa，定E_s)", CALLAREL701.Steels, "335", 0, 5);
         comboBox3 = CALLAREL701.ListBox(this, "comboBox3", "第①种筋直径 d1 (mm)", bars, "20", 0, 6);
         numericUpDown1 = CALLAREL701.Count(this, "numericUpDown1", "第①种筋根数 n1", 3, 0, 7);
         comboBox4 = CALLAREL701.ListBox(this, "comboBox4", "第②种筋直径 d2 (mm)", bars, "16", 1, 0);
         numericUpDown2 = CALLAREL701.Count(this, "numericUpDown2", "第②种筋根数 n2", 0, 1, 1);
         textBox8 = CALLAREL701.NumberBox(this, "textBox8", "砂浆层厚度 t (mm)", "25", 1, 2);
-        comboBox5 = CALLAREL701.ListBox(this, "comboBox5", "网片钢筋强度等级 (MPa，定E_sm)", grades, "300", 1, 3);
-        comboBox6 = CALLAREL701.ListBox(this, "comboBox6", "网片钢筋直径 d (mm)", new object[] { "6", "6.5", "8", "10", "12", "14", "16" }, "8", 1, 4);
+        comboBox5 = CALLAREL701.ListBox(this, "comboBox5", "网片钢筋强度等级 (MPa，定E_sm)", CALLAREL701.Steels, "300", 1, 3);
+        comboBox6 = CALLAREL701.ListBox(this, "comboBox6", "网片钢筋直径 d (mm)", CALLAREL701.Diameters, "8", 1, 4);
         numericUpDown3 = CALLAREL701.Count(this, "numericUpDown3", "梁底网片纵筋根数", 3, 1, 5);
         numericUpDown4 = CALLAREL701.Count(this, "numericUpDown4", "梁侧网片纵筋根数", 2, 1, 6);
         textBox9 = CALLAREL701.NumberBox(this, "textBox9", "准永久组合弯矩 M_q (kN·m)", "150.0", 1, 7, true);
         checkBox1 = CALLAREL701.Option(this, "checkBox1", "受重复荷载作用构件 (取ψ=1.0)", false, 0, 8);
-        CALLAREL701.Frame(this, 9, out textBox1, out textBox2, out textBox3, out pictureBox1, out button1, out ConvertToWord);
-        textBox1.Text = "L1";
-        button1.Click += button1_Click;
-        Name = "CALLAREL808";
-        Load += (s, e) => Text = StaticParameter.formtitle;
+        CALLAREL701.Frame(this, 9, "L1", button1_Click, out textBox1, out textBox2, out textBox3, out pictureBox1, out button1, out ConvertToWord);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -63,10 +58,7 @@ public class CALLAREL808 : Form
         if (CALLAREL701.Refused(ok, keyid, textBox2, textBox3))
             return;
         var name = textBox1.Text;
-        StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
-        pictureBox1.Image = null;
-        SCSFIG.SFIG13(keyid, 4, b, h, h, b);
-        CALLAREL701.ShowPicture(pictureBox1);
+        CALLAREL701.Start(keyid, name, pictureBox1, () => SCSFIG.SFIG13(keyid, 4, b, h, h, b));
         Scsdg808.SCSBW808(name, b, h, a, int.Parse(textBox7.Text), t, Rallaren0.GTCOMBCO(comboBox1.Text),
             Rallaren0.GETES(int.Parse(comboBox2.Text)), Rallaren0.GETES(int.Parse(comboBox5.Text)),
             int.Parse(comboBox3.Text), int.Parse(comboBox4.Text), Bgpdlgr.GTCOMBGD(comboBox6.Text), n1, (int)numericUpDown2.Value,

@@ -21,29 +21,24 @@ public class CALLAREL809 : Form
 
     private void InitializeComponent()
     {
-        var grades = new object[] { "235", "300", "335", "400", "500" };
         textBox4 = CALLAREL701.NumberBox(this, "textBox4", "梁截面宽度 b (mm)", "250", 0, 0);
         textBox5 = CALLAREL701.NumberBox(this, "textBox5", "梁截面高度 h (mm)", "600", 0, 1);
         textBox6 = CALLAREL701.NumberBox(this, "textBox6", "受拉钢筋合力点至近边距离 a (mm)", "40", 0, 2);
         textBox7 = CALLAREL701.NumberBox(this, "textBox7", "受压钢筋合力点至近边距离 a' (mm)", "35", 0, 3);
         textBox8 = CALLAREL701.NumberBox(this, "textBox8", "受拉钢筋截面积 A_s (mm^2)", "942.0", 0, 4, true);
         textBox9 = CALLAREL701.NumberBox(this, "textBox9", "受压钢筋截面积 A'_s (mm^2)", "226.0", 0, 5, true);
-        comboBox1 = CALLAREL701.ListBox(this, "comboBox1", "混凝土强度等级", new object[] { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60" }, "C30", 0, 6);
-        comboBox2 = CALLAREL701.ListBox(this, "comboBox2", "原纵筋强度等级 (MPa)", grades, "335", 0, 7);
+        comboBox1 = CALLAREL701.ListBox(this, "comboBox1", "混凝土强度等级", CALLAREL701.Concretes, "C30", 0, 6);
+        comboBox2 = CALLAREL701.ListBox(this, "comboBox2", "原纵筋强度等级 (MPa)", CALLAREL701.Steels, "335", 0, 7);
         textBox10 = CALLAREL701.NumberBox(this, "textBox10", "简支梁跨度 l0 (mm)", "6000", 0, 8);
-        comboBox3 = CALLAREL701.ListBox(this, "comboBox3", "复合砂浆强度等级", new object[] { "M30", "M35", "M40", "M45", "M50" }, "M40", 1, 0);
+        comboBox3 = CALLAREL701.ListBox(this, "comboBox3", "复合砂浆强度等级", CALLAREL701.Mortars, "M40", 1, 0);
         textBox11 = CALLAREL701.NumberBox(this, "textBox11", "复合砂浆厚度 t (mm)", "25", 1, 1);
-        comboBox4 = CALLAREL701.ListBox(this, "comboBox4", "网片钢筋强度等级 (MPa，定E_sm)", grades, "300", 1, 2);
-        comboBox5 = CALLAREL701.ListBox(this, "comboBox5", "加固用纵筋直径 d (mm)", new object[] { "6", "6.5", "8", "10", "12", "14", "16" }, "8", 1, 3);
+        comboBox4 = CALLAREL701.ListBox(this, "comboBox4", "网片钢筋强度等级 (MPa，定E_sm)", CALLAREL701.Steels, "300", 1, 2);
+        comboBox5 = CALLAREL701.ListBox(this, "comboBox5", "加固用纵筋直径 d (mm)", CALLAREL701.Diameters, "8", 1, 3);
         numericUpDown1 = CALLAREL701.Count(this, "numericUpDown1", "梁底加固纵筋根数", 3, 1, 4);
         numericUpDown2 = CALLAREL701.Count(this, "numericUpDown2", "梁侧加固纵筋根数", 2, 1, 5);
         textBox12 = CALLAREL701.NumberBox(this, "textBox12", "加固前准永久弯矩 M_0q (kN·m)", "60.0", 1, 6, true);
         textBox13 = CALLAREL701.NumberBox(this, "textBox13", "加固后准永久弯矩 M_q (kN·m)", "150.0", 1, 7, true);
-        CALLAREL701.Frame(this, 9, out textBox1, out textBox2, out textBox3, out pictureBox1, out button1, out ConvertToWord);
-        textBox1.Text = "L1";
-        button1.Click += button1_Click;
-        Name = "CALLAREL809";
-        Load += (s, e) => Text = StaticParameter.formtitle;
+        CALLAREL701.Frame(this, 9, "L1", button1_Click, out textBox1, out textBox2, out textBox3, out pictureBox1, out button1, out ConvertToWord);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -62,10 +57,7 @@ public class CALLAREL809 : Form
         if (CALLAREL701.Refused(ok, keyid, textBox2, textBox3))
             return;
         var name = textBox1.Text;
-        StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
-        pictureBox1.Image = null;
-        SCSFIG.SFIG13(keyid, 4, b, h, h, b);
-        CALLAREL701.ShowPicture(pictureBox1);
+        CALLAREL701.Start(keyid, name, pictureBox1, () => SCSFIG.SFIG13(keyid, 4, b, h, h, b));
         Scsdg809.SCSBF809(name, b, h, a, ab, t, Rallaren0.GTCOMBCO(comboBox1.Text), int.Parse(comboBox2.Text), int.Parse(comboBox4.Text),
             Function2.GTCOMBMO(comboBox3.SelectedIndex + 1), Bgpdlgr.GTCOMBGD(comboBox5.Text), l0,
             (int)numericUpDown1.Value, (int)numericUpDown2.Value, @as, double.Parse(textBox9.Text), m0, mq);

@@ -91,26 +91,25 @@ internal class Scscv807
         tex.WriteLine("\\hspace{{2em}}2、原混凝土$f_c={0,4:F1}N/mm^2$,\\ $f_t={1,4:F2}N/mm^2$,\\ $\\beta_c={2,5:F3}$;\\ 聚合物砂浆$f_{{mt}}={3,4:F2}N/mm^2$\\\\", fc, ft, betac, fmt);
         tex.WriteLine("六、计算\\\\");
 
-        tex.WriteLine("1、验算加固前截面尺寸\\\\[9pt]");
-        double ratio;
-        double limit0;
-        if (KDZ == 0)
+        // Section limits: 0.25βc·fc·b·h0 without seismic action; with it, λ > 2 allows 0.2βc·fc·b·h0
+        // and otherwise 0.15, both divided by γRa.
+        double ratio = KDZ == 0 ? 0.25 : lambda > 2.0 ? 0.2 : 0.15;
+        double Limit(int step, string stage, string clause, string symbol, string section, int width, int depth)
         {
-            ratio = 0.25;
-            limit0 = ratio * betac * fc * IB * h0;
-            tex.WriteLine("按照GB50010-2010公式(6.3.1-1)得\\\\[9pt]");
-            tex.WriteLine("$[V_0]=0.25\\beta_cf_cbh_0=0.25\\times{0,5:F3}\\times{1,4:F1}\\times{2,4}\\times{3,4}={4,9:F2}kN$\\\\[9pt]", betac, fc, IB, h0, limit0 / 1000.0);
+            tex.WriteLine("{0}、验算{1}截面尺寸\\\\[9pt]", step, stage);
+            double value = ratio * betac * fc * width * depth / (KDZ == 0 ? 1.0 : gammaRa);
+            tex.WriteLine("按照" + clause + "得\\\\[9pt]");
+            if (KDZ == 0)
+                tex.WriteLine("$" + symbol + "=0.25\\beta_cf_c" + section + "=0.25\\times{0,5:F3}\\times{1,4:F1}\\times{2,4}\\times{3,4}={4,9:F2}kN$\\\\[9pt]",
+                    betac, fc, width, depth, value / 1000.0);
+            else
+                tex.WriteLine("$" + symbol + "={0,4:F2}\\beta_cf_c" + section + "/\\gamma_{{Ra}}={0,4:F2}\\times{1,5:F3}\\times{2,4:F1}\\times{3,4}\\times{4,4}/{5,6:F4}={6,9:F2}kN$\\\\[9pt]",
+                    ratio, betac, fc, width, depth, gammaRa, value / 1000.0);
+            brief.WriteLine(" {0}截面限制条件{1}={2,9:F2}kN", stage, symbol.Replace("_", ""), value / 1000.0);
+            return value;
         }
-        else
-        {
-            // λ > 2 allows 0.2βc·fc·b·h0, otherwise 0.15, both divided by γRa.
-            ratio = lambda > 2.0 ? 0.2 : 0.15;
-            limit0 = ratio * betac * fc * IB * h0 / gammaRa;
-            tex.WriteLine("按照GB50010-2010公式(11.4.6)得\\\\[9pt]");
-            tex.WriteLine("$[V_0]={0,4:F2}\\beta_cf_cbh_0/\\gamma_{{Ra}}={0,4:F2}\\times{1,5:F3}\\times{2,4:F1}\\times{3,4}\\times{4,4}/{5,6:F4}={6,9:F2}kN$\\\\[9pt]",
-                ratio, betac, fc, IB, h0, gammaRa, limit0 / 1000.0);
-        }
-        brief.WriteLine(" 加固前截面限制条件[V0]={0,9:F2}kN", limit0 / 1000.0);
+
+        double limit0 = Limit(1, "加固前", KDZ == 0 ? "GB50010-2010公式(6.3.1-1)" : "GB50010-2010公式(11.4.6)", "[V_0]", "bh_0", IB, h0);
 
         tex.WriteLine("2、确定加固前柱的抗剪承载力\\\\[9pt]");
         tex.Write("$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{0,6}}}{{2\\times{1,4}}}={2,6:F2}", LH0, h0, lambda);
@@ -165,22 +164,7 @@ internal class Scscv807
             brief.WriteLine(" Vu0>[V0], 取Vu0={0,9:F2}kN", vu0 / 1000.0);
         }
 
-        tex.WriteLine("3、验算加固后截面尺寸\\\\[9pt]");
-        double limit;
-        if (KDZ == 0)
-        {
-            limit = 0.25 * betac * fc * b1 * hm0;
-            tex.WriteLine("按照CECS242-2016公式(5.4.1)得\\\\[9pt]");
-            tex.WriteLine("$[V]=0.25\\beta_cf_cb_1h_{{m0}}=0.25\\times{0,5:F3}\\times{1,4:F1}\\times{2,4}\\times{3,4}={4,9:F2}kN$\\\\[9pt]", betac, fc, b1, hm0, limit / 1000.0);
-        }
-        else
-        {
-            limit = ratio * betac * fc * b1 * hm0 / gammaRa;
-            tex.WriteLine("按照GB50010-2010公式(11.4.6)得\\\\[9pt]");
-            tex.WriteLine("$[V]={0,4:F2}\\beta_cf_cb_1h_{{m0}}/\\gamma_{{Ra}}={0,4:F2}\\times{1,5:F3}\\times{2,4:F1}\\times{3,4}\\times{4,4}/{5,6:F4}={6,9:F2}kN$\\\\[9pt]",
-                ratio, betac, fc, b1, hm0, gammaRa, limit / 1000.0);
-        }
-        brief.WriteLine(" 加固后截面限制条件[V]={0,9:F2}kN", limit / 1000.0);
+        double limit = Limit(3, "加固后", KDZ == 0 ? "CECS242-2016公式(5.4.1)" : "GB50010-2010公式(11.4.6)", "[V]", "b_1h_{{m0}}", b1, hm0);
 
         tex.WriteLine("4、钢筋网砂浆层承载剪力\\\\[9pt]");
         // VJ is in kN and vu0 in N, so 300·VJ/vu0 is 0.3·V0k/Vu0.
