@@ -82,6 +82,13 @@ public class HpflDialogTests
         Assert.True(Number(thick.Result, pattern) > Number(thin.Result, pattern), thin.Result + " / " + thick.Result);
         Assert.Contains("N2=", thin.Brief);
         Refuses<CALLAREL803>(keyid, ("textBox10", "10"));
+        if (keyid == 803)
+        {
+            // b = 0 is a circular column of diameter h.
+            var round = Calculate<CALLAREL803>(keyid, title, outName, ("textBox4", "0"), ("textBox5", "500"));
+            Assert.Contains("柱圆截面直径D=  500mm", round.Brief);
+            Assert.Contains("加固后Nu=", round.Result);
+        }
     }
 
     [Fact]
