@@ -184,6 +184,9 @@ namespace RalreLor
                 // continues in the same order.
                 data2.Close();
                 data.Close();
+                // The fibre's design strength f_f and modulus E_f take the places of the plate's
+                // f_sp and E_sp in the design steps below.
+                ScsbmF.WRITEFB2(JSS, out DAC, out _, out _, out _, out FA);
                 datb = System.IO.File.Open("temp9.tex", FileMode.Append, FileAccess.Write);
                 data = new StreamWriter(datb, Encoding.GetEncoding("GB2312"));
                 datb2 = System.IO.File.Open("text8.tex", FileMode.Append, FileAccess.Write);
@@ -215,6 +218,10 @@ namespace RalreLor
                 {
                     data.WriteLine("\\hspace{{2em}}3、钢板强度设计值$f_{{py}}={0,4:F0}N/mm^2$,\\ 不考虑二次受力影响\\\\", FA);
                 }
+            }
+            else if (KEYID == 520)
+            {
+                data.WriteLine("\\hspace{{2em}}3、纤维布强度设计值$f_f={0,4:F0}N/mm^2$,\\ 弹性模量$E_f={1,7:F0}N/mm^2$\\\\", FA, DAC);
             }
 
             data.WriteLine("六、计算\\\\");
@@ -288,8 +295,12 @@ namespace RalreLor
                     goto L9000;
                 }
 
-                if (KEYID == 416)
+                if (KEYID == 416 || KEYID == 520)
                 {
+                    if (KEYID == 520)
+                    {
+                        data.WriteLine("纤维布按GB50367-2013第10.2.3条计算，其公式与粘钢板相同：以$f_f$、$E_f$代替$f_{sp}$、$E_{sp}$，所得$A_{sp}$即纤维布有效截面面积$A_{fe}$\\\\[5pt]");
+                    }
                     data.WriteLine("由《混凝土结构加固设计规范》GB50367-2013式(9.2.3-1)\\\\[5pt]");
                     //================================受压区高度的计算==============================================                 
                     //===============按一类T形截面计算================
@@ -476,8 +487,8 @@ namespace RalreLor
                         data.WriteLine("$\\rho_{{te}}=\\frac{{A_s}}{{0.5bh}}=\\frac{{{0,7:F1}}}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F5}$,\\ ", AS, IZE, IH, ROTE1);
                         data.WriteLine("查GB50367-2013表9.2.9，得$\\alpha_{{sp}}={0,5:F2}$\\\\[9pt]", ALF1);
 
-                        // εsp,0 = αsp·M0k/(Es·As·h), with M0k converted to N·mm.
-                        EPION0PG = ALF1 * 1000000.0 * XM0 / (ES * AS * XZN);
+                        // εsp,0 = αsp·M0k/(Es·As·h0), with M0k converted to N·mm.
+                        EPION0PG = ALF1 * 1000000.0 * XM0 / (ES * AS * IZZC);
                         data.WriteLine("$\\epsilon_{sp,0}=\\frac{\\alpha_{sp}M_{0k}}{E_sA_sh_0}$");
                         data.WriteLine("$=\\frac{{{0,5:F2}\\times{1,7:F2}\\times10^6}}{{{2,8:F0}\\times{3,7:F1}\\times{4,4}}}={5,7:F5}$\\\\[9pt]", ALF1, XM0, ES, AS, IH - IA, EPION0PG);
                         data2.WriteLine(" εsp0=αsp×M0k/(Es×As×h0)={0,7:F5}", EPION0PG);
@@ -562,7 +573,24 @@ namespace RalreLor
                     }
                     data.WriteLine("\\indent$={0,7:F2}mm^2$\\\\[9pt]", ASPU);
 
-                    if (GJ <= 40.0)
+                    if (KEYID == 520)
+                    {
+                        // GB50367-2013 10.2.5: A_f = A_fe/k_m, k_m from the layers and the sheet.
+                        data2.Close();
+                        data.Close();
+                        Scsb502.CALKM(NF, DAC, TF, out double SKM);
+                        datb = System.IO.File.Open("temp9.tex", FileMode.Append, FileAccess.Write);
+                        data = new StreamWriter(datb, Encoding.GetEncoding("GB2312"));
+                        datb2 = System.IO.File.Open("text8.tex", FileMode.Append, FileAccess.Write);
+                        data2 = new StreamWriter(datb2);
+                        // The width of sheet to bond across the slab: b_f = A_f/(n_f·t_f).
+                        double AF = ASPU / SKM;
+                        data.WriteLine("由GB50367-2013式(10.2.5)，$A_f=A_{{fe}}/k_m={0,7:F2}/{1,5:F3}={2,7:F2}mm^2$\\\\[9pt]", ASPU, SKM, AF);
+                        data.WriteLine("所需纤维布粘贴宽度$b_f=A_f/(n_ft_f)={0,7:F2}/({1,2}\\times{2,6:F3})={3,7:F1}mm$\\\\[9pt]", AF, NF, TF, AF / (NF * TF));
+                        data2.WriteLine(" Af=Afe/km={0,7:F2}/{1,5:F3}={2,7:F2}mm^2, bf=Af/(nf×tf)={3,7:F1}mm", ASPU, SKM, AF, AF / (NF * TF));
+                        HUIBAO2 = string.Format("Mu0={0,7:F1}kN·m,提高{1,5:F1}%,纤维布Af={2,7:F1}mm^2,bf={3,6:F0}mm", XM00 / 1000000.0, GJ, AF, AF / (NF * TF));
+                    }
+                    else if (GJ <= 40.0)
                     {
                         data2.WriteLine(" Mu0={0,7:F1}kN·m,提高{1,5:F1}%,受拉钢板Asp={2,7:F1}mm^2", XM00 / 1000000.0, GJ, ASPU);
                         HUIBAO2 = string.Format("Mu0={0,7:F1}kN·m,提高{1,5:F1}%,受拉钢板Asp={2,7:F1}mm^2", XM00 / 1000000.0, GJ, ASPU);
@@ -572,10 +600,6 @@ namespace RalreLor
                         data2.WriteLine(" Mu0={0,7:F1}kN·m,提高{1,5:F1}%,受拉钢板Asp={2,7:F1}mm^2", XM00 / 1000000.0, GJ, ASPU);
                         HUIBAO2 = string.Format("Mu0={0,7:F1}kN·m,提高{1,5:F1}%,受拉钢板Asp={2,7:F1}mm^2", XM00 / 1000000.0, GJ, ASPU);
                     }
-                }
-                else if (KEYID == 520)
-                {
-
                 }
 
                 #endregion

@@ -1,0 +1,84 @@
+using System.Text.RegularExpressions;
+using RalreLor;
+
+namespace RALLAREN.Tests;
+
+/// <summary>Dialogs of the hidden items 411–416 and 520, reached as their MainForm handlers reach them.</summary>
+public class HiddenGroup4DialogTests
+{
+    /// <summary>Opens the dialog, fills it, clicks 计算 and returns the result line and the brief.</summary>
+    private static (string result, string brief) Calculate<T>(int keyid, string title, params (string, string)[] inputs) where T : Form, new()
+    {
+        var form = Ui.Open<T>(keyid, title);
+        Ui.Fill(form, inputs);
+        Ui.Click(form);
+        return (Ui.Get<TextBox>(form, "textBox2").Text, Ui.Get<TextBox>(form, "textBox3").Text);
+    }
+
+    /// <summary>Checks the written files of a calculation and returns the report.</summary>
+    private static string Written(string name, string keyid, string outName, DateTime start)
+    {
+        Assert.True(File.Exists(Ui.Project + outName), outName);
+        Assert.Equal(name + "b" + keyid + ".tex", StaticParameter.NMGA);
+        Assert.True(File.Exists(Ui.Project + StaticParameter.NMGA));
+        Assert.True(Ui.PictureDrawnSince(start));
+        return Ui.Report(Ui.Project + StaticParameter.NMGA);
+    }
+
+    /// <summary>A bad input shows an error box (Mono shows no text of it) and writes no report.</summary>
+    private static void Refused<T>(int keyid, string title, params (string, string)[] inputs) where T : Form, new()
+    {
+        Ui.Run(() =>
+        {
+            var (result, _) = Calculate<T>(keyid, title, inputs);
+            Assert.Contains(Ui.Messages, m => m.StartsWith("错误！"));
+            Assert.Equal(StaticParameter.IDF_STRING1, result);
+            Assert.Empty(Directory.GetFiles(Ui.Project));
+        });
+    }
+
+    private static double Number(string text, string pattern) =>
+        double.Parse(Regex.Match(text, pattern).Groups[1].Value);
+
+    [Fact]
+    public void HollowSlabPlateDesignGivesThePlateAreaFromTheMoment()
+    {
+        var areas = new List<double>();
+        foreach (var moment in new[] { "13", "14" })
+            Ui.Run(() =>
+            {
+                var start = DateTime.UtcNow;
+                var (result, brief) = Calculate<CALLAREL416>(416, "CALLAREL-416圆孔板粘钢板正截面加固设计", ("textBox1", "KB1"), ("textBox14", moment));
+                Assert.Contains("受拉钢板Asp=", result);
+                Assert.Contains("受拉钢板Asp=", brief);
+                Written("KB1", "416", "圆孔板粘钢板设计.OUT", start);
+                areas.Add(Number(result, @"Asp=\s*([0-9.]+)"));
+            });
+        Assert.True(areas[1] > areas[0], string.Join(" ", areas));
+    }
+
+    [Fact]
+    public void HollowSlabFibreDesignGivesTheSheetAreaFromItsStrengthAndLayers()
+    {
+        var areas = new List<double>();
+        foreach (var (grade, layers) in new[] { ("碳纤维布I级3400", "1"), ("无碱玻璃纤维1500", "1"), ("碳纤维布I级3400", "3") })
+            Ui.Run(() =>
+            {
+                var start = DateTime.UtcNow;
+                var (result, brief) = Calculate<CALLAREL416>(520, "CALLAREL-520粘纤维加固圆孔板设计", ("textBox1", "KB2"), ("textBox14", "14"), ("comboBox4", grade), ("textBox15", layers));
+                Assert.Contains("纤维布Af=", result);
+                Assert.Contains("Af=Afe/km=", brief);
+                var report = Written("KB2", "520", "粘纤维圆孔板设计.OUT", start);
+                Assert.Contains("粘纤维布加固圆孔板正截面受弯承载力设计", report);
+                Assert.Contains("(10.2.5)", report);
+                areas.Add(Number(result, @"Af=\s*([0-9.]+)"));
+            });
+        // Glass (f_f = 350) needs more sheet than carbon (f_f = 1600); three layers cut k_m, so more area.
+        Assert.True(areas[1] > 3 * areas[0], string.Join(" ", areas));
+        Assert.True(areas[2] > areas[0], string.Join(" ", areas));
+    }
+
+    [Fact]
+    public void HollowSlabRefusesHolesThatLeaveNoWeb() =>
+        Refused<CALLAREL416>(416, "CALLAREL-416圆孔板粘钢板正截面加固设计", ("textBox10", "20"));
+}
