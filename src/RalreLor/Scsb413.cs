@@ -268,8 +268,8 @@ namespace RalreLor
 					}
                     if (Math.Abs(PSPT3-PSPT2) <= 0.01) {
                         swOpen7.WriteLine(@"两次计算的$\psi_{sp}$相差小于0.01,\ 结束迭代\\[9pt]");
-                        PSPT = DELTM;
-                        XIC = XXX0;
+                        PSPT = PSPT3;
+                        XIC = XXX3;
 					} else {
                         double XXX4 = (XXX3+XXX2)/2.0;
                         swOpen7.WriteLine(@"取$x_4=0.5(x_2+x_3)={0,6:F1}mm$\\[9pt]", XXX4);
@@ -389,7 +389,6 @@ namespace RalreLor
                         TXT = string.Format("x={0,9:F1}mm, Mu={1,9:F2}kN·m,Lsp≥{2,7:F1}mm", XIC, XXX0/1.0e6, PLSP);
 					}
 				} else {
-                    XXX0 = 1.4*XJGMU0;
                     TXT = string.Format("x={0,9:F1}mm,采取弯矩提高40%, Mu={1,9:F2}kN·m,Lsp≥{2,7:F1}mm", XIC, XXX0/1.0e6, PLSP);
                     if (KDZ == 1) {
                         TXT = string.Format("x={0,9:F1}mm, Mu={1,9:F2}kN·m,Lsp≥{2,7:F1}mm", XIC, XXX0/1.0e6, PLSP);

@@ -10,7 +10,9 @@ public class HiddenGroup4DialogTests
     private static (string result, string brief) Calculate<T>(int keyid, string title, params (string, string)[] inputs) where T : Form, new()
     {
         var form = Ui.Open<T>(keyid, title);
-        Ui.Fill(form, inputs);
+        foreach (var (box, value) in inputs.Where(i => i.Item1.StartsWith("checkBox")))
+            Ui.Get<CheckBox>(form, box).Checked = value == "True";
+        Ui.Fill(form, inputs.Where(i => !i.Item1.StartsWith("checkBox")).ToArray());
         Ui.Click(form);
         return (Ui.Get<TextBox>(form, "textBox2").Text, Ui.Get<TextBox>(form, "textBox3").Text);
     }
@@ -81,4 +83,41 @@ public class HiddenGroup4DialogTests
     [Fact]
     public void HollowSlabRefusesHolesThatLeaveNoWeb() =>
         Refused<CALLAREL416>(416, "CALLAREL-416圆孔板粘钢板正截面加固设计", ("textBox10", "20"));
+
+    [Fact]
+    public void AngleBeamCheckGivesTheCapacityFromTheBars()
+    {
+        var moments = new List<double>();
+        foreach (var bars in new[] { "942", "1256" })
+            Ui.Run(() =>
+            {
+                var start = DateTime.UtcNow;
+                var (result, brief) = Calculate<CALLAREL405>(413, "CALLAREL-413粘角钢受弯梁复核", ("textBox1", "L1"), ("textBox10", bars));
+                Assert.Contains("Lsp≥", result);
+                var report = Written("L1", "413", "粘角钢受弯梁复核.OUT", start);
+                Assert.Contains("粘角钢加固梁正截面受弯承载力复核", report);
+                moments.Add(Number(result, @"Mu=\s*([0-9.]+)"));
+                Assert.Contains(moments.Last().ToString("F2"), brief);
+            });
+        Assert.True(moments[1] > moments[0], string.Join(" ", moments));
+    }
+
+    /// <summary>Seismic, no top angle, over 40 %: the result line carries 1.4·Mu0/γRa, as the report prints MuE.</summary>
+    [Fact]
+    public void AngleBeamSeismicCapKeepsTheSeismicDivision()
+    {
+        Ui.Run(() =>
+        {
+            var (result, _) = Calculate<CALLAREL405>(413, "CALLAREL-413粘角钢受弯梁复核", ("textBox10", "402"), ("comboBox3", "L100×10"), ("checkBox1", "True"));
+            var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+            Assert.Contains("采取弯矩提高40", report);
+            var mue = Regex.Match(report, @"M_\{uE\}=M_\{u0\}/\\gamma_\{Ra\}=\s*[0-9.]+/\s*[0-9.]+=\s*([0-9.]+)").Groups[1].Value;
+            Assert.NotEqual("", mue);
+            Assert.Contains("Mu=" + mue.PadLeft(9), result);
+        });
+    }
+
+    [Fact]
+    public void AngleBeamRefusesANarrowWeb() =>
+        Refused<CALLAREL405>(413, "CALLAREL-413粘角钢受弯梁复核", ("textBox4", "30"));
 }
