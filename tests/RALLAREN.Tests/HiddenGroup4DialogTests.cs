@@ -120,4 +120,46 @@ public class HiddenGroup4DialogTests
     [Fact]
     public void AngleBeamRefusesANarrowWeb() =>
         Refused<CALLAREL405>(413, "CALLAREL-413粘角钢受弯梁复核", ("textBox4", "30"));
+
+    [Fact]
+    public void SidePlateBendingDesignGivesTheCapacityFromTheBars()
+    {
+        var moments = new List<double>();
+        foreach (var bars in new[] { "1256", "1520" })
+            Ui.Run(() =>
+            {
+                var start = DateTime.UtcNow;
+                var (result, brief) = Calculate<CALLAREL414>(414, "CALLAREL-414带加强肋梁侧锚固钢板加固梁受弯承载力设计", ("textBox1", "L2"), ("textBox9", bars));
+                var report = Written("L2", "414", "梁侧锚钢受弯设计.OUT", start);
+                Assert.Contains("约束屈曲锚固钢板侧面加固梁受弯承载力设计", report);
+                moments.Add(Number(result, @"Mu=\s*([0-9.]+)"));
+                Assert.Contains(moments.Last().ToString("F2"), brief);
+            });
+        Assert.True(moments[1] > moments[0], string.Join(" ", moments));
+    }
+
+    [Fact]
+    public void SidePlateBendingRefusesAPlateTallerThanTheBeam() =>
+        Refused<CALLAREL414>(414, "CALLAREL-414带加强肋梁侧锚固钢板加固梁受弯承载力设计", ("textBox13", "500"));
+
+    [Fact]
+    public void SidePlateShearCheckGivesTheCapacityFromThePlate()
+    {
+        var shears = new List<double>();
+        foreach (var plate in new[] { "8", "12" })
+            Ui.Run(() =>
+            {
+                var start = DateTime.UtcNow;
+                var (result, brief) = Calculate<CALLAREL415>(415, "CALLAREL-415梁侧锚固钢板加固四点荷载梁受剪承载力复核", ("textBox1", "L3"), ("textBox13", plate));
+                var report = Written("L3", "415", "梁侧锚钢受剪复核.OUT", start);
+                Assert.Contains("锚固钢板侧面加固梁受剪承载力复核", report);
+                shears.Add(Number(result, @"Vb=\s*([0-9.]+)"));
+                Assert.Contains(shears.Last().ToString("F2"), brief);
+            });
+        Assert.True(shears[1] > shears[0], string.Join(" ", shears));
+    }
+
+    [Fact]
+    public void SidePlateShearRefusesALoadInsideTheSupport() =>
+        Refused<CALLAREL415>(415, "CALLAREL-415梁侧锚固钢板加固四点荷载梁受剪承载力复核", ("textBox7", "100"));
 }
