@@ -162,4 +162,51 @@ public class HiddenGroup4DialogTests
     [Fact]
     public void SidePlateShearRefusesALoadInsideTheSupport() =>
         Refused<CALLAREL415>(415, "CALLAREL-415梁侧锚固钢板加固四点荷载梁受剪承载力复核", ("textBox7", "100"));
+
+    private const string ColumnDesign = "CALLAREL-411框架柱斜截面粘扁钢加固设计";
+    private const string ColumnCheck = "CALLAREL-412框架柱斜截面粘扁钢加固复核";
+
+    /// <summary>411: the hoop spacing tightens as the design shear grows; a shear the column carries needs no hoops.</summary>
+    [Fact]
+    public void ColumnHoopDesignGivesTheSpacingFromTheShear()
+    {
+        var spacings = new List<double>();
+        foreach (var shear in new[] { "450", "550" })
+            Ui.Run(() =>
+            {
+                var start = DateTime.UtcNow;
+                var (result, brief) = Calculate<CALLAREL411>(411, ColumnDesign, ("textBox1", "Z1"), ("textBox9", shear));
+                var report = Written("Z1", "411", "柱斜截面粘钢设计.OUT", start);
+                Assert.Contains("框架柱斜截面粘扁钢加固设计", report);
+                Assert.Contains("GB50010-2010式6.3.12", report);
+                // Vc0 = 1.75/(3+1)×1.43×400×460 + 270×100.6/200×460 + 0.07×800000 = 233.6 kN (C30, HPB300 2φ8@200).
+                Assert.StartsWith("Vc0=  233.59kN", result);
+                spacings.Add(Number(result, @"s≤\s*([0-9.]+)"));
+                Assert.Contains(spacings.Last().ToString("F1"), brief);
+            });
+        // (V − Vc0)/(ψ fsp h) = 216410/(1.0×215×500) = 2.013 mm, s = 2×4×60/2.013 = 238.4 mm.
+        Assert.Equal(238.4, spacings[0], 1);
+        Assert.True(spacings[1] < spacings[0], string.Join(" ", spacings));
+        Ui.Run(() => Assert.Contains("不必加固", Calculate<CALLAREL411>(411, ColumnDesign, ("textBox9", "200")).result));
+    }
+
+    /// <summary>412: hoops at 200 mm carry the 450 kN shear (233.59 + 215×2×4×60×500/200 = 491.59 kN), at 300 mm they do not.</summary>
+    [Fact]
+    public void ColumnHoopCheckComparesTheCapacityWithTheShear()
+    {
+        foreach (var (spacing, verdict, capacity) in new[] { ("200", "满足要求", "491.59"), ("300", "不满足要求", "405.59") })
+            Ui.Run(() =>
+            {
+                var start = DateTime.UtcNow;
+                var (result, brief) = Calculate<CALLAREL411>(412, ColumnCheck, ("textBox1", "Z2"), ("textBox14", spacing));
+                Written("Z2", "412", "柱斜截面粘钢复核.OUT", start);
+                Assert.EndsWith("," + verdict, result);
+                Assert.Contains("Vu=   " + capacity, result);
+                Assert.Contains(capacity, brief);
+            });
+    }
+
+    [Fact]
+    public void ColumnHoopCheckRefusesASpacingWithinTheHoopWidth() =>
+        Refused<CALLAREL411>(412, ColumnCheck, ("textBox14", "50"));
 }
