@@ -34,13 +34,6 @@ public class CALLAREL405 : Form
         InitializeComponent();
     }
 
-    private void CALLAREL405_Load(object sender, EventArgs e)
-    {
-        Text = StaticParameter.formtitle;
-        StaticParameter.KFAIL = 0;
-        ConvertToWord.Enabled = false;
-    }
-
     private void button1_Click(object sender, EventArgs e)
     {
         var keyid = StaticParameter.KEYID;
@@ -76,110 +69,144 @@ public class CALLAREL405 : Form
             msg = "钢筋合力点距离 a、a' 须大于 0 ！";
         else if (aS < 0.1)
             msg = "纵向受拉钢筋截面积As不能是0 ！";
-        if (msg != "")
-        {
-            MessageBox.Show(msg, "错误！");
-            Rallaren0.ERRDEALW(keyid);
-            textBox2.Text = StaticParameter.IDF_STRING1;
+        if (Refused(msg, keyid, textBox2))
             return;
-        }
 
-        pictureBox1.Image = null;
         SCSFIG.SFIGPC(413, ib, ih, ibf, ihf, ihf, ia, 0, (float)asb);
-        var image = Image.FromFile("bar1.jpg");
-        pictureBox1.Image = new Bitmap(image);
-        image.Dispose();
+        ShowPicture(pictureBox1);
 
         Scsb413.SCSB413(keyid, name, ib, ih, ibf, ihf, ia, iab, ics, iss, jss, kdp, kdz, labc, iqh, aS, asb, aspb, xm0);
-        textBox2.Text = StaticParameter.TXT;
-        textBox3.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + "粘角钢受弯梁复核.OUT", true);
-        if (!File.Exists(StaticParameter.PATHL + StaticParameter.NMGA)
-            || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", StaticParameter.PATHL + StaticParameter.NMGA, true);
-        ConvertToWord.Enabled = true;
+        Finish(textBox2, textBox3, ConvertToWord, "粘角钢受弯梁复核.OUT");
     }
 
-    private void ConvertToWord_Click(object sender, EventArgs e)
+    /// <summary>
+    /// Builds the parts every dialog of this group shares: the member name box at the top and, below
+    /// the given number of input rows, 计算 (button1), 转换为Word, the result line (textBox2), the brief
+    /// box (textBox3) and the preview. On load it takes the title from formtitle.
+    /// </summary>
+    internal static void Frame(Form form, string member, int rows, out TextBox name, out TextBox result, out TextBox brief,
+        out PictureBox picture, out Button calculate, out Button word)
     {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
+        form.SuspendLayout();
+        form.Font = new Font("Microsoft YaHei UI", 10F, FontStyle.Regular, GraphicsUnit.Point);
+        form.Controls.Add(new Label { Text = "构件名称", Location = new Point(12, 15), Size = new Size(80, 21) });
+        name = new TextBox { Name = "textBox1", Text = member, Location = new Point(95, 12), Size = new Size(180, 25) };
+        name.KeyPress += Function2.Textbox_KeyPressFileName;
+        name.Leave += Function2.FileNameTextBox_KeyLeave;
+        var y = Math.Max(50 + 30 * rows, 320);
+        calculate = new Button { Name = "button1", Text = "计算", Location = new Point(12, y), Size = new Size(90, 32) };
+        var button = word = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(110, y), Size = new Size(120, 32), Enabled = false };
+        word.Click += (s, e) => Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
+        result = new TextBox { Name = "textBox2", ReadOnly = true, Location = new Point(240, y + 4), Size = new Size(680, 25) };
+        brief = new TextBox { Name = "textBox3", ReadOnly = true, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, Location = new Point(12, y + 40), Size = new Size(908, 230) };
+        picture = new PictureBox { Name = "pictureBox1", BorderStyle = BorderStyle.FixedSingle, SizeMode = PictureBoxSizeMode.Zoom, Location = new Point(620, 12), Size = new Size(300, 300) };
+        form.Controls.AddRange(new Control[] { name, calculate, word, result, brief, picture });
+        form.ClientSize = new Size(935, y + 285);
+        form.FormBorderStyle = FormBorderStyle.FixedDialog;
+        form.MaximizeBox = false;
+        form.StartPosition = FormStartPosition.CenterParent;
+        form.Load += (s, e) =>
+        {
+            form.Text = StaticParameter.formtitle;
+            StaticParameter.KFAIL = 0;
+            button.Enabled = false;
+        };
+        form.ResumeLayout(false);
     }
 
-    private void InputChanged(object sender, EventArgs e)
+    /// <summary>Any change of an input clears the result and disables 转换为Word until the next calculation.</summary>
+    private static void Changed(Form form)
     {
-        textBox2.Text = "等待计算";
-        textBox3.Text = "";
-        ConvertToWord.Enabled = false;
+        form.Controls["textBox2"].Text = "等待计算";
+        form.Controls["textBox3"].Text = "";
+        form.Controls["ConvertToWord"].Enabled = false;
     }
 
-    /// <summary>Adds a label and a number box at the given place; integer boxes take digits only.</summary>
-    private TextBox NumberBox(string caption, string value, int x, int y, bool integer)
+    /// <summary>Adds a label and a number box in column 0 or 1 of the given row (the label kept in Tag); integer boxes take digits only.</summary>
+    internal static TextBox NumberBox(Form form, string caption, string value, int column, int row, bool integer)
     {
-        Controls.Add(new Label { Text = caption, Location = new Point(x, y + 3), Size = new Size(210, 21) });
-        var box = new TextBox { Text = value, Location = new Point(x + 215, y), Size = new Size(70, 25), TextAlign = HorizontalAlignment.Right };
+        var label = new Label { Text = caption, Location = new Point(12 + 308 * column, 48 + 30 * row), Size = new Size(210, 21) };
+        var box = new TextBox { Text = value, Tag = label, Location = new Point(227 + 308 * column, 45 + 30 * row), Size = new Size(70, 25), TextAlign = HorizontalAlignment.Right };
         box.KeyPress += integer ? Function2.Textbox_KeyPressInt : new KeyPressEventHandler(Function2.Textbox_KeyPressFloat);
         box.Leave += (s, e) => { if (box.Text == "") box.Text = "0"; };
-        box.TextChanged += InputChanged;
-        Controls.Add(box);
+        box.TextChanged += (s, e) => Changed(form);
+        form.Controls.Add(label);
+        form.Controls.Add(box);
         return box;
     }
 
-    private ComboBox ListBox(string caption, object[] items, int selected, int x, int y)
+    /// <summary>Adds a label and a drop-down list in column 0 or 1 of the given row (the label kept in Tag).</summary>
+    internal static ComboBox ListBox(Form form, string caption, object[] items, int selected, int column, int row)
     {
-        Controls.Add(new Label { Text = caption, Location = new Point(x, y + 3), Size = new Size(150, 21) });
-        var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(x + 155, y), Size = new Size(130, 25) };
+        var label = new Label { Text = caption, Location = new Point(12 + 308 * column, 48 + 30 * row), Size = new Size(150, 21) };
+        var combo = new ComboBox { Tag = label, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(167 + 308 * column, 45 + 30 * row), Size = new Size(130, 25) };
         combo.Items.AddRange(items);
         combo.SelectedIndex = selected;
-        combo.SelectedIndexChanged += InputChanged;
-        Controls.Add(combo);
+        combo.SelectedIndexChanged += (s, e) => Changed(form);
+        form.Controls.Add(label);
+        form.Controls.Add(combo);
         return combo;
+    }
+
+    /// <summary>Shows a bad input as the existing dialogs do; true when the calculation must stop.</summary>
+    internal static bool Refused(string message, int keyid, TextBox result)
+    {
+        if (message == "")
+            return false;
+        MessageBox.Show(message, "错误！");
+        Rallaren0.ERRDEALW(keyid);
+        result.Text = StaticParameter.IDF_STRING1;
+        return true;
+    }
+
+    /// <summary>Shows bar1.jpg through a copy, so the file stays free for the next drawing.</summary>
+    internal static void ShowPicture(PictureBox picture)
+    {
+        var image = Image.FromFile("bar1.jpg");
+        picture.Image = new Bitmap(image);
+        image.Dispose();
+    }
+
+    /// <summary>
+    /// Shows the routine's result line and brief, keeps the brief as PATHL + outName and the report as
+    /// PATHL + NMGA (asking before overwriting it), and enables 转换为Word.
+    /// </summary>
+    internal static void Finish(TextBox result, TextBox brief, Button word, string outName)
+    {
+        result.Text = StaticParameter.TXT;
+        brief.Text = File.ReadAllText("text8.tex");
+        File.Copy("text8.tex", StaticParameter.PATHL + outName, true);
+        if (!File.Exists(StaticParameter.PATHL + StaticParameter.NMGA)
+            || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            File.Copy("temp9.tex", StaticParameter.PATHL + StaticParameter.NMGA, true);
+        word.Enabled = true;
     }
 
     private void InitializeComponent()
     {
-        SuspendLayout();
-        Font = new Font("Microsoft YaHei UI", 10F, FontStyle.Regular, GraphicsUnit.Point);
-        Controls.Add(new Label { Text = "构件名称", Location = new Point(12, 15), Size = new Size(80, 21) });
-        textBox1 = new TextBox { Name = "textBox1", Text = "L1", Location = new Point(95, 12), Size = new Size(180, 25) };
-        textBox1.KeyPress += Function2.Textbox_KeyPressFileName;
-        textBox1.Leave += Function2.FileNameTextBox_KeyLeave;
-        Controls.Add(textBox1);
+        Frame(this, "L1", 8, out textBox1, out textBox2, out textBox3, out pictureBox1, out button1, out ConvertToWord);
+        button1.Click += button1_Click;
 
-        textBox4 = NumberBox("梁截面宽度 b (mm)", "250", 12, 45, true);
-        textBox5 = NumberBox("梁截面高度 h (mm)", "500", 12, 75, true);
-        textBox6 = NumberBox("受压翼缘宽度 b'f (mm)", "250", 12, 105, true);
-        textBox7 = NumberBox("受压翼缘高度 h'f (mm)", "100", 12, 135, true);
-        textBox8 = NumberBox("受拉钢筋合力点距离 a (mm)", "40", 12, 165, true);
-        textBox9 = NumberBox("受压钢筋合力点距离 a' (mm)", "40", 12, 195, true);
-        textBox10 = NumberBox("受拉钢筋截面积 As (mm^2)", "942", 12, 225, false);
-        textBox11 = NumberBox("受压钢筋截面积 A's (mm^2)", "226", 12, 255, false);
-        textBox12 = NumberBox("梁顶受压角钢截面积 A'sp (mm^2)", "0", 320, 45, false);
-        textBox13 = NumberBox("加固前弯矩标准值 M0k (kN·m)", "0", 320, 75, false);
-        comboBox1 = ListBox("混凝土强度等级", new object[] { "C15", "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" }, 3, 320, 105);
-        comboBox2 = ListBox("钢筋强度等级 (MPa)", StaticParameter.CGJ, 3, 320, 135);
-        comboBox3 = ListBox("梁底每侧角钢型号", Angles, 22, 320, 165);
-        comboBox4 = ListBox("角钢牌号", new object[] { "Q235", "Q345", "Q390", "Q420", "Q460" }, 0, 320, 195);
-        comboBox5 = ListBox("受拉钢筋排数", new object[] { "1排", "2排" }, 0, 320, 225);
-        comboBox6 = ListBox("建筑类别", new object[] { "A类建筑", "B类建筑", "C类建筑" }, 2, 320, 255);
+        textBox4 = NumberBox(this, "梁截面宽度 b (mm)", "250", 0, 0, true);
+        textBox5 = NumberBox(this, "梁截面高度 h (mm)", "500", 0, 1, true);
+        textBox6 = NumberBox(this, "受压翼缘宽度 b'f (mm)", "250", 0, 2, true);
+        textBox7 = NumberBox(this, "受压翼缘高度 h'f (mm)", "100", 0, 3, true);
+        textBox8 = NumberBox(this, "受拉钢筋合力点距离 a (mm)", "40", 0, 4, true);
+        textBox9 = NumberBox(this, "受压钢筋合力点距离 a' (mm)", "40", 0, 5, true);
+        textBox10 = NumberBox(this, "受拉钢筋截面积 As (mm^2)", "942", 0, 6, false);
+        textBox11 = NumberBox(this, "受压钢筋截面积 A's (mm^2)", "226", 0, 7, false);
+        textBox12 = NumberBox(this, "梁顶受压角钢截面积 A'sp (mm^2)", "0", 1, 0, false);
+        textBox13 = NumberBox(this, "加固前弯矩标准值 M0k (kN·m)", "0", 1, 1, false);
+        comboBox1 = ListBox(this, "混凝土强度等级", new object[] { "C15", "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" }, 3, 1, 2);
+        comboBox2 = ListBox(this, "钢筋强度等级 (MPa)", StaticParameter.CGJ, 3, 1, 3);
+        comboBox3 = ListBox(this, "梁底每侧角钢型号", Angles, 22, 1, 4);
+        comboBox4 = ListBox(this, "角钢牌号", new object[] { "Q235", "Q345", "Q390", "Q420", "Q460" }, 0, 1, 5);
+        comboBox5 = ListBox(this, "受拉钢筋排数", new object[] { "1排", "2排" }, 0, 1, 6);
+        comboBox6 = ListBox(this, "建筑类别", new object[] { "A类建筑", "B类建筑", "C类建筑" }, 2, 1, 7);
         checkBox1 = new CheckBox { Name = "checkBox1", Text = "抗震设计", Location = new Point(320, 285), Size = new Size(120, 24) };
-        checkBox1.CheckedChanged += InputChanged;
+        checkBox1.CheckedChanged += (s, e) => Changed(this);
         Controls.Add(checkBox1);
 
-        button1 = new Button { Name = "button1", Text = "计算", Location = new Point(12, 320), Size = new Size(90, 32) };
-        button1.Click += button1_Click;
-        ConvertToWord = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(110, 320), Size = new Size(120, 32) };
-        ConvertToWord.Click += ConvertToWord_Click;
-        textBox2 = new TextBox { Name = "textBox2", ReadOnly = true, Location = new Point(240, 324), Size = new Size(365, 25) };
-        textBox3 = new TextBox { Name = "textBox3", ReadOnly = true, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, Location = new Point(12, 360), Size = new Size(593, 230) };
-        pictureBox1 = new PictureBox { Name = "pictureBox1", BorderStyle = BorderStyle.FixedSingle, SizeMode = PictureBoxSizeMode.Zoom, Location = new Point(620, 12), Size = new Size(300, 300) };
-        Controls.AddRange(new Control[] { button1, ConvertToWord, textBox2, textBox3, pictureBox1 });
-
-        ClientSize = new Size(935, 605);
-        FormBorderStyle = FormBorderStyle.FixedDialog;
-        MaximizeBox = false;
-        StartPosition = FormStartPosition.CenterParent;
         Name = "CALLAREL405";
-        Load += CALLAREL405_Load;
-        ResumeLayout(false);
     }
 }

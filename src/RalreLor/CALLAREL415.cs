@@ -23,13 +23,6 @@ public class CALLAREL415 : Form
         InitializeComponent();
     }
 
-    private void CALLAREL415_Load(object sender, EventArgs e)
-    {
-        Text = StaticParameter.formtitle;
-        StaticParameter.KFAIL = 0;
-        ConvertToWord.Enabled = false;
-    }
-
     private void button1_Click(object sender, EventArgs e)
     {
         var keyid = StaticParameter.KEYID;
@@ -74,114 +67,45 @@ public class CALLAREL415 : Form
             msg = "钢板厚 tp、宽 hp 须大于 0，且 hp+a'p 不能大于 h！";
         else if (kyp <= 0 || nyb <= 0 || n <= 0 || nb <= 0)
             msg = "钢板、锚栓强度及锚栓数、排数须大于 0 ！";
-        if (msg != "")
-        {
-            MessageBox.Show(msg, "错误！");
-            Rallaren0.ERRDEALW(keyid);
-            textBox2.Text = StaticParameter.IDF_STRING1;
+        if (CALLAREL405.Refused(msg, keyid, textBox2))
             return;
-        }
 
-        pictureBox1.Image = null;
         Sdlg414.BSPFIG(4, ib, ih, japb, jhp, 0, 0, 0);
-        var image = Image.FromFile("bar1.jpg");
-        pictureBox1.Image = new Bitmap(image);
-        image.Dispose();
+        CALLAREL405.ShowPicture(pictureBox1);
 
         // IQH, LABC and ASPB are not used by the routine (non-seismic, no plate grade).
         Scsbspv.SCSBSPV(name, ib, ih, ia, ib2, lds, ics, iss, jss, idg, js, legs, jtp, jhp, japb, key, kyp, ndb, n, nb, nyb, 1, 3, aS, asb, 0.0);
-        textBox2.Text = StaticParameter.TXT;
-        textBox3.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + "梁侧锚钢受剪复核.OUT", true);
-        if (!File.Exists(StaticParameter.PATHL + StaticParameter.NMGA)
-            || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", StaticParameter.PATHL + StaticParameter.NMGA, true);
-        ConvertToWord.Enabled = true;
-    }
-
-    private void ConvertToWord_Click(object sender, EventArgs e)
-    {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
-    }
-
-    private void InputChanged(object sender, EventArgs e)
-    {
-        textBox2.Text = "等待计算";
-        textBox3.Text = "";
-        ConvertToWord.Enabled = false;
-    }
-
-    /// <summary>Adds a label and a number box at the given place; integer boxes take digits only.</summary>
-    private TextBox NumberBox(string caption, string value, int x, int y, bool integer)
-    {
-        Controls.Add(new Label { Text = caption, Location = new Point(x, y + 3), Size = new Size(210, 21) });
-        var box = new TextBox { Text = value, Location = new Point(x + 215, y), Size = new Size(70, 25), TextAlign = HorizontalAlignment.Right };
-        box.KeyPress += integer ? Function2.Textbox_KeyPressInt : new KeyPressEventHandler(Function2.Textbox_KeyPressFloat);
-        box.Leave += (s, e) => { if (box.Text == "") box.Text = "0"; };
-        box.TextChanged += InputChanged;
-        Controls.Add(box);
-        return box;
-    }
-
-    private ComboBox ListBox(string caption, object[] items, int selected, int x, int y)
-    {
-        Controls.Add(new Label { Text = caption, Location = new Point(x, y + 3), Size = new Size(150, 21) });
-        var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(x + 155, y), Size = new Size(130, 25) };
-        combo.Items.AddRange(items);
-        combo.SelectedIndex = selected;
-        combo.SelectedIndexChanged += InputChanged;
-        Controls.Add(combo);
-        return combo;
+        CALLAREL405.Finish(textBox2, textBox3, ConvertToWord, "梁侧锚钢受剪复核.OUT");
     }
 
     private void InitializeComponent()
     {
-        SuspendLayout();
-        Font = new Font("Microsoft YaHei UI", 10F, FontStyle.Regular, GraphicsUnit.Point);
-        Controls.Add(new Label { Text = "构件名称", Location = new Point(12, 15), Size = new Size(80, 21) });
-        textBox1 = new TextBox { Name = "textBox1", Text = "L1", Location = new Point(95, 12), Size = new Size(180, 25) };
-        textBox1.KeyPress += Function2.Textbox_KeyPressFileName;
-        textBox1.Leave += Function2.FileNameTextBox_KeyLeave;
-        Controls.Add(textBox1);
-
-        textBox4 = NumberBox("梁截面宽度 b (mm)", "250", 12, 45, true);
-        textBox5 = NumberBox("梁截面高度 h (mm)", "600", 12, 75, true);
-        textBox6 = NumberBox("受拉钢筋合力点距离 as (mm)", "40", 12, 105, true);
-        textBox7 = NumberBox("集中荷载至支座距离 a (mm)", "1200", 12, 135, true);
-        textBox8 = NumberBox("支座(垫板)宽度 b1 (mm)", "150", 12, 165, true);
-        textBox9 = NumberBox("受拉钢筋截面积 As (mm^2)", "1256", 12, 195, false);
-        textBox10 = NumberBox("受压钢筋截面积 A's (mm^2)", "402", 12, 225, false);
-        textBox11 = NumberBox("箍筋间距 s (mm)", "200", 12, 255, true);
-        textBox12 = NumberBox("箍筋肢数 n", "2", 12, 285, true);
-        comboBox1 = ListBox("混凝土强度等级", new object[] { "C15", "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" }, 3, 12, 315);
-        comboBox2 = ListBox("纵筋强度等级 (MPa)", StaticParameter.CGJ, 3, 12, 345);
-        comboBox3 = ListBox("箍筋强度等级 (MPa)", StaticParameter.CGJ, 1, 320, 45);
-        comboBox4 = ListBox("箍筋直径 d (mm)", new object[] { "6", "6.5", "8", "10", "12", "14", "16" }, 2, 320, 75);
-        comboBox5 = ListBox("构件类型", new object[] { "一般受弯构件", "集中荷载作用下的独立梁" }, 1, 320, 105);
-        textBox13 = NumberBox("两侧钢板总厚度 tp (mm)", "8", 320, 135, true);
-        textBox14 = NumberBox("钢板宽度 hp (mm)", "400", 320, 165, true);
-        textBox15 = NumberBox("钢板上缘至梁顶 a'p (mm)", "100", 320, 195, true);
-        textBox16 = NumberBox("钢板屈服强度 fyp (MPa)", "235", 320, 225, true);
-        comboBox6 = ListBox("锚栓直径 db (mm)", Bolts, 6, 320, 255);
-        textBox17 = NumberBox("剪压区锚栓数 m", "12", 320, 285, true);
-        textBox18 = NumberBox("锚栓排数 nb", "2", 320, 315, true);
-        textBox19 = NumberBox("锚栓屈服强度 fyb (MPa)", "640", 320, 345, true);
-
-        button1 = new Button { Name = "button1", Text = "计算", Location = new Point(12, 380), Size = new Size(90, 32) };
+        CALLAREL405.Frame(this, "L1", 11, out textBox1, out textBox2, out textBox3, out pictureBox1, out button1, out ConvertToWord);
         button1.Click += button1_Click;
-        ConvertToWord = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(110, 380), Size = new Size(120, 32) };
-        ConvertToWord.Click += ConvertToWord_Click;
-        textBox2 = new TextBox { Name = "textBox2", ReadOnly = true, Location = new Point(240, 384), Size = new Size(365, 25) };
-        textBox3 = new TextBox { Name = "textBox3", ReadOnly = true, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, Location = new Point(12, 420), Size = new Size(593, 230) };
-        pictureBox1 = new PictureBox { Name = "pictureBox1", BorderStyle = BorderStyle.FixedSingle, SizeMode = PictureBoxSizeMode.Zoom, Location = new Point(620, 12), Size = new Size(300, 300) };
-        Controls.AddRange(new Control[] { button1, ConvertToWord, textBox2, textBox3, pictureBox1 });
 
-        ClientSize = new Size(935, 665);
-        FormBorderStyle = FormBorderStyle.FixedDialog;
-        MaximizeBox = false;
-        StartPosition = FormStartPosition.CenterParent;
+        textBox4 = CALLAREL405.NumberBox(this, "梁截面宽度 b (mm)", "250", 0, 0, true);
+        textBox5 = CALLAREL405.NumberBox(this, "梁截面高度 h (mm)", "600", 0, 1, true);
+        textBox6 = CALLAREL405.NumberBox(this, "受拉钢筋合力点距离 as (mm)", "40", 0, 2, true);
+        textBox7 = CALLAREL405.NumberBox(this, "集中荷载至支座距离 a (mm)", "1200", 0, 3, true);
+        textBox8 = CALLAREL405.NumberBox(this, "支座(垫板)宽度 b1 (mm)", "150", 0, 4, true);
+        textBox9 = CALLAREL405.NumberBox(this, "受拉钢筋截面积 As (mm^2)", "1256", 0, 5, false);
+        textBox10 = CALLAREL405.NumberBox(this, "受压钢筋截面积 A's (mm^2)", "402", 0, 6, false);
+        textBox11 = CALLAREL405.NumberBox(this, "箍筋间距 s (mm)", "200", 0, 7, true);
+        textBox12 = CALLAREL405.NumberBox(this, "箍筋肢数 n", "2", 0, 8, true);
+        comboBox1 = CALLAREL405.ListBox(this, "混凝土强度等级", new object[] { "C15", "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" }, 3, 0, 9);
+        comboBox2 = CALLAREL405.ListBox(this, "纵筋强度等级 (MPa)", StaticParameter.CGJ, 3, 0, 10);
+        comboBox3 = CALLAREL405.ListBox(this, "箍筋强度等级 (MPa)", StaticParameter.CGJ, 1, 1, 0);
+        comboBox4 = CALLAREL405.ListBox(this, "箍筋直径 d (mm)", new object[] { "6", "6.5", "8", "10", "12", "14", "16" }, 2, 1, 1);
+        comboBox5 = CALLAREL405.ListBox(this, "构件类型", new object[] { "一般受弯构件", "集中荷载作用下的独立梁" }, 1, 1, 2);
+        textBox13 = CALLAREL405.NumberBox(this, "两侧钢板总厚度 tp (mm)", "8", 1, 3, true);
+        textBox14 = CALLAREL405.NumberBox(this, "钢板宽度 hp (mm)", "400", 1, 4, true);
+        textBox15 = CALLAREL405.NumberBox(this, "钢板上缘至梁顶 a'p (mm)", "100", 1, 5, true);
+        textBox16 = CALLAREL405.NumberBox(this, "钢板屈服强度 fyp (MPa)", "235", 1, 6, true);
+        comboBox6 = CALLAREL405.ListBox(this, "锚栓直径 db (mm)", Bolts, 6, 1, 7);
+        textBox17 = CALLAREL405.NumberBox(this, "剪压区锚栓数 m", "12", 1, 8, true);
+        textBox18 = CALLAREL405.NumberBox(this, "锚栓排数 nb", "2", 1, 9, true);
+        textBox19 = CALLAREL405.NumberBox(this, "锚栓屈服强度 fyb (MPa)", "640", 1, 10, true);
+
         Name = "CALLAREL415";
-        Load += CALLAREL415_Load;
-        ResumeLayout(false);
     }
 }

@@ -23,13 +23,10 @@ public class CALLAREL416 : Form
 
     private void CALLAREL416_Load(object sender, EventArgs e)
     {
-        Text = StaticParameter.formtitle;
-        StaticParameter.KFAIL = 0;
         // 416 takes the plate grade; 520 takes the fibre grade, the layers and the sheet thickness.
         var fibre = StaticParameter.KEYID == 520;
         foreach (var (box, show) in new (Control, bool)[] { (comboBox3, !fibre), (comboBox4, fibre), (textBox15, fibre), (textBox16, fibre) })
             box.Visible = ((Label)box.Tag).Visible = show;
-        ConvertToWord.Enabled = false;
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -72,110 +69,40 @@ public class CALLAREL416 : Form
             msg = "弯矩设计值 M 须大于 0 ！";
         else if (keyid == 520 && (nf < 1 || tf <= 0))
             msg = "纤维布层数 nf 至少为 1，单层厚度 tf 须大于 0 ！";
-        if (msg != "")
-        {
-            MessageBox.Show(msg, "错误！");
-            Rallaren0.ERRDEALW(keyid);
-            textBox2.Text = StaticParameter.IDF_STRING1;
+        if (CALLAREL405.Refused(msg, keyid, textBox2))
             return;
-        }
 
-        pictureBox1.Image = null;
         Scsb416.SFIGBH(416, ih1, ih, ibf, ih2, ia, nk, 0, asb, 0);
-        var image = Image.FromFile("bar1.jpg");
-        pictureBox1.Image = new Bitmap(image);
-        image.Dispose();
+        CALLAREL405.ShowPicture(pictureBox1);
 
         Scsb416.SCSB416(keyid, name, ih1, ih, ibf, ih2, ia, iab, ics, iss, jss, iqh, nk, nf, aS, asb, xm0, xm2, tf);
-        textBox2.Text = StaticParameter.TXT;
-        textBox3.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + (keyid == 520 ? "粘纤维圆孔板设计.OUT" : "圆孔板粘钢板设计.OUT"), true);
-        if (!File.Exists(StaticParameter.PATHL + StaticParameter.NMGA)
-            || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", StaticParameter.PATHL + StaticParameter.NMGA, true);
-        ConvertToWord.Enabled = true;
-    }
-
-    private void ConvertToWord_Click(object sender, EventArgs e)
-    {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
-    }
-
-    private void InputChanged(object sender, EventArgs e)
-    {
-        textBox2.Text = "等待计算";
-        textBox3.Text = "";
-        ConvertToWord.Enabled = false;
-    }
-
-    /// <summary>Adds a label and a number box at the given place (the label kept in Tag); integer boxes take digits only.</summary>
-    private TextBox NumberBox(string caption, string value, int x, int y, bool integer)
-    {
-        var label = new Label { Text = caption, Location = new Point(x, y + 3), Size = new Size(210, 21) };
-        Controls.Add(label);
-        var box = new TextBox { Text = value, Tag = label, Location = new Point(x + 215, y), Size = new Size(70, 25), TextAlign = HorizontalAlignment.Right };
-        box.KeyPress += integer ? Function2.Textbox_KeyPressInt : new KeyPressEventHandler(Function2.Textbox_KeyPressFloat);
-        box.Leave += (s, e) => { if (box.Text == "") box.Text = "0"; };
-        box.TextChanged += InputChanged;
-        Controls.Add(box);
-        return box;
-    }
-
-    private ComboBox ListBox(string caption, object[] items, int selected, int x, int y)
-    {
-        var label = new Label { Text = caption, Location = new Point(x, y + 3), Size = new Size(150, 21) };
-        Controls.Add(label);
-        var combo = new ComboBox { Tag = label, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(x + 155, y), Size = new Size(130, 25) };
-        combo.Items.AddRange(items);
-        combo.SelectedIndex = selected;
-        combo.SelectedIndexChanged += InputChanged;
-        Controls.Add(combo);
-        return combo;
+        CALLAREL405.Finish(textBox2, textBox3, ConvertToWord, (keyid == 520 ? "粘纤维圆孔板设计.OUT" : "圆孔板粘钢板设计.OUT"));
     }
 
     private void InitializeComponent()
     {
-        SuspendLayout();
-        Font = new Font("Microsoft YaHei UI", 10F, FontStyle.Regular, GraphicsUnit.Point);
-        Controls.Add(new Label { Text = "构件名称", Location = new Point(12, 15), Size = new Size(80, 21) });
-        textBox1 = new TextBox { Name = "textBox1", Text = "KB1", Location = new Point(95, 12), Size = new Size(180, 25) };
-        textBox1.KeyPress += Function2.Textbox_KeyPressFileName;
-        textBox1.Leave += Function2.FileNameTextBox_KeyLeave;
-        Controls.Add(textBox1);
-
-        textBox4 = NumberBox("圆孔上部高度 h1 (mm)", "25", 12, 45, true);
-        textBox5 = NumberBox("板截面高度 h (mm)", "120", 12, 75, true);
-        textBox6 = NumberBox("受压翼缘宽度 b'f (mm)", "1200", 12, 105, true);
-        textBox7 = NumberBox("圆孔下部高度 h2 (mm)", "15", 12, 135, true);
-        textBox8 = NumberBox("受拉钢筋合力点距离 a (mm)", "20", 12, 165, true);
-        textBox9 = NumberBox("受压钢筋合力点距离 a' (mm)", "20", 12, 195, true);
-        textBox10 = NumberBox("圆孔个数 n", "9", 12, 225, true);
-        textBox11 = NumberBox("受拉钢筋截面积 As (mm^2)", "550", 320, 45, false);
-        textBox12 = NumberBox("受压钢筋截面积 A's (mm^2)", "0", 320, 75, false);
-        textBox13 = NumberBox("加固前弯矩标准值 M0k (kN·m)", "0", 320, 105, false);
-        textBox14 = NumberBox("加固后弯矩设计值 M (kN·m)", "30", 320, 135, false);
-        comboBox1 = ListBox("混凝土强度等级", new object[] { "C15", "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" }, 3, 320, 165);
-        comboBox2 = ListBox("钢筋强度等级 (MPa)", StaticParameter.CGJ, 0, 320, 195);
-        comboBox3 = ListBox("钢板牌号", new object[] { "Q235", "Q345", "Q390", "Q420", "Q460" }, 0, 320, 225);
-        comboBox4 = ListBox("纤维品种", new object[] { "碳纤维布I级3400", "碳纤维布II级3000", "碳纤维板I级2400", "碳纤维板II级2000", "高强玻璃纤维2200", "无碱玻璃纤维1500" }, 0, 320, 225);
-        textBox15 = NumberBox("纤维布层数 nf", "2", 12, 255, true);
-        textBox16 = NumberBox("单层纤维布厚度 tf (mm)", "0.167", 320, 255, false);
-
-        button1 = new Button { Name = "button1", Text = "计算", Location = new Point(12, 290), Size = new Size(90, 32) };
+        CALLAREL405.Frame(this, "KB1", 8, out textBox1, out textBox2, out textBox3, out pictureBox1, out button1, out ConvertToWord);
         button1.Click += button1_Click;
-        ConvertToWord = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(110, 290), Size = new Size(120, 32) };
-        ConvertToWord.Click += ConvertToWord_Click;
-        textBox2 = new TextBox { Name = "textBox2", ReadOnly = true, Location = new Point(240, 294), Size = new Size(365, 25) };
-        textBox3 = new TextBox { Name = "textBox3", ReadOnly = true, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, Location = new Point(12, 330), Size = new Size(593, 230) };
-        pictureBox1 = new PictureBox { Name = "pictureBox1", BorderStyle = BorderStyle.FixedSingle, SizeMode = PictureBoxSizeMode.Zoom, Location = new Point(620, 12), Size = new Size(300, 300) };
-        Controls.AddRange(new Control[] { button1, ConvertToWord, textBox2, textBox3, pictureBox1 });
 
-        ClientSize = new Size(935, 575);
-        FormBorderStyle = FormBorderStyle.FixedDialog;
-        MaximizeBox = false;
-        StartPosition = FormStartPosition.CenterParent;
+        textBox4 = CALLAREL405.NumberBox(this, "圆孔上部高度 h1 (mm)", "25", 0, 0, true);
+        textBox5 = CALLAREL405.NumberBox(this, "板截面高度 h (mm)", "120", 0, 1, true);
+        textBox6 = CALLAREL405.NumberBox(this, "受压翼缘宽度 b'f (mm)", "1200", 0, 2, true);
+        textBox7 = CALLAREL405.NumberBox(this, "圆孔下部高度 h2 (mm)", "15", 0, 3, true);
+        textBox8 = CALLAREL405.NumberBox(this, "受拉钢筋合力点距离 a (mm)", "20", 0, 4, true);
+        textBox9 = CALLAREL405.NumberBox(this, "受压钢筋合力点距离 a' (mm)", "20", 0, 5, true);
+        textBox10 = CALLAREL405.NumberBox(this, "圆孔个数 n", "9", 0, 6, true);
+        textBox11 = CALLAREL405.NumberBox(this, "受拉钢筋截面积 As (mm^2)", "550", 1, 0, false);
+        textBox12 = CALLAREL405.NumberBox(this, "受压钢筋截面积 A's (mm^2)", "0", 1, 1, false);
+        textBox13 = CALLAREL405.NumberBox(this, "加固前弯矩标准值 M0k (kN·m)", "0", 1, 2, false);
+        textBox14 = CALLAREL405.NumberBox(this, "加固后弯矩设计值 M (kN·m)", "14", 1, 3, false);
+        comboBox1 = CALLAREL405.ListBox(this, "混凝土强度等级", new object[] { "C15", "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" }, 3, 1, 4);
+        comboBox2 = CALLAREL405.ListBox(this, "钢筋强度等级 (MPa)", StaticParameter.CGJ, 0, 1, 5);
+        comboBox3 = CALLAREL405.ListBox(this, "钢板牌号", new object[] { "Q235", "Q345", "Q390", "Q420", "Q460" }, 0, 1, 6);
+        comboBox4 = CALLAREL405.ListBox(this, "纤维品种", new object[] { "碳纤维布I级3400", "碳纤维布II级3000", "碳纤维板I级2400", "碳纤维板II级2000", "高强玻璃纤维2200", "无碱玻璃纤维1500" }, 0, 1, 6);
+        textBox15 = CALLAREL405.NumberBox(this, "纤维布层数 nf", "2", 0, 7, true);
+        textBox16 = CALLAREL405.NumberBox(this, "单层纤维布厚度 tf (mm)", "0.167", 1, 7, false);
+
         Name = "CALLAREL416";
         Load += CALLAREL416_Load;
-        ResumeLayout(false);
     }
 }

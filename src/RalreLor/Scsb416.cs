@@ -589,6 +589,7 @@ namespace RalreLor
                         data.WriteLine("所需纤维布粘贴宽度$b_f=A_f/(n_ft_f)={0,7:F2}/({1,2}\\times{2,6:F3})={3,7:F1}mm$\\\\[9pt]", AF, NF, TF, AF / (NF * TF));
                         data2.WriteLine(" Af=Afe/km={0,7:F2}/{1,5:F3}={2,7:F2}mm^2, bf=Af/(nf×tf)={3,7:F1}mm", ASPU, SKM, AF, AF / (NF * TF));
                         HUIBAO2 = string.Format("Mu0={0,7:F1}kN·m,提高{1,5:F1}%,纤维布Af={2,7:F1}mm^2,bf={3,6:F0}mm", XM00 / 1000000.0, GJ, AF, AF / (NF * TF));
+                        data2.WriteLine(" " + HUIBAO2);
                     }
                     else if (GJ <= 40.0)
                     {

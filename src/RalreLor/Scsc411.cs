@@ -78,14 +78,14 @@ namespace RalreLor
             // λ = Hn/(2h0), held within 1…3; the axial term takes N up to 0.3fcA.
             double lambda = LHN / (2.0 * h0);
             double lam = Math.Min(Math.Max(lambda, 1.0), 3.0);
-            tex.WriteLine("$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{0,5}}}{{2\\times{1,6:F0}}}={2,5:F2}$,\\ 取$\\lambda={3,5:F2}$\\\\[9pt]", LHN, h0, lambda, lam);
+            tex.WriteLine("$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{0,5}}}{{2\\times{1,6}}}={2,5:F2}$,\\ 取$\\lambda={3,5:F2}$\\\\[9pt]", LHN, IH - IA, lambda, lam);
             double n = Math.Min(1000.0 * ZL, 0.3 * fc * IB * IH);
             tex.WriteLine("$N={0,9:F0}N$,\\ $0.3f_cA={1,9:F0}N$,\\ 取$N={2,9:F0}N$\\\\[9pt]", 1000.0 * ZL, 0.3 * fc * IB * IH, n);
             double vc = 1.75 / (lam + 1.0) * ft * IB * h0;
             double vs = fyv * asv / JS * h0;
             double vc0 = vc + vs + 0.07 * n;
             tex.WriteLine("$V_{c0}=\\frac{1.75}{\\lambda+1}f_tbh_0+f_{yv}\\frac{A_{sv}}{s}h_0+0.07N$\\\\[9pt]");
-            tex.WriteLine("\\indent$=\\frac{{1.75}}{{{0,4:F2}+1}}\\times{1,5:F2}\\times{2,4}\\times{3,6:F0}+{4,4:F0}\\times\\frac{{{5,7:F1}}}{{{6,4}}}\\times{3,6:F0}+0.07\\times{7,9:F0}={8,9:F2}kN$\\\\[9pt]", lam, ft, IB, h0, fyv, asv, JS, n, vc0 / 1000.0);
+            tex.WriteLine("\\indent$=\\frac{{1.75}}{{{0,4:F2}+1}}\\times{1,5:F2}\\times{2,4}\\times{3,6:F0}+{4,4:F0}\\times\\frac{{{5,7}}}{{{6,4}}}\\times{3,6:F0}+0.07\\times{7,9:F0}={8,9:F2}kN$\\\\[9pt]", lam, ft, IB, h0, fyv, asv.ToString("F1"), JS, n, vc0 / 1000.0);
             txt.WriteLine(" λ={0,5:F2}; Vc0=1.75/(λ+1)ft×b×h0+fyv×Asv/s×h0+0.07N={1,9:F2}+{2,9:F2}+{3,9:F2}={4,9:F2}kN", lam, vc / 1000.0, vs / 1000.0, 0.07 * n / 1000.0, vc0 / 1000.0);
 
             tex.WriteLine("3、扁钢封闭箍承担的剪力（参照GB50367-2013第9.3.3条）\\\\[9pt]");
@@ -113,8 +113,8 @@ namespace RalreLor
                     double need = vsp / (psi * fsp * IH);
                     double spacing = 2.0 * ITK * IWD / need;
                     tex.WriteLine("$V_{{c,sp}}=V-V_{{c0}}={0,9:F0}-{1,9:F0}={2,9:F0}N$\\\\[9pt]", 1000.0 * V, vc0, vsp);
-                    tex.WriteLine("$\\frac{{A_{{sp}}}}{{s_{{sp}}}}=\\frac{{V_{{c,sp}}}}{{\\psi_{{vc}}f_{{sp}}h}}=\\frac{{{0,9:F0}}}{{{1,5:F3}\\times{2,4:F0}\\times{3,4}}}={4,8:F3}mm$\\\\[9pt]", vsp, psi, fsp, IH, need);
-                    tex.WriteLine("扁钢箍间距$s_{{sp}}\\leq\\frac{{2tw}}{{A_{{sp}}/s_{{sp}}}}=\\frac{{2\\times{0,2}\\times{1,3}}}{{{2,8:F3}}}={3,7:F1}mm$\\\\[9pt]", ITK, IWD, need, spacing);
+                    tex.WriteLine("$\\frac{{A_{{sp}}}}{{s_{{sp}}}}=\\frac{{V_{{c,sp}}}}{{\\psi_{{vc}}f_{{sp}}h}}=\\frac{{{0,9}}}{{{1,5:F3}\\times{2,4:F0}\\times{3,4}}}={4,8:F3}mm$\\\\[9pt]", vsp.ToString("F0"), psi, fsp, IH, need);
+                    tex.WriteLine("扁钢箍间距$s_{{sp}}\\leq\\frac{{2tw}}{{A_{{sp}}/s_{{sp}}}}=\\frac{{2\\times{0,2}\\times{1,3}}}{{{2,8}}}={3,7:F1}mm$\\\\[9pt]", ITK, IWD, need.ToString("F3"), spacing);
                     txt.WriteLine(" Asp/ssp=(V-Vc0)/(ψvc×fsp×h)={0,8:F3}mm, 扁钢箍间距ssp≤2tw/(Asp/ssp)={1,7:F1}mm", need, spacing);
                     result = string.Format("Vc0={0,8:F2}kN,Asp/ssp={1,7:F3}mm,扁钢箍间距s≤{2,6:F1}mm", vc0 / 1000.0, need, spacing);
                 }

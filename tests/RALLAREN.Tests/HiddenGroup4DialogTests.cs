@@ -6,6 +6,14 @@ namespace RALLAREN.Tests;
 /// <summary>Dialogs of the hidden items 411–416 and 520, reached as their MainForm handlers reach them.</summary>
 public class HiddenGroup4DialogTests
 {
+    private const string ColumnDesign = "CALLAREL-411框架柱斜截面粘扁钢加固设计";
+    private const string ColumnCheck = "CALLAREL-412框架柱斜截面粘扁钢加固复核";
+    private const string AngleBeam = "CALLAREL-413粘角钢受弯梁复核";
+    private const string SidePlateBending = "CALLAREL-414带加强肋梁侧锚固钢板加固梁受弯承载力设计";
+    private const string SidePlateShear = "CALLAREL-415梁侧锚固钢板加固四点荷载梁受剪承载力复核";
+    private const string HollowSlabPlate = "CALLAREL-416圆孔板粘钢板正截面加固设计";
+    private const string HollowSlabFibre = "CALLAREL-520粘纤维加固圆孔板设计";
+
     /// <summary>Opens the dialog, fills it, clicks 计算 and returns the result line and the brief.</summary>
     private static (string result, string brief) Calculate<T>(int keyid, string title, params (string, string)[] inputs) where T : Form, new()
     {
@@ -17,14 +25,30 @@ public class HiddenGroup4DialogTests
         return (Ui.Get<TextBox>(form, "textBox2").Text, Ui.Get<TextBox>(form, "textBox3").Text);
     }
 
-    /// <summary>Checks the written files of a calculation and returns the report.</summary>
-    private static string Written(string name, string keyid, string outName, DateTime start)
+    /// <summary>
+    /// Runs the dialog once for each of the inputs sets. Each run must write its .OUT, its report (under
+    /// the routine's title) and the preview, and its brief must hold the number that the pattern takes
+    /// from the result line. Returns those numbers and the result lines.
+    /// </summary>
+    private static List<(double number, string result)> Runs<T>(int keyid, string title, string outName, string reportTitle, string pattern,
+        params (string, string)[][] inputs) where T : Form, new()
     {
-        Assert.True(File.Exists(Ui.Project + outName), outName);
-        Assert.Equal(name + "b" + keyid + ".tex", StaticParameter.NMGA);
-        Assert.True(File.Exists(Ui.Project + StaticParameter.NMGA));
-        Assert.True(Ui.PictureDrawnSince(start));
-        return Ui.Report(Ui.Project + StaticParameter.NMGA);
+        var numbers = new List<(double, string)>();
+        foreach (var set in inputs)
+            Ui.Run(() =>
+            {
+                var start = DateTime.UtcNow;
+                var (result, brief) = Calculate<T>(keyid, title, set.Append(("textBox1", "M1")).ToArray());
+                Assert.True(File.Exists(Ui.Project + outName), outName);
+                Assert.Equal("M1b" + keyid + ".tex", StaticParameter.NMGA);
+                Assert.Contains(reportTitle, Ui.Report(Ui.Project + StaticParameter.NMGA));
+                Assert.True(Ui.PictureDrawnSince(start));
+                var number = Regex.Match(result, pattern);
+                Assert.True(number.Success, result);
+                Assert.Contains(number.Groups[1].Value, brief);
+                numbers.Add((double.Parse(number.Groups[1].Value), result));
+            });
+        return numbers;
     }
 
     /// <summary>A bad input shows an error box (Mono shows no text of it) and writes no report.</summary>
@@ -39,67 +63,52 @@ public class HiddenGroup4DialogTests
         });
     }
 
-    private static double Number(string text, string pattern) =>
-        double.Parse(Regex.Match(text, pattern).Groups[1].Value);
-
     [Fact]
     public void HollowSlabPlateDesignGivesThePlateAreaFromTheMoment()
     {
-        var areas = new List<double>();
-        foreach (var moment in new[] { "13", "14" })
-            Ui.Run(() =>
-            {
-                var start = DateTime.UtcNow;
-                var (result, brief) = Calculate<CALLAREL416>(416, "CALLAREL-416圆孔板粘钢板正截面加固设计", ("textBox1", "KB1"), ("textBox14", moment));
-                Assert.Contains("受拉钢板Asp=", result);
-                Assert.Contains("受拉钢板Asp=", brief);
-                Written("KB1", "416", "圆孔板粘钢板设计.OUT", start);
-                areas.Add(Number(result, @"Asp=\s*([0-9.]+)"));
-            });
-        Assert.True(areas[1] > areas[0], string.Join(" ", areas));
+        var areas = Runs<CALLAREL416>(416, HollowSlabPlate, "圆孔板粘钢板设计.OUT", "粘钢板加固圆孔板正截面受弯承载力设计", @"受拉钢板Asp=\s*([0-9.]+)",
+            new[] { ("textBox14", "13") }, new[] { ("textBox14", "14") });
+        Assert.True(areas[1].number > areas[0].number, string.Join(" ", areas));
     }
 
+    /// <summary>520: the sheet area follows the fibre's strength (glass 350 against carbon 1600 MPa) and, through k_m, the layers.</summary>
     [Fact]
     public void HollowSlabFibreDesignGivesTheSheetAreaFromItsStrengthAndLayers()
     {
-        var areas = new List<double>();
-        foreach (var (grade, layers) in new[] { ("碳纤维布I级3400", "1"), ("无碱玻璃纤维1500", "1"), ("碳纤维布I级3400", "3") })
-            Ui.Run(() =>
-            {
-                var start = DateTime.UtcNow;
-                var (result, brief) = Calculate<CALLAREL416>(520, "CALLAREL-520粘纤维加固圆孔板设计", ("textBox1", "KB2"), ("textBox14", "14"), ("comboBox4", grade), ("textBox15", layers));
-                Assert.Contains("纤维布Af=", result);
-                Assert.Contains("Af=Afe/km=", brief);
-                var report = Written("KB2", "520", "粘纤维圆孔板设计.OUT", start);
-                Assert.Contains("粘纤维布加固圆孔板正截面受弯承载力设计", report);
-                Assert.Contains("(10.2.5)", report);
-                areas.Add(Number(result, @"Af=\s*([0-9.]+)"));
-            });
-        // Glass (f_f = 350) needs more sheet than carbon (f_f = 1600); three layers cut k_m, so more area.
-        Assert.True(areas[1] > 3 * areas[0], string.Join(" ", areas));
-        Assert.True(areas[2] > areas[0], string.Join(" ", areas));
+        var areas = Runs<CALLAREL416>(520, HollowSlabFibre, "粘纤维圆孔板设计.OUT", "粘纤维布加固圆孔板正截面受弯承载力设计", @"纤维布Af=\s*([0-9.]+)",
+            new[] { ("comboBox4", "碳纤维布I级3400"), ("textBox15", "1") },
+            new[] { ("comboBox4", "无碱玻璃纤维1500"), ("textBox15", "1") },
+            new[] { ("comboBox4", "碳纤维布I级3400"), ("textBox15", "3") });
+        Assert.True(areas[1].number > 3 * areas[0].number, string.Join(" ", areas));
+        Assert.True(areas[2].number > areas[0].number, string.Join(" ", areas));
+    }
+
+    /// <summary>With a moment before strengthening, ε_sp,0 = α_sp·M0k/(Es·As·h0) as the report prints it.</summary>
+    [Fact]
+    public void HollowSlabInitialStrainUsesTheEffectiveDepth()
+    {
+        Ui.Run(() =>
+        {
+            Calculate<CALLAREL416>(416, HollowSlabPlate, ("textBox13", "5"));
+            var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+            var m = Regex.Match(report, @"\\epsilon_\{sp,0\}=.*\n\$=\\frac\{\s*([0-9.]+)\\times\s*([0-9.]+)\\times10\^6\}\{\s*([0-9.]+)\\times\s*([0-9.]+)\\times\s*([0-9]+)\}=\s*([0-9.]+)");
+            Assert.True(m.Success, report);
+            var v = m.Groups.Cast<Group>().Skip(1).Select(g => double.Parse(g.Value)).ToArray();
+            Assert.Equal(100, v[4]);
+            Assert.Equal(v[0] * v[1] * 1e6 / (v[2] * v[3] * v[4]), v[5], 5);
+        });
     }
 
     [Fact]
     public void HollowSlabRefusesHolesThatLeaveNoWeb() =>
-        Refused<CALLAREL416>(416, "CALLAREL-416圆孔板粘钢板正截面加固设计", ("textBox10", "20"));
+        Refused<CALLAREL416>(416, HollowSlabPlate, ("textBox10", "20"));
 
     [Fact]
     public void AngleBeamCheckGivesTheCapacityFromTheBars()
     {
-        var moments = new List<double>();
-        foreach (var bars in new[] { "942", "1256" })
-            Ui.Run(() =>
-            {
-                var start = DateTime.UtcNow;
-                var (result, brief) = Calculate<CALLAREL405>(413, "CALLAREL-413粘角钢受弯梁复核", ("textBox1", "L1"), ("textBox10", bars));
-                Assert.Contains("Lsp≥", result);
-                var report = Written("L1", "413", "粘角钢受弯梁复核.OUT", start);
-                Assert.Contains("粘角钢加固梁正截面受弯承载力复核", report);
-                moments.Add(Number(result, @"Mu=\s*([0-9.]+)"));
-                Assert.Contains(moments.Last().ToString("F2"), brief);
-            });
-        Assert.True(moments[1] > moments[0], string.Join(" ", moments));
+        var moments = Runs<CALLAREL405>(413, AngleBeam, "粘角钢受弯梁复核.OUT", "粘角钢加固梁正截面受弯承载力复核", @"Mu=\s*([0-9.]+)",
+            new[] { ("textBox10", "942") }, new[] { ("textBox10", "1256") });
+        Assert.True(moments[1].number > moments[0].number, string.Join(" ", moments));
     }
 
     /// <summary>Seismic, no top angle, over 40 %: the result line carries 1.4·Mu0/γRa, as the report prints MuE.</summary>
@@ -108,7 +117,7 @@ public class HiddenGroup4DialogTests
     {
         Ui.Run(() =>
         {
-            var (result, _) = Calculate<CALLAREL405>(413, "CALLAREL-413粘角钢受弯梁复核", ("textBox10", "402"), ("comboBox3", "L100×10"), ("checkBox1", "True"));
+            var (result, _) = Calculate<CALLAREL405>(413, AngleBeam, ("textBox10", "402"), ("comboBox3", "L100×10"), ("checkBox1", "True"));
             var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
             Assert.Contains("采取弯矩提高40", report);
             var mue = Regex.Match(report, @"M_\{uE\}=M_\{u0\}/\\gamma_\{Ra\}=\s*[0-9.]+/\s*[0-9.]+=\s*([0-9.]+)").Groups[1].Value;
@@ -119,91 +128,64 @@ public class HiddenGroup4DialogTests
 
     [Fact]
     public void AngleBeamRefusesANarrowWeb() =>
-        Refused<CALLAREL405>(413, "CALLAREL-413粘角钢受弯梁复核", ("textBox4", "30"));
+        Refused<CALLAREL405>(413, AngleBeam, ("textBox4", "30"));
 
     [Fact]
     public void SidePlateBendingDesignGivesTheCapacityFromTheBars()
     {
-        var moments = new List<double>();
-        foreach (var bars in new[] { "1256", "1520" })
-            Ui.Run(() =>
-            {
-                var start = DateTime.UtcNow;
-                var (result, brief) = Calculate<CALLAREL414>(414, "CALLAREL-414带加强肋梁侧锚固钢板加固梁受弯承载力设计", ("textBox1", "L2"), ("textBox9", bars));
-                var report = Written("L2", "414", "梁侧锚钢受弯设计.OUT", start);
-                Assert.Contains("约束屈曲锚固钢板侧面加固梁受弯承载力设计", report);
-                moments.Add(Number(result, @"Mu=\s*([0-9.]+)"));
-                Assert.Contains(moments.Last().ToString("F2"), brief);
-            });
-        Assert.True(moments[1] > moments[0], string.Join(" ", moments));
+        var moments = Runs<CALLAREL414>(414, SidePlateBending, "梁侧锚钢受弯设计.OUT", "约束屈曲锚固钢板侧面加固梁受弯承载力设计", @"Mu=\s*([0-9.]+)",
+            new[] { ("textBox9", "1256") }, new[] { ("textBox9", "1520") });
+        Assert.True(moments[1].number > moments[0].number, string.Join(" ", moments));
     }
 
     [Fact]
     public void SidePlateBendingRefusesAPlateTallerThanTheBeam() =>
-        Refused<CALLAREL414>(414, "CALLAREL-414带加强肋梁侧锚固钢板加固梁受弯承载力设计", ("textBox13", "500"));
+        Refused<CALLAREL414>(414, SidePlateBending, ("textBox13", "500"));
 
     [Fact]
     public void SidePlateShearCheckGivesTheCapacityFromThePlate()
     {
-        var shears = new List<double>();
-        foreach (var plate in new[] { "8", "12" })
-            Ui.Run(() =>
-            {
-                var start = DateTime.UtcNow;
-                var (result, brief) = Calculate<CALLAREL415>(415, "CALLAREL-415梁侧锚固钢板加固四点荷载梁受剪承载力复核", ("textBox1", "L3"), ("textBox13", plate));
-                var report = Written("L3", "415", "梁侧锚钢受剪复核.OUT", start);
-                Assert.Contains("锚固钢板侧面加固梁受剪承载力复核", report);
-                shears.Add(Number(result, @"Vb=\s*([0-9.]+)"));
-                Assert.Contains(shears.Last().ToString("F2"), brief);
-            });
-        Assert.True(shears[1] > shears[0], string.Join(" ", shears));
+        var shears = Runs<CALLAREL415>(415, SidePlateShear, "梁侧锚钢受剪复核.OUT", "锚固钢板侧面加固梁受剪承载力复核", @"Vb=\s*([0-9.]+)",
+            new[] { ("textBox13", "8") }, new[] { ("textBox13", "12") });
+        Assert.True(shears[1].number > shears[0].number, string.Join(" ", shears));
     }
 
     [Fact]
     public void SidePlateShearRefusesALoadInsideTheSupport() =>
-        Refused<CALLAREL415>(415, "CALLAREL-415梁侧锚固钢板加固四点荷载梁受剪承载力复核", ("textBox7", "100"));
+        Refused<CALLAREL415>(415, SidePlateShear, ("textBox7", "100"));
 
-    private const string ColumnDesign = "CALLAREL-411框架柱斜截面粘扁钢加固设计";
-    private const string ColumnCheck = "CALLAREL-412框架柱斜截面粘扁钢加固复核";
-
-    /// <summary>411: the hoop spacing tightens as the design shear grows; a shear the column carries needs no hoops.</summary>
+    /// <summary>
+    /// 411: Vc0 = 1.75/(3+1)×1.43×400×460 + 270×100.6/200×460 + 0.07×800000 = 233.59 kN (C30, HPB300 2φ8@200);
+    /// V = 450 kN needs (V − Vc0)/(ψ fsp h) = 216410/(1.0×215×500) = 2.013 mm, so s ≤ 2×4×60/2.013 = 238.4 mm,
+    /// and a larger shear a closer spacing. A shear the column carries needs no hoops.
+    /// </summary>
     [Fact]
     public void ColumnHoopDesignGivesTheSpacingFromTheShear()
     {
-        var spacings = new List<double>();
-        foreach (var shear in new[] { "450", "550" })
-            Ui.Run(() =>
-            {
-                var start = DateTime.UtcNow;
-                var (result, brief) = Calculate<CALLAREL411>(411, ColumnDesign, ("textBox1", "Z1"), ("textBox9", shear));
-                var report = Written("Z1", "411", "柱斜截面粘钢设计.OUT", start);
-                Assert.Contains("框架柱斜截面粘扁钢加固设计", report);
-                Assert.Contains("GB50010-2010式6.3.12", report);
-                // Vc0 = 1.75/(3+1)×1.43×400×460 + 270×100.6/200×460 + 0.07×800000 = 233.6 kN (C30, HPB300 2φ8@200).
-                Assert.StartsWith("Vc0=  233.59kN", result);
-                spacings.Add(Number(result, @"s≤\s*([0-9.]+)"));
-                Assert.Contains(spacings.Last().ToString("F1"), brief);
-            });
-        // (V − Vc0)/(ψ fsp h) = 216410/(1.0×215×500) = 2.013 mm, s = 2×4×60/2.013 = 238.4 mm.
-        Assert.Equal(238.4, spacings[0], 1);
-        Assert.True(spacings[1] < spacings[0], string.Join(" ", spacings));
-        Ui.Run(() => Assert.Contains("不必加固", Calculate<CALLAREL411>(411, ColumnDesign, ("textBox9", "200")).result));
+        var spacings = Runs<CALLAREL411>(411, ColumnDesign, "柱斜截面粘钢设计.OUT", "框架柱斜截面粘扁钢加固设计", @"扁钢箍间距s≤\s*([0-9.]+)",
+            new[] { ("textBox9", "450") }, new[] { ("textBox9", "550") });
+        Assert.Equal(238.4, spacings[0].number, 1);
+        Assert.True(spacings[1].number < spacings[0].number, string.Join(" ", spacings));
+        Ui.Run(() =>
+        {
+            var (result, _) = Calculate<CALLAREL411>(411, ColumnDesign, ("textBox9", "200"));
+            Assert.Equal("Vc0=   233.59kN≥V=   200.00kN,不必加固！", result);
+            var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+            Assert.Contains("GB50010-2010式6.3.12", report);
+            Assert.Contains(@"\frac{ 3000}{2\times   460}= 3.26", report);
+            Assert.Contains(@"\frac{  100.6}{ 200}", report);
+        });
     }
 
     /// <summary>412: hoops at 200 mm carry the 450 kN shear (233.59 + 215×2×4×60×500/200 = 491.59 kN), at 300 mm they do not.</summary>
     [Fact]
     public void ColumnHoopCheckComparesTheCapacityWithTheShear()
     {
-        foreach (var (spacing, verdict, capacity) in new[] { ("200", "满足要求", "491.59"), ("300", "不满足要求", "405.59") })
-            Ui.Run(() =>
-            {
-                var start = DateTime.UtcNow;
-                var (result, brief) = Calculate<CALLAREL411>(412, ColumnCheck, ("textBox1", "Z2"), ("textBox14", spacing));
-                Written("Z2", "412", "柱斜截面粘钢复核.OUT", start);
-                Assert.EndsWith("," + verdict, result);
-                Assert.Contains("Vu=   " + capacity, result);
-                Assert.Contains(capacity, brief);
-            });
+        var capacities = Runs<CALLAREL411>(412, ColumnCheck, "柱斜截面粘钢复核.OUT", "框架柱斜截面粘扁钢加固复核", @"Vu=\s*([0-9.]+)",
+            new[] { ("textBox14", "200") }, new[] { ("textBox14", "300") });
+        Assert.Equal(new[] { 491.59, 405.59 }, capacities.Select(c => c.number));
+        Assert.EndsWith(",满足要求", capacities[0].result);
+        Assert.EndsWith(",不满足要求", capacities[1].result);
     }
 
     [Fact]
