@@ -157,7 +157,7 @@ public class HiddenGroup4DialogTests
     /// <summary>
     /// 411: Vc0 = 1.75/(3+1)×1.43×400×460 + 270×100.6/200×460 + 0.07×800000 = 233.59 kN (C30, HPB300 2φ8@200);
     /// V = 450 kN needs (V − Vc0)/(ψ fsp h) = 216410/(1.0×215×500) = 2.013 mm, so s ≤ 2×4×60/2.013 = 238.4 mm,
-    /// and a larger shear a closer spacing. A shear the column carries needs no hoops.
+    /// and a larger shear a closer spacing. A shear the column carries needs no hoops; one above the section limit cannot have them.
     /// </summary>
     [Fact]
     public void ColumnHoopDesignGivesTheSpacingFromTheShear()
@@ -175,6 +175,8 @@ public class HiddenGroup4DialogTests
             Assert.Contains(@"\frac{ 3000}{2\times   460}= 3.26", report);
             Assert.Contains(@"\frac{  100.6}{ 200}", report);
         });
+        // Above [V] = 0.25×13.8×400×460 = 634.8 kN no hoop helps.
+        Ui.Run(() => Assert.Equal("V=   700.00kN>[V]=   634.80kN,截面尺寸不满足要求！", Calculate<CALLAREL411>(411, ColumnDesign, ("textBox9", "700")).result));
     }
 
     /// <summary>412: hoops at 200 mm carry the 450 kN shear (233.59 + 215×2×4×60×500/200 = 491.59 kN), at 300 mm they do not.</summary>
