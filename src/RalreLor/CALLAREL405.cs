@@ -5,6 +5,7 @@ namespace RalreLor;
 /// <summary>
 /// Input form for the bending check of a beam strengthened with bonded angles at its bottom corners
 /// (KEYID 413). It runs Scsb413.SCSB413 and shows the result, the brief report and the section preview.
+/// It also holds the frame, input-row and finish helpers that CALLAREL411, 414, 415 and 416 share.
 /// </summary>
 public class CALLAREL405 : Form
 {
