@@ -1,0 +1,196 @@
+using System.Text.RegularExpressions;
+using RalreLor;
+
+namespace RALLAREN.Tests;
+
+/// <summary>Dialogs of the hidden items 411–416 and 520, reached as their MainForm handlers reach them.</summary>
+public class HiddenGroup4DialogTests
+{
+    private const string ColumnDesign = "CALLAREL-411框架柱斜截面粘扁钢加固设计";
+    private const string ColumnCheck = "CALLAREL-412框架柱斜截面粘扁钢加固复核";
+    private const string AngleBeam = "CALLAREL-413粘角钢受弯梁复核";
+    private const string SidePlateBending = "CALLAREL-414带加强肋梁侧锚固钢板加固梁受弯承载力设计";
+    private const string SidePlateShear = "CALLAREL-415梁侧锚固钢板加固四点荷载梁受剪承载力复核";
+    private const string HollowSlabPlate = "CALLAREL-416圆孔板粘钢板正截面加固设计";
+    private const string HollowSlabFibre = "CALLAREL-520粘纤维加固圆孔板设计";
+
+    /// <summary>Opens the dialog, fills it, clicks 计算 and returns the result line and the brief.</summary>
+    private static (string result, string brief) Calculate<T>(int keyid, string title, params (string, string)[] inputs) where T : Form, new()
+    {
+        var form = Ui.Open<T>(keyid, title);
+        foreach (var (box, value) in inputs.Where(i => i.Item1.StartsWith("checkBox")))
+            Ui.Get<CheckBox>(form, box).Checked = value == "True";
+        Ui.Fill(form, inputs.Where(i => !i.Item1.StartsWith("checkBox")).ToArray());
+        Ui.Click(form);
+        return (Ui.Get<TextBox>(form, "textBox2").Text, Ui.Get<TextBox>(form, "textBox3").Text);
+    }
+
+    /// <summary>
+    /// Runs the dialog once for each of the inputs sets. Each run must write its .OUT, its report (under
+    /// the routine's title) and the preview, and its brief must hold the number that the pattern takes
+    /// from the result line. Returns those numbers and the result lines.
+    /// </summary>
+    private static List<(double number, string result)> Runs<T>(int keyid, string title, string outName, string reportTitle, string pattern,
+        params (string, string)[][] inputs) where T : Form, new()
+    {
+        var numbers = new List<(double, string)>();
+        foreach (var set in inputs)
+            Ui.Run(() =>
+            {
+                var start = DateTime.UtcNow;
+                var (result, brief) = Calculate<T>(keyid, title, set.Append(("textBox1", "M1")).ToArray());
+                Assert.True(File.Exists(Ui.Project + outName), outName);
+                Assert.Equal("M1b" + keyid + ".tex", StaticParameter.NMGA);
+                Assert.Contains(reportTitle, Ui.Report(Ui.Project + StaticParameter.NMGA));
+                Assert.True(Ui.PictureDrawnSince(start));
+                var number = Regex.Match(result, pattern);
+                Assert.True(number.Success, result);
+                Assert.Contains(number.Groups[1].Value, brief);
+                numbers.Add((double.Parse(number.Groups[1].Value), result));
+            });
+        return numbers;
+    }
+
+    /// <summary>A bad input shows an error box (Mono shows no text of it) and writes no report.</summary>
+    private static void Refused<T>(int keyid, string title, params (string, string)[] inputs) where T : Form, new()
+    {
+        Ui.Run(() =>
+        {
+            var (result, _) = Calculate<T>(keyid, title, inputs);
+            Assert.Contains(Ui.Messages, m => m.StartsWith("错误！"));
+            Assert.Equal(StaticParameter.IDF_STRING1, result);
+            Assert.Empty(Directory.GetFiles(Ui.Project));
+        });
+    }
+
+    [Fact]
+    public void HollowSlabPlateDesignGivesThePlateAreaFromTheMoment()
+    {
+        var areas = Runs<CALLAREL416>(416, HollowSlabPlate, "圆孔板粘钢板设计.OUT", "粘钢板加固圆孔板正截面受弯承载力设计", @"受拉钢板Asp=\s*([0-9.]+)",
+            new[] { ("textBox14", "13") }, new[] { ("textBox14", "14") });
+        Assert.True(areas[1].number > areas[0].number, string.Join(" ", areas));
+    }
+
+    /// <summary>520: the sheet area follows the fibre's strength (glass 350 against carbon 1600 MPa) and, through k_m, the layers.</summary>
+    [Fact]
+    public void HollowSlabFibreDesignGivesTheSheetAreaFromItsStrengthAndLayers()
+    {
+        var areas = Runs<CALLAREL416>(520, HollowSlabFibre, "粘纤维圆孔板设计.OUT", "粘纤维布加固圆孔板正截面受弯承载力设计", @"纤维布Af=\s*([0-9.]+)",
+            new[] { ("comboBox4", "碳纤维布I级3400"), ("textBox15", "1") },
+            new[] { ("comboBox4", "无碱玻璃纤维1500"), ("textBox15", "1") },
+            new[] { ("comboBox4", "碳纤维布I级3400"), ("textBox15", "3") });
+        Assert.True(areas[1].number > 3 * areas[0].number, string.Join(" ", areas));
+        Assert.True(areas[2].number > areas[0].number, string.Join(" ", areas));
+    }
+
+    /// <summary>With a moment before strengthening, ε_sp,0 = α_sp·M0k/(Es·As·h0) as the report prints it.</summary>
+    [Fact]
+    public void HollowSlabInitialStrainUsesTheEffectiveDepth()
+    {
+        Ui.Run(() =>
+        {
+            Calculate<CALLAREL416>(416, HollowSlabPlate, ("textBox13", "5"));
+            var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+            var m = Regex.Match(report, @"\\epsilon_\{sp,0\}=.*\n\$=\\frac\{\s*([0-9.]+)\\times\s*([0-9.]+)\\times10\^6\}\{\s*([0-9.]+)\\times\s*([0-9.]+)\\times\s*([0-9]+)\}=\s*([0-9.]+)");
+            Assert.True(m.Success, report);
+            var v = m.Groups.Cast<Group>().Skip(1).Select(g => double.Parse(g.Value)).ToArray();
+            Assert.Equal(100, v[4]);
+            Assert.Equal(v[0] * v[1] * 1e6 / (v[2] * v[3] * v[4]), v[5], 5);
+        });
+    }
+
+    [Fact]
+    public void HollowSlabRefusesHolesThatLeaveNoWeb() =>
+        Refused<CALLAREL416>(416, HollowSlabPlate, ("textBox10", "20"));
+
+    [Fact]
+    public void AngleBeamCheckGivesTheCapacityFromTheBars()
+    {
+        var moments = Runs<CALLAREL405>(413, AngleBeam, "粘角钢受弯梁复核.OUT", "粘角钢加固梁正截面受弯承载力复核", @"Mu=\s*([0-9.]+)",
+            new[] { ("textBox10", "942") }, new[] { ("textBox10", "1256") });
+        Assert.True(moments[1].number > moments[0].number, string.Join(" ", moments));
+    }
+
+    /// <summary>Seismic, no top angle, over 40 %: the result line carries 1.4·Mu0/γRa, as the report prints MuE.</summary>
+    [Fact]
+    public void AngleBeamSeismicCapKeepsTheSeismicDivision()
+    {
+        Ui.Run(() =>
+        {
+            var (result, _) = Calculate<CALLAREL405>(413, AngleBeam, ("textBox10", "402"), ("comboBox3", "L100×10"), ("checkBox1", "True"));
+            var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+            Assert.Contains("采取弯矩提高40", report);
+            var mue = Regex.Match(report, @"M_\{uE\}=M_\{u0\}/\\gamma_\{Ra\}=\s*[0-9.]+/\s*[0-9.]+=\s*([0-9.]+)").Groups[1].Value;
+            Assert.NotEqual("", mue);
+            Assert.Contains("Mu=" + mue.PadLeft(9), result);
+        });
+    }
+
+    [Fact]
+    public void AngleBeamRefusesANarrowWeb() =>
+        Refused<CALLAREL405>(413, AngleBeam, ("textBox4", "30"));
+
+    [Fact]
+    public void SidePlateBendingDesignGivesTheCapacityFromTheBars()
+    {
+        var moments = Runs<CALLAREL414>(414, SidePlateBending, "梁侧锚钢受弯设计.OUT", "约束屈曲锚固钢板侧面加固梁受弯承载力设计", @"Mu=\s*([0-9.]+)",
+            new[] { ("textBox9", "1256") }, new[] { ("textBox9", "1520") });
+        Assert.True(moments[1].number > moments[0].number, string.Join(" ", moments));
+    }
+
+    [Fact]
+    public void SidePlateBendingRefusesAPlateTallerThanTheBeam() =>
+        Refused<CALLAREL414>(414, SidePlateBending, ("textBox13", "500"));
+
+    [Fact]
+    public void SidePlateShearCheckGivesTheCapacityFromThePlate()
+    {
+        var shears = Runs<CALLAREL415>(415, SidePlateShear, "梁侧锚钢受剪复核.OUT", "锚固钢板侧面加固梁受剪承载力复核", @"Vb=\s*([0-9.]+)",
+            new[] { ("textBox13", "8") }, new[] { ("textBox13", "12") });
+        Assert.True(shears[1].number > shears[0].number, string.Join(" ", shears));
+    }
+
+    [Fact]
+    public void SidePlateShearRefusesALoadInsideTheSupport() =>
+        Refused<CALLAREL415>(415, SidePlateShear, ("textBox7", "100"));
+
+    /// <summary>
+    /// 411: Vc0 = 1.75/(3+1)×1.43×400×460 + 270×100.6/200×460 + 0.07×800000 = 233.59 kN (C30, HPB300 2φ8@200);
+    /// V = 450 kN needs (V − Vc0)/(ψ fsp h) = 216410/(1.0×215×500) = 2.013 mm, so s ≤ 2×4×60/2.013 = 238.4 mm,
+    /// and a larger shear a closer spacing. A shear the column carries needs no hoops; one above the section limit cannot have them.
+    /// </summary>
+    [Fact]
+    public void ColumnHoopDesignGivesTheSpacingFromTheShear()
+    {
+        var spacings = Runs<CALLAREL411>(411, ColumnDesign, "柱斜截面粘钢设计.OUT", "框架柱斜截面粘扁钢加固设计", @"扁钢箍间距s≤\s*([0-9.]+)",
+            new[] { ("textBox9", "450") }, new[] { ("textBox9", "550") });
+        Assert.Equal(238.4, spacings[0].number, 1);
+        Assert.True(spacings[1].number < spacings[0].number, string.Join(" ", spacings));
+        Ui.Run(() =>
+        {
+            var (result, _) = Calculate<CALLAREL411>(411, ColumnDesign, ("textBox9", "200"));
+            Assert.Equal("Vc0=   233.59kN≥V=   200.00kN,不必加固！", result);
+            var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+            Assert.Contains("GB50010-2010式6.3.12", report);
+            Assert.Contains(@"\frac{ 3000}{2\times   460}= 3.26", report);
+            Assert.Contains(@"\frac{  100.6}{ 200}", report);
+        });
+        // Above [V] = 0.25×13.8×400×460 = 634.8 kN no hoop helps.
+        Ui.Run(() => Assert.Equal("V=   700.00kN>[V]=   634.80kN,截面尺寸不满足要求！", Calculate<CALLAREL411>(411, ColumnDesign, ("textBox9", "700")).result));
+    }
+
+    /// <summary>412: hoops at 200 mm carry the 450 kN shear (233.59 + 215×2×4×60×500/200 = 491.59 kN), at 300 mm they do not.</summary>
+    [Fact]
+    public void ColumnHoopCheckComparesTheCapacityWithTheShear()
+    {
+        var capacities = Runs<CALLAREL411>(412, ColumnCheck, "柱斜截面粘钢复核.OUT", "框架柱斜截面粘扁钢加固复核", @"Vu=\s*([0-9.]+)",
+            new[] { ("textBox14", "200") }, new[] { ("textBox14", "300") });
+        Assert.Equal(new[] { 491.59, 405.59 }, capacities.Select(c => c.number));
+        Assert.EndsWith(",满足要求", capacities[0].result);
+        Assert.EndsWith(",不满足要求", capacities[1].result);
+    }
+
+    [Fact]
+    public void ColumnHoopCheckRefusesASpacingWithinTheHoopWidth() =>
+        Refused<CALLAREL411>(412, ColumnCheck, ("textBox14", "50"));
+}
