@@ -269,15 +269,10 @@ namespace RalreLor
 
 
 
-            if (KEYID == 401)
+            if (KEYID == 401 || KEYID == 404)
             {
                 sw.WriteLine("\\>加固后跨中总恒载弯矩值:\\ $ M_G={0,7:F2}kN\\bullet m$\\\\", XM1);
                 sw.WriteLine("\\>加固后跨中总活载弯矩值:\\ $ M_L={0,7:F2}kN\\bullet m$\\\\", XM2);
-            }
-            else if (KEYID == 404)
-            {
-                sw.WriteLine("\\>梁跨中按作用（或荷载）短期效应组合计算的弯矩值:\\ $ M_s={0,7:F2}kN\\bullet m$\\\\", XM1);
-                sw.WriteLine("\\>梁跨中按作用（或荷载）长期效应组合计算的内力值:\\ $ N_l={0,7:F2}kN$\\\\", XM2);
             }
             else if (KEYID == 405)
             {
@@ -729,9 +724,12 @@ namespace RalreLor
                                     sw.Close();
                                     sw2.Close();
 
-                                    CALLAREL.Rallaren404.RALLAREN404(A, IB, IBF, IH, E, ISS, JC, LH0, AS, CI, C3, DIME, XM1, XM2,
+                                    CALLAREL.Rallaren404.RALLAREN404(A, IB, IBF, IH, E, IS0, JC, LH0, AS, CI, C3, DIME, XM1, XM2,
                                         XMPU, FNP, CC, YY2, out W1OMI);
                                     CSGMPC(7, XXA, FC, XM1, XM2, FNP, CC, XMPU, YY1, out TXT, out SGMKCPT);
+                                    // CSGMPC starts from StaticParameter.TXT, which RALLAREN404 has
+                                    // emptied; it sets a text only when σcc fails.
+                                    if (TXT == "") TXT = $"Mu={XMU / 1000000.0,9:F1}kN·m,Wfk={W1OMI,7:F2}mm,σcc={SGMKCPT,5:F1}MPa";
 
                                     sw = new StreamWriter(File.Open("temp9.tex", FileMode.Append, FileAccess.Write), Encoding.GetEncoding("GB2312"));
                                     sw2 = new StreamWriter(File.Open("text8.tex", FileMode.Append, FileAccess.Write));
@@ -759,7 +757,7 @@ namespace RalreLor
                                     sw.Close();
                                     sw2.Close();
 
-                                    CALLAREL.Rallaren404.RALLAREN404(A, IB, IBF, IH, E, ISS, JC, LH0, AS, CI, C3, DIME, XM1, XM2, XMPU,
+                                    CALLAREL.Rallaren404.RALLAREN404(A, IB, IBF, IH, E, IS0, JC, LH0, AS, CI, C3, DIME, XM1, XM2, XMPU,
                                         FNP, CC, YY2, out W1OMI);
                                     // Class B members may crack, so the top compression comes from
                                     // the cracked-section analysis rather than from CSGMPC.
@@ -1996,8 +1994,9 @@ namespace RalreLor
         }
         /// <summary>
         /// Codes 980, 1080 and 1230 (thread bar, as GTCOMHPCJ returns them) use 785, 930 and 1080
-        /// as the base strength. Code 1866 uses 1860, and any other code is itself taken as the
-        /// strength. Writes to temp9.tex only. Example: SSP=0.75 with code 1866 gives 1395.0 MPa.
+        /// as the base strength. Strand codes 1866 and 1577 use 1860 and 1570, and any other code is
+        /// itself taken as the strength. Writes to temp9.tex only. Example: SSP=0.75 with code 1866
+        /// gives 1395.0 MPa.
         /// </summary>
         public static double CSIGCON(int ISS, double SSP)
         {
@@ -2024,12 +2023,13 @@ namespace RalreLor
                     "\\hspace{{3.5em}}预应力水平{0,4:F2},张拉控制应力$\\sigma_{{con}}={1,4:F2}\\times1080={2,7:F1}N/mm^2$\\\\",
                     SSP, SSP, SIGMAC);
             }
-            else if (ISS == 1866)
+            else if (ISS == 1866 || ISS == 1577)
             {
-                SIGMAC = SSP * 1860.0;
+                int FPK = ISS == 1866 ? 1860 : 1570;
+                SIGMAC = SSP * FPK;
                 sw.WriteLine(
                     "\\hspace{{3.5em}}预应力水平{0,4:F2},张拉控制应力$\\sigma_{{con}}={1,4:F2}\\times{2,5}={3,7:F1}N/mm^2$\\\\",
-                    SSP, SSP, 1860, SIGMAC);
+                    SSP, SSP, FPK, SIGMAC);
             }
             else
             {
