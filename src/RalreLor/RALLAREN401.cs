@@ -62,9 +62,42 @@ public class RALLAREN401 : Form
         ConvertToWord.Enabled = false;
     }
 
-    private static int Int(TextBox box) => int.TryParse(box.Text, out var value) ? value : 0;
+    /// <summary>The whole number in a box; an empty box counts as 0, which the input checks refuse.</summary>
+    internal static int Int(TextBox box) => int.TryParse(box.Text, out var value) ? value : 0;
 
-    private static double Real(TextBox box) => double.TryParse(box.Text, out var value) ? value : 0;
+    internal static double Real(TextBox box) => double.TryParse(box.Text, out var value) ? value : 0;
+
+    /// <summary>After an input error: the error report, its line in the result box, no Word export.</summary>
+    internal static void Refuse(int keyid, TextBox line, Button word)
+    {
+        Rallaren0.ERRDEALW(keyid);
+        line.Text = StaticParameter.IDF_STRING1;
+        word.Enabled = false;
+    }
+
+    /// <summary>Shows bar1.jpg through a copy, so the file stays free for the next drawing.</summary>
+    internal static void ShowPicture(PictureBox picture)
+    {
+        var image = Image.FromFile("bar1.jpg");
+        picture.Image = new Bitmap(image);
+        image.Dispose();
+    }
+
+    /// <summary>
+    /// Shows the result line and the brief, copies the brief to PATHL + outName and the report to
+    /// PATHL + NMGA, asking before an existing report is overwritten; then allows Word export.
+    /// </summary>
+    internal static void ShowAndSave(TextBox line, TextBox brief, Button word, string outName)
+    {
+        line.Text = StaticParameter.TXT;
+        brief.Text = File.ReadAllText("text8.tex");
+        File.Copy("text8.tex", StaticParameter.PATHL + outName, true);
+        var report = StaticParameter.PATHL + StaticParameter.NMGA;
+        if (!File.Exists(report) || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！",
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            File.Copy("temp9.tex", report, true);
+        word.Enabled = true;
+    }
 
     private void button1_Click(object sender, EventArgs e)
     {
@@ -133,30 +166,19 @@ public class RALLAREN401 : Form
         }
         if (k > 0)
         {
-            Rallaren0.ERRDEALW(keyid);
-            textBox2.Text = StaticParameter.IDF_STRING1;
-            ConvertToWord.Enabled = false;
+            Refuse(keyid, textBox2, ConvertToWord);
             return;
         }
 
         pictureBox1.Image = null;
         SCSFIG.SFIGPC(keyid, ib, ih, ibf, ihf1, ihf2, ia, iap, (float)asb);
-        var image = Image.FromFile("bar1.jpg");
-        pictureBox1.Image = new Bitmap(image);
-        image.Dispose();
+        ShowPicture(pictureBox1);
 
         Scspcbm.SCSPCBM(keyid, name, ib, ih, ibf, ihf1, ihf2, ia, iaa, iab, iap, ic0, is0, iss, jc,
             comboBox5.SelectedIndex, comboBox6.SelectedIndex, comboBox4.SelectedIndex, l1, lh, lh0,
             As, asb, ap, ck, cmu, gam0, ssp, xm1, xm2, ci, c3, dime);
-        textBox2.Text = StaticParameter.TXT;
-        textBox3.Text = File.ReadAllText("text8.tex");
-        var brief = keyid == 404 ? "PC梁裂缝宽度计算.OUT" : keyid == 405 ? "体外PC梁斜裂验算.OUT" : keyid == 406 ? "PC梁主压主拉应力.OUT" : "体外PC受弯承载力.OUT";
-        File.Copy("text8.tex", StaticParameter.PATHL + brief, true);
-        var report = StaticParameter.PATHL + StaticParameter.NMGA;
-        if (!File.Exists(report) || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！",
-                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", report, true);
-        ConvertToWord.Enabled = true;
+        ShowAndSave(textBox2, textBox3, ConvertToWord,
+            keyid == 404 ? "PC梁裂缝宽度计算.OUT" : keyid == 405 ? "体外PC梁斜裂验算.OUT" : keyid == 406 ? "PC梁主压主拉应力.OUT" : "体外PC受弯承载力.OUT");
     }
 
     private void ConvertToWord_Click(object sender, EventArgs e)
@@ -165,7 +187,7 @@ public class RALLAREN401 : Form
     }
 
     /// <summary>Adds a label and a number box in row and column of a group; real boxes take a decimal point.</summary>
-    private static TextBox Box(GroupBox group, string name, string text, string value, int row, int col, bool real, out Label label)
+    internal static TextBox Box(GroupBox group, string name, string text, string value, int row, int col, bool real, out Label label)
     {
         label = new Label { Text = text, AutoSize = true, Location = new Point(8 + 300 * col, 27 + 28 * row) };
         var box = new TextBox { Name = name, Text = value, Location = new Point(215 + 300 * col, 24 + 28 * row), Size = new Size(75, 23), TextAlign = HorizontalAlignment.Right };
@@ -175,10 +197,11 @@ public class RALLAREN401 : Form
         return box;
     }
 
-    private static TextBox Box(GroupBox group, string name, string text, string value, int row, int col, bool real) =>
+    internal static TextBox Box(GroupBox group, string name, string text, string value, int row, int col, bool real) =>
         Box(group, name, text, value, row, col, real, out _);
 
-    private static ComboBox Combo(GroupBox group, string name, string text, object[] items, int row, int col)
+    /// <summary>Adds a label and a drop-down list in row and column of a group.</summary>
+    internal static ComboBox Combo(GroupBox group, string name, string text, object[] items, int row, int col)
     {
         group.Controls.Add(new Label { Text = text, AutoSize = true, Location = new Point(8 + 300 * col, 27 + 28 * row) });
         var combo = new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(190 + 300 * col, 24 + 28 * row), Size = new Size(100, 23) };

@@ -90,6 +90,19 @@ public class Group4And5DialogTests
         Assert.Contains("V_k=", runs[0].report);
     }
 
+    [Fact]
+    public void Item402ChecksTheShearCapacityWithTheTendonShare()
+    {
+        var runs = Calculate<RALLAREN402>(402, "RALLAREN-402体外预应力加固梁的受剪承载力复核", "体外PC梁受剪复核.OUT",
+            new (string, string)[0], "textBox14", "1400.0", "2800.0");
+        // Vpe = 0.8e-3·σpu·Ape·sinθe with θe = atan(500/5000): doubling Ape adds another Vpe to Vu.
+        var vu = runs.Select(r => double.Parse(Regex.Match(r.line, @"Vu=\s*([\d.]+)kN").Groups[1].Value)).ToList();
+        Assert.Equal(0.0008 * 1100 * 1400 * Math.Sin(Math.Atan2(500, 5000)), vu[1] - vu[0], 0);
+        Assert.Contains("满足承载力和截面要求", runs[0].line);
+        Assert.Contains("Vpe=0.0008×σpu×Ape×sinθe", runs[0].brief);
+        Assert.Contains("体外预应力筋加固梁斜截面受剪承载力复核", runs[0].report);
+    }
+
     /// <summary>A dialog refuses a bad input: the message shows, the result line says so, no report is written.</summary>
     private static void Refuses<T>(int keyid, string box, string value, string outName) where T : Form, new()
     {
@@ -107,4 +120,7 @@ public class Group4And5DialogTests
 
     [Fact]
     public void Item401RefusesANarrowWeb() => Refuses<RALLAREN401>(401, "textBox4", "30", "体外PC受弯承载力.OUT");
+
+    [Fact]
+    public void Item402RefusesAZeroStirrupSpacing() => Refuses<RALLAREN402>(402, "textBox11", "0", "体外PC梁受剪复核.OUT");
 }
