@@ -19,7 +19,7 @@ public class RALLAREN401 : Form
     private Label label1, label2;
     private GroupBox groupBox1, groupBox2, groupBox3, groupBox4;
     private PictureBox pictureBox1;
-    private Button button1, ConvertToWord;
+    private Button ConvertToWord;
 
     public RALLAREN401()
     {
@@ -59,7 +59,6 @@ public class RALLAREN401 : Form
         comboBox5.SelectedIndex = 0;
         comboBox6.SelectedIndex = 1;
         comboBox7.SelectedItem = "1.0";
-        ConvertToWord.Enabled = false;
     }
 
     /// <summary>The whole number in a box; an empty box counts as 0, which the input checks refuse.</summary>
@@ -181,11 +180,6 @@ public class RALLAREN401 : Form
             keyid == 404 ? "PC梁裂缝宽度计算.OUT" : keyid == 405 ? "体外PC梁斜裂验算.OUT" : keyid == 406 ? "PC梁主压主拉应力.OUT" : "体外PC受弯承载力.OUT");
     }
 
-    private void ConvertToWord_Click(object sender, EventArgs e)
-    {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
-    }
-
     /// <summary>Adds a label and a number box in row and column of a group; real boxes take a decimal point.</summary>
     internal static TextBox Box(GroupBox group, string name, string text, string value, int row, int col, bool real, out Label label)
     {
@@ -210,18 +204,40 @@ public class RALLAREN401 : Form
         return combo;
     }
 
+    /// <summary>
+    /// Adds what every dialog of these items has: the member name box, the picture, 计算 (button1)
+    /// and 转换为Word, the result line and the brief box below the inputs that end at y; then sizes
+    /// the window to show them all.
+    /// </summary>
+    internal static void AddCommon(Form form, string member, int y, EventHandler calculate,
+        out TextBox name, out PictureBox picture, out Button word, out TextBox line, out TextBox brief)
+    {
+        form.Font = new Font("Microsoft YaHei UI", 9F, FontStyle.Regular, GraphicsUnit.Point);
+        var label = new Label { Text = "构件名称", AutoSize = true, Location = new Point(18, 18) };
+        name = new TextBox { Name = "textBox1", Text = member, Location = new Point(90, 15), Size = new Size(150, 23) };
+        name.KeyPress += Function2.Textbox_KeyPressFileName;
+        name.Leave += Function2.FileNameTextBox_KeyLeave;
+        picture = new PictureBox { Location = new Point(650, 15), Size = new Size(300, 300), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
+        var button = new Button { Name = "button1", Text = "计算", Location = new Point(650, 330), Size = new Size(140, 40) };
+        button.Click += calculate;
+        word = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(810, 330), Size = new Size(140, 40), Enabled = false };
+        word.Click += (s, e) => Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
+        line = new TextBox { Name = "textBox2", ReadOnly = true, Location = new Point(10, y + 8), Size = new Size(960, 23) };
+        brief = new TextBox { Name = "textBox3", ReadOnly = true, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, Location = new Point(10, y + 38), Size = new Size(960, 150) };
+        form.Controls.AddRange(new Control[] { label, name, picture, button, word, line, brief });
+        form.ClientSize = new Size(980, y + 198);
+        form.FormBorderStyle = FormBorderStyle.FixedDialog;
+        form.MaximizeBox = false;
+        form.StartPosition = FormStartPosition.CenterParent;
+    }
+
     private void InitializeComponent()
     {
-        Font = new Font("Microsoft YaHei UI", 9F, FontStyle.Regular, GraphicsUnit.Point);
+        AddCommon(this, "L1", 552, button1_Click, out textBox1, out pictureBox1, out ConvertToWord, out textBox2, out textBox3);
         groupBox1 = new GroupBox { Text = "原构件信息", Location = new Point(10, 50), Size = new Size(610, 220) };
         groupBox2 = new GroupBox { Text = "体外预应力加固信息", Location = new Point(10, 275), Size = new Size(610, 192) };
         groupBox3 = new GroupBox { Text = "荷载信息", Location = new Point(10, 472), Size = new Size(610, 80) };
         groupBox4 = new GroupBox { Text = "裂缝宽度计算参数", Location = new Point(630, 380), Size = new Size(340, 136) };
-
-        var label0 = new Label { Text = "构件名称", AutoSize = true, Location = new Point(18, 18) };
-        textBox1 = new TextBox { Name = "textBox1", Text = "L1", Location = new Point(90, 15), Size = new Size(150, 23) };
-        textBox1.KeyPress += Function2.Textbox_KeyPressFileName;
-        textBox1.Leave += Function2.FileNameTextBox_KeyLeave;
 
         textBox4 = Box(groupBox1, "textBox4", "腹板宽度 b (mm)", "400", 0, 0, false);
         textBox5 = Box(groupBox1, "textBox5", "截面高度 h (mm)", "1300", 1, 0, false);
@@ -258,19 +274,7 @@ public class RALLAREN401 : Form
         textBox24 = Box(groupBox4, "textBox24", "受力性质系数 C3", "1.0", 2, 0, true);
         textBox27 = Box(groupBox4, "textBox27", "等效受拉钢筋直径 d (mm)", "25.0", 3, 0, true);
 
-        pictureBox1 = new PictureBox { Location = new Point(650, 15), Size = new Size(300, 300), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
-        button1 = new Button { Name = "button1", Text = "计算", Location = new Point(650, 330), Size = new Size(140, 40) };
-        button1.Click += button1_Click;
-        ConvertToWord = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(810, 330), Size = new Size(140, 40) };
-        ConvertToWord.Click += ConvertToWord_Click;
-        textBox2 = new TextBox { Name = "textBox2", ReadOnly = true, Location = new Point(10, 560), Size = new Size(960, 23) };
-        textBox3 = new TextBox { Name = "textBox3", ReadOnly = true, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, Location = new Point(10, 590), Size = new Size(960, 150) };
-
-        Controls.AddRange(new Control[] { label0, textBox1, groupBox1, groupBox2, groupBox3, groupBox4, pictureBox1, button1, ConvertToWord, textBox2, textBox3 });
-        ClientSize = new Size(980, 750);
-        FormBorderStyle = FormBorderStyle.FixedDialog;
-        MaximizeBox = false;
-        StartPosition = FormStartPosition.CenterParent;
+        Controls.AddRange(new Control[] { groupBox1, groupBox2, groupBox3, groupBox4 });
         Name = "RALLAREN401";
         Load += RALLAREN401_Load;
     }

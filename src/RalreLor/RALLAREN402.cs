@@ -16,7 +16,7 @@ public class RALLAREN402 : Form
     private ComboBox comboBox1, comboBox2, comboBox3, comboBox4, comboBox5, comboBox6;
     private GroupBox groupBox1, groupBox2, groupBox3;
     private PictureBox pictureBox1;
-    private Button button1, ConvertToWord;
+    private Button ConvertToWord;
 
     public RALLAREN402()
     {
@@ -33,7 +33,6 @@ public class RALLAREN402 : Form
         comboBox4.SelectedItem = "1.0";
         comboBox5.SelectedIndex = 0;
         comboBox6.SelectedIndex = 0;
-        ConvertToWord.Enabled = false;
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -93,22 +92,12 @@ public class RALLAREN402 : Form
         ShowAndSave(textBox2, textBox3, ConvertToWord, "体外PC梁受剪复核.OUT");
     }
 
-    private void ConvertToWord_Click(object sender, EventArgs e)
-    {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
-    }
-
     private void InitializeComponent()
     {
-        Font = new Font("Microsoft YaHei UI", 9F, FontStyle.Regular, GraphicsUnit.Point);
+        AddCommon(this, "L1", 440, button1_Click, out textBox1, out pictureBox1, out ConvertToWord, out textBox2, out textBox3);
         groupBox1 = new GroupBox { Text = "原构件信息", Location = new Point(10, 50), Size = new Size(610, 220) };
         groupBox2 = new GroupBox { Text = "体外预应力加固信息", Location = new Point(10, 275), Size = new Size(610, 80) };
         groupBox3 = new GroupBox { Text = "荷载和计算系数", Location = new Point(10, 360), Size = new Size(610, 80) };
-
-        var label0 = new Label { Text = "构件名称", AutoSize = true, Location = new Point(18, 18) };
-        textBox1 = new TextBox { Name = "textBox1", Text = "L1", Location = new Point(90, 15), Size = new Size(150, 23) };
-        textBox1.KeyPress += Function2.Textbox_KeyPressFileName;
-        textBox1.Leave += Function2.FileNameTextBox_KeyLeave;
 
         textBox4 = Box(groupBox1, "textBox4", "截面宽度 b (mm)", "400", 0, 0, false);
         textBox5 = Box(groupBox1, "textBox5", "截面高度 h (mm)", "1300", 1, 0, false);
@@ -133,19 +122,7 @@ public class RALLAREN402 : Form
         comboBox5 = Combo(groupBox3, "comboBox5", "异号弯矩影响系数 α1", new object[] { "1.0", "0.9" }, 0, 1);
         comboBox6 = Combo(groupBox3, "comboBox6", "预应力提高系数 α2", new object[] { "1.0", "1.25" }, 1, 1);
 
-        pictureBox1 = new PictureBox { Location = new Point(650, 15), Size = new Size(300, 300), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
-        button1 = new Button { Name = "button1", Text = "计算", Location = new Point(650, 330), Size = new Size(140, 40) };
-        button1.Click += button1_Click;
-        ConvertToWord = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(810, 330), Size = new Size(140, 40) };
-        ConvertToWord.Click += ConvertToWord_Click;
-        textBox2 = new TextBox { Name = "textBox2", ReadOnly = true, Location = new Point(10, 450), Size = new Size(960, 23) };
-        textBox3 = new TextBox { Name = "textBox3", ReadOnly = true, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, Location = new Point(10, 480), Size = new Size(960, 150) };
-
-        Controls.AddRange(new Control[] { label0, textBox1, groupBox1, groupBox2, groupBox3, pictureBox1, button1, ConvertToWord, textBox2, textBox3 });
-        ClientSize = new Size(980, 640);
-        FormBorderStyle = FormBorderStyle.FixedDialog;
-        MaximizeBox = false;
-        StartPosition = FormStartPosition.CenterParent;
+        Controls.AddRange(new Control[] { groupBox1, groupBox2, groupBox3 });
         Name = "RALLAREN402";
         Load += RALLAREN402_Load;
     }

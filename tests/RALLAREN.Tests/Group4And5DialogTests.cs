@@ -103,6 +103,59 @@ public class Group4And5DialogTests
         Assert.Contains("体外预应力筋加固梁斜截面受剪承载力复核", runs[0].report);
     }
 
+    /// <summary>The number after the given text in each result line.</summary>
+    private static List<double> Numbers(List<(string line, string brief, string report)> runs, string before) =>
+        runs.Select(r => double.Parse(Regex.Match(r.line, Regex.Escape(before) + @"\s*(-?[\d.]+)").Groups[1].Value)).ToList();
+
+    [Theory]
+    [InlineData(501, "RALLAREN-501 外包钢管加大圆柱式桥墩延性", "包钢管增柱墩延性.OUT", "textBox6", "所需的钢管厚度tj=")]
+    [InlineData(504, "RALLAREN-504 粘贴纤维复合材加大圆柱式桥墩延性", "粘纤维增柱墩延性.OUT", "textBox9", "所需纤维材料厚度tj=")]
+    public void Items501And504IterateTheJacketThicknessForDuctility(int keyid, string title, string outName, string varied, string result)
+    {
+        // 501 varies the neutral-axis depth c (300 → 350 mm), 504 the fibre strain ε_du (0.010 → 0.015).
+        var runs = Calculate<RALLAREN501>(keyid, title, outName, new (string, string)[0], varied,
+            keyid == 501 ? new[] { "300.0", "350.0" } : new[] { "0.0100", "0.0150" });
+        var tj = Numbers(runs, result);
+        Assert.True(tj[0] > 0 && (keyid == 501 ? tj[1] > tj[0] : tj[1] < tj[0]), string.Join(" / ", runs.Select(r => r.line)));
+        Assert.Contains("迭代收敛", runs[0].brief);
+        Assert.Contains("=0.08H+0.022d_{bl}f_y", runs[0].report);
+    }
+
+    [Theory]
+    [InlineData(502, "RALLAREN-502 外包钢管提高圆柱式桥墩受剪承载力设计", "包钢管柱抗剪设计.OUT", "所需的钢管厚度tj=", 235)]
+    [InlineData(505, "RALLAREN-505 粘贴纤维复合材料提高圆柱式桥墩受剪承载力设计", "粘纤维柱抗剪设计.OUT", "所需的纤维厚度tj=", 3400)]
+    public void Items502And505DesignTheJacketForShear(int keyid, string title, string outName, string result, int strength)
+    {
+        var runs = Calculate<RALLAREN502>(keyid, title, outName, new (string, string)[0], "textBox6", "3000.0", "4000.0");
+        // tj = [V0/0.85 − (Vc+Vs)]/(π/2·f·D): 1000 kN more adds 10^6/0.85/(1.5708·f·1000) mm.
+        var tj = Numbers(runs, result);
+        Assert.Equal(1e6 / 0.85 / (1.5708 * strength * 1000), tj[1] - tj[0], 2);
+        Assert.Contains("Vs=(π/2)×(Ah×f_{yh}×D×cotθ)/s", runs[0].brief);
+    }
+
+    [Fact]
+    public void Item503ChecksTheTubeThicknessBothWays()
+    {
+        var runs = Calculate<RALLAREN502>(503, "RALLAREN-503 外包钢管提高圆柱式桥墩受剪承载力复核", "包钢管柱抗剪复核.OUT",
+            new[] { ("textBox11", "10.000"), ("comboBox6", "一端固定一端铰接") }, "textBox6", "3000.0", "5000.0");
+        var tj = Numbers(runs, "算出的tj=");
+        Assert.True(tj[0] < 10 && tj[1] > 10, string.Join(" / ", runs.Select(r => r.line)));
+        Assert.EndsWith("满足要求。", runs[0].line);
+        Assert.Contains("不满足要求", runs[1].line);
+        Assert.Contains("一端固定一端铰接的墩柱", runs[0].brief);
+    }
+
+    [Fact]
+    public void Item506ChecksTheFibreThickness()
+    {
+        var runs = Calculate<RALLAREN502>(506, "RALLAREN-506 粘贴纤维提高圆柱式桥墩受剪承载力复核", "粘纤维柱抗剪复核.OUT",
+            new (string, string)[0], "textBox10", "24", "12");
+        // Fewer longitudinal bars flatten the crack angle θ and need more fibre.
+        var tj = Numbers(runs, "所需的纤维厚度tj=");
+        Assert.True(tj[1] > tj[0], string.Join(" / ", runs.Select(r => r.line)));
+        Assert.Contains("纤维复合材料厚度：t_{j0}=   1.00mm", runs[0].brief);
+    }
+
     /// <summary>A dialog refuses a bad input: the message shows, the result line says so, no report is written.</summary>
     private static void Refuses<T>(int keyid, string box, string value, string outName) where T : Form, new()
     {
@@ -123,4 +176,10 @@ public class Group4And5DialogTests
 
     [Fact]
     public void Item402RefusesAZeroStirrupSpacing() => Refuses<RALLAREN402>(402, "textBox11", "0", "体外PC梁受剪复核.OUT");
+
+    [Fact]
+    public void Item501RefusesASmallDiameter() => Refuses<RALLAREN501>(501, "textBox4", "200", "包钢管增柱墩延性.OUT");
+
+    [Fact]
+    public void Item502RefusesAZeroHoopSpacing() => Refuses<RALLAREN502>(505, "textBox5", "0", "粘纤维柱抗剪设计.OUT");
 }
