@@ -66,6 +66,17 @@ public class RALLAREN401 : Form
 
     internal static double Real(TextBox box) => double.TryParse(box.Text, out var value) ? value : 0;
 
+    /// <summary>Concrete grades for Rallaren0.GTCOMBCO and longitudinal bar diameters (mm) that Rcmjpj1.FASGJ knows.</summary>
+    internal static readonly object[] Concrete = { "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" },
+        Diameters = { "12", "14", "16", "18", "20", "22", "25", "28", "32", "36", "40" };
+
+    /// <summary>Shows the message of a bad input with the caption "错误！"; 1 when the input is bad.</summary>
+    internal static int Refused(bool bad, string message)
+    {
+        if (bad) MessageBox.Show(message, "错误！");
+        return bad ? 1 : 0;
+    }
+
     /// <summary>After an input error: the error report, its line in the result box, no Word export.</summary>
     internal static void Refuse(int keyid, TextBox line, Button word)
     {
@@ -117,52 +128,15 @@ public class RALLAREN401 : Form
         StaticParameter.NMGJ = name;
         StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
 
-        var k = 0;
-        if (ib < 50)
-        {
-            MessageBox.Show("输入的 b 不能小于允许值 50 mm！", "错误！");
-            k++;
-        }
-        if (ih < 50)
-        {
-            MessageBox.Show("输入的 h 不能小于允许值 50 mm！", "错误！");
-            k++;
-        }
-        if (ibf < ib)
-        {
-            MessageBox.Show("受压翼缘宽度 b'f 不能小于腹板宽度 b ！", "错误！");
-            k++;
-        }
-        if (ihf1 <= 0 || ihf2 <= 0 || ihf1 >= ih || ihf2 >= ih)
-        {
-            MessageBox.Show("翼缘厚度 h'f 应大于 0 且小于 h ！", "错误！");
-            k++;
-        }
-        if (ia <= 0 || ia >= ih)
-        {
-            MessageBox.Show("a_s 应大于 0 且小于 h ！", "错误！");
-            k++;
-        }
-        if (lh0 <= 0 || l1 <= 0 || lh <= 0)
-        {
-            MessageBox.Show("计算跨径 l0、转向点距离 L1 和 h1 都不能是 0 ！", "错误！");
-            k++;
-        }
-        if (ap < 0.1)
-        {
-            MessageBox.Show("体外预应力筋截面积 Ape 不能是 0 ！", "错误！");
-            k++;
-        }
-        if (ssp <= 0.5 || ssp > 0.8)
-        {
-            MessageBox.Show("张拉控制应力比 σcon/fpk 应大于 0.5 且不大于 0.8 ！", "错误！");
-            k++;
-        }
-        if (keyid == 404 && (jc <= 0 || ci <= 0 || c3 <= 0 || dime <= 0))
-        {
-            MessageBox.Show("c、C1、C3 和 d 都应大于 0 ！", "错误！");
-            k++;
-        }
+        var k = Refused(ib < 50, "输入的 b 不能小于允许值 50 mm！")
+            + Refused(ih < 50, "输入的 h 不能小于允许值 50 mm！")
+            + Refused(ibf < ib, "受压翼缘宽度 b'f 不能小于腹板宽度 b ！")
+            + Refused(ihf1 <= 0 || ihf2 <= 0 || ihf1 >= ih || ihf2 >= ih, "翼缘厚度 h'f 应大于 0 且小于 h ！")
+            + Refused(ia <= 0 || ia >= ih, "a_s 应大于 0 且小于 h ！")
+            + Refused(lh0 <= 0 || l1 <= 0 || lh <= 0, "计算跨径 l0、转向点距离 L1 和 h1 都不能是 0 ！")
+            + Refused(ap < 0.1, "体外预应力筋截面积 Ape 不能是 0 ！")
+            + Refused(ssp <= 0.5 || ssp > 0.8, "张拉控制应力比 σcon/fpk 应大于 0.5 且不大于 0.8 ！")
+            + Refused(keyid == 404 && (jc <= 0 || ci <= 0 || c3 <= 0 || dime <= 0), "c、C1、C3 和 d 都应大于 0 ！");
         if (k > 0)
         {
             Refuse(keyid, textBox2, ConvertToWord);
@@ -249,7 +223,7 @@ public class RALLAREN401 : Form
         textBox10 = Box(groupBox1, "textBox10", "受压钢筋合力点至顶边 a'_s (mm)", "50", 1, 1, false);
         textBox11 = Box(groupBox1, "textBox11", "受拉钢筋截面积 A_s (mm²)", "4000.0", 2, 1, true);
         textBox12 = Box(groupBox1, "textBox12", "受压钢筋截面积 A'_s (mm²)", "1000.0", 3, 1, true);
-        comboBox1 = Combo(groupBox1, "comboBox1", "混凝土强度等级", new object[] { "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" }, 4, 1);
+        comboBox1 = Combo(groupBox1, "comboBox1", "混凝土强度等级", Concrete, 4, 1);
         comboBox2 = Combo(groupBox1, "comboBox2", "钢筋强度等级 (MPa)", StaticParameter.CGJ, 5, 1);
 
         comboBox3 = Combo(groupBox2, "comboBox3", "体外预应力筋种类", new object[] { "钢丝1470", "钢丝1570", "钢丝1860", "钢绞线1570", "钢绞线1720", "钢绞线1860", "钢绞线1960" }, 0, 0);

@@ -52,32 +52,11 @@ public class RALLAREN402 : Form
         StaticParameter.NMGJ = name;
         StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
 
-        var k = 0;
-        if (ib < 50)
-        {
-            MessageBox.Show("输入的 b 不能小于允许值 50 mm！", "错误！");
-            k++;
-        }
-        if (ih < 50)
-        {
-            MessageBox.Show("输入的 h 不能小于允许值 50 mm！", "错误！");
-            k++;
-        }
-        if (ia <= 0 || ia >= ih)
-        {
-            MessageBox.Show("a_s 应大于 0 且小于 h ！", "错误！");
-            k++;
-        }
-        if (isv == 0)
-        {
-            MessageBox.Show("箍筋间距离不能是 0 ！", "错误！");
-            k++;
-        }
-        if (l1 <= 0 || lh1 <= 0)
-        {
-            MessageBox.Show("体外索斜段的水平长度 L1 和竖向高度 h1 都不能是 0 ！", "错误！");
-            k++;
-        }
+        var k = Refused(ib < 50, "输入的 b 不能小于允许值 50 mm！")
+            + Refused(ih < 50, "输入的 h 不能小于允许值 50 mm！")
+            + Refused(ia <= 0 || ia >= ih, "a_s 应大于 0 且小于 h ！")
+            + Refused(isv == 0, "箍筋间距离不能是 0 ！")
+            + Refused(l1 <= 0 || lh1 <= 0, "体外索斜段的水平长度 L1 和竖向高度 h1 都不能是 0 ！");
         if (k > 0)
         {
             Refuse(keyid, textBox2, ConvertToWord);
@@ -106,7 +85,7 @@ public class RALLAREN402 : Form
         textBox8 = Box(groupBox1, "textBox8", "受拉纵筋截面积 A_s (mm²)", "4000.0", 4, 0, true);
         textBox9 = Box(groupBox1, "textBox9", "弯起钢筋截面积 A_sb (mm²)", "0.0", 5, 0, true);
         textBox10 = Box(groupBox1, "textBox10", "弯起钢筋弯起角度 θs (°)", "45", 6, 0, false);
-        comboBox1 = Combo(groupBox1, "comboBox1", "混凝土强度等级", new object[] { "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" }, 0, 1);
+        comboBox1 = Combo(groupBox1, "comboBox1", "混凝土强度等级", Concrete, 0, 1);
         comboBox2 = Combo(groupBox1, "comboBox2", "纵筋(弯起筋)强度等级 (MPa)", StaticParameter.CGJ, 1, 1);
         comboBox3 = Combo(groupBox1, "comboBox3", "箍筋强度等级 (MPa)", StaticParameter.CGJ, 2, 1);
         textBox11 = Box(groupBox1, "textBox11", "箍筋间距 s_v (mm)", "200", 3, 1, false);

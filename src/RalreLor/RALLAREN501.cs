@@ -31,7 +31,7 @@ public class RALLAREN501 : Form
         // ISS is the tube yield strength for 501 and the fibre design strength for 504.
         if (StaticParameter.KEYID == 504)
         {
-            label1.Text = "纤维复合材料抗拉强度设计值 f_du (MPa)";
+            label1.Text = "纤维抗拉强度设计值 f_du (MPa)";
             textBox8.Text = "2000";
         }
         label2.Visible = textBox9.Visible = StaticParameter.KEYID == 504;
@@ -52,27 +52,10 @@ public class RALLAREN501 : Form
         StaticParameter.NMGJ = name;
         StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
 
-        var k = 0;
-        if (kdim < 300)
-        {
-            MessageBox.Show("输入的 D 不能小于允许值 300 mm！", "错误！");
-            k++;
-        }
-        if (ih <= 0)
-        {
-            MessageBox.Show("悬臂墩高度 H 不能是 0 ！", "错误！");
-            k++;
-        }
-        if (cz <= 0 || cz >= kdim || phiy <= 0)
-        {
-            MessageBox.Show("中性轴深度 c 应大于 0 且小于 D，屈服曲率 φy 不能是 0 ！", "错误！");
-            k++;
-        }
-        if (iss <= 0 || (keyid == 504 && epsdu <= 0))
-        {
-            MessageBox.Show("加固材料的强度和应变不能是 0 ！", "错误！");
-            k++;
-        }
+        var k = Refused(kdim < 300, "输入的 D 不能小于允许值 300 mm！")
+            + Refused(ih <= 0, "悬臂墩高度 H 不能是 0 ！")
+            + Refused(cz <= 0 || cz >= kdim || phiy <= 0, "中性轴深度 c 应大于 0 且小于 D，屈服曲率 φy 不能是 0 ！")
+            + Refused(iss <= 0 || (keyid == 504 && epsdu <= 0), "加固材料的强度和应变不能是 0 ！");
         if (k > 0)
         {
             Refuse(keyid, textBox2, ConvertToWord);
@@ -97,9 +80,9 @@ public class RALLAREN501 : Form
         textBox5 = Box(groupBox1, "textBox5", "悬臂墩高度 H (mm)", "8000", 1, 0, false);
         textBox6 = Box(groupBox1, "textBox6", "达φy时中性轴至压边缘 c (mm)", "300.0", 2, 0, true);
         textBox7 = Box(groupBox1, "textBox7", "墩底屈服曲率 φy (×10⁻³ 1/m)", "4.800", 3, 0, true);
-        comboBox1 = Combo(groupBox1, "comboBox1", "混凝土强度等级", new object[] { "C25", "C30", "C35", "C40", "C45", "C50" }, 0, 1);
+        comboBox1 = Combo(groupBox1, "comboBox1", "混凝土强度等级", Concrete, 0, 1);
         comboBox2 = Combo(groupBox1, "comboBox2", "纵向钢筋强度等级 HRB", StaticParameter.SS, 1, 1);
-        comboBox3 = Combo(groupBox1, "comboBox3", "纵向钢筋直径 d_bl (mm)", new object[] { "12", "14", "16", "18", "20", "22", "25", "28", "32", "36", "40" }, 2, 1);
+        comboBox3 = Combo(groupBox1, "comboBox3", "纵向钢筋直径 d_bl (mm)", Diameters, 2, 1);
 
         textBox8 = Box(groupBox2, "textBox8", "外包钢管屈服强度 f_yj (MPa)", "235", 0, 0, false, out label1);
         textBox9 = Box(groupBox2, "textBox9", "与f_du相应的应变 ε_du", "0.0100", 1, 0, true, out label2);

@@ -62,27 +62,10 @@ public class RALLAREN502 : Form
         StaticParameter.NMGJ = name;
         StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
 
-        var k = 0;
-        if (kdim < 300)
-        {
-            MessageBox.Show("输入的 D 不能小于允许值 300 mm！", "错误！");
-            k++;
-        }
-        if (js <= 0)
-        {
-            MessageBox.Show("螺旋箍筋间距不能是 0 ！", "错误！");
-            k++;
-        }
-        if (iss <= 0)
-        {
-            MessageBox.Show("加固材料的强度不能是 0 ！", "错误！");
-            k++;
-        }
-        if (check && (ih <= 0 || nbar <= 0 || tj0 <= 0))
-        {
-            MessageBox.Show("桥墩高度 H、纵筋根数 m 和已有厚度 t_j0 都不能是 0 ！", "错误！");
-            k++;
-        }
+        var k = Refused(kdim < 300, "输入的 D 不能小于允许值 300 mm！")
+            + Refused(js <= 0, "螺旋箍筋间距不能是 0 ！")
+            + Refused(iss <= 0, "加固材料的强度不能是 0 ！")
+            + Refused(check && (ih <= 0 || nbar <= 0 || tj0 <= 0), "桥墩高度 H、纵筋根数 m 和已有厚度 t_j0 都不能是 0 ！");
         if (k > 0)
         {
             Refuse(keyid, textBox2, ConvertToWord);
@@ -111,7 +94,7 @@ public class RALLAREN502 : Form
         textBox4 = Box(groupBox1, "textBox4", "桥墩直径=外包层内径 D (mm)", "1000", 0, 0, false);
         textBox5 = Box(groupBox1, "textBox5", "螺旋箍筋间距 s (mm)", "100", 1, 0, false);
         textBox6 = Box(groupBox1, "textBox6", "E2地震剪力设计值 V_0 (kN)", "3000.0", 2, 0, true);
-        comboBox1 = Combo(groupBox1, "comboBox1", "混凝土强度等级", new object[] { "C25", "C30", "C35", "C40", "C45", "C50" }, 0, 1);
+        comboBox1 = Combo(groupBox1, "comboBox1", "混凝土强度等级", Concrete, 0, 1);
         comboBox2 = Combo(groupBox1, "comboBox2", "螺旋箍筋强度等级 (MPa)", StaticParameter.CGJ, 1, 1);
         comboBox3 = Combo(groupBox1, "comboBox3", "螺旋箍筋直径 d (mm)", new object[] { "6", "6.5", "8", "10", "12", "14", "16" }, 2, 1);
 
@@ -123,7 +106,7 @@ public class RALLAREN502 : Form
         textBox8 = Box(groupBox3, "textBox8", "桥墩高度 H (mm)", "8000", 0, 0, false);
         textBox10 = Box(groupBox3, "textBox10", "纵筋根数 m", "24", 1, 0, false);
         textBox11 = Box(groupBox3, "textBox11", "外包钢管厚度 t_j0 (mm)", "10.000", 2, 0, true, out label2);
-        comboBox4 = Combo(groupBox3, "comboBox4", "纵筋直径 d_l (mm)", new object[] { "12", "14", "16", "18", "20", "22", "25", "28", "32", "36", "40" }, 0, 1);
+        comboBox4 = Combo(groupBox3, "comboBox4", "纵筋直径 d_l (mm)", Diameters, 0, 1);
         comboBox5 = Combo(groupBox3, "comboBox5", "纵筋强度等级 HRB", StaticParameter.SS, 1, 1);
         comboBox6 = Combo(groupBox3, "comboBox6", "桥墩约束", new object[] { "两端固定", "一端固定一端铰接" }, 2, 1);
 

@@ -35,14 +35,21 @@ public class Group4And5DialogTests
         return runs;
     }
 
-    [Fact]
-    public void Item401ComputesCapacityAndTopStressFromTheMoments()
+    /// <summary>
+    /// 401 checks capacity, crack resistance and top stress from M_G and M_L; 405 the principal tension
+    /// from M_s and V_s, here with strand 1570, whose σcon is 0.65 × 1570; 406 the principal stresses
+    /// from M_k and V_k. The second action moves the result.
+    /// </summary>
+    [Theory]
+    [InlineData(401, "RALLAREN-401体外PC下撑式拉杆加固梁跨中受弯承载力,抗裂,压应力计算", "体外PC受弯承载力.OUT", "钢绞线1860", "600.0", "500.0", "A类预应力构件σcc=", "M_L= 600.00kN")]
+    [InlineData(405, "RALLAREN-405体外预应力加固梁斜截面抗裂验算", "体外PC梁斜裂验算.OUT", "钢绞线1570", "300.0", "900.0", "σtp=", "0.65\\times 1570= 1020.5N")]
+    [InlineData(406, "RALLAREN-406体外预应力加固梁斜截面主压、主拉应力验算", "PC梁主压主拉应力.OUT", "钢绞线1860", "300.0", "1200.0", "σcp=", "V_k= 300.00kN")]
+    public void Items401405406CheckTheBeamFromTheActions(int keyid, string title, string outName, string tendon, string first, string second, string result, string printed)
     {
-        var runs = Calculate<RALLAREN401>(401, "RALLAREN-401体外PC下撑式拉杆加固梁跨中受弯承载力,抗裂,压应力计算", "体外PC受弯承载力.OUT",
-            new (string, string)[0], "textBox26", "600.0", "500.0");
-        Assert.Matches(@"Mu=\s*\d+kN·m,A类预应力构件σcc=\s*[\d.]+MPa", runs[0].line);
+        var runs = Calculate<RALLAREN401>(keyid, title, outName, new[] { ("comboBox3", tendon) }, "textBox26", first, second);
+        Assert.Contains(result, runs[0].line);
         Assert.NotEqual(runs[0].line, runs[1].line);
-        Assert.Contains("体外PC加固简支梁跨中受弯承载力", runs[0].report);
+        Assert.Contains(printed, runs[0].report);
         Assert.Contains("σpu", runs[0].brief);
     }
 
@@ -66,28 +73,6 @@ public class Group4And5DialogTests
         // The two moments are printed as the M_G and M_L that the routine uses.
         Assert.Contains("$ M_G= 300.00kN", runs[0].report);
         Assert.DoesNotContain("长期效应组合计算的内力值", runs[0].report);
-    }
-
-    [Fact]
-    public void Item405ChecksPrincipalTensionWithStrand1570()
-    {
-        var runs = Calculate<RALLAREN401>(405, "RALLAREN-405体外预应力加固梁斜截面抗裂验算", "体外PC梁斜裂验算.OUT",
-            new[] { ("comboBox3", "钢绞线1570") }, "textBox26", "300.0", "900.0");
-        Assert.Contains("σtp=", runs[0].line);
-        Assert.NotEqual(runs[0].line, runs[1].line);
-        // σcon = 0.65 × 1570 for strand 1570, whose code is 1577.
-        Assert.Contains("0.65\\times 1570= 1020.5N", runs[0].report);
-        Assert.Contains("V_s=", runs[0].report);
-    }
-
-    [Fact]
-    public void Item406ChecksPrincipalStresses()
-    {
-        var runs = Calculate<RALLAREN401>(406, "RALLAREN-406体外预应力加固梁斜截面主压、主拉应力验算", "PC梁主压主拉应力.OUT",
-            new (string, string)[0], "textBox26", "300.0", "1200.0");
-        Assert.Contains("σcp=", runs[0].line);
-        Assert.NotEqual(runs[0].line, runs[1].line);
-        Assert.Contains("V_k=", runs[0].report);
     }
 
     [Fact]
