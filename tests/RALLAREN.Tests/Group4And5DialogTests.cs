@@ -59,6 +59,8 @@ public class Group4And5DialogTests
         // M_L = 300 gives class B with σst−σpc ≤ 0.75ftk; 900 goes beyond and solves the cracked section.
         var runs = Calculate<RALLAREN401>(404, "RALLAREN-404 体外预应力加固梁跨中裂缝宽度，压应力", "PC梁裂缝宽度计算.OUT",
             new[] { ("comboBox2", "235") }, "textBox26", "300.0", "900.0");
+        Assert.Contains("σlt-σpc＞0，符合B类", runs[0].brief);
+        Assert.Contains("σGd＜σpc，符合B类", runs[1].brief);
         var widths = runs.Select(r => double.Parse(Regex.Match(r.line, @"Wfk=\s*([\d.]+)mm").Groups[1].Value)).ToList();
         Assert.NotEqual(widths[0], widths[1]);
         for (var i = 0; i < 2; i++)
