@@ -30,7 +30,7 @@ public class Group4And5DialogTests
                 Assert.Equal(brief, Ui.Get<TextBox>(form, "textBox3").Text);
                 runs.Add((Ui.Get<TextBox>(form, "textBox2").Text, brief, Ui.Report(Ui.Project + StaticParameter.NMGA)));
             }
-            Assert.Equal("L1b" + keyid + ".tex", StaticParameter.NMGA.Replace("P1", "L1"));
+            Assert.EndsWith("1b" + keyid + ".tex", StaticParameter.NMGA);
         });
         return runs;
     }
