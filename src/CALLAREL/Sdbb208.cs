@@ -85,7 +85,7 @@ namespace CALLAREL
 
             sw.WriteLine(@"\>原混凝土强度等级：\ C{0,2}\\", IC0);
 
-            if (ISS <= 300)
+            if (IS0 <= 300)
             {
                 sw.WriteLine(@"\>钢筋强度等级：  \ R{0,3}\\", IS0);
             }
@@ -682,7 +682,7 @@ namespace CALLAREL
 
 
 
-            VI01 = IBFB * Math.Pow(HFA, 3) / 12 + IBFB * HFA * Math.Pow(VM10 - 0.5 * HFA, 2) + IB * Math.Pow(HHB, 3) / 12 + IB * HHB * Math.Pow(VM10 - HFA - 0.5 * HHB, 2) + IBF * Math.Pow(IHF, 3) / 12 + IBF * IHF * Math.Pow(YI20 - 0.5 * IHF, 2) + (ALPTP - 1) * AP * Math.Pow(YI20 - IAP, 2) + (EP - 1) * AS * Math.Pow(YI20 - IA, 2) + EPP * IBT * KT * Math.Pow(YI20 - KT / 2, 2);
+            VI01 = IBFB * Math.Pow(HFA, 3) / 12 + IBFB * HFA * Math.Pow(VM10 - 0.5 * HFA, 2) + IB * Math.Pow(HHB, 3) / 12 + IB * HHB * Math.Pow(VM10 - HFA - 0.5 * HHB, 2) + IBF * Math.Pow(IHF, 3) / 12 + IBF * IHF * Math.Pow(YI20 - 0.5 * IHF, 2) + (ALPTP - 1) * AP * Math.Pow(YI20 - IAP, 2) + (EP - 1) * AS * Math.Pow(YI20 - IA, 2) + EPP * IBT * KT * Math.Pow(YI20 + KT / 2, 2);
 
             sw.WriteLine(@"$I_{{01}}=\frac{{1}}{{12}}\times{0,4}\times{1,5}^3+{2,4}\times{3,5}\times({4,7:F1}-{5,4})^2$\\[9pt]", IBFB, HFA, IBFB, HFA, VM10, HFA / 2);
 

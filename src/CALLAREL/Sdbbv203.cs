@@ -384,7 +384,7 @@ namespace CALLAREL
                     rw1.WriteLine("$V_{{u}}< V_x={0,7:F2}kN$,\\ 加固后受剪承载力不满足要求\\\\[9pt]", VX2);
                 }
 
-                TXT = String.Format("扁钢缀板加固梁的受剪承载力Vu={0,10:F2}kN≥梁端验算截面剪力={1,9:F2}kN", VU, VX2);
+                TXT = String.Format("扁钢缀板加固梁的受剪承载力Vu={0,10:F2}kN{2}梁端验算截面剪力={1,9:F2}kN", VU, VX2, VU >= VX2 ? "≥" : "＜");
             }
 
             StaticParameter.TXT = TXT;

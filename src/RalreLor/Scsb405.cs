@@ -337,33 +337,35 @@ public static void CALLAREL0405 (int KEYID, string NMGJ, int IB, int IH, int IBF
         @"\\[9pt]", EP, EPSSP, EP*EPSSP);
 
         // The plate stress is capped at f_py before the area is sized.
-        if (EP*EPSSP > FPY) {
+        double SGSP = EP*EPSSP;
+        if (SGSP > FPY) {
             fs2.WriteLine(" σsp>Fsp, 取σsp=Fsp={0,4:F0}MPa", FPY);
             fs.WriteLine(@"$\sigma_{{sp}}>f_{{sp}}$,\ 取$\sigma_{{sp}}=f_{{sp}}={0,4:F0}MPa$" + @"\\[9pt]", FPY);
+            SGSP = FPY;
+        }
             fs.WriteLine("需要的钢板截面积为：" + @"\\[9pt]");
             if (IBF <= IB) {
-                fs.WriteLine(@"$A_{sp}=\frac{f_{cd}bx-f_{sd}A_s+f'_{sd}A'_s}{f_{sp}}$"+
+                fs.WriteLine(@"$A_{sp}=\frac{f_{cd}bx-f_{sd}A_s+f'_{sd}A'_s}{\sigma_{sp}}$"+
                 @"\\[9pt]");
                 // This is the horizontal force balance: concrete plus compression bars equals
-                // tension bars plus the plate at f_py. Example: fcd 14.3, b 250, x 200, fsd 360,
+                // tension bars plus the plate at σsp (≤ f_py). Example: fcd 14.3, b 250, x 200, fsd 360,
                 // As 1500, A's 0 and fpy 215 give (715000 − 540000)/215 ≈ 814 mm².
-                ASP = (FCD*IB*XI - FSD*AS + FSD*ASB)/FPY;
+                ASP = (FCD*IB*XI - FSD*AS + FSD*ASB)/SGSP;
                 fs.WriteLine(@"$=\frac{{{0,4:F1}\times{1,4}\times{2,7:F1}" + @"-{3,4:F0}\times{4,8:F1}+"+
                 @"{5,4:F0}\times{6,8:F1}}}{{{7,4:F0}}}={8,8:F1}mm^2$" + @"\\[9pt]", 
-                FCD, IB, XI, FSD, AS, FSD, ASB, FPY, ASP);
+                FCD, IB, XI, FSD, AS, FSD, ASB, SGSP, ASP);
             } else {
                 fs.WriteLine(@"$A_{sp}=\frac{f_{cd}bx+f_{cd}(b'_f-b)h'_f"+
-                @"-f_{sd}A_s+f'_{sd}A'_s}{f_{sp}}$"+@"\\[9pt]");
+                @"-f_{sd}A_s+f'_{sd}A'_s}{\sigma_{sp}}$"+@"\\[9pt]");
                 ASP = (FCD*IB*XI + 
-                FCD*(IBF - IB)*IHF - FSD*AS + FSD*ASB)/FPY;
+                FCD*(IBF - IB)*IHF - FSD*AS + FSD*ASB)/SGSP;
                 fs.WriteLine(@"$=\frac{{{0,4:F1}\times{1,4}\times{2,7:F1}+"+
                 @"{3,4:F1}\times({4,5}-{5,4})\times{6,4}-{7,4:F0}\times{8,8:F1}"+
                 @"+{9,4:F0}\times{10,8:F1}}}{{{11,4:F0}}}$" + @"\\[9pt]", 
-                FCD, IB, XI, FCD, IBF, IB, IHF, FSD, AS, FSD, ASB, (FPY));
+                FCD, IB, XI, FCD, IBF, IB, IHF, FSD, AS, FSD, ASB, SGSP);
                 fs.WriteLine(@"$={0,8:F1}mm^2$"+@"\\[9pt]", ASP);
             }
             fs2.WriteLine(" 需要的钢板截面积为：{0,8:F1}mm^2", ASP);
-        }
 
         if (XM2*1000000 > MUO)    
         {
