@@ -78,4 +78,57 @@ public class Group2DialogTests
     [Fact]
     public void Dialog201RejectsANarrowBeam() =>
         Ui.Run(() => Rejects<RALLAREN201>(201, "RALLAREN-201粘钢板受弯梁设计", "粘钢板受弯梁设计", ("textBox4", "40")));
+
+    [Fact]
+    public void Check204ThroughItsDialog()
+    {
+        var capacities = new List<double>();
+        foreach (var md in new[] { "600", "700" })
+            Ui.Run(() =>
+            {
+                var result = Calculate<RALLAREN204>(204, "RALLAREN-204粘贴钢板加固偏心受压构件复核", "粘钢板偏压柱复核", ("textBox16", "1200"), ("textBox17", md));
+                Assert.StartsWith("大偏心受压", result);
+                capacities.Add(Number(result, @"Nu=\s*([0-9.]+)kN"));
+            });
+        Assert.True(capacities[1] < capacities[0], string.Join(",", capacities));
+    }
+
+    [Fact]
+    public void Dialog204RejectsAZeroAxialForce() =>
+        Ui.Run(() => Rejects<RALLAREN204>(204, "RALLAREN-204粘贴钢板加固偏心受压构件复核", "粘钢板偏压柱复核", ("textBox16", "0")));
+
+    /// <summary>
+    /// SDBC0204's branches for a 400×600 C30 column, HRB400 bars 1500/1500 mm², Q235 plates
+    /// 10×300 on both sides, l0 = 4000, Md1 = 100: the original section passes or fails, then
+    /// the plated section is large- or small-eccentric and passes or fails against γ0·Nd.
+    /// </summary>
+    [Theory]
+    [InlineData(1200, 600, "大偏心受压", true)]
+    [InlineData(1500, 700, "大偏心受压", false)]
+    [InlineData(3000, 300, "小偏心受压", true)]
+    [InlineData(3000, 450, "小偏心受压", false)]
+    [InlineData(800, 400, "原构件", true)]
+    [InlineData(4000, 200, "平面外", false)]
+    public void Sdbc0204Branches(double nd, double md, string branch, bool pass)
+    {
+        Ui.Run(() =>
+        {
+            StaticParameter.KEYID = 204;
+            StaticParameter.NMGA = "Z1b204.tex";
+            Sdbc0204.SDBC0204("Z1", 40, 40, 400, 600, 30, 400, 1, 10, 10, 300, 300, 4000, 1.0, 1500, 1500, 100, nd, md);
+            var result = StaticParameter.TXT;
+            Assert.StartsWith(branch, result);
+            var nu = Number(result, @"Nu=\s*([0-9.]+)kN");
+            Assert.Equal(pass, nu >= nd);
+            Assert.Contains(pass ? "≥γ0×Nd" : "<γ0×Nd", result);
+            var report = Ui.Report("temp9.tex");
+            Assert.Contains("粘钢板偏压柱复核", report);
+            Assert.EndsWith("\\end{document}", report.TrimEnd());
+            if (branch.EndsWith("偏心受压"))
+            {
+                Assert.Contains("2、加固后承载力复核", report);
+                Assert.Contains(string.Format("{0,9:F2}kN", nu), report);
+            }
+        });
+    }
 }
