@@ -97,6 +97,39 @@ public class Group2DialogTests
     public void Dialog204RejectsAZeroAxialForce() =>
         Ui.Run(() => Rejects<RALLAREN204>(204, "RALLAREN-204粘贴钢板加固偏心受压构件复核", "粘钢板偏压柱复核", ("textBox16", "0")));
 
+    [Fact]
+    public void Design205SizesThePlateForTheTension()
+    {
+        var areas = new List<double>();
+        foreach (var nd2 in new[] { "600", "700" })
+            Ui.Run(() =>
+            {
+                var form = Ui.Open<RALLAREN205>(205, "RALLAREN-205轴心受拉构件承载力设计");
+                Assert.False(Ui.Get<TextBox>(form, "textBox7").Visible);
+                form.Dispose();
+                var result = Calculate<RALLAREN205>(205, "RALLAREN-205轴心受拉构件承载力设计", "粘钢板轴拉柱设计", ("textBox9", nd2));
+                areas.Add(Number(result, @"Asp=\s*([0-9.]+)mm"));
+            });
+        Assert.True(areas[0] > 0 && areas[1] > areas[0], string.Join(",", areas));
+    }
+
+    [Fact]
+    public void Check206ComparesTheCapacityWithTheTension()
+    {
+        var capacities = new List<double>();
+        foreach (var asp in new[] { "1000", "1500" })
+            Ui.Run(() =>
+            {
+                var result = Calculate<RALLAREN205>(206, "RALLAREN-206轴心受拉构件承载力复核", "粘钢板轴拉柱复核", ("textBox7", asp));
+                capacities.Add(Number(result, @"Nu=\s*([0-9.]+)kN"));
+            });
+        Assert.True(capacities[1] > capacities[0], string.Join(",", capacities));
+    }
+
+    [Fact]
+    public void Dialog205RejectsNoBars() =>
+        Ui.Run(() => Rejects<RALLAREN205>(206, "RALLAREN-206轴心受拉构件承载力复核", "粘钢板轴拉柱复核", ("textBox6", "0")));
+
     /// <summary>
     /// SDBC0204's branches for a 400×600 C30 column, HRB400 bars 1500/1500 mm², Q235 plates
     /// 10×300 on both sides, l0 = 4000, Md1 = 100: the original section passes or fails, then
