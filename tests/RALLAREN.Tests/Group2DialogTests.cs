@@ -130,6 +130,24 @@ public class Group2DialogTests
     public void Dialog205RejectsNoBars() =>
         Ui.Run(() => Rejects<RALLAREN205>(206, "RALLAREN-206轴心受拉构件承载力复核", "粘钢板轴拉柱复核", ("textBox6", "0")));
 
+    [Fact]
+    public void Check207ThroughItsDialog()
+    {
+        var capacities = new List<double>();
+        foreach (var md2 in new[] { "200", "260" })
+            Ui.Run(() =>
+            {
+                var result = Calculate<RALLAREN207>(207, "RALLAREN-207 偏心受拉构件承载力复核", "粘钢板偏拉柱复核", ("textBox17", md2));
+                Assert.StartsWith("大偏心受拉", result);
+                capacities.Add(Number(result, @"Nu=\s*([0-9.]+)kN"));
+            });
+        Assert.True(capacities[1] < capacities[0], string.Join(",", capacities));
+    }
+
+    [Fact]
+    public void Dialog207RejectsAZeroFirstStageTension() =>
+        Ui.Run(() => Rejects<RALLAREN207>(207, "RALLAREN-207 偏心受拉构件承载力复核", "粘钢板偏拉柱复核", ("textBox14", "0")));
+
     /// <summary>
     /// SDBC0204's branches for a 400×600 C30 column, HRB400 bars 1500/1500 mm², Q235 plates
     /// 10×300 on both sides, l0 = 4000, Md1 = 100: the original section passes or fails, then
