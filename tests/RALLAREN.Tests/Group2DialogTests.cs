@@ -76,6 +76,22 @@ public class Group2DialogTests
     }
 
     [Fact]
+    public void Check203ComparesTheShearCapacity()
+    {
+        var results = new List<string>();
+        foreach (var vd0 in new[] { "400", "560" })
+            Ui.Run(() => results.Add(Calculate<RALLAREN203>(203, "RALLAREN-203简支梁端斜截面粘贴钢板法加固复核", "粘钢板梁受剪复核", ("textBox19", vd0))));
+        // Vu does not depend on Vd,0; the shear at the section does, and the sign follows the comparison.
+        Assert.Equal(Number(results[0], @"Vu=\s*([0-9.]+)kN"), Number(results[1], @"Vu=\s*([0-9.]+)kN"));
+        Assert.Contains("kN≥梁端", results[0]);
+        Assert.Contains("kN＜梁端", results[1]);
+    }
+
+    [Fact]
+    public void Dialog203RejectsAZeroStrapSpacing() =>
+        Ui.Run(() => Rejects<RALLAREN203>(203, "RALLAREN-203简支梁端斜截面粘贴钢板法加固复核", "粘钢板梁受剪复核", ("textBox17", "0")));
+
+    [Fact]
     public void Dialog201RejectsANarrowBeam() =>
         Ui.Run(() => Rejects<RALLAREN201>(201, "RALLAREN-201粘钢板受弯梁设计", "粘钢板受弯梁设计", ("textBox4", "40")));
 
