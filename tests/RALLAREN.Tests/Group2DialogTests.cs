@@ -164,6 +164,21 @@ public class Group2DialogTests
     public void Dialog207RejectsAZeroFirstStageTension() =>
         Ui.Run(() => Rejects<RALLAREN207>(207, "RALLAREN-207 偏心受拉构件承载力复核", "粘钢板偏拉柱复核", ("textBox14", "0")));
 
+    [Fact]
+    public void Check208CombinesTheStageMoments()
+    {
+        var results = new List<string>();
+        foreach (var mq in new[] { "300", "1000" })
+            Ui.Run(() => results.Add(Calculate<RALLAREN208>(208, "RALLAREN-208预应力梁顶加高梁底粘钢板提高受弯承载力复核", "PC梁增高粘钢复核", ("textBox22", mq))));
+        // γ0·Md = 1.3(MG1+MG2)+1.5Mq = 1750 and 2800 kN·m.
+        Assert.Contains("Mu≥γ0×Md= 1750.0kN·m", results[0]);
+        Assert.Contains("Mu＜γ0×Md=  1.0× 2800.0= 2800.0kN·m", results[1]);
+    }
+
+    [Fact]
+    public void Dialog208RejectsNoTendons() =>
+        Ui.Run(() => Rejects<RALLAREN208>(208, "RALLAREN-208预应力梁顶加高梁底粘钢板提高受弯承载力复核", "PC梁增高粘钢复核", ("textBox17", "0")));
+
     /// <summary>
     /// SDBC0204's branches for a 400×600 C30 column, HRB400 bars 1500/1500 mm², Q235 plates
     /// 10×300 on both sides, l0 = 4000, Md1 = 100: the original section passes or fails, then
