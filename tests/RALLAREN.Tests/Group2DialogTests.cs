@@ -25,7 +25,6 @@ public class Group2DialogTests
         Assert.Contains(@"\end{document}", Ui.Report(Ui.Project + StaticParameter.NMGA));
         Assert.True(Ui.PictureDrawnSince(start));
         Assert.True(Ui.Get<Button>(form, "ConvertToWord").Enabled);
-        File.AppendAllText("/tmp/g2.log", keyid + ": " + result + "\n");
         return result;
     }
 
@@ -44,140 +43,114 @@ public class Group2DialogTests
 
     private static double Number(string text, string pattern) => double.Parse(Regex.Match(text, pattern).Groups[1].Value);
 
+    /// <summary>Two members that differ in one input, each in a fresh folder; returns both result lines.</summary>
+    private static string[] Twice<T>(int keyid, string title, string outName, string box, string[] values, params (string, string)[] inputs) where T : Form, new()
+    {
+        var results = new List<string>();
+        foreach (var value in values)
+            Ui.Run(() => results.Add(Calculate<T>(keyid, title, outName, inputs.Concat(new[] { (box, value) }).ToArray())));
+        return results.ToArray();
+    }
+
+    /// <summary>An input the KEYID does not use is hidden.</summary>
+    private static void Hidden<T>(int keyid, string title, string box) where T : Form, new() =>
+        Ui.Run(() => Assert.False(Ui.Get<TextBox>(Ui.Open<T>(keyid, title), box).Visible));
+
+    private const string Asp = @"Asp=\s*([0-9.]+)mm", Nu = @"Nu=\s*([0-9.]+)kN";
+    private const string T201 = "RALLAREN-201粘钢板受弯梁设计", T202 = "RALLAREN-202粘钢板受弯梁复核", T203 = "RALLAREN-203简支梁端斜截面粘贴钢板法加固复核",
+        T204 = "RALLAREN-204粘贴钢板加固偏心受压构件复核", T205 = "RALLAREN-205轴心受拉构件承载力设计", T206 = "RALLAREN-206轴心受拉构件承载力复核",
+        T207 = "RALLAREN-207 偏心受拉构件承载力复核", T208 = "RALLAREN-208预应力梁顶加高梁底粘钢板提高受弯承载力复核";
+
     [Fact]
     public void Design201SizesThePlateFromTheMoment()
     {
         // The second member carries Mk1 = 200 kN·m before bonding: the plate lags behind and works
         // below f_sp, so it needs more area (and not 0).
-        var areas = new List<double>();
-        foreach (var mk1 in new[] { "100", "200" })
-            Ui.Run(() =>
-            {
-                var result = Calculate<RALLAREN201>(201, "RALLAREN-201粘钢板受弯梁设计", "粘钢板受弯梁设计", ("textBox13", mk1), ("textBox14", "600"));
-                areas.Add(Number(result, @"Asp=\s*([0-9.]+)mm"));
-            });
-        Assert.True(areas[0] > 0 && areas[1] > areas[0], string.Join(",", areas));
+        var r = Twice<RALLAREN201>(201, T201, "粘钢板受弯梁设计", "textBox13", new[] { "100", "200" }, ("textBox14", "600"));
+        Assert.True(Number(r[0], Asp) > 0 && Number(r[1], Asp) > Number(r[0], Asp), string.Join(" | ", r));
     }
 
     [Fact]
     public void Check202GivesMoreCapacityForMorePlate()
     {
-        var moments = new List<double>();
-        foreach (var asp in new[] { "800", "1200" })
-            Ui.Run(() =>
-            {
-                var form = Ui.Open<RALLAREN201>(202, "RALLAREN-202粘钢板受弯梁复核");
-                Assert.False(Ui.Get<TextBox>(form, "textBox14").Visible);
-                form.Dispose();
-                var result = Calculate<RALLAREN201>(202, "RALLAREN-202粘钢板受弯梁复核", "粘钢板受弯梁复核", ("textBox15", asp));
-                moments.Add(Number(result, @"Mu=\s*([0-9.]+)kN"));
-            });
-        Assert.True(moments[1] > moments[0], string.Join(",", moments));
+        Hidden<RALLAREN201>(202, T202, "textBox14");
+        var r = Twice<RALLAREN201>(202, T202, "粘钢板受弯梁复核", "textBox15", new[] { "800", "1200" });
+        Assert.True(Number(r[1], @"Mu=\s*([0-9.]+)kN") > Number(r[0], @"Mu=\s*([0-9.]+)kN"), string.Join(" | ", r));
     }
 
     [Fact]
     public void Check203ComparesTheShearCapacity()
     {
-        var results = new List<string>();
-        foreach (var vd0 in new[] { "400", "560" })
-            Ui.Run(() => results.Add(Calculate<RALLAREN203>(203, "RALLAREN-203简支梁端斜截面粘贴钢板法加固复核", "粘钢板梁受剪复核", ("textBox19", vd0))));
         // Vu does not depend on Vd,0; the shear at the section does, and the sign follows the comparison.
-        Assert.Equal(Number(results[0], @"Vu=\s*([0-9.]+)kN"), Number(results[1], @"Vu=\s*([0-9.]+)kN"));
-        Assert.Contains("kN≥梁端", results[0]);
-        Assert.Contains("kN＜梁端", results[1]);
+        var r = Twice<RALLAREN203>(203, T203, "粘钢板梁受剪复核", "textBox19", new[] { "400", "560" });
+        Assert.Equal(Number(r[0], @"Vu=\s*([0-9.]+)kN"), Number(r[1], @"Vu=\s*([0-9.]+)kN"));
+        Assert.Contains("kN≥梁端", r[0]);
+        Assert.Contains("kN＜梁端", r[1]);
     }
-
-    [Fact]
-    public void Dialog203RejectsAZeroStrapSpacing() =>
-        Ui.Run(() => Rejects<RALLAREN203>(203, "RALLAREN-203简支梁端斜截面粘贴钢板法加固复核", "粘钢板梁受剪复核", ("textBox17", "0")));
-
-    [Fact]
-    public void Dialog201RejectsANarrowBeam() =>
-        Ui.Run(() => Rejects<RALLAREN201>(201, "RALLAREN-201粘钢板受弯梁设计", "粘钢板受弯梁设计", ("textBox4", "40")));
 
     [Fact]
     public void Check204ThroughItsDialog()
     {
-        var capacities = new List<double>();
-        foreach (var md in new[] { "600", "700" })
-            Ui.Run(() =>
-            {
-                var result = Calculate<RALLAREN204>(204, "RALLAREN-204粘贴钢板加固偏心受压构件复核", "粘钢板偏压柱复核", ("textBox16", "1200"), ("textBox17", md));
-                Assert.StartsWith("大偏心受压", result);
-                capacities.Add(Number(result, @"Nu=\s*([0-9.]+)kN"));
-            });
-        Assert.True(capacities[1] < capacities[0], string.Join(",", capacities));
+        var r = Twice<RALLAREN204>(204, T204, "粘钢板偏压柱复核", "textBox17", new[] { "600", "700" }, ("textBox16", "1200"));
+        Assert.All(r, x => Assert.StartsWith("大偏心受压", x));
+        Assert.True(Number(r[1], Nu) < Number(r[0], Nu), string.Join(" | ", r));
     }
-
-    [Fact]
-    public void Dialog204RejectsAZeroAxialForce() =>
-        Ui.Run(() => Rejects<RALLAREN204>(204, "RALLAREN-204粘贴钢板加固偏心受压构件复核", "粘钢板偏压柱复核", ("textBox16", "0")));
 
     [Fact]
     public void Design205SizesThePlateForTheTension()
     {
-        var areas = new List<double>();
-        foreach (var nd2 in new[] { "600", "700" })
-            Ui.Run(() =>
-            {
-                var form = Ui.Open<RALLAREN205>(205, "RALLAREN-205轴心受拉构件承载力设计");
-                Assert.False(Ui.Get<TextBox>(form, "textBox7").Visible);
-                form.Dispose();
-                var result = Calculate<RALLAREN205>(205, "RALLAREN-205轴心受拉构件承载力设计", "粘钢板轴拉柱设计", ("textBox9", nd2));
-                areas.Add(Number(result, @"Asp=\s*([0-9.]+)mm"));
-            });
-        Assert.True(areas[0] > 0 && areas[1] > areas[0], string.Join(",", areas));
+        Hidden<RALLAREN205>(205, T205, "textBox7");
+        var r = Twice<RALLAREN205>(205, T205, "粘钢板轴拉柱设计", "textBox9", new[] { "600", "700" });
+        Assert.True(Number(r[0], Asp) > 0 && Number(r[1], Asp) > Number(r[0], Asp), string.Join(" | ", r));
     }
 
     [Fact]
     public void Check206ComparesTheCapacityWithTheTension()
     {
-        var capacities = new List<double>();
-        foreach (var asp in new[] { "1000", "1500" })
-            Ui.Run(() =>
-            {
-                var result = Calculate<RALLAREN205>(206, "RALLAREN-206轴心受拉构件承载力复核", "粘钢板轴拉柱复核", ("textBox7", asp));
-                capacities.Add(Number(result, @"Nu=\s*([0-9.]+)kN"));
-            });
-        Assert.True(capacities[1] > capacities[0], string.Join(",", capacities));
+        var r = Twice<RALLAREN205>(206, T206, "粘钢板轴拉柱复核", "textBox7", new[] { "1000", "1500" });
+        Assert.True(Number(r[1], Nu) > Number(r[0], Nu), string.Join(" | ", r));
     }
-
-    [Fact]
-    public void Dialog205RejectsNoBars() =>
-        Ui.Run(() => Rejects<RALLAREN205>(206, "RALLAREN-206轴心受拉构件承载力复核", "粘钢板轴拉柱复核", ("textBox6", "0")));
 
     [Fact]
     public void Check207ThroughItsDialog()
     {
-        var capacities = new List<double>();
-        foreach (var md2 in new[] { "200", "260" })
-            Ui.Run(() =>
-            {
-                var result = Calculate<RALLAREN207>(207, "RALLAREN-207 偏心受拉构件承载力复核", "粘钢板偏拉柱复核", ("textBox17", md2));
-                Assert.StartsWith("大偏心受拉", result);
-                capacities.Add(Number(result, @"Nu=\s*([0-9.]+)kN"));
-            });
-        Assert.True(capacities[1] < capacities[0], string.Join(",", capacities));
+        var r = Twice<RALLAREN207>(207, T207, "粘钢板偏拉柱复核", "textBox17", new[] { "200", "260" });
+        Assert.All(r, x => Assert.StartsWith("大偏心受拉", x));
+        Assert.True(Number(r[1], Nu) < Number(r[0], Nu), string.Join(" | ", r));
     }
-
-    [Fact]
-    public void Dialog207RejectsAZeroFirstStageTension() =>
-        Ui.Run(() => Rejects<RALLAREN207>(207, "RALLAREN-207 偏心受拉构件承载力复核", "粘钢板偏拉柱复核", ("textBox14", "0")));
 
     [Fact]
     public void Check208CombinesTheStageMoments()
     {
-        var results = new List<string>();
-        foreach (var mq in new[] { "300", "1000" })
-            Ui.Run(() => results.Add(Calculate<RALLAREN208>(208, "RALLAREN-208预应力梁顶加高梁底粘钢板提高受弯承载力复核", "PC梁增高粘钢复核", ("textBox22", mq))));
         // γ0·Md = 1.3(MG1+MG2)+1.5Mq = 1750 and 2800 kN·m.
-        Assert.Contains("Mu≥γ0×Md= 1750.0kN·m", results[0]);
-        Assert.Contains("Mu＜γ0×Md=  1.0× 2800.0= 2800.0kN·m", results[1]);
+        var r = Twice<RALLAREN208>(208, T208, "PC梁增高粘钢复核", "textBox22", new[] { "300", "1000" });
+        Assert.Contains("Mu≥γ0×Md= 1750.0kN·m", r[0]);
+        Assert.Contains("Mu＜γ0×Md=  1.0× 2800.0= 2800.0kN·m", r[1]);
     }
 
-    [Fact]
-    public void Dialog208RejectsNoTendons() =>
-        Ui.Run(() => Rejects<RALLAREN208>(208, "RALLAREN-208预应力梁顶加高梁底粘钢板提高受弯承载力复核", "PC梁增高粘钢复核", ("textBox17", "0")));
+    /// <summary>One harmless mistake per dialog: the error shows and nothing is written.</summary>
+    [Theory]
+    [InlineData(201, "textBox4", "40")]     // b below 50 mm
+    [InlineData(203, "textBox17", "0")]     // strap spacing 0
+    [InlineData(204, "textBox16", "0")]     // no axial force
+    [InlineData(206, "textBox6", "0")]      // no bars
+    [InlineData(207, "textBox14", "0")]     // no first-stage tension
+    [InlineData(208, "textBox17", "0")]     // no tendons
+    public void DialogRejectsABadInput(int keyid, string box, string value)
+    {
+        Ui.Run(() =>
+        {
+            switch (keyid)
+            {
+                case 201: Rejects<RALLAREN201>(keyid, T201, "粘钢板受弯梁设计", (box, value)); break;
+                case 203: Rejects<RALLAREN203>(keyid, T203, "粘钢板梁受剪复核", (box, value)); break;
+                case 204: Rejects<RALLAREN204>(keyid, T204, "粘钢板偏压柱复核", (box, value)); break;
+                case 206: Rejects<RALLAREN205>(keyid, T206, "粘钢板轴拉柱复核", (box, value)); break;
+                case 207: Rejects<RALLAREN207>(keyid, T207, "粘钢板偏拉柱复核", (box, value)); break;
+                default: Rejects<RALLAREN208>(keyid, T208, "PC梁增高粘钢复核", (box, value)); break;
+            }
+        });
+    }
 
     /// <summary>
     /// SDBC0204's branches for a 400×600 C30 column, HRB400 bars 1500/1500 mm², Q235 plates
@@ -200,7 +173,7 @@ public class Group2DialogTests
             Sdbc0204.SDBC0204("Z1", 40, 40, 400, 600, 30, 400, 1, 10, 10, 300, 300, 4000, 1.0, 1500, 1500, 100, nd, md);
             var result = StaticParameter.TXT;
             Assert.StartsWith(branch, result);
-            var nu = Number(result, @"Nu=\s*([0-9.]+)kN");
+            var nu = Number(result, Nu);
             Assert.Equal(pass, nu >= nd);
             Assert.Contains(pass ? "≥γ0×Nd" : "<γ0×Nd", result);
             var report = Ui.Report("temp9.tex");
