@@ -47,7 +47,7 @@ public class RALLAREN204 : Form
             iab = (int)RALLAREN201.Num(textBox7), lh0 = (int)RALLAREN201.Num(textBox8);
         double zd2 = RALLAREN201.Num(textBox16);
         if (!RALLAREN201.Section(this, ib, ih, ia + iab) || !RALLAREN201.Check(this, lh0 <= 0, "柱计算长度l0不能是0 ！")
-            || !RALLAREN201.Check(this, zd2 <= 0, "轴心压力Nd须大于0 ！"))
+            || !RALLAREN201.Check(this, zd2 <= 0 || RALLAREN201.Num(textBox17) <= 0, "偏心受压构件的轴心压力Nd和弯矩Md须大于0 ！"))
             return;
         var name = RALLAREN201.Start(textBox1);
         Bputfig1.BPUTFIG(204, 4, ib, ih);
