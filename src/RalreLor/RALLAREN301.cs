@@ -1,0 +1,275 @@
+using System.Drawing;
+
+namespace RalreLor;
+
+/// <summary>
+/// Input form for the bonded fibre flexural jobs 301 to 304: 301/303 design a sheet/plate for a
+/// design moment with Sdbb301.SCSFBBM, 302/304 check a given sheet/plate with Sdbb302.SDBB302.
+/// Its static members build and finish the other fibre dialogs of menu group 3 as well
+/// (RALLAREN305, 306, 307 and 308).
+/// </summary>
+public class RALLAREN301 : Form
+{
+    private TextBox textBox1, textBox2, textBox3;
+    private TextBox textBox4, textBox5, textBox6, textBox7, textBox8, textBox9, textBox10, textBox11, textBox12, textBox13, textBox14, textBox15;
+    private ComboBox comboBox1, comboBox2, comboBox3, comboBox4, comboBox5;
+    private NumericUpDown numericUpDown1;
+    private Button button1, ConvertToWord;
+    private PictureBox pictureBox1;
+
+    public RALLAREN301()
+    {
+        InitializeComponent();
+    }
+
+    private void RALLAREN301_Load(object sender, EventArgs e)
+    {
+        Text = StaticParameter.formtitle;
+        var keyid = StaticParameter.KEYID;
+        var design = keyid == 301 || keyid == 303;
+        // Sheets (301/302) take the WRITEFB grades, plates (303/304) the WRITEFP grades.
+        comboBox4.Items.AddRange(keyid <= 302
+            ? new object[] { "碳纤维布I级3400", "碳纤维布II级3000", "高强玻璃纤维2200", "无碱玻璃纤维1500" }
+            : new object[] { "碳纤维板I级2400", "碳纤维板II级2000" });
+        comboBox4.SelectedIndex = 0;
+        // The design jobs take γ0·Md, the checks the width of the fibre instead.
+        ShowInput(textBox14, design);
+        ShowInput(comboBox5, design);
+        ShowInput(textBox15, !design);
+        ((Label)textBox15.Tag).Text = keyid == 302 ? "纤维布宽度 b_f (mm)" : "纤维板宽度 b_f (mm)";
+        WatchInputs(this, textBox2, textBox3, ConvertToWord);
+    }
+
+    private void button1_Click(object sender, EventArgs e)
+    {
+        var keyid = StaticParameter.KEYID;
+        var name = textBox1.Text;
+        int ib = (int)Num(textBox4), ih = (int)Num(textBox5), ibf = (int)Num(textBox6), ihf = (int)Num(textBox7);
+        int ia = (int)Num(textBox8), iab = (int)Num(textBox9);
+        var ics = Rallaren0.GTCOMBCO(comboBox1.SelectedItem.ToString());
+        var iss = int.Parse(comboBox2.SelectedItem.ToString());
+        // Table 7.2.3 of the routines: I类环境 is KZY 1, the other classes 0.
+        var kzy = comboBox3.SelectedIndex == 0 ? 1 : 0;
+        var jss = keyid <= 302 ? ScsbmF.GTCOMBF(comboBox4.SelectedIndex + 1) : ScsbmF.GTCOMBFP(comboBox4.SelectedIndex + 1);
+        var nf = (int)numericUpDown1.Value;
+        double tf = Num(textBox10), As = Num(textBox11), asb = Num(textBox12), xmk = Num(textBox13);
+        double md = Num(textBox14), bf = Num(textBox15);
+        var gam0 = double.Parse(comboBox5.SelectedItem.ToString());
+        var design = keyid == 301 || keyid == 303;
+
+        var errors = 0;
+        Check(ib < 50, "输入的 b 不能小于允许值 50 mm！", ref errors);
+        Check(ih < 50, "输入的 h 不能小于允许值 50 mm！", ref errors);
+        Check(ia <= 0 || ia >= ih, "受拉钢筋合力点距离 a 应大于 0 且小于 h ！", ref errors);
+        Check(As < 0.1, "纵向受力钢筋截面积As不能是0 ！", ref errors);
+        Check(tf <= 0, "纤维单层厚度 t_f 不能是 0 ！", ref errors);
+        Check(!design && bf <= 0, "纤维宽度 b_f 不能是 0 ！", ref errors);
+        Check(design && md <= 0, "弯矩设计值 Md 不能是 0 ！", ref errors);
+        CheckTrial(ib, ih, ref errors);
+        if (Refused(errors, textBox2))
+            return;
+
+        StaticParameter.NMGJ = name;
+        StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
+        pictureBox1.Image = null;
+        SCSFIG.SFIGPC(keyid, ib, ih, ibf, ihf, ihf, ia, 0, (float)asb);
+        ShowPicture(pictureBox1);
+        // SCSFBBM fixes its own γ0 at 1, so it is given γ0·Md.
+        if (design)
+            Sdbb301.SCSFBBM(keyid, name, ia, iab, ib, ih, ibf, ihf, ics, iss, jss, kzy, nf, As, asb, xmk, gam0 * md, 0, tf);
+        else
+            Sdbb302.SDBB302(keyid, name, ia, iab, ib, ih, ibf, ihf, ics, iss, jss, kzy, 0, nf, As, asb, xmk, bf, 0, tf);
+        var outName = keyid == 301 ? "粘纤维布梁的设计" : keyid == 302 ? "粘纤维布梁的复核" : keyid == 303 ? "粘纤维板梁的设计" : "粘纤维板梁的复核";
+        ShowResult(outName + ".OUT", textBox2, textBox3, ConvertToWord);
+    }
+
+    private void InitializeComponent()
+    {
+        SuspendLayout();
+        textBox1 = AddBox(this, "构件名称", "textBox1", "L1", 10, 10, false);
+        textBox1.MaxLength = 20;
+        textBox1.KeyPress += Function2.Textbox_KeyPressFileName;
+        textBox1.Leave += Function2.FileNameTextBox_KeyLeave;
+        textBox4 = AddBox(this, "梁截面宽度 b (mm)", "textBox4", "300", 10, 45, true);
+        textBox5 = AddBox(this, "梁截面高度 h (mm)", "textBox5", "600", 10, 80, true);
+        textBox6 = AddBox(this, "受压翼缘宽度 b'f (mm)", "textBox6", "300", 10, 115, true);
+        textBox7 = AddBox(this, "受压翼缘高度 h'f (mm)", "textBox7", "100", 10, 150, true);
+        textBox8 = AddBox(this, "受拉钢筋合力点距离 a (mm)", "textBox8", "40", 10, 185, true);
+        textBox9 = AddBox(this, "受压钢筋合力点距离 a' (mm)", "textBox9", "40", 10, 220, true);
+        comboBox1 = AddCombo(this, "混凝土强度等级", "comboBox1", ConcreteGrades, 2, 10, 255);
+        comboBox2 = AddCombo(this, "钢筋强度等级 (MPa)", "comboBox2", StaticParameter.CGJ, 2, 10, 290);
+        textBox11 = AddBox(this, "受拉钢筋截面积 As (mm²)", "textBox11", "1520", 310, 10, false);
+        textBox12 = AddBox(this, "受压钢筋截面积 A's (mm²)", "textBox12", "402", 310, 45, false);
+        comboBox4 = AddCombo(this, "纤维品种", "comboBox4", new object[0], 0, 310, 80);
+        comboBox4.Width = 150;
+        comboBox3 = AddCombo(this, "环境类别", "comboBox3", Environments, 0, 310, 115);
+        numericUpDown1 = AddLayers(this, 310, 150);
+        textBox10 = AddBox(this, "单层纤维厚度 t_f (mm)", "textBox10", "0.167", 310, 185, false);
+        textBox13 = AddBox(this, "粘贴时弯矩 Md1 (kN·m)", "textBox13", "80", 310, 220, false);
+        textBox14 = AddBox(this, "弯矩设计值 Md (kN·m)", "textBox14", "300", 310, 255, false);
+        textBox15 = AddBox(this, "纤维布宽度 b_f (mm)", "textBox15", "200", 310, 255, false);
+        comboBox5 = AddCombo(this, "结构重要性系数 γ0", "comboBox5", Gamma0, 1, 310, 290);
+        AddOutputs(this, 330, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
+        button1.Click += button1_Click;
+        Name = "RALLAREN301";
+        Load += RALLAREN301_Load;
+        ResumeLayout(false);
+        PerformLayout();
+    }
+
+    // The controls and steps below are shared by the fibre dialogs of menu group 3.
+
+    internal static readonly object[] ConcreteGrades = { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60", "C65", "C70", "C75", "C80" };
+    internal static readonly object[] Gamma0 = { "0.9", "1.0", "1.1" };
+    internal static readonly object[] Environments = { "I类环境", "II、III、IV类环境" };
+    /// <summary>The six fibre grades of ScsbmF.GTCOMBFB (index + 1), as RALLAREN311 lists them.</summary>
+    internal static readonly object[] Fibres = { "碳纤维布I级3400", "碳纤维布II级3000", "碳纤维板I级2400", "碳纤维板II级2000", "高强玻璃纤维2200", "无碱玻璃纤维1500" };
+
+    /// <summary>A labelled number (or name) box; the label is kept in Tag so both can be hidden together.</summary>
+    internal static TextBox AddBox(Control parent, string label, string name, string text, int x, int y, bool integer)
+    {
+        var box = new TextBox { Name = name, Text = text, Location = new Point(x + 200, y), Size = new Size(85, 25), MaxLength = 9, TextAlign = HorizontalAlignment.Right };
+        if (name != "textBox1")
+        {
+            box.KeyPress += integer ? Function2.Textbox_KeyPressInt : Function2.Textbox_KeyPressFloat;
+            box.Leave += (s, e) =>
+            {
+                if (box.Text == "")
+                    box.Text = "0";
+            };
+        }
+        box.Tag = AddLabel(parent, label, x, y);
+        parent.Controls.Add(box);
+        return box;
+    }
+
+    internal static ComboBox AddCombo(Control parent, string label, string name, object[] items, int index, int x, int y)
+    {
+        var combo = new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(x + 200, y), Size = new Size(85, 25) };
+        combo.Items.AddRange(items);
+        if (items.Length > 0)
+            combo.SelectedIndex = index;
+        combo.Tag = AddLabel(parent, label, x, y);
+        parent.Controls.Add(combo);
+        return combo;
+    }
+
+    /// <summary>The fibre layer count n_f, 1 to 20.</summary>
+    internal static NumericUpDown AddLayers(Control parent, int x, int y)
+    {
+        var layers = new NumericUpDown { Name = "numericUpDown1", Minimum = 1, Maximum = 20, Value = 2, Location = new Point(x + 200, y), Size = new Size(85, 25), TextAlign = HorizontalAlignment.Right };
+        layers.Enter += Function2.SelectAll;
+        layers.KeyPress += Function2.numericUpDown_KeyPressNoDot;
+        layers.Leave += Function2.numericUpDown_KeyLeave;
+        layers.Tag = AddLabel(parent, "纤维层数 n_f", x, y);
+        parent.Controls.Add(layers);
+        return layers;
+    }
+
+    private static Label AddLabel(Control parent, string text, int x, int y)
+    {
+        var label = new Label { Text = text, Location = new Point(x, y + 3), Size = new Size(198, 22), TextAlign = ContentAlignment.MiddleRight };
+        parent.Controls.Add(label);
+        return label;
+    }
+
+    internal static void ShowInput(Control input, bool visible)
+    {
+        input.Visible = visible;
+        ((Label)input.Tag).Visible = visible;
+    }
+
+    /// <summary>
+    /// 计算 (button1) and 转换为Word under the inputs that end at <paramref name="top"/>, the result
+    /// line and the brief below them, and the preview on the right; sizes the window to show them all.
+    /// </summary>
+    internal static void AddOutputs(Form form, int top, out Button button1, out Button convertToWord, out TextBox textBox2, out TextBox textBox3, out PictureBox pictureBox1)
+    {
+        button1 = new Button { Name = "button1", Text = "计算", Location = new Point(210, top), Size = new Size(90, 32) };
+        convertToWord = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(310, top), Size = new Size(120, 32), Enabled = false };
+        convertToWord.Click += (s, e) => Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
+        textBox2 = new TextBox { Name = "textBox2", Location = new Point(10, top + 42), Size = new Size(890, 25), ReadOnly = true, Text = "等待计算" };
+        textBox3 = new TextBox { Name = "textBox3", Location = new Point(10, top + 75), Size = new Size(890, 200), ReadOnly = true, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false };
+        pictureBox1 = new PictureBox { Name = "pictureBox1", Location = new Point(610, 10), Size = new Size(290, 290), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
+        form.Controls.AddRange(new Control[] { button1, convertToWord, textBox2, textBox3, pictureBox1 });
+        form.Font = new Font("Microsoft YaHei UI", 10.5F, FontStyle.Regular, GraphicsUnit.Point);
+        form.AutoScaleMode = AutoScaleMode.None;
+        form.ClientSize = new Size(910, top + 285);
+        form.FormBorderStyle = FormBorderStyle.FixedDialog;
+        form.MaximizeBox = false;
+        form.StartPosition = FormStartPosition.CenterParent;
+    }
+
+    /// <summary>Any change of an input clears the result and disables Word export, so a stale report cannot be exported.</summary>
+    internal static void WatchInputs(Form form, TextBox textBox2, TextBox textBox3, Button convertToWord)
+    {
+        EventHandler changed = (s, e) =>
+        {
+            textBox2.Text = "等待计算";
+            textBox3.Text = "";
+            convertToWord.Enabled = false;
+        };
+        foreach (Control c in form.Controls)
+        {
+            if (c is TextBox && c != textBox2 && c != textBox3 || c is NumericUpDown)
+                c.TextChanged += changed;
+            else if (c is ComboBox combo)
+                combo.SelectedIndexChanged += changed;
+        }
+    }
+
+    internal static double Num(TextBox box)
+    {
+        double.TryParse(box.Text, out var value);
+        return value;
+    }
+
+    internal static void Check(bool bad, string message, ref int errors)
+    {
+        if (!bad)
+            return;
+        MessageBox.Show(message, "错误！");
+        errors++;
+    }
+
+    /// <summary>The learning version accepts only b = 400 with h up to 600, as RALLAREN311 does.</summary>
+    internal static void CheckTrial(int ib, int ih, ref int errors)
+    {
+        if (StaticParameter.KTRY == 1 && !(ib == 400 && ih <= 600))
+            Check(true, "截面尺寸超出学习版的范围！", ref errors);
+    }
+
+    /// <summary>On a bad input, ERRDEALW writes the error text and the result line shows it; nothing is computed or saved.</summary>
+    internal static bool Refused(int errors, TextBox textBox2)
+    {
+        if (errors == 0)
+            return false;
+        Rallaren0.ERRDEALW(StaticParameter.KEYID);
+        textBox2.Text = StaticParameter.IDF_STRING1;
+        return true;
+    }
+
+    /// <summary>Shows bar1.jpg through a copy, so the file stays free for the next drawing.</summary>
+    internal static void ShowPicture(PictureBox pictureBox1)
+    {
+        var image = Image.FromFile("bar1.jpg");
+        pictureBox1.Image = new Bitmap(image);
+        image.Dispose();
+    }
+
+    /// <summary>
+    /// Shows StaticParameter.TXT and text8.tex, copies text8.tex to PATHL + outName and temp9.tex to
+    /// PATHL + NMGA (asking before an existing report is overwritten), and enables Word export.
+    /// </summary>
+    internal static void ShowResult(string outName, TextBox textBox2, TextBox textBox3, Button convertToWord)
+    {
+        textBox2.Text = StaticParameter.TXT;
+        textBox3.Text = File.ReadAllText("text8.tex");
+        File.Copy("text8.tex", StaticParameter.PATHL + outName, true);
+        var report = StaticParameter.PATHL + StaticParameter.NMGA;
+        if (!File.Exists(report) || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！",
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            File.Copy("temp9.tex", report, true);
+        convertToWord.Enabled = true;
+    }
+}

@@ -1,0 +1,84 @@
+using System.Text.RegularExpressions;
+using RalreLor;
+
+namespace RALLAREN.Tests;
+
+/// <summary>The fibre dialogs of menu group 3 (301–310): each KEYID computes from its inputs, and each dialog refuses a bad input.</summary>
+public class Group3DialogTests
+{
+    /// <summary>
+    /// Opens the dialog as the handler does, runs it with two values of one input and checks that the
+    /// result line and the brief moved with it, that the .OUT copy and the report were written and
+    /// that the section picture was drawn. Returns the two result lines.
+    /// </summary>
+    private static string[] Computes<T>(int keyid, string title, string outName, string box, string first, string second, params (string, string)[] inputs) where T : Form, new()
+    {
+        var lines = new List<string>();
+        var briefs = new List<string>();
+        Ui.Run(() =>
+        {
+            var start = DateTime.UtcNow;
+            var form = Ui.Open<T>(keyid, title);
+            Assert.Equal(title, form.Text);
+            Ui.Fill(form, inputs);
+            foreach (var value in new[] { first, second })
+            {
+                Ui.Fill(form, (box, value));
+                Ui.Click(form);
+                lines.Add(Ui.Get<TextBox>(form, "textBox2").Text);
+                briefs.Add(Ui.Get<TextBox>(form, "textBox3").Text);
+                Assert.Equal(File.ReadAllText(Ui.Project + outName + ".OUT"), briefs.Last());
+                Assert.True(Ui.Get<Button>(form, "ConvertToWord").Enabled);
+            }
+            Assert.Equal("L1b" + keyid + ".tex", StaticParameter.NMGA);
+            Assert.Contains(@"\end{document}", Ui.Report(Ui.Project + StaticParameter.NMGA));
+            Assert.True(Ui.PictureDrawnSince(start));
+        });
+        Assert.NotEqual(lines[0], lines[1]);
+        Assert.NotEqual(briefs[0], briefs[1]);
+        return lines.ToArray();
+    }
+
+    /// <summary>
+    /// Runs the dialog with one bad input: an error box shows (Mono's box keeps its text out of reach,
+    /// so only its "错误！" title is checked), the result line says so and nothing is saved.
+    /// </summary>
+    private static void Refuses<T>(int keyid, string title, params (string, string)[] inputs) where T : Form, new()
+    {
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<T>(keyid, title);
+            Ui.Fill(form, inputs);
+            Ui.Click(form);
+            Assert.Contains(Ui.Messages, m => m.StartsWith("错误！"));
+            Assert.Equal(StaticParameter.IDF_STRING1, Ui.Get<TextBox>(form, "textBox2").Text);
+            Assert.Empty(Directory.GetFiles(Ui.Project.TrimEnd('\\')));
+        });
+    }
+
+    private static double Number(string line, string name) =>
+        double.Parse(Regex.Match(line, Regex.Escape(name) + @"=\s*([-0-9.]+)").Groups[1].Value);
+
+    [Theory]
+    [InlineData(301, "RALLAREN-301粘贴纤维复合布加固受弯构件正截面设计", "粘纤维布梁的设计", "Af=")]
+    [InlineData(303, "RALLAREN-303 粘贴纤维复合板加固受弯构件正截面设计", "粘纤维板梁的设计", "Af=")]
+    public void FlexuralDesignSizesTheFibreForTheMoment(int keyid, string title, string outName, string result)
+    {
+        var lines = Computes<RALLAREN301>(keyid, title, outName, "textBox14", "300", "340");
+        Assert.Contains(result, lines[0]);
+        Assert.True(Number(lines[1], "Af") > Number(lines[0], "Af"), string.Join(" / ", lines));
+    }
+
+    [Theory]
+    [InlineData(302, "RALLAREN-302 粘贴纤维复合布加固受弯构件正截面复核", "粘纤维布梁的复核")]
+    [InlineData(304, "RALLAREN-304 粘贴纤维复合板材加固受弯构件正截面复核", "粘纤维板梁的复核")]
+    public void FlexuralCheckGivesTheCapacityOfTheFibre(int keyid, string title, string outName)
+    {
+        var lines = Computes<RALLAREN301>(keyid, title, outName, "textBox15", "100", "200");
+        Assert.True(Number(lines[1], "Mu") > Number(lines[0], "Mu"), string.Join(" / ", lines));
+    }
+
+    [Fact]
+    public void FlexuralDialogRefusesANarrowBeam() =>
+        Refuses<RALLAREN301>(301, "RALLAREN-301粘贴纤维复合布加固受弯构件正截面设计", ("textBox4", "30"));
+}
