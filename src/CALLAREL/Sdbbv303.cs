@@ -351,14 +351,15 @@ namespace CALLAREL
                         }
 
                         // VU0A is reused here and now holds the strengthened capacity in newtons,
-                        // not kN. VCD (kN) is scaled by 1000, and the strip term is
+                        // not kN. VBD (kN), the V_cs printed above with its bent-bar term and taken
+                        // off γ0·Vd for V_f, is scaled by 1000, and the strip term is
                         // MPa·mm²·(mm/mm), which is also N. The checks below divide by 1000 before
                         // comparing with γ0·Vd. Example: ES=1200, NF=1, TF=0.167, JBF=100,
                         // REFES=410, JSF=200 gives 82,164 N from the strips. JSF must be positive
                         // here.
-                        VU0A = 1000.0 * VCD + 2.0 * ES * NF * TF * JBF * REFES / JSF;
+                        VU0A = 1000.0 * VBD + 2.0 * ES * NF * TF * JBF * REFES / JSF;
                         SW2.WriteLine("$V_u=V_{cs}+2f_{fe}n_ft_fb_fh_{fe}/s_f$\\\\[9pt]");
-                        SW2.WriteLine("$={0,9:F0}+2\\times{1,7:F1}\\times{2,2}\\times{3,6:F3}\\times{4,4}\\times{5,7:F1}/{6,4}={7,9:F0}N$\\\\[9pt]", 1000 * VCD, ES, NF, TF, JBF, REFES, JSF, VU0A);
+                        SW2.WriteLine("$={0,9:F0}+2\\times{1,7:F1}\\times{2,2}\\times{3,6:F3}\\times{4,4}\\times{5,7:F1}/{6,4}={7,9:F0}N$\\\\[9pt]", 1000 * VBD, ES, NF, TF, JBF, REFES, JSF, VU0A);
                         // Both branches give the same verdict. The replaced-spacing branch also
                         // reports the spacing used.
                         if (Math.Abs(MFC) < 0.05)

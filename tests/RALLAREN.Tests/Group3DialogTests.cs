@@ -81,4 +81,36 @@ public class Group3DialogTests
     [Fact]
     public void FlexuralDialogRefusesANarrowBeam() =>
         Refuses<RALLAREN301>(301, "RALLAREN-301粘贴纤维复合布加固受弯构件正截面设计", ("textBox4", "30"));
+
+    private const string Title305 = "RALLAREN-305 受弯构件斜截面粘贴纤维带加固复核";
+
+    /// <summary>
+    /// The strips take the shear the beam lacks; with bent bars (A_sb) the strengthened Vu counts
+    /// the same V_cs, bent bars included, that the strip demand V_f = γ0·Vd − V_cs takes off.
+    /// </summary>
+    [Fact]
+    public void ShearCheckCountsStripsAndBentBars()
+    {
+        var lines = Computes<RALLAREN305>(305, Title305, "粘纤维梁受剪复核", "textBox19", "450", "420");
+        Assert.Contains("加固梁的受剪承载力Vu=", lines[0]);
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<RALLAREN305>(305, Title305);
+            Ui.Fill(form, ("textBox15", "400"));
+            Ui.Click(form);
+            Ui.Click(form);
+            var report = Ui.Report("temp9.tex");
+            var vf = Regex.Match(report, @"V_f=\\gamma_0V_d-V_\{cs\}=\s*[0-9.]+\\times\s*[0-9.]+-\s*([0-9.]+)=");
+            var vu = Regex.Match(report, @"V_u=V_\{cs\}\+2f_\{fe\}n_ft_fb_fh_\{fe\}/s_f\$\\\\\[9pt\]\s*\$=\s*([0-9]+)\+");
+            Assert.True(vf.Success && vu.Success, report);
+            // V_cs is printed in kN with two decimals there and in N here.
+            Assert.InRange(double.Parse(vu.Groups[1].Value) - 1000 * double.Parse(vf.Groups[1].Value), -10, 10);
+            // The routine appends to text8.tex; the dialog starts each run with a fresh brief.
+            Assert.Single(File.ReadAllLines("text8.tex"), l => l.StartsWith(" b="));
+        });
+    }
+
+    [Fact]
+    public void ShearDialogRefusesAStirrupSpacingOfZero() =>
+        Refuses<RALLAREN305>(305, Title305, ("textBox9", "0"));
 }
