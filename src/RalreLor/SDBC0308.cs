@@ -56,7 +56,7 @@ namespace RalreLor
 
             // Fills the fibre modulus, fibre strength and fsd through out parameters. These must
             // be set before any strengthened-section step reads them.
-            Sdbc0305.INOUTINFO(IA, IAB, IB, IH, IC0, IS0, ISF, JBF, 308, 10, NF, AS, ASB, out fiberModulus, out fiberStrainLimit, out extraValue1, fcd, out fiberStrength, out extraValue2, out fsd, GAM0, TF, XM1, XM2, ZD1, ZD2);
+            Sdbc0305.INOUTINFO(IA, IAB, IB, IH, IC0, IS0, ISF, JBF, 310, 10, NF, AS, ASB, out fiberModulus, out fiberStrainLimit, out extraValue1, fcd, out fiberStrength, out extraValue2, out fsd, GAM0, TF, XM1, XM2, ZD1, ZD2);
             
             FileStream fsw2 = new FileStream("temp9.tex", FileMode.Append, FileAccess.Write);
             // temp9.tex is written in GB2312 for the Chinese report text. On .NET 6 that encoding
@@ -115,10 +115,10 @@ namespace RalreLor
                 if (x < 2d * IAB)
                 {
                     swtemp9.WriteLine("$x<2a'_s$取$x=2a'_s={0,3}mm$\\\\[9pt]", IAB + IAB);
-                    capacity = fsd * AS * (h0 - IAB) / es;
+                    capacity = fsd * AS * (h0 - IAB) / esPrime;
                     swtemp9.WriteLine("$N_u=\\frac{{f_{{sd}}A_s(h_0-a'_s)}}{{e'_s}}=\\frac{{{0,4:F0}\\times{1,8:F1}\\times({2,4}-{3,3})}}{{{4,8:F1}}}={5,12:F0}N$\\\\[9pt]", fsd, AS,
                                                     IH - IA, IAB,
-                                                    es, capacity);
+                                                    esPrime, capacity);
                 }
                 else if (x >= 2d * IAB && x <= xiB * h0)
                 {
@@ -138,8 +138,8 @@ namespace RalreLor
                                                                                    xiB, h0, capacity
                         );
                 }
-                // ZD2 × 1000 converts the design force from kN to N to compare it with capacity.
-                if (capacity >= ZD2 * 1000d)
+                // γ0·ZD2 × 1000 converts the design force from kN to N to compare it with capacity.
+                if (capacity >= GAM0 * ZD2 * 1000d)
                 {
                     swtemp9.WriteLine("$N_u\\geq \\gamma_0N_d={0,3:F1}\\times{1,8:F1}={2,8:F1}\\ ,$满足要求，可不加固。\\\\[9pt]", GAM0, ZD2, GAM0 * ZD2);
                     result = string.Format("Nu={0,8:F1}kN≥γ0×Nd={1,8:F1}满足要求，可不加固。", 0.001 * capacity, GAM0 * ZD2);
@@ -311,8 +311,7 @@ namespace RalreLor
                         swtext8.WriteLine($" Nu=Fsd×As+σf×Af-Fcd×b×x-F'sd×A's={capacity,12:F0}N");
                     }
 
-                    // capacity is in N and ZD2 in kN. In the failing branch result is assigned
-                    // twice, and only the second assignment reaches StaticParameter.TXT.
+                    // capacity is in N and ZD2 in kN.
                     if (0.001 * capacity >= ZD2)
                     {
                         swtemp9.WriteLine("大偏心受拉, 承载力$N_u={0,7:F2}kN\\ge N_{{d2}}$满足要求。\\\\[9pt]", 0.001 * capacity);
@@ -324,10 +323,6 @@ namespace RalreLor
                         swtemp9.WriteLine("大偏心受拉, 承载力$N_u={0,7:F2}kN<N_{{d2}}$不满足要求。\\\\[9pt]", 0.001 * capacity);
                         swtext8.WriteLine($" 大偏心受拉, 承载力Nu={0.001 * capacity,7:F2}kN不满足要求");
                         result = string.Format("大偏心受拉, 承载力Nu={0,7:F2}kN不满足要求", 0.001 * capacity);
-                        swtemp9.WriteLine("$\\eta e_0={0,8:F1}={1,8:F1}\\leq a={2,7:F1}mm$,\\ 为小偏心受拉构件。\\\\[9pt]", e0, e0, coefA);
-                        swtemp9.WriteLine("构件为小偏心受拉，不能采用粘纤维加固法\\\\[9pt]");
-                        swtext8.WriteLine($" 构件为小偏心受拉，不能采用粘纤维加固法");
-                        result = string.Format("构件为小偏心受拉，不能采用粘纤维加固法");
                     }
                 }
             }

@@ -9,7 +9,7 @@ namespace RalreLor
         /// Checks a large-eccentric column, first as built and then with bonded fibre sheets, and
         /// appends the steps to temp9.tex (GB2312) as a typeset report and to text8.tex as a short
         /// summary. Lengths are in mm, ZD1/ZD2 in kN and XM1/XM2 in kN·m. Forces computed here are
-        /// in N, so they are compared against ZD2 * 1000. Every path ends at XX1, which closes the
+        /// in N, so ZD2 is scaled by 1000 to compare them. Every path ends at XX1, which closes the
         /// report and stores the summary in StaticParameter.TXT.
         /// </summary>
         public static void SDBC0305(string NMGJ, int IA, int IAB, int IB, int IH, int IC0, int IS0, int KZY, int ISF, int JBF, int LH0, int NF, double GAM0, double AS, double ASB, double TF, double ZD1, double ZD2, double XM1, double XM2)
@@ -58,7 +58,7 @@ namespace RalreLor
             // summary starts empty on each run, and it closes both files before returning. A
             // second write handle opened while the first is still open would fail under the
             // default FileShare.Read.
-            INOUTINFO(IA, IAB, IB, IH, IC0, IS0, ISF, JBF, 305, LH0, NF, AS, ASB, out double EF, out double EPSF, out double EPSMAX, fsd, out double FFB, out double FFS, out double FY0, GAM0, TF, XM1, XM2, ZD1, ZD2);
+            INOUTINFO(IA, IAB, IB, IH, IC0, IS0, ISF, JBF, 307, LH0, NF, AS, ASB, out double EF, out double EPSF, out double EPSMAX, fsd, out double FFB, out double FFS, out double FY0, GAM0, TF, XM1, XM2, ZD1, ZD2);
             FileStream fs = new FileStream("temp9.tex", FileMode.Append, FileAccess.Write);
             StreamWriter sw = new StreamWriter(fs, Encoding.GetEncoding("GB2312"));
             FileStream fs1 = new FileStream("text8.tex", FileMode.Append, FileAccess.Write);
@@ -81,7 +81,7 @@ namespace RalreLor
             sw.WriteLine("\\indent$=0.9\\times{0,5:F3}\\times[{1,4:F1}\\times{2,9:F0}+{3,4:F0}\\times{4,7:F1}]={5,8:F2}kN$\\\\[9pt]", phi, fsd, As, FY0, AS + ASB, NDX2 / 1000.0);
             string sjc = string.Format("φ={0,5:F3}; Nu={1,8:F2}kN", phi, NDX2 / 1000.0);
             StaticParameter.TXT = sjc;
-            if (NDX2 >= ZD2 * 1000.0)
+            if (NDX2 >= GAM0 * ZD2 * 1000.0)
             {
                 m1.WriteLine(" Nu≥γ0×Nd2, 满足弯矩平面外承载力要求。");
                 sw.WriteLine("$N_u\\geq \\gamma_0N$,\\ 满足弯矩平面外承载力要求。\\\\[9pt]");
@@ -210,7 +210,7 @@ namespace RalreLor
                     }
                     // If the original section is adequate, the method jumps to the end and no
                     // strengthening is calculated.
-                    if (NDX2 >= ZD2 * 1000.0)
+                    if (NDX2 >= GAM0 * ZD2 * 1000.0)
                     {
                         m1.WriteLine(" Nu≥γ0×Nd={0,3:F1}×{1,8:F1}={2,8:F1},满足要求，可不加固。", GAM0, ZD2, GAM0 * ZD2);
                         sw.WriteLine("$N_u\\geq \\gamma_0N_d={0,3:F1}\\times{1,8:F1}={2,8:F1}\\ ,$满足要求，可不加固。\\\\[9pt]", GAM0, ZD2, GAM0 * ZD2);

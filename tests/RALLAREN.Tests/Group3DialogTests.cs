@@ -113,4 +113,79 @@ public class Group3DialogTests
     [Fact]
     public void ShearDialogRefusesAStirrupSpacingOfZero() =>
         Refuses<RALLAREN305>(305, Title305, ("textBox9", "0"));
+
+    private const string Title306 = "RALLAREN-306粘贴纤维布法轴心受压构件正截面加固复核";
+
+    [Theory]
+    [InlineData("400")]
+    [InlineData("0")]
+    public void ConfinedColumnGainsWithTheLayers(string width)
+    {
+        var lines = Computes<RALLAREN306>(306, Title306, "粘纤维轴压柱复核", "numericUpDown1", "2", "4", ("textBox4", width));
+        Assert.True(Number(lines[1], "Nu") > Number(lines[0], "Nu"), string.Join(" / ", lines));
+    }
+
+    [Fact]
+    public void ConfinedColumnDialogRefusesAShallowSection() =>
+        Refuses<RALLAREN306>(306, Title306, ("textBox5", "30"));
+
+    private const string Title307 = "RALLAREN-307大偏压柱粘贴纤维加固复核";
+    private const string Title310 = "RALLAREN-310大偏心受拉构件粘贴纤维加固复核";
+
+    [Fact]
+    public void EccentricCompressionCheckGivesTheStrengthenedCapacity()
+    {
+        var lines = Computes<RALLAREN307>(307, Title307, "大偏压粘纤维复核", "numericUpDown1", "1", "3");
+        Assert.StartsWith("大偏心受压, 承载力Nu=", lines[0]);
+        Assert.True(Number(lines[1], "Nu") > Number(lines[0], "Nu"), string.Join(" / ", lines));
+    }
+
+    /// <summary>
+    /// 310 has no l0, and a failing large-eccentric check says so. With x &lt; 2a's the unstrengthened
+    /// capacity is taken about the compression steel, Nu = fsd·As·(h0 − a's)/e's, and the input
+    /// section lists the tension loads.
+    /// </summary>
+    [Fact]
+    public void EccentricTensionCheckGivesTheStrengthenedCapacity()
+    {
+        var lines = Computes<RALLAREN307>(310, Title310, "大偏拉粘纤维复核", "textBox12", "100", "300");
+        Assert.All(lines, l => Assert.StartsWith("大偏心受拉, 承载力Nu=", l));
+        Assert.True(Number(lines[1], "Nu") > Number(lines[0], "Nu"), string.Join(" / ", lines));
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<RALLAREN307>(310, Title310);
+            Assert.False(Ui.Get<TextBox>(form, "textBox10").Visible);
+            Ui.Fill(form, ("textBox8", "1500"), ("textBox9", "800"), ("textBox15", "400"), ("textBox16", "200"));
+            Ui.Click(form);
+            var report = Ui.Report("temp9.tex");
+            Assert.Contains("第一阶段轴心拉力设计值", report);
+            // e0 = 500, e's = 500 + 600/2 − 40 = 760 mm; 330 × 1500 × (560 − 40)/760 = 338684 N.
+            Assert.Matches(@"\{e'_s\}=\\frac.*=\s*338684N", report);
+        });
+    }
+
+    [Fact]
+    public void EccentricDialogRefusesANoAxialForce() =>
+        Refuses<RALLAREN307>(310, Title310, ("textBox15", "0"));
+
+    private const string Title308 = "RALLAREN-308轴心受拉构件粘贴纤维布加固设计";
+    private const string Title309 = "RALLAREN-309轴心受拉构件粘贴纤维布加固复核";
+
+    [Fact]
+    public void TensionDesignSizesTheFibreForTheForce()
+    {
+        var lines = Computes<RALLAREN308>(308, Title308, "轴心拉粘纤维设计", "textBox8", "600", "700");
+        Assert.True(Number(lines[1], "Af") > Number(lines[0], "Af"), string.Join(" / ", lines));
+    }
+
+    [Fact]
+    public void TensionCheckGivesTheCapacityOfTheFibre()
+    {
+        var lines = Computes<RALLAREN308>(309, Title309, "轴心拉粘纤维复核", "textBox9", "200", "600");
+        Assert.True(Number(lines[1], "Nu") > Number(lines[0], "Nu"), string.Join(" / ", lines));
+    }
+
+    [Fact]
+    public void TensionDialogRefusesANarrowSection() =>
+        Refuses<RALLAREN308>(309, Title309, ("textBox4", "20"));
 }
