@@ -98,18 +98,18 @@ public class RALLAREN301 : Form
         textBox9 = AddBox(this, "受压钢筋合力点距离 a' (mm)", "textBox9", "40", 10, 220, true);
         comboBox1 = AddCombo(this, "混凝土强度等级", "comboBox1", ConcreteGrades, 2, 10, 255);
         comboBox2 = AddCombo(this, "钢筋强度等级 (MPa)", "comboBox2", StaticParameter.CGJ, 2, 10, 290);
-        textBox11 = AddBox(this, "受拉钢筋截面积 As (mm²)", "textBox11", "1520", 300, 10, false);
-        textBox12 = AddBox(this, "受压钢筋截面积 A's (mm²)", "textBox12", "402", 300, 45, false);
-        comboBox4 = AddCombo(this, "纤维品种", "comboBox4", new object[0], 0, 300, 80);
+        textBox11 = AddBox(this, "受拉钢筋截面积 As (mm²)", "textBox11", "1520", 305, 10, false);
+        textBox12 = AddBox(this, "受压钢筋截面积 A's (mm²)", "textBox12", "402", 305, 45, false);
+        comboBox4 = AddCombo(this, "纤维品种", "comboBox4", new object[0], 0, 305, 80);
         comboBox4.Width = 130;
-        comboBox3 = AddCombo(this, "环境类别", "comboBox3", Environments, 0, 300, 115);
+        comboBox3 = AddCombo(this, "环境类别", "comboBox3", Environments, 0, 305, 115);
         comboBox3.Width = 130;
-        numericUpDown1 = AddLayers(this, 300, 150);
-        textBox10 = AddBox(this, "单层纤维厚度 t_f (mm)", "textBox10", "0.167", 300, 185, false);
-        textBox13 = AddBox(this, "粘贴时弯矩 Md1 (kN·m)", "textBox13", "80", 300, 220, false);
-        textBox14 = AddBox(this, "弯矩设计值 Md (kN·m)", "textBox14", "300", 300, 255, false);
-        textBox15 = AddBox(this, "纤维布宽度 b_f (mm)", "textBox15", "200", 300, 255, false);
-        comboBox5 = AddCombo(this, "结构重要性系数 γ0", "comboBox5", Gamma0, 1, 300, 290);
+        numericUpDown1 = AddLayers(this, 305, 150);
+        textBox10 = AddBox(this, "单层纤维厚度 t_f (mm)", "textBox10", "0.167", 305, 185, false);
+        textBox13 = AddBox(this, "粘贴时弯矩 Md1 (kN·m)", "textBox13", "80", 305, 220, false);
+        textBox14 = AddBox(this, "弯矩设计值 Md (kN·m)", "textBox14", "300", 305, 255, false);
+        textBox15 = AddBox(this, "纤维布宽度 b_f (mm)", "textBox15", "200", 305, 255, false);
+        comboBox5 = AddCombo(this, "结构重要性系数 γ0", "comboBox5", Gamma0, 1, 305, 290);
         AddOutputs(this, 330, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
         button1.Click += button1_Click;
         Name = "RALLAREN301";
@@ -129,7 +129,7 @@ public class RALLAREN301 : Form
     /// <summary>A labelled number (or name) box; the label is kept in Tag so both can be hidden together.</summary>
     internal static TextBox AddBox(Control parent, string label, string name, string text, int x, int y, bool integer)
     {
-        var box = new TextBox { Name = name, Text = text, Location = new Point(x + 172, y), Size = new Size(85, 25), MaxLength = 9, TextAlign = HorizontalAlignment.Right };
+        var box = new TextBox { Name = name, Text = text, Location = new Point(x + 192, y), Size = new Size(85, 25), MaxLength = 9, TextAlign = HorizontalAlignment.Right };
         if (name != "textBox1")
         {
             box.KeyPress += integer ? Function2.Textbox_KeyPressInt : Function2.Textbox_KeyPressFloat;
@@ -146,7 +146,7 @@ public class RALLAREN301 : Form
 
     internal static ComboBox AddCombo(Control parent, string label, string name, object[] items, int index, int x, int y)
     {
-        var combo = new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(x + 172, y), Size = new Size(85, 25) };
+        var combo = new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(x + 192, y), Size = new Size(85, 25) };
         combo.Items.AddRange(items);
         if (items.Length > 0)
             combo.SelectedIndex = index;
@@ -158,7 +158,7 @@ public class RALLAREN301 : Form
     /// <summary>The fibre layer count n_f, 1 to 20.</summary>
     internal static NumericUpDown AddLayers(Control parent, int x, int y)
     {
-        var layers = new NumericUpDown { Name = "numericUpDown1", Minimum = 1, Maximum = 20, Value = 2, Location = new Point(x + 172, y), Size = new Size(85, 25), TextAlign = HorizontalAlignment.Right };
+        var layers = new NumericUpDown { Name = "numericUpDown1", Minimum = 1, Maximum = 20, Value = 2, Location = new Point(x + 192, y), Size = new Size(85, 25) };
         layers.Enter += Function2.SelectAll;
         layers.KeyPress += Function2.numericUpDown_KeyPressNoDot;
         layers.Leave += Function2.numericUpDown_KeyLeave;
@@ -169,7 +169,7 @@ public class RALLAREN301 : Form
 
     private static Label AddLabel(Control parent, string text, int x, int y)
     {
-        var label = new Label { Text = text, Location = new Point(x, y + 3), Size = new Size(170, 22), TextAlign = ContentAlignment.MiddleRight };
+        var label = new Label { Text = text, Location = new Point(x, y + 3), Size = new Size(190, 22), TextAlign = ContentAlignment.MiddleRight };
         parent.Controls.Add(label);
         return label;
     }
@@ -189,13 +189,13 @@ public class RALLAREN301 : Form
         button1 = new Button { Name = "button1", Text = "计算", Location = new Point(210, top), Size = new Size(90, 32) };
         convertToWord = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(310, top), Size = new Size(120, 32), Enabled = false };
         convertToWord.Click += (s, e) => Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
-        textBox2 = new TextBox { Name = "textBox2", Location = new Point(10, top + 42), Size = new Size(890, 25), ReadOnly = true, Text = "等待计算" };
-        textBox3 = new TextBox { Name = "textBox3", Location = new Point(10, top + 75), Size = new Size(890, 200), ReadOnly = true, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false };
-        pictureBox1 = new PictureBox { Name = "pictureBox1", Location = new Point(610, 10), Size = new Size(290, 290), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
+        textBox2 = new TextBox { Name = "textBox2", Location = new Point(10, top + 42), Size = new Size(900, 25), ReadOnly = true, Text = "等待计算" };
+        textBox3 = new TextBox { Name = "textBox3", Location = new Point(10, top + 75), Size = new Size(900, 200), ReadOnly = true, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false };
+        pictureBox1 = new PictureBox { Name = "pictureBox1", Location = new Point(635, 10), Size = new Size(275, 275), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
         form.Controls.AddRange(new Control[] { button1, convertToWord, textBox2, textBox3, pictureBox1 });
         form.Font = new Font("Microsoft YaHei UI", 9F, FontStyle.Regular, GraphicsUnit.Point);
         form.AutoScaleMode = AutoScaleMode.None;
-        form.ClientSize = new Size(910, top + 285);
+        form.ClientSize = new Size(920, top + 285);
         form.FormBorderStyle = FormBorderStyle.FixedDialog;
         form.MaximizeBox = false;
         form.StartPosition = FormStartPosition.CenterParent;

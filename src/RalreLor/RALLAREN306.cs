@@ -76,12 +76,12 @@ public class RALLAREN306 : Form
         comboBox2 = AddCombo(this, "纵筋强度等级 (MPa)", "comboBox2", StaticParameter.CGJ, 2, 10, 220);
         textBox8 = AddBox(this, "纵筋截面面积 A's (mm²)", "textBox8", "1256", 10, 255, false);
         comboBox3 = AddCombo(this, "纤维弹性模量 E_f (MPa)", "comboBox3",
-            new object[] { " 240000", " 230000", " 200000", " 180000", " 160000", " 140000", " 110000", "  80000", "  70000", "  60000", "  50000" }, 0, 300, 10);
-        comboBox4 = AddCombo(this, "构件重要性", "comboBox4", new object[] { "一般", "重要" }, 0, 300, 45);
-        numericUpDown1 = AddLayers(this, 300, 80);
+            new object[] { " 240000", " 230000", " 200000", " 180000", " 160000", " 140000", " 110000", "  80000", "  70000", "  60000", "  50000" }, 0, 305, 10);
+        comboBox4 = AddCombo(this, "构件重要性", "comboBox4", new object[] { "一般", "重要" }, 0, 305, 45);
+        numericUpDown1 = AddLayers(this, 305, 80);
         numericUpDown1.Value = 3;
-        textBox9 = AddBox(this, "单层纤维厚度 t_f (mm)", "textBox9", "0.167", 300, 115, false);
-        comboBox5 = AddCombo(this, "结构重要性系数 γ0", "comboBox5", Gamma0, 1, 300, 150);
+        textBox9 = AddBox(this, "单层纤维厚度 t_f (mm)", "textBox9", "0.167", 305, 115, false);
+        comboBox5 = AddCombo(this, "结构重要性系数 γ0", "comboBox5", Gamma0, 1, 305, 150);
         AddOutputs(this, 305, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
         button1.Click += button1_Click;
         Name = "RALLAREN306";

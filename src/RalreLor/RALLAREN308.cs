@@ -74,13 +74,13 @@ public class RALLAREN308 : Form
         textBox6 = AddBox(this, "纵向钢筋截面积 A_s (mm²)", "textBox6", "1256", 10, 150, false);
         comboBox4 = AddCombo(this, "结构重要性系数 γ0", "comboBox4", Gamma0, 1, 10, 185);
         textBox8 = AddBox(this, "轴向拉力设计值 N_d (kN)", "textBox8", "600", 10, 220, false);
-        comboBox2 = AddCombo(this, "纤维品种", "comboBox2", Fibres, 0, 300, 10);
+        comboBox2 = AddCombo(this, "纤维品种", "comboBox2", Fibres, 0, 305, 10);
         comboBox2.Width = 130;
-        comboBox3 = AddCombo(this, "环境类别", "comboBox3", Environments, 0, 300, 45);
+        comboBox3 = AddCombo(this, "环境类别", "comboBox3", Environments, 0, 305, 45);
         comboBox3.Width = 130;
-        numericUpDown1 = AddLayers(this, 300, 80);
-        textBox7 = AddBox(this, "单层纤维厚度 t_f (mm)", "textBox7", "0.167", 300, 115, false);
-        textBox9 = AddBox(this, "纤维宽度 b_f (mm)", "textBox9", "200", 300, 150, true);
+        numericUpDown1 = AddLayers(this, 305, 80);
+        textBox7 = AddBox(this, "单层纤维厚度 t_f (mm)", "textBox7", "0.167", 305, 115, false);
+        textBox9 = AddBox(this, "纤维宽度 b_f (mm)", "textBox9", "200", 305, 150, true);
         AddOutputs(this, 305, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
         button1.Click += button1_Click;
         Name = "RALLAREN308";
