@@ -24,7 +24,6 @@ public class RALLAREN301 : Form
 
     private void RALLAREN301_Load(object sender, EventArgs e)
     {
-        Text = StaticParameter.formtitle;
         var keyid = StaticParameter.KEYID;
         var design = keyid == 301 || keyid == 303;
         // Sheets (301/302) take the WRITEFB grades, plates (303/304) the WRITEFP grades.
@@ -37,7 +36,7 @@ public class RALLAREN301 : Form
         ShowInput(comboBox5, design);
         ShowInput(textBox15, !design);
         ((Label)textBox15.Tag).Text = keyid == 302 ? "纤维布宽度 b_f (mm)" : "纤维板宽度 b_f (mm)";
-        WatchInputs(this, textBox2, textBox3, ConvertToWord);
+        Opened(this, textBox2, textBox3, ConvertToWord);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -69,11 +68,7 @@ public class RALLAREN301 : Form
         if (Refused(errors, textBox2))
             return;
 
-        StaticParameter.NMGJ = name;
-        StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
-        pictureBox1.Image = null;
-        SCSFIG.SFIGPC(keyid, ib, ih, ibf, ihf, ihf, ia, 0, (float)asb);
-        ShowPicture(pictureBox1);
+        Prepare(name, pictureBox1, () => SCSFIG.SFIGPC(keyid, ib, ih, ibf, ihf, ihf, ia, 0, (float)asb));
         // SCSFBBM fixes its own γ0 at 1, so it is given γ0·Md.
         if (design)
             Sdbb301.SCSFBBM(keyid, name, ia, iab, ib, ih, ibf, ihf, ics, iss, jss, kzy, nf, As, asb, xmk, gam0 * md, 0, tf);
@@ -85,11 +80,7 @@ public class RALLAREN301 : Form
 
     private void InitializeComponent()
     {
-        SuspendLayout();
-        textBox1 = AddBox(this, "构件名称", "textBox1", "L1", 10, 10, false);
-        textBox1.MaxLength = 20;
-        textBox1.KeyPress += Function2.Textbox_KeyPressFileName;
-        textBox1.Leave += Function2.FileNameTextBox_KeyLeave;
+        textBox1 = AddNameBox(this);
         textBox4 = AddBox(this, "梁截面宽度 b (mm)", "textBox4", "300", 10, 45, true);
         textBox5 = AddBox(this, "梁截面高度 h (mm)", "textBox5", "600", 10, 80, true);
         textBox6 = AddBox(this, "受压翼缘宽度 b'f (mm)", "textBox6", "300", 10, 115, true);
@@ -110,12 +101,8 @@ public class RALLAREN301 : Form
         textBox14 = AddBox(this, "弯矩设计值 Md (kN·m)", "textBox14", "300", 305, 255, false);
         textBox15 = AddBox(this, "纤维布宽度 b_f (mm)", "textBox15", "200", 305, 255, false);
         comboBox5 = AddCombo(this, "结构重要性系数 γ0", "comboBox5", Gamma0, 1, 305, 290);
-        AddOutputs(this, 330, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
-        button1.Click += button1_Click;
-        Name = "RALLAREN301";
+        AddOutputs(this, 330, button1_Click, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
         Load += RALLAREN301_Load;
-        ResumeLayout(false);
-        PerformLayout();
     }
 
     // The controls and steps below are shared by the fibre dialogs of menu group 3.
@@ -126,19 +113,28 @@ public class RALLAREN301 : Form
     /// <summary>The six fibre grades of ScsbmF.GTCOMBFB (index + 1), as RALLAREN311 lists them.</summary>
     internal static readonly object[] Fibres = { "碳纤维布I级3400", "碳纤维布II级3000", "碳纤维板I级2400", "碳纤维板II级2000", "高强玻璃纤维2200", "无碱玻璃纤维1500" };
 
-    /// <summary>A labelled number (or name) box; the label is kept in Tag so both can be hidden together.</summary>
+    /// <summary>The member name box, textBox1, which takes no character a file name cannot hold.</summary>
+    internal static TextBox AddNameBox(Control parent)
+    {
+        var box = new TextBox { Name = "textBox1", Text = "L1", Location = new Point(202, 10), Size = new Size(85, 25), MaxLength = 20 };
+        box.KeyPress += Function2.Textbox_KeyPressFileName;
+        box.Leave += Function2.FileNameTextBox_KeyLeave;
+        AddLabel(parent, "构件名称", 10, 10);
+        parent.Controls.Add(box);
+        return box;
+    }
+
+    /// <summary>A labelled number box; the label is kept in Tag so both can be hidden together.</summary>
     internal static TextBox AddBox(Control parent, string label, string name, string text, int x, int y, bool integer)
     {
         var box = new TextBox { Name = name, Text = text, Location = new Point(x + 192, y), Size = new Size(85, 25), MaxLength = 9, TextAlign = HorizontalAlignment.Right };
-        if (name != "textBox1")
+        box.KeyPress += integer ? Function2.Textbox_KeyPressInt : Function2.Textbox_KeyPressFloat;
+        // An emptied box reads 0, which the checks of 计算 then refuse where 0 is no value.
+        box.Leave += (s, e) =>
         {
-            box.KeyPress += integer ? Function2.Textbox_KeyPressInt : Function2.Textbox_KeyPressFloat;
-            box.Leave += (s, e) =>
-            {
-                if (box.Text == "")
-                    box.Text = "0";
-            };
-        }
+            if (box.Text == "")
+                box.Text = "0";
+        };
         box.Tag = AddLabel(parent, label, x, y);
         parent.Controls.Add(box);
         return box;
@@ -181,12 +177,14 @@ public class RALLAREN301 : Form
     }
 
     /// <summary>
-    /// 计算 (button1) and 转换为Word under the inputs that end at <paramref name="top"/>, the result
-    /// line and the brief below them, and the preview on the right; sizes the window to show them all.
+    /// 计算 (button1, running <paramref name="calculate"/>) and 转换为Word under the inputs that end
+    /// at <paramref name="top"/>, the result line and the brief below them, and the preview on the
+    /// right; sizes the window to show them all.
     /// </summary>
-    internal static void AddOutputs(Form form, int top, out Button button1, out Button convertToWord, out TextBox textBox2, out TextBox textBox3, out PictureBox pictureBox1)
+    internal static void AddOutputs(Form form, int top, EventHandler calculate, out Button button1, out Button convertToWord, out TextBox textBox2, out TextBox textBox3, out PictureBox pictureBox1)
     {
         button1 = new Button { Name = "button1", Text = "计算", Location = new Point(210, top), Size = new Size(90, 32) };
+        button1.Click += calculate;
         convertToWord = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(310, top), Size = new Size(120, 32), Enabled = false };
         convertToWord.Click += (s, e) => Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
         textBox2 = new TextBox { Name = "textBox2", Location = new Point(10, top + 42), Size = new Size(900, 25), ReadOnly = true, Text = "等待计算" };
@@ -199,11 +197,16 @@ public class RALLAREN301 : Form
         form.FormBorderStyle = FormBorderStyle.FixedDialog;
         form.MaximizeBox = false;
         form.StartPosition = FormStartPosition.CenterParent;
+        form.Name = form.GetType().Name;
     }
 
-    /// <summary>Any change of an input clears the result and disables Word export, so a stale report cannot be exported.</summary>
-    internal static void WatchInputs(Form form, TextBox textBox2, TextBox textBox3, Button convertToWord)
+    /// <summary>
+    /// On Load: the title the handler set; from then on any change of an input clears the result and
+    /// disables Word export, so a stale report cannot be exported.
+    /// </summary>
+    internal static void Opened(Form form, TextBox textBox2, TextBox textBox3, Button convertToWord)
     {
+        form.Text = StaticParameter.formtitle;
         EventHandler changed = (s, e) =>
         {
             textBox2.Text = "等待计算";
@@ -250,9 +253,17 @@ public class RALLAREN301 : Form
         return true;
     }
 
-    /// <summary>Shows bar1.jpg through a copy, so the file stays free for the next drawing.</summary>
-    internal static void ShowPicture(PictureBox pictureBox1)
+    /// <summary>
+    /// Names the report (NMGA, as TEXHEADD prints it) and draws the preview with
+    /// <paramref name="draw"/>, which writes bar1.jpg; shows it through a copy, so the file stays
+    /// free for the next drawing.
+    /// </summary>
+    internal static void Prepare(string name, PictureBox pictureBox1, Action draw)
     {
+        StaticParameter.NMGJ = name;
+        StaticParameter.NMGA = Rallaren0.FMNMGA(StaticParameter.KEYID, 1, name);
+        pictureBox1.Image = null;
+        draw();
         var image = Image.FromFile("bar1.jpg");
         pictureBox1.Image = new Bitmap(image);
         image.Dispose();

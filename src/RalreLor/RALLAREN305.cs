@@ -23,11 +23,10 @@ public class RALLAREN305 : Form
 
     private void RALLAREN305_Load(object sender, EventArgs e)
     {
-        Text = StaticParameter.formtitle;
         // A U-wrap takes z_b = h0, so z_b is asked only for strips bonded to the sides.
         comboBox8.SelectedIndexChanged += (s, a) => textBox13.Enabled = comboBox8.SelectedIndex == 1;
         textBox13.Enabled = false;
-        WatchInputs(this, textBox2, textBox3, ConvertToWord);
+        Opened(this, textBox2, textBox3, ConvertToWord);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -62,11 +61,7 @@ public class RALLAREN305 : Form
         if (Refused(errors, textBox2))
             return;
 
-        StaticParameter.NMGJ = name;
-        StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
-        pictureBox1.Image = null;
-        SCSFIG.SFIG13(keyid, 4, ib, ih, 0, ib);
-        ShowPicture(pictureBox1);
+        Prepare(name, pictureBox1, () => SCSFIG.SFIG13(keyid, 4, ib, ih, 0, ib));
         // The routine only appends to text8.tex, so the brief of the last run is removed first.
         File.Delete("text8.tex");
         CALLAREL.Sdbbv303.RALLAREN0303(name, ib, ih, ihf, ia, ics, iss, jss, isf, ithe, idg, jzs, js, jbeta, jbf, key, nf, jsf, jzb, jzt,
@@ -76,11 +71,7 @@ public class RALLAREN305 : Form
 
     private void InitializeComponent()
     {
-        SuspendLayout();
-        textBox1 = AddBox(this, "构件名称", "textBox1", "L1", 10, 10, false);
-        textBox1.MaxLength = 20;
-        textBox1.KeyPress += Function2.Textbox_KeyPressFileName;
-        textBox1.Leave += Function2.FileNameTextBox_KeyLeave;
+        textBox1 = AddNameBox(this);
         textBox4 = AddBox(this, "梁截面宽度 b (mm)", "textBox4", "250", 10, 45, true);
         textBox5 = AddBox(this, "梁截面高度 h (mm)", "textBox5", "700", 10, 80, true);
         textBox6 = AddBox(this, "受拉钢筋合力点距离 a (mm)", "textBox6", "45", 10, 115, true);
@@ -108,11 +99,7 @@ public class RALLAREN305 : Form
         textBox14 = AddBox(this, "纤维带上端距离 z_t (mm)", "textBox14", "50", 305, 360, true);
         comboBox5 = AddCombo(this, "结构重要性系数 γ0", "comboBox5", Gamma0, 1, 305, 395);
         textBox19 = AddBox(this, "剪力设计值 V_d (kN)", "textBox19", "450", 305, 430, false);
-        AddOutputs(this, 470, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
-        button1.Click += button1_Click;
-        Name = "RALLAREN305";
+        AddOutputs(this, 470, button1_Click, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
         Load += RALLAREN305_Load;
-        ResumeLayout(false);
-        PerformLayout();
     }
 }

@@ -24,8 +24,7 @@ public class RALLAREN306 : Form
 
     private void RALLAREN306_Load(object sender, EventArgs e)
     {
-        Text = StaticParameter.formtitle;
-        WatchInputs(this, textBox2, textBox3, ConvertToWord);
+        Opened(this, textBox2, textBox3, ConvertToWord);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -52,22 +51,14 @@ public class RALLAREN306 : Form
         if (Refused(errors, textBox2))
             return;
 
-        StaticParameter.NMGJ = name;
-        StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
-        pictureBox1.Image = null;
-        SCSFIG.SFIGCG(keyid, 4, ib, ih);
-        ShowPicture(pictureBox1);
+        Prepare(name, pictureBox1, () => SCSFIG.SFIGCG(keyid, 4, ib, ih));
         Sdbc304.SDBC304(name, ib, ih, irs, ic0, iss, ief, lh0, nh, asb, eps, gam0, tf);
         ShowResult("粘纤维轴压柱复核.OUT", textBox2, textBox3, ConvertToWord);
     }
 
     private void InitializeComponent()
     {
-        SuspendLayout();
-        textBox1 = AddBox(this, "构件名称", "textBox1", "L1", 10, 10, false);
-        textBox1.MaxLength = 20;
-        textBox1.KeyPress += Function2.Textbox_KeyPressFileName;
-        textBox1.Leave += Function2.FileNameTextBox_KeyLeave;
+        textBox1 = AddNameBox(this);
         textBox4 = AddBox(this, "柱截面宽度 b (mm, 0为圆形)", "textBox4", "400", 10, 45, true);
         textBox5 = AddBox(this, "截面高度 h 或直径 D (mm)", "textBox5", "400", 10, 80, true);
         textBox6 = AddBox(this, "圆角半径 r (mm)", "textBox6", "25", 10, 115, true);
@@ -82,11 +73,7 @@ public class RALLAREN306 : Form
         numericUpDown1.Value = 3;
         textBox9 = AddBox(this, "单层纤维厚度 t_f (mm)", "textBox9", "0.167", 305, 115, false);
         comboBox5 = AddCombo(this, "结构重要性系数 γ0", "comboBox5", Gamma0, 1, 305, 150);
-        AddOutputs(this, 305, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
-        button1.Click += button1_Click;
-        Name = "RALLAREN306";
+        AddOutputs(this, 305, button1_Click, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
         Load += RALLAREN306_Load;
-        ResumeLayout(false);
-        PerformLayout();
     }
 }

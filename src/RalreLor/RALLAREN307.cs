@@ -24,7 +24,6 @@ public class RALLAREN307 : Form
 
     private void RALLAREN307_Load(object sender, EventArgs e)
     {
-        Text = StaticParameter.formtitle;
         if (StaticParameter.KEYID == 310)
         {
             // 310's routine has no slenderness step; its loads are tension.
@@ -38,7 +37,7 @@ public class RALLAREN307 : Form
             textBox15.Text = "200";
             textBox16.Text = "400";
         }
-        WatchInputs(this, textBox2, textBox3, ConvertToWord);
+        Opened(this, textBox2, textBox3, ConvertToWord);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -70,11 +69,7 @@ public class RALLAREN307 : Form
         if (Refused(errors, textBox2))
             return;
 
-        StaticParameter.NMGJ = name;
-        StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
-        pictureBox1.Image = null;
-        SCSFIG.SFIGCG(keyid, 4, ib, ih);
-        ShowPicture(pictureBox1);
+        Prepare(name, pictureBox1, () => SCSFIG.SFIGCG(keyid, 4, ib, ih));
         if (keyid == 310)
         {
             Sdbc0308.SDBC0308(name, ia, iab, ib, ih, ic0, is0, kzy, isf, jbf, nf, gam0, As, asb, tf, zd1, zd2, xm1, xm2);
@@ -89,11 +84,7 @@ public class RALLAREN307 : Form
 
     private void InitializeComponent()
     {
-        SuspendLayout();
-        textBox1 = AddBox(this, "构件名称", "textBox1", "L1", 10, 10, false);
-        textBox1.MaxLength = 20;
-        textBox1.KeyPress += Function2.Textbox_KeyPressFileName;
-        textBox1.Leave += Function2.FileNameTextBox_KeyLeave;
+        textBox1 = AddNameBox(this);
         textBox4 = AddBox(this, "截面宽度 b (mm)", "textBox4", "400", 10, 45, true);
         textBox5 = AddBox(this, "截面高度 h (mm)", "textBox5", "600", 10, 80, true);
         textBox6 = AddBox(this, "受拉钢筋合力点距离 a_s (mm)", "textBox6", "40", 10, 115, true);
@@ -115,11 +106,7 @@ public class RALLAREN307 : Form
         textBox14 = AddBox(this, "第一阶段弯矩 M_d1 (kN·m)", "textBox14", "100", 305, 255, false);
         textBox15 = AddBox(this, "轴向压力设计值 N_d (kN)", "textBox15", "1000", 305, 290, false);
         textBox16 = AddBox(this, "弯矩设计值 M_d (kN·m)", "textBox16", "500", 305, 325, false);
-        AddOutputs(this, 365, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
-        button1.Click += button1_Click;
-        Name = "RALLAREN307";
+        AddOutputs(this, 365, button1_Click, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
         Load += RALLAREN307_Load;
-        ResumeLayout(false);
-        PerformLayout();
     }
 }

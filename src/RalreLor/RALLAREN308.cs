@@ -24,10 +24,9 @@ public class RALLAREN308 : Form
 
     private void RALLAREN308_Load(object sender, EventArgs e)
     {
-        Text = StaticParameter.formtitle;
         // Only the check takes the width of the fibre; the design gives its area.
         ShowInput(textBox9, StaticParameter.KEYID == 309);
-        WatchInputs(this, textBox2, textBox3, ConvertToWord);
+        Opened(this, textBox2, textBox3, ConvertToWord);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -52,22 +51,14 @@ public class RALLAREN308 : Form
         if (Refused(errors, textBox2))
             return;
 
-        StaticParameter.NMGJ = name;
-        StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
-        pictureBox1.Image = null;
-        SCSFIG.SFIGCG(keyid, 4, ib, ih);
-        ShowPicture(pictureBox1);
+        Prepare(name, pictureBox1, () => SCSFIG.SFIGCG(keyid, 4, ib, ih));
         CALLAREL.Rallaren0307.RALLAREN3067(keyid, name, ib, ih, is0, isf, jbf, kzy, nf, As, gam0, tf, zd2);
         ShowResult(keyid == 308 ? "轴心拉粘纤维设计.OUT" : "轴心拉粘纤维复核.OUT", textBox2, textBox3, ConvertToWord);
     }
 
     private void InitializeComponent()
     {
-        SuspendLayout();
-        textBox1 = AddBox(this, "构件名称", "textBox1", "L1", 10, 10, false);
-        textBox1.MaxLength = 20;
-        textBox1.KeyPress += Function2.Textbox_KeyPressFileName;
-        textBox1.Leave += Function2.FileNameTextBox_KeyLeave;
+        textBox1 = AddNameBox(this);
         textBox4 = AddBox(this, "截面宽度 b (mm)", "textBox4", "300", 10, 45, true);
         textBox5 = AddBox(this, "截面高度 h (mm)", "textBox5", "300", 10, 80, true);
         comboBox1 = AddCombo(this, "钢筋强度等级 (MPa)", "comboBox1", StaticParameter.CGJ, 2, 10, 115);
@@ -81,11 +72,7 @@ public class RALLAREN308 : Form
         numericUpDown1 = AddLayers(this, 305, 80);
         textBox7 = AddBox(this, "单层纤维厚度 t_f (mm)", "textBox7", "0.167", 305, 115, false);
         textBox9 = AddBox(this, "纤维宽度 b_f (mm)", "textBox9", "200", 305, 150, true);
-        AddOutputs(this, 305, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
-        button1.Click += button1_Click;
-        Name = "RALLAREN308";
+        AddOutputs(this, 305, button1_Click, out button1, out ConvertToWord, out textBox2, out textBox3, out pictureBox1);
         Load += RALLAREN308_Load;
-        ResumeLayout(false);
-        PerformLayout();
     }
 }
