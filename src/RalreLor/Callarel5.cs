@@ -1,0 +1,145 @@
+namespace RalreLor;
+
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+/// <summary>
+/// Building blocks shared by the dialogs of the hidden items 508–521 (CALLAREL508 … CALLAREL521):
+/// labelled inputs laid out in two columns, the common result area (计算, 转换为Word, result line,
+/// brief box, picture) and the steps after a calculation (picture, brief, .OUT and report copy).
+/// </summary>
+internal static class Callarel5
+{
+    /// <summary>Height of one input row.</summary>
+    private const int Row = 30;
+
+    /// <summary>Top-left corner of input slot i: slots 0, 1 share row 0, slots 2, 3 row 1 and so on.</summary>
+    private static Point Slot(int slot) => new Point(10 + (slot % 2) * 340, 10 + (slot / 2) * Row);
+
+    private static void AddLabel(Form form, int slot, string label)
+    {
+        Point p = Slot(slot);
+        form.Controls.Add(new Label { Text = label, Location = new Point(p.X, p.Y + 3), Size = new Size(235, 22), TextAlign = ContentAlignment.MiddleRight });
+    }
+
+    /// <summary>
+    /// Adds a labelled TextBox. kind: 0 = member name, 1 = integer, 2 = decimal number.
+    /// </summary>
+    public static TextBox Box(Form form, int slot, string name, string label, string text, int kind)
+    {
+        AddLabel(form, slot, label);
+        Point p = Slot(slot);
+        TextBox box = new TextBox { Name = name, Text = text, Location = new Point(p.X + 240, p.Y), Size = new Size(90, 23) };
+        if (kind == 0)
+        {
+            box.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressFileName);
+            box.Leave += new EventHandler(Function2.FileNameTextBox_KeyLeave);
+        }
+        else if (kind == 1)
+        {
+            box.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressInt);
+        }
+        else
+        {
+            box.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressFloat);
+        }
+        form.Controls.Add(box);
+        return box;
+    }
+
+    /// <summary>Adds a labelled drop-down list starting at item index.</summary>
+    public static ComboBox Combo(Form form, int slot, string name, string label, object[] items, int index)
+    {
+        AddLabel(form, slot, label);
+        Point p = Slot(slot);
+        ComboBox combo = new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(p.X + 240, p.Y), Size = new Size(90, 23), DropDownWidth = 200 };
+        combo.Items.AddRange(items);
+        combo.SelectedIndex = index;
+        form.Controls.Add(combo);
+        return combo;
+    }
+
+    /// <summary>Concrete grades offered by the dialogs (all known to Rallaren0.GTCOMBCO).</summary>
+    public static readonly object[] Concrete = { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60" };
+
+    /// <summary>GB50608 fibre sheets, JXW = index + 1 (Scszyb.WRITEXW50608).</summary>
+    public static readonly object[] Fibre50608 = { "CFS2500", "CFS3000", "CFS3500", "CFSM390", "GFS1500", "GFS2500", "AFS2000", "BFS2000" };
+
+    /// <summary>
+    /// Adds the result area below rows input rows: 计算 (button1), 转换为Word (ConvertToWord),
+    /// the result line (textBox3), the brief box (textBox6) and the picture (pictureBox1), and
+    /// sizes the window so every control shows.
+    /// </summary>
+    public static void Result(Form form, int rows, EventHandler calculate, out TextBox line, out TextBox brief, out PictureBox picture, out Button word)
+    {
+        int top = 20 + rows * Row;
+        Button button1 = new Button { Name = "button1", Text = "计算", Location = new Point(10, top), Size = new Size(90, 28) };
+        button1.Click += calculate;
+        Button convert = new Button { Name = "ConvertToWord", Text = "转换为Word", Location = new Point(110, top), Size = new Size(110, 28), Enabled = false };
+        convert.Click += (s, e) => Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
+        TextBox result = new TextBox { Name = "textBox3", ReadOnly = true, Text = "等待计算", Location = new Point(230, top + 2), Size = new Size(440, 23) };
+        TextBox text = new TextBox { Name = "textBox6", ReadOnly = true, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, Location = new Point(10, top + 36), Size = new Size(660, 220) };
+        PictureBox pic = new PictureBox { Name = "pictureBox1", Location = new Point(690, 10), Size = new Size(300, 300), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
+        form.Controls.AddRange(new Control[] { button1, convert, result, text, pic });
+        form.ClientSize = new Size(1000, Math.Max(top + 266, 320));
+        form.MaximizeBox = false;
+        form.StartPosition = FormStartPosition.CenterScreen;
+        line = result;
+        brief = text;
+        picture = pic;
+        word = convert;
+    }
+
+    /// <summary>The number in a box; an empty or unreadable box counts as 0, which the checks refuse.</summary>
+    public static double Num(TextBox box) => double.TryParse(box.Text, out double v) ? v : 0.0;
+
+    /// <summary>
+    /// Shows the first input error, if any, as the dialogs do ("错误！"), writes the error report and
+    /// shows StaticParameter.IDF_STRING1. Returns true when the inputs are good.
+    /// </summary>
+    public static bool Inputs(string error, int keyid, TextBox line)
+    {
+        if (error == "")
+        {
+            return true;
+        }
+        MessageBox.Show(error, "错误！");
+        Rallaren0.ERRDEALW(keyid);
+        line.Text = StaticParameter.IDF_STRING1;
+        return false;
+    }
+
+    /// <summary>Sets NMGJ and NMGA for the member name before the picture and the routine run.</summary>
+    public static void Name(int keyid, string name)
+    {
+        StaticParameter.NMGJ = name;
+        StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
+    }
+
+    /// <summary>Shows bar1.jpg without keeping the file open (copy into a new Bitmap, then dispose).</summary>
+    public static void Picture(PictureBox picture)
+    {
+        Image img = Image.FromFile("bar1.jpg");
+        picture.Image = new Bitmap(img);
+        img.Dispose();
+    }
+
+    /// <summary>
+    /// After the routine: result line from StaticParameter.TXT, brief from text8.tex, text8.tex copied
+    /// to PATHL + outName, temp9.tex copied to PATHL + NMGA (asking before overwriting), Word enabled.
+    /// </summary>
+    public static void Finish(TextBox line, TextBox brief, Button word, string outName)
+    {
+        line.Text = StaticParameter.TXT;
+        brief.Text = File.ReadAllText("text8.tex");
+        File.Copy("text8.tex", StaticParameter.PATHL + outName, true);
+        string report = StaticParameter.PATHL + StaticParameter.NMGA;
+        if (!File.Exists(report) || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        {
+            File.Copy("temp9.tex", report, true);
+        }
+        word.Enabled = true;
+    }
+}

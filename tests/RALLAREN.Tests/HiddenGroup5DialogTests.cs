@@ -1,0 +1,59 @@
+using System.Text.RegularExpressions;
+using RalreLor;
+
+namespace RALLAREN.Tests;
+
+/// <summary>Dialogs of the hidden items 507–521 (menu 5), reached as their handlers reach them.</summary>
+public class HiddenGroup5DialogTests
+{
+    /// <summary>
+    /// Opens dialog T for keyid, fills the inputs, clicks 计算 and checks the picture, the .OUT file and the
+    /// report; returns the result line and the brief.
+    /// </summary>
+    private static (string line, string brief) Calculate<T>(int keyid, string title, string outName, params (string, string)[] inputs) where T : Form, new()
+    {
+        var form = Ui.Open<T>(keyid, title);
+        Assert.Equal(title, form.Text);
+        Ui.Fill(form, inputs);
+        var start = DateTime.UtcNow;
+        Ui.Click(form);
+        Assert.True(Ui.PictureDrawnSince(start), "bar1.jpg not redrawn");
+        Assert.True(File.Exists(Ui.Project + outName), outName);
+        Assert.True(File.Exists(Ui.Project + StaticParameter.NMGA), StaticParameter.NMGA);
+        Assert.True(Ui.Get<Button>(form, "ConvertToWord").Enabled);
+        var line = Ui.Get<TextBox>(form, "textBox3").Text;
+        Assert.Equal(StaticParameter.TXT, line);
+        return (line, Ui.Get<TextBox>(form, "textBox6").Text);
+    }
+
+    /// <summary>A bad input shows its error, the error line, and writes no report.</summary>
+    private static void Refuses<T>(int keyid, string outName, params (string, string)[] inputs) where T : Form, new()
+    {
+        var form = Ui.Open<T>(keyid, "x");
+        Ui.Fill(form, inputs);
+        Ui.Click(form);
+        Assert.Contains(Ui.Messages, m => m.StartsWith("错误！"));
+        Assert.Equal(StaticParameter.IDF_STRING1, Ui.Get<TextBox>(form, "textBox3").Text);
+        Assert.False(File.Exists(Ui.Project + outName));
+        Assert.Empty(Directory.GetFiles(Ui.Project, "*.tex"));
+    }
+
+    private static double Number(string text, string pattern) =>
+        double.Parse(Regex.Match(text, pattern).Groups[1].Value);
+
+    [Fact]
+    public void AxialRatio521MovesWithTheLoad()
+    {
+        var ratios = new List<double>();
+        foreach (var n in new[] { "3000", "4000" })
+            Ui.Run(() =>
+            {
+                var (line, brief) = Calculate<CALLAREL521>(521, "CALLAREL-521 粘贴纤维布减小柱轴压比", "粘纤维减柱轴压比.OUT", ("textBox9", n));
+                Assert.Contains("加固前n0=", line);
+                Assert.Contains(n, brief);
+                ratios.Add(Number(line, @"n0=\s*([0-9.]+)"));
+            });
+        Assert.True(ratios[1] > ratios[0]);
+        Ui.Run(() => Refuses<CALLAREL521>(521, "粘纤维减柱轴压比.OUT", ("textBox2", "40")));
+    }
+}
