@@ -388,7 +388,7 @@ internal class Scsxwc
                         ss.WriteLine(" ζ1=0.8×Fcc×A/N=0.8×{0,7:F2}×{1,11:F1}/{2,12:F1}={3,7:F3}", FCC, A, 1000.0 * NN, ZETAC);
                     }
                     
-                    TIT = 1.15 + 30.0 * EPSILONU - (0.01 + 6.0 * EPSILONU) / DL0_H;
+                    TIT = 1.15 + 30.0 * EPSILONU - (0.01 + 6.0 * EPSILONU) * DL0_H;
                     ssn.WriteLine(
                         @"$\zeta_2=(1.15+30\epsilon_{{ru}})-(0.01+6\epsilon_{{ru}})l_0/h=1.15+30\times{0,9:F6}-(0.01+6\times{1,9:F6})\times{2,7}/{3,5}={4,7:F3}$\\[9pt]"
                         , EPSILONU, EPSILONU, LH0, IH, TIT);

@@ -56,4 +56,21 @@ public class HiddenGroup5DialogTests
         Assert.True(ratios[1] > ratios[0]);
         Ui.Run(() => Refuses<CALLAREL521>(521, "粘纤维减柱轴压比.OUT", ("textBox2", "40")));
     }
+
+    [Fact]
+    public void CircularColumn514ChecksTheStrengthenedMoment()
+    {
+        var moments = new List<double>();
+        foreach (var n in new[] { "1500", "2500" })
+            Ui.Run(() =>
+            {
+                var (line, brief) = Calculate<CALLAREL514>(514, "CALLAREL-514 小偏心受压圆柱粘贴纤维加固复核", "小偏压圆柱粘纤维.OUT", ("textBox12", n));
+                Assert.Contains("加固后柱承担力", line);
+                // ζ2 = 1.15 + 30εru − (0.01 + 6εru)·l0/h falls below 1 for l0/h = 8 (Scsxwc slip: it divided).
+                Assert.True(Number(brief, @"L0/h=\s*([0-9.]+)") < 1.0, brief);
+                moments.Add(Number(line, @"M2max=\s*([0-9.]+)"));
+            });
+        Assert.NotEqual(moments[0], moments[1]);
+        Ui.Run(() => Refuses<CALLAREL514>(514, "小偏压圆柱粘纤维.OUT", ("textBox2", "40")));
+    }
 }
