@@ -160,7 +160,7 @@ namespace RalreLor
 
             texWriter.WriteLine("\\indent\\heiti【解】\\songti\\\\[9pt]");
             texWriter.WriteLine("$h_0=h-a_s={0,5}-{1,3}={2,5}mm$\\\\[9pt]", IH, IA, (IH - IA));
-            ea = 20d;
+            ea = Math.Max(IH / 30.0, 20d);
             texWriter.WriteLine("$e_a=max\\{{\\frac{{h}}{{30}},\\ 20\\}}=max\\{{\\frac{{{0,4}}}{{30}},\\ 20\\}}={1,7:F1}mm$\\\\[9pt]",
                 IH, ea);
             summaryWriter.WriteLine(" 柱截面宽b={0,5}mm; 截面高h={1,5}mm", IB, IH);
@@ -384,10 +384,10 @@ namespace RalreLor
                     {
                         texWriter.WriteLine(
                             "$k_{s\\sigma }=(1.25\\frac{r_c}{b}+\\frac{r_c}{h}+0.33)(\\frac{b}{h})^{0.4}(1+2.5r^{0.5}_{cs})$\\\\[9pt]");
-                        ksSigma = (1.25*IRS/shortSide + IRS/longSide + 0.33)*Math.Pow(shortSide/longSide, 0.4)*(1.0 + 2.5*Math.Sqrt(IRS));
+                        ksSigma = (1.25*IRS/shortSide + IRS/longSide + 0.33)*Math.Pow(shortSide/longSide, 0.4)*(1.0 + 2.5*Math.Sqrt(0.05));
                         texWriter.WriteLine(
-                            "$=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0}}}+\\frac{{{2,3}}}{{{3,5:F0}}}+0.33)(\\frac{{{4,5:F0}}}{{{5,5:F0}}})^{{0.4}}(1+2.5\\sqrt{{{6,3}}})={7,7:F3}$\\\\[9pt]",
-                            IRS, shortSide, IRS, longSide, shortSide, longSide, IRS, ksSigma);
+                            "$=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0}}}+\\frac{{{2,3}}}{{{3,5:F0}}}+0.33)(\\frac{{{4,5:F0}}}{{{5,5:F0}}})^{{0.4}}(1+2.5\\sqrt{{0.05}})={6,7:F3}$\\\\[9pt]",
+                            IRS, shortSide, IRS, longSide, shortSide, longSide, ksSigma);
                     }
 
                     summaryWriter.WriteLine(" 应力截面形状系数：Ksσ={0,7:F3}", ksSigma);
@@ -429,11 +429,10 @@ namespace RalreLor
                     {
                         texWriter.WriteLine(
                             "$k_{s\\epsilon }=(1.25\\frac{r_c}{b}+\\frac{r_c}{h}+0.33)(\\frac{h}{b})^{0.5}(1+1.5r^{0.03}_{cs})$\\\\[9pt]");
-                        ksEpsilon = (1.25*IRS/shortSide + IRS/longSide + 0.33)*Math.Pow(longSide/shortSide, 0.5)*(1.0
-                                                                                                  + 1.5*Math.Pow(IRS, 0.03));
+                        ksEpsilon = (1.25*IRS/shortSide + IRS/longSide + 0.33)*Math.Pow(longSide/shortSide, 0.5)*(1.0 + 1.5*Math.Pow(0.05, 0.03));
                         texWriter.WriteLine(
-                            "$=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0}}}+\\frac{{{2,3}}}{{{3,5:F0}}}+0.33)(\\frac{{{4,5:F0}}}{{{5,5:F0}}})^{{0.5}}(1+1.5\\times{6,3}^{{0.03}})={7,7:F3}$\\\\[9pt]",
-                            IRS, shortSide, IRS, longSide, shortSide, longSide, IRS, ksEpsilon);
+                            "$=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0}}}+\\frac{{{2,3}}}{{{3,5:F0}}}+0.33)(\\frac{{{4,5:F0}}}{{{5,5:F0}}})^{{0.5}}(1+1.5\\times0.05^{{0.03}})={6,7:F3}$\\\\[9pt]",
+                            IRS, shortSide, IRS, longSide, shortSide, longSide, ksEpsilon);
                     }
 
                     summaryWriter.WriteLine(" 应变截面形状系数：Ksε={0,7:F3}", ksEpsilon);

@@ -73,4 +73,23 @@ public class HiddenGroup5DialogTests
         Assert.NotEqual(moments[0], moments[1]);
         Ui.Run(() => Refuses<CALLAREL514>(514, "小偏压圆柱粘纤维.OUT", ("textBox2", "40")));
     }
+
+    [Fact]
+    public void RectangularColumn515ChecksTheStrengthenedMoment()
+    {
+        var moments = new List<double>();
+        foreach (var n in new[] { "3000", "3500" })
+            Ui.Run(() =>
+            {
+                var (line, brief) = Calculate<CALLAREL515>(515, "CALLAREL-515 小偏心受压矩形柱粘贴纤维加固复核", "小偏压矩柱粘纤维.OUT", ("textBox12", n), ("comboBox6", "圆弧化"), ("textBox4", "900"));
+                Assert.Contains("加固后Mu=", line);
+                var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+                // e_a = max{h/30, 20} = 30 mm for h = 900; the arc factor uses r_cs = 0.05, not r_c.
+                Assert.Matches(@"e_a=max.*=\s*30\.0mm", report);
+                Assert.Contains(@"(1+2.5\sqrt{0.05})", report);
+                moments.Add(Number(line, @"Mu0=\s*([0-9.]+)"));
+            });
+        Assert.NotEqual(moments[0], moments[1]);
+        Ui.Run(() => Refuses<CALLAREL515>(515, "小偏压矩柱粘纤维.OUT", ("textBox2", "40")));
+    }
 }
