@@ -18,10 +18,10 @@ internal static class Callarel5
     /// <summary>Top-left corner of input slot i: slots 0, 1 share row 0, slots 2, 3 row 1 and so on.</summary>
     private static Point Slot(int slot) => new Point(10 + (slot % 2) * 340, 10 + (slot / 2) * Row);
 
-    private static void AddLabel(Form form, int slot, string label)
+    private static void AddLabel(Form form, int slot, string name, string label)
     {
         Point p = Slot(slot);
-        form.Controls.Add(new Label { Text = label, Location = new Point(p.X, p.Y + 3), Size = new Size(235, 22), TextAlign = ContentAlignment.MiddleRight });
+        form.Controls.Add(new Label { Name = "label" + name, Text = label, Location = new Point(p.X, p.Y + 3), Size = new Size(235, 22), TextAlign = ContentAlignment.MiddleRight });
     }
 
     /// <summary>
@@ -29,7 +29,7 @@ internal static class Callarel5
     /// </summary>
     public static TextBox Box(Form form, int slot, string name, string label, string text, int kind)
     {
-        AddLabel(form, slot, label);
+        AddLabel(form, slot, name, label);
         Point p = Slot(slot);
         TextBox box = new TextBox { Name = name, Text = text, Location = new Point(p.X + 240, p.Y), Size = new Size(90, 23) };
         if (kind == 0)
@@ -52,13 +52,20 @@ internal static class Callarel5
     /// <summary>Adds a labelled drop-down list starting at item index.</summary>
     public static ComboBox Combo(Form form, int slot, string name, string label, object[] items, int index)
     {
-        AddLabel(form, slot, label);
+        AddLabel(form, slot, name, label);
         Point p = Slot(slot);
         ComboBox combo = new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(p.X + 240, p.Y), Size = new Size(90, 23), DropDownWidth = 200 };
         combo.Items.AddRange(items);
         combo.SelectedIndex = index;
         form.Controls.Add(combo);
         return combo;
+    }
+
+    /// <summary>Shows or hides an input together with its label (inputs of another KEYID of the dialog).</summary>
+    public static void Show(Control input, bool visible)
+    {
+        input.Visible = visible;
+        input.Parent.Controls["label" + input.Name].Visible = visible;
     }
 
     /// <summary>Concrete grades offered by the dialogs (all known to Rallaren0.GTCOMBCO).</summary>

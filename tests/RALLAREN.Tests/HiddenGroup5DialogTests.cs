@@ -92,4 +92,28 @@ public class HiddenGroup5DialogTests
         Assert.NotEqual(moments[0], moments[1]);
         Ui.Run(() => Refuses<CALLAREL515>(515, "小偏压矩柱粘纤维.OUT", ("textBox2", "40")));
     }
+
+    [Fact]
+    public void Ductility516And517MoveWithTheStirrupSpacing()
+    {
+        var ratios = new List<double>();
+        var spacings = new List<double>();
+        foreach (var s in new[] { "100", "150" })
+            Ui.Run(() =>
+            {
+                var (line, brief) = Calculate<CALLAREL516>(516, "CALLAREL-516粘纤维复材提高柱延性计算(GB50367方法)", "柱延性GB50367.OUT", ("textBox8", s));
+                Assert.Contains("ρ_v=ρ_{v,e}+ρ_{v,f}", brief);
+                ratios.Add(Number(line, @"含箍率=\s*([0-9.]+)%"));
+                var form = Ui.Open<CALLAREL516>(517, "x");
+                Assert.False(Ui.Get<Control>(form, "textBox11").Visible);
+                Assert.True(Ui.Get<Control>(form, "textBox13").Visible);
+                form.Dispose();
+                (line, brief) = Calculate<CALLAREL516>(517, "CALLAREL-517粘纤维复材提高柱延性计算(GB50608方法)", "柱延性GB50608.OUT", ("textBox8", s), ("textBox14", "0.334"));
+                Assert.Contains("ρv,f=ρv-ρv,e", brief);
+                spacings.Add(Number(line, @"sf≤\s*([-0-9.]+)mm"));
+            });
+        Assert.True(ratios[0] > ratios[1]);
+        Assert.True(spacings[0] > spacings[1]);
+        Ui.Run(() => Refuses<CALLAREL516>(517, "柱延性GB50608.OUT", ("textBox8", "0")));
+    }
 }
