@@ -116,4 +116,24 @@ public class HiddenGroup5DialogTests
         Assert.True(spacings[0] > spacings[1]);
         Ui.Run(() => Refuses<CALLAREL516>(517, "柱延性GB50608.OUT", ("textBox8", "0")));
     }
+
+    [Fact]
+    public void PrestressedPlate518DesignsTheAreaAnd519ChecksCracks()
+    {
+        var areas = new List<double>();
+        var cracks = new List<double>();
+        foreach (var m in new[] { "260", "300" })
+            Ui.Run(() =>
+            {
+                var (line, brief) = Calculate<CALLAREL519>(518, "CALLAREL-518P-FRP预应力碳纤维板梁受弯加固设计", "PFRP梁正截面设计.OUT", ("textBox14", m));
+                Assert.Contains("原梁能承担弯矩 Mu0", brief);
+                areas.Add(Number(line, @"Af=.*=\s*([0-9.]+)mm\^2"));
+                (line, brief) = Calculate<CALLAREL519>(519, "CALLAREL-519预应力碳纤维复合板加固受弯构件裂缝挠度计算", "PFRP梁裂缝挠度.OUT", ("textBox23", m));
+                Assert.Contains("Mk= " + m, brief);
+                cracks.Add(Number(line, @"Wmax=\s*([0-9.]+)mm"));
+            });
+        Assert.True(areas[1] > areas[0]);
+        Assert.True(cracks[1] > cracks[0]);
+        Ui.Run(() => Refuses<CALLAREL519>(519, "PFRP梁裂缝挠度.OUT", ("textBox18", "0")));
+    }
 }
