@@ -136,4 +136,48 @@ public class HiddenGroup5DialogTests
         Assert.True(cracks[1] > cracks[0]);
         Ui.Run(() => Refuses<CALLAREL519>(519, "PFRP梁裂缝挠度.OUT", ("textBox18", "0")));
     }
+
+    private static string Eccentric(int keyid, string outName, string n, string m, string layers = "2")
+    {
+        var (line, brief) = Calculate<CALLAREL510>(keyid, "CALLAREL-" + keyid, outName, ("textBox15", n), ("textBox16", m), ("comboBox6", layers));
+        return line + "\n" + brief;
+    }
+
+    /// <summary>
+    /// The design finds n_f layers by trial; its own check must pass with n_f and fail with n_f − 1,
+    /// and the needed layers grow with the moment.
+    /// </summary>
+    private static void DesignAndCheck(int design, int check, string title, string n, string m, string more)
+    {
+        string designOut = design == 510 ? "大偏压柱纤维设计.OUT" : "大偏拉柱纤维设计.OUT";
+        string checkOut = design == 510 ? "大偏压柱纤维复核.OUT" : "大偏拉柱纤维复核.OUT";
+        Ui.Run(() =>
+        {
+            var result = Eccentric(design, designOut, n, m);
+            var layers = (int)Number(result, @"^需粘贴纤维布nf=(\d+)层");
+            Assert.True(layers > 1, result);
+            var area = Number(result, @"Af=\s*([0-9.]+)mm\^2");
+            Assert.Equal(layers * 300 * 0.167, area, 1);
+            Assert.Contains($"nf={layers - 1,2}, Af=", result);
+            var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+            Assert.Contains(title, report);
+            Assert.Contains("七、设计结果", report);
+            Assert.DoesNotContain("不满足要求", Eccentric(check, checkOut, n, m, layers.ToString()).Split('\n')[0]);
+            Assert.Contains("kN不满足要求", Eccentric(check, checkOut, n, m, (layers - 1).ToString()));
+            Assert.True(Number(Eccentric(design, designOut, n, more), @"^需粘贴纤维布nf=(\d+)层") > layers);
+            Assert.StartsWith("粘贴10层纤维布仍不满足要求", Eccentric(design, designOut, "500", "550"));
+        });
+    }
+
+    [Fact]
+    public void EccentricCompression510DesignsTheLayersThat511Verifies()
+    {
+        DesignAndCheck(510, 511, "粘纤维大偏压柱受拉边粘纤维加固设计", "500", "400", "450");
+        Ui.Run(() => Assert.Contains("可不加固", Eccentric(510, "大偏压柱纤维设计.OUT", "500", "300").Split('\n')[0]));
+        Ui.Run(() => Refuses<CALLAREL510>(512, "大偏拉柱纤维设计.OUT", ("textBox2", "40")));
+    }
+
+    [Fact]
+    public void EccentricTension512DesignsTheLayersThat513Verifies() =>
+        DesignAndCheck(512, 513, "粘纤维大偏拉柱受拉边粘纤维加固设计", "300", "400", "450");
 }
