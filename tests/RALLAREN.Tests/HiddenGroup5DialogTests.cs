@@ -180,4 +180,33 @@ public class HiddenGroup5DialogTests
     [Fact]
     public void EccentricTension512DesignsTheLayersThat513Verifies() =>
         DesignAndCheck(512, 513, "粘纤维大偏拉柱受拉边粘纤维加固设计", "300", "400", "450");
+
+    private static string Shear(int keyid, string v)
+    {
+        var (line, brief) = Calculate<CALLAREL508>(keyid, keyid == 508 ? "CALLAREL-508粘贴纤维复合材法受压构件斜截面加固设计" : "CALLAREL-509粘贴纤维复合材法受压构件斜截面加固复核",
+            keyid == 508 ? "柱斜截面纤维设计.OUT" : "柱斜截面纤维复核.OUT", ("textBox14", v));
+        Assert.Contains("Vc0=1.75/(λ+1)ft×b×h0+fyv×Asv/s×h0+0.07N=   237.65kN", brief);
+        return line;
+    }
+
+    /// <summary>508 designs the hoop layers, 509 checks 2 layers: Vu = Vc0 + ψvc·ff·Af·h/sf.</summary>
+    [Fact]
+    public void ColumnShear508DesignsAnd509ChecksTheHoops()
+    {
+        Ui.Run(() =>
+        {
+            // Vc0 = 237.65 kN; ψvc = 0.708 (λ = 3, n = 0.524); each layer pair adds 0.708×800×2×100×0.167×500/200 = 47.3 kN.
+            Assert.Equal("需粘贴纤维环形箍nf=2层, Af=   66.8mm^2, Vu=  332.20kN≥V", Shear(508, "300"));
+            Assert.Contains("V_u=V_{c0}+V_{cf}", Ui.Report(Ui.Project + StaticParameter.NMGA));
+            Assert.StartsWith("需粘贴纤维环形箍nf=5层", Shear(508, "450"));
+            Assert.Contains("不需要加固", Shear(508, "200"));
+            Assert.Contains("截面尺寸不满足要求", Shear(508, "900"));
+            Assert.Equal("Vu=Vc0+Vcf=  332.20kN≥V, 满足要求", Shear(509, "300"));
+            Assert.Equal("Vu=Vc0+Vcf=  332.20kN<V, 不满足要求", Shear(509, "450"));
+        });
+        Assert.Equal(0.90, Scscv508.GETPSIVC(1.0, 0.1), 3);
+        Assert.Equal(0.51, Scscv508.GETPSIVC(3.0, 0.9), 3);
+        Assert.Equal(0.78, Scscv508.GETPSIVC(2.0, 0.3), 3);
+        Ui.Run(() => Refuses<CALLAREL508>(509, "柱斜截面纤维复核.OUT", ("textBox11", "50")));
+    }
 }
