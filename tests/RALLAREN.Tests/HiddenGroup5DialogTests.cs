@@ -209,4 +209,28 @@ public class HiddenGroup5DialogTests
         Assert.Equal(0.78, Scscv508.GETPSIVC(2.0, 0.3), 3);
         Ui.Run(() => Refuses<CALLAREL508>(509, "柱斜截面纤维复核.OUT", ("textBox11", "50")));
     }
+
+    /// <summary>507 (existing dialog) computes now that SCSFIG.SFIGCG exists.</summary>
+    [Fact]
+    public void AxialColumn507Computes()
+    {
+        var lines = new List<string>();
+        foreach (var h in new[] { "400", "500" })
+            Ui.Run(() =>
+            {
+                var form = Ui.Open<CALLAREL507>(507, "CALLAREL-507粘贴纤维复合材法受压构件正截面加固复核");
+                Ui.Fill(form, ("textBox4", "Z1"), ("textBox1", "400"), ("textBox2", h));
+                var start = DateTime.UtcNow;
+                Ui.Click(form);
+                Assert.True(Ui.PictureDrawnSince(start));
+                Assert.True(File.Exists(Ui.Project + "粘纤维轴压柱复核.OUT"));
+                Assert.True(File.Exists(Ui.Project + StaticParameter.NMGA));
+                var line = Ui.Get<TextBox>(form, "textBox3").Text;
+                Assert.Equal(StaticParameter.TXT, line);
+                Assert.NotEqual("", Ui.Get<TextBox>(form, "textBox6").Text);
+                lines.Add(line);
+            });
+        Assert.NotEqual(lines[0], lines[1]);
+        Assert.DoesNotContain("不能进行", lines[0]);
+    }
 }
