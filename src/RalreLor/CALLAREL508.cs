@@ -57,28 +57,20 @@ public class CALLAREL508 : Form
         double tf = Callarel5.Num(this.textBox12);
         double n = Callarel5.Num(this.textBox13);
         double v = Callarel5.Num(this.textBox14);
-        string error = "";
-        if (b < 50)
-        {
-            error = "输入的 b 不能小于允许值 50 mm！";
-        }
-        else if (h < 50)
-        {
-            error = "输入的 h 不能小于允许值 50 mm！";
-        }
-        else if (a <= 0 || a >= h / 2)
+        string error = Callarel5.Section(b, h, false);
+        if (error == "" && (a <= 0 || a >= h / 2))
         {
             error = "纵筋合力点至边缘距离 a 应大于 0 且小于 h/2 ！";
         }
-        else if (hn <= 0 || s <= 0 || legs <= 0)
+        if (error == "" && (hn <= 0 || s <= 0 || legs <= 0))
         {
             error = "柱净高、箍筋间距和箍筋肢数都应大于 0 ！";
         }
-        else if (bf <= 0 || tf <= 0 || sf < bf)
+        if (error == "" && (bf <= 0 || tf <= 0 || sf < bf))
         {
             error = "环形箍宽度、厚度应大于 0，中心间距 s_f 不应小于宽度 b_f ！";
         }
-        else if (n <= 0 || v <= 0)
+        if (error == "" && (n <= 0 || v <= 0))
         {
             error = "轴向压力 N 和剪力 V 都应大于 0 ！";
         }
@@ -114,11 +106,11 @@ public class CALLAREL508 : Form
         this.textBox4 = Callarel5.Box(this, 3, "textBox4", "截面高度 h (mm)", "500", 1);
         this.textBox5 = Callarel5.Box(this, 4, "textBox5", "纵筋合力点至边缘 a (mm)", "40", 1);
         this.textBox7 = Callarel5.Box(this, 5, "textBox7", "柱净高 H_n (mm)", "3000", 1);
-        this.comboBox2 = Callarel5.Combo(this, 6, "comboBox2", "箍筋直径 d (mm)", new object[] { "6", "6.5", "8", "10", "12", "14", "16" }, 2);
+        this.comboBox2 = Callarel5.Combo(this, 6, "comboBox2", "箍筋直径 d (mm)", Callarel5.Stirrup, 2);
         this.comboBox3 = Callarel5.Combo(this, 7, "comboBox3", "箍筋强度等级 (MPa)", StaticParameter.CGJ, 1);
         this.textBox8 = Callarel5.Box(this, 8, "textBox8", "箍筋间距 s (mm)", "200", 1);
         this.textBox9 = Callarel5.Box(this, 9, "textBox9", "箍筋肢数", "2", 1);
-        this.comboBox4 = Callarel5.Combo(this, 10, "comboBox4", "纤维品种", new object[] { "碳纤维布材 I级3400", "碳纤维布材II级3000", "碳纤维板材 I级2400", "碳纤维板材 II级2000", "高强度玻璃纤维2200", "无碱玻璃纤维1500" }, 0);
+        this.comboBox4 = Callarel5.Combo(this, 10, "comboBox4", "纤维品种", Callarel5.Fibre50367, 0);
         this.textBox12 = Callarel5.Box(this, 11, "textBox12", "单层纤维厚度 t_f (mm)", "0.167", 2);
         this.textBox10 = Callarel5.Box(this, 12, "textBox10", "环形箍宽度 b_f (mm)", "100", 1);
         this.textBox11 = Callarel5.Box(this, 13, "textBox11", "环形箍中心间距 s_f (mm)", "200", 2);

@@ -62,24 +62,16 @@ public class CALLAREL510 : Form
         double n1 = Callarel5.Num(this.textBox13);
         double n2 = Callarel5.Num(this.textBox15);
         bool compression = this.KEYID == 510 || this.KEYID == 511;
-        string error = "";
-        if (b < 50)
-        {
-            error = "输入的 b 不能小于允许值 50 mm！";
-        }
-        else if (h < 50)
-        {
-            error = "输入的 h 不能小于允许值 50 mm！";
-        }
-        else if (a <= 0 || a1 <= 0 || a + a1 >= h)
+        string error = Callarel5.Section(b, h, false);
+        if (error == "" && (a <= 0 || a1 <= 0 || a + a1 >= h))
         {
             error = "钢筋合力点至边缘距离 a、a' 应大于 0 且 a+a' 小于 h ！";
         }
-        else if (bf <= 0 || tf <= 0 || (compression && l0 <= 0))
+        if (error == "" && (bf <= 0 || tf <= 0 || (compression && l0 <= 0)))
         {
             error = "纤维布宽度、厚度和柱计算长度都应大于 0 ！";
         }
-        else if (n1 <= 0 || n2 <= 0)
+        if (error == "" && (n1 <= 0 || n2 <= 0))
         {
             error = "第一阶段和加固后的轴力设计值都应大于 0 ！";
         }
@@ -136,7 +128,7 @@ public class CALLAREL510 : Form
         this.textBox11 = Callarel5.Box(this, 7, "textBox11", "柱计算长度 l0 (mm)", "4000", 1);
         this.textBox8 = Callarel5.Box(this, 8, "textBox8", "受拉钢筋截面积 A_s0 (mm²)", "1500", 2);
         this.textBox9 = Callarel5.Box(this, 9, "textBox9", "受压钢筋截面积 A'_s0 (mm²)", "800", 2);
-        this.comboBox3 = Callarel5.Combo(this, 10, "comboBox3", "纤维品种", new object[] { "碳纤维布材 I级3400", "碳纤维布材II级3000", "碳纤维板材 I级2400", "碳纤维板材 II级2000", "高强度玻璃纤维2200", "无碱玻璃纤维1500" }, 0);
+        this.comboBox3 = Callarel5.Combo(this, 10, "comboBox3", "纤维品种", Callarel5.Fibre50367, 0);
         this.comboBox4 = Callarel5.Combo(this, 11, "comboBox4", "环境类别", new object[] { "I类环境", "II、III、IV类环境" }, 0);
         this.textBox10 = Callarel5.Box(this, 12, "textBox10", "纤维布宽度 b_f (mm)", "300", 1);
         this.textBox12 = Callarel5.Box(this, 13, "textBox12", "单层纤维布厚度 t_f (mm)", "0.167", 2);

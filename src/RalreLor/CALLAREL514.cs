@@ -46,20 +46,16 @@ public class CALLAREL514 : Form
         int a = (int)Callarel5.Num(this.textBox4);
         int l0 = (int)Callarel5.Num(this.textBox7);
         double n = Callarel5.Num(this.textBox12);
-        string error = "";
-        if (d < 50)
-        {
-            error = "输入的 D 不能小于允许值 50 mm！";
-        }
-        else if (a <= 0 || 2 * a >= d)
+        string error = Callarel5.Section(0, d, true);
+        if (error == "" && (a <= 0 || 2 * a >= d))
         {
             error = "钢筋中心至边缘距离 a 应大于 0 且小于 D/2 ！";
         }
-        else if (l0 <= 0 || Callarel5.Num(this.textBox5) <= 0 || Callarel5.Num(this.textBox10) <= 0)
+        if (error == "" && (l0 <= 0 || Callarel5.Num(this.textBox5) <= 0 || Callarel5.Num(this.textBox10) <= 0))
         {
             error = "计算长度、钢筋面积和纤维厚度都应大于 0 ！";
         }
-        else if (n <= 0)
+        if (error == "" && (n <= 0))
         {
             error = "轴向压力 N 应大于 0 ！";
         }

@@ -49,24 +49,16 @@ public class CALLAREL515 : Form
         int l0 = (int)Callarel5.Num(this.textBox8);
         double n = Callarel5.Num(this.textBox12);
         int jff = this.comboBox6.SelectedIndex + 1;
-        string error = "";
-        if (b < 50)
-        {
-            error = "输入的 b 不能小于允许值 50 mm！";
-        }
-        else if (h < 50)
-        {
-            error = "输入的 h 不能小于允许值 50 mm！";
-        }
-        else if (a <= 0 || 2 * a >= h)
+        string error = Callarel5.Section(b, h, false);
+        if (error == "" && (a <= 0 || 2 * a >= h))
         {
             error = "钢筋合力点至边缘距离 a 应大于 0 且小于 h/2 ！";
         }
-        else if (rc <= 0 || 2 * rc >= Math.Min(b, h))
+        if (error == "" && (rc <= 0 || 2 * rc >= Math.Min(b, h)))
         {
             error = "倒角半径 r_c 应大于 0 且小于截面短边的一半！";
         }
-        else if (l0 <= 0 || Callarel5.Num(this.textBox9) <= 0 || Callarel5.Num(this.textBox10) <= 0 || n <= 0)
+        if (error == "" && (l0 <= 0 || Callarel5.Num(this.textBox9) <= 0 || Callarel5.Num(this.textBox10) <= 0 || n <= 0))
         {
             error = "计算长度、钢筋面积、纤维厚度和轴向压力都应大于 0 ！";
         }

@@ -65,24 +65,16 @@ public class CALLAREL516 : Form
         int nh = (int)Callarel5.Num(this.textBox10);
         int bf = (int)Callarel5.Num(this.textBox12);
         double tf = Callarel5.Num(this.textBox14);
-        string error = "";
-        if (b < 50 && !(b == 0 && this.KEYID == 517))
-        {
-            error = "输入的 b 不能小于允许值 50 mm！";
-        }
-        else if (h < 50)
-        {
-            error = "输入的 h 不能小于允许值 50 mm！";
-        }
-        else if (c <= 0)
+        string error = Callarel5.Section(b, h, this.KEYID == 517);
+        if (error == "" && (c <= 0))
         {
             error = "保护层厚度不能是 0 ！";
         }
-        else if (s <= 0 || nb <= 0 || nh <= 0 || bf <= 0 || tf <= 0)
+        if (error == "" && (s <= 0 || nb <= 0 || nh <= 0 || bf <= 0 || tf <= 0))
         {
             error = "箍筋间距、肢数、纤维条带宽度和厚度都应大于 0 ！";
         }
-        else if (this.KEYID == 516 && Callarel5.Num(this.textBox11) <= 0)
+        if (error == "" && (this.KEYID == 516 && Callarel5.Num(this.textBox11) <= 0))
         {
             error = "纤维条带间距 s_f 应大于 0 ！";
         }
@@ -118,7 +110,7 @@ public class CALLAREL516 : Form
         this.textBox2 = Callarel5.Box(this, 2, "textBox2", "截面宽度 b (mm)", "500", 1);
         this.textBox4 = Callarel5.Box(this, 3, "textBox4", "截面高度 h (mm)", "500", 1);
         this.textBox7 = Callarel5.Box(this, 4, "textBox7", "倒角半径 r_c (mm)", "25", 1);
-        this.comboBox1 = Callarel5.Combo(this, 5, "comboBox1", "箍筋直径 d (mm)", new object[] { "6", "6.5", "8", "10", "12", "14", "16" }, 2);
+        this.comboBox1 = Callarel5.Combo(this, 5, "comboBox1", "箍筋直径 d (mm)", Callarel5.Stirrup, 2);
         this.comboBox2 = Callarel5.Combo(this, 6, "comboBox2", "箍筋强度等级 (MPa)", StaticParameter.CGJ, 0);
         this.textBox8 = Callarel5.Box(this, 7, "textBox8", "箍筋间距 s (mm)", "100", 1);
         this.textBox9 = Callarel5.Box(this, 8, "textBox9", "b 边箍筋肢数", "3", 1);
@@ -126,7 +118,7 @@ public class CALLAREL516 : Form
         this.textBox12 = Callarel5.Box(this, 10, "textBox12", "纤维条带宽度 b_f (mm)", "100", 1);
         this.textBox14 = Callarel5.Box(this, 11, "textBox14", "纤维单层厚度 t_f (mm)", "0.167", 2);
         // 516 (GB50367)
-        this.comboBox3 = Callarel5.Combo(this, 12, "comboBox3", "纤维品种", new object[] { "碳纤维布材 I级3400", "碳纤维布材II级3000", "碳纤维板材 I级2400", "碳纤维板材 II级2000", "高强度玻璃纤维2200", "无碱玻璃纤维1500" }, 0);
+        this.comboBox3 = Callarel5.Combo(this, 12, "comboBox3", "纤维品种", Callarel5.Fibre50367, 0);
         this.comboBox4 = Callarel5.Combo(this, 13, "comboBox4", "纤维层数 n_f", new object[] { 1, 2, 3, 4, 5 }, 1);
         this.textBox11 = Callarel5.Box(this, 14, "textBox11", "纤维条带间距 s_f (mm)", "200", 2);
         // 517 (GB50608)

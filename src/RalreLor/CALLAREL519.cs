@@ -74,33 +74,25 @@ public class CALLAREL519 : Form
         int a1 = (int)Callarel5.Num(this.textBox7);
         int bf = (int)Callarel5.Num(this.textBox8);
         int hf = (int)Callarel5.Num(this.textBox9);
-        string error = "";
-        if (b < 50)
-        {
-            error = "输入的 b 不能小于允许值 50 mm！";
-        }
-        else if (h < 50)
-        {
-            error = "输入的 h 不能小于允许值 50 mm！";
-        }
-        else if (a <= 0 || a1 <= 0 || a + a1 >= h)
+        string error = Callarel5.Section(b, h, false);
+        if (error == "" && (a <= 0 || a1 <= 0 || a + a1 >= h))
         {
             error = "钢筋合力点至边缘距离 a、a' 应大于 0 且 a+a' 小于 h ！";
         }
-        else if (bf > b && (hf <= 0 || hf >= h))
+        if (error == "" && (bf > b && (hf <= 0 || hf >= h)))
         {
             error = "T形截面的翼缘高度 h'f 应大于 0 且小于 h ！";
         }
-        else if (Callarel5.Num(this.textBox10) <= 0)
+        if (error == "" && (Callarel5.Num(this.textBox10) <= 0))
         {
             error = "受拉钢筋截面积 A_s 应大于 0 ！";
         }
-        else if (this.KEYID == 518 && Callarel5.Num(this.textBox14) <= 0)
+        if (error == "" && (this.KEYID == 518 && Callarel5.Num(this.textBox14) <= 0))
         {
             error = "弯矩设计值 M 应大于 0 ！";
         }
-        else if (this.KEYID != 518 && (Callarel5.Num(this.textBox17) <= 0 || Callarel5.Num(this.textBox18) <= 0 || Callarel5.Num(this.textBox19) <= 0
-                                        || Callarel5.Num(this.textBox20) <= 0 || Callarel5.Num(this.textBox22) <= 0 || Callarel5.Num(this.textBox23) <= 0))
+        if (error == "" && (this.KEYID != 518 && (Callarel5.Num(this.textBox17) <= 0 || Callarel5.Num(this.textBox18) <= 0 || Callarel5.Num(this.textBox19) <= 0
+                                        || Callarel5.Num(this.textBox20) <= 0 || Callarel5.Num(this.textBox22) <= 0 || Callarel5.Num(this.textBox23) <= 0)))
         {
             error = "梁跨度、张拉长度、纤维板面积、等效直径、控制应力系数和 Mk 都应大于 0 ！";
         }

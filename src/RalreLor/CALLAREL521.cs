@@ -44,16 +44,8 @@ public class CALLAREL521 : Form
         int l0 = (int)Callarel5.Num(this.textBox7);
         double tf = Callarel5.Num(this.textBox8);
         double n = Callarel5.Num(this.textBox9);
-        string error = "";
-        if (b != 0 && b < 50)
-        {
-            error = "输入的 b 不能小于允许值 50 mm！";
-        }
-        else if (h < 50)
-        {
-            error = "输入的 h 不能小于允许值 50 mm！";
-        }
-        else if (l0 <= 0 || tf <= 0 || n <= 0)
+        string error = Callarel5.Section(b, h, true);
+        if (error == "" && (l0 <= 0 || tf <= 0 || n <= 0))
         {
             error = "计算长度、纤维厚度和轴向压力都应大于 0 ！";
         }

@@ -71,6 +71,12 @@ internal static class Callarel5
     /// <summary>Concrete grades offered by the dialogs (all known to Rallaren0.GTCOMBCO).</summary>
     public static readonly object[] Concrete = { "C20", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60" };
 
+    /// <summary>GB50367 fibres, grade value ScsbmF.GTCOMBFB(index + 1) for ScsbmF.WRITEFB2.</summary>
+    public static readonly object[] Fibre50367 = { "碳纤维布材 I级3400", "碳纤维布材II级3000", "碳纤维板材 I级2400", "碳纤维板材 II级2000", "高强度玻璃纤维2200", "无碱玻璃纤维1500" };
+
+    /// <summary>Stirrup diameters, converted with Bgpdlgr.GTCOMBGD ("6.5" → 7).</summary>
+    public static readonly object[] Stirrup = { "6", "6.5", "8", "10", "12", "14", "16" };
+
     /// <summary>GB50608 fibre sheets, JXW = index + 1 (Scszyb.WRITEXW50608).</summary>
     public static readonly object[] Fibre50608 = { "CFS2500", "CFS3000", "CFS3500", "CFSM390", "GFS1500", "GFS2500", "AFS2000", "BFS2000" };
 
@@ -97,6 +103,23 @@ internal static class Callarel5
         brief = text;
         picture = pic;
         word = convert;
+    }
+
+    /// <summary>
+    /// The section check of the dialogs: b and h not below 50 mm; b = 0 (a circle of diameter h) where
+    /// circle allows it. Returns the error text, or "" when the section is good.
+    /// </summary>
+    public static string Section(int b, int h, bool circle)
+    {
+        if (b < 50 && !(circle && b == 0))
+        {
+            return "输入的 b 不能小于允许值 50 mm！";
+        }
+        if (h < 50)
+        {
+            return circle && b == 0 ? "输入的 D 不能小于允许值 50 mm！" : "输入的 h 不能小于允许值 50 mm！";
+        }
+        return "";
     }
 
     /// <summary>The number in a box; an empty or unreadable box counts as 0, which the checks refuse.</summary>
