@@ -45,6 +45,7 @@ namespace RalreLor
             var trials = new List<string>();
             var briefs = new List<string>();
             string result = "";
+            string tex = "原构件不需加固或不适用粘纤维加固（见上文复核），不进行纤维布层数设计。";
             int NF;
             for (NF = 1; NF <= NFMAX; NF++)
             {
@@ -65,12 +66,14 @@ namespace RalreLor
                 if (ok)
                 {
                     result = string.Format("需粘贴纤维布nf={0}层, Af={1,7:F1}mm^2, 大偏心{2}承载力Nu={3,7:F2}kN≥Nd", NF, AF, kind, NU);
+                    tex = string.Format("需粘贴纤维布$n_f={0}$层,\\ $A_f={1,7:F1}mm^2$,\\ 大偏心{2}承载力$N_u={3,7:F2}kN\\geq N_d$。", NF, AF, kind, NU);
                     break;
                 }
             }
             if (NF > NFMAX)
             {
                 result = string.Format("粘贴{0}层纤维布仍不满足要求，应改用其他加固方法", NFMAX);
+                tex = result + "。";
             }
             Encoding gb = Encoding.GetEncoding("GB2312");
             string report = File.ReadAllText("temp9.tex", gb).Replace(checkTitle, title);
@@ -84,7 +87,7 @@ namespace RalreLor
                     sb.AppendLine(t);
                 }
             }
-            sb.AppendLine(result + "\\\\[9pt]");
+            sb.AppendLine(tex + "\\\\[9pt]");
             sb.AppendLine("\\end{document}");
             int end = report.LastIndexOf("\\end{document}");
             File.WriteAllText("temp9.tex", report.Substring(0, end) + sb, gb);
