@@ -105,7 +105,7 @@ namespace RalreLor
             double ASV = JZS * Rcmjpj1.FASGJ(IDG);
             double DLAM = LH0 / (2.0 * H0);
             sw.WriteLine("$h_0=h-a={0,4}-{1,3}={2,6:F0}mm,\\ A_{{sv}}={3,2}\\times{4,7:F1}={5,8:F1}mm^2$\\\\[9pt]", IH, IA, H0, JZS, ASV / JZS, ASV);
-            sw.Write("$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{0,6}}}{{2\\times{1,6:F0}}}={2,6:F2}", LH0, H0, DLAM);
+            sw.Write("$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{0,6}}}{{2\\times{1,6:F0} }}={2,6:F2}", LH0, H0, DLAM);
             if (DLAM < 1.0)
             {
                 DLAM = 1.0;
@@ -127,8 +127,8 @@ namespace RalreLor
             double VC = 1.75 / (DLAM + 1.0) * FT * IB * H0;
             double VS = FYV * ASV / JS * H0;
             double VC0 = VC + VS + 0.07 * NC;
-            sw.WriteLine("$V_{{c0}}=\\frac{{1.75}}{{\\lambda+1}}f_tbh_0+f_{{yv}}\\frac{{A_{{sv}}}}{{s}}h_0+0.07N$\\\\[9pt]");
-            sw.WriteLine("\\indent$=\\frac{{1.75}}{{{0,5:F2}+1}}\\times{1,5:F2}\\times{2,4}\\times{3,6:F0}+{4,4:F0}\\times\\frac{{{5,7:F1}}}{{{6,4}}}\\times{7,6:F0}+0.07\\times{8,10:F0}={9,9:F2}kN$\\\\[9pt]",
+            sw.WriteLine("$V_{c0}=\\frac{1.75}{\\lambda+1}f_tbh_0+f_{yv}\\frac{A_{sv}}{s}h_0+0.07N$\\\\[9pt]");
+            sw.WriteLine("\\indent$=\\frac{{1.75}}{{{0,5:F2}+1}}\\times{1,5:F2}\\times{2,4}\\times{3,6:F0}+{4,4:F0}\\times\\frac{{{5,7:F1} }}{{{6,4}}}\\times{7,6:F0}+0.07\\times{8,10:F0}={9,9:F2}kN$\\\\[9pt]",
                 DLAM, FT, IB, H0, FYV, ASV, JS, H0, NC, VC0 / 1000.0);
             m1.WriteLine(" λ={0,5:F2}; Vc0=1.75/(λ+1)ft×b×h0+fyv×Asv/s×h0+0.07N={1,9:F2}kN", DLAM, VC0 / 1000.0);
 
@@ -142,7 +142,7 @@ namespace RalreLor
             sw.WriteLine("3、纤维环形箍的受剪承载力提高值（GB50367-2013第10.5.1条）\\\\[9pt]");
             double RN = N / (FC * A);
             double PSI = GETPSIVC(DLAM, RN);
-            sw.WriteLine("轴压比$n=\\frac{{N}}{{f_cA}}=\\frac{{{0,10:F0}}}{{{1,5:F1}\\times{2,9:F0}}}={3,6:F3}$,\\ 按$\\lambda={4,5:F2}$查GB50367-2013表10.5.1并插值得$\\psi_{{vc}}={5,6:F3}$\\\\[9pt]", N, FC, A, RN, DLAM, PSI);
+            sw.WriteLine("轴压比$n=\\frac{{N}}{{f_cA}}=\\frac{{{0,10:F0} }}{{{1,5:F1}\\times{2,9:F0} }}={3,6:F3}$,\\ 按$\\lambda={4,5:F2}$查GB50367-2013表10.5.1并插值得$\\psi_{{vc}}={5,6:F3}$\\\\[9pt]", N, FC, A, RN, DLAM, PSI);
             m1.WriteLine(" n=N/(fc×A)={0,6:F3}; ψvc={1,6:F3}", RN, PSI);
             sw.WriteLine("$V\\leq V_{c0}+V_{cf},\\ V_{cf}=\\psi_{vc}f_fA_fh/s_f,\\ A_f=2n_fb_ft_f$\\\\[9pt]");
             double VPER = PSI * FF * 2.0 * JBF * TF * IH / SF;
@@ -162,9 +162,9 @@ namespace RalreLor
                 {
                     double AFN = (V * 1000.0 - VC0) * SF / (PSI * FF * IH);
                     NF = (int)Math.Ceiling(AFN / (2.0 * JBF * TF) - 1.0E-9);
-                    sw.WriteLine("$A_f\\geq\\frac{{(V-V_{{c0}})s_f}}{{\\psi_{{vc}}f_fh}}=\\frac{{({0,10:F0}-{1,10:F0})\\times{2,5:F0}}}{{{3,6:F3}\\times{4,6:F0}\\times{5,4}}}={6,8:F1}mm^2$\\\\[9pt]",
+                    sw.WriteLine("$A_f\\geq\\frac{{(V-V_{{c0}})s_f}}{{\\psi_{{vc}}f_fh}}=\\frac{{({0,10:F0}-{1,10:F0})\\times{2,5:F0} }}{{{3,6:F3}\\times{4,6:F0}\\times{5,4}}}={6,8:F1}mm^2$\\\\[9pt]",
                         V * 1000.0, VC0, SF, PSI, FF, IH, AFN);
-                    sw.WriteLine("$n_f\\geq\\frac{{A_f}}{{2b_ft_f}}=\\frac{{{0,8:F1}}}{{2\\times{1,4}\\times{2,6:F3}}}={3,6:F2}$,\\ 取$n_f={4,2}$层\\\\[9pt]", AFN, JBF, TF, AFN / (2.0 * JBF * TF), NF);
+                    sw.WriteLine("$n_f\\geq\\frac{{A_f}}{{2b_ft_f}}=\\frac{{{0,8:F1} }}{{2\\times{1,4}\\times{2,6:F3} }}={3,6:F2}$,\\ 取$n_f={4,2}$层\\\\[9pt]", AFN, JBF, TF, AFN / (2.0 * JBF * TF), NF);
                     m1.WriteLine(" Af≥(V-Vc0)sf/(ψvc×ff×h)={0,8:F1}mm^2; nf={1,2}", AFN, NF);
                 }
                 double AF = 2.0 * NF * JBF * TF;
