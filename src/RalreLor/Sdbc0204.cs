@@ -266,9 +266,10 @@ namespace RalreLor
         //*============GET SOLUTION by 3 power ROOT===================
         /// <summary>
         /// The twin of Rallaren0.WYQ4 for A·x³+B·x²+C·x+D=0: the depth x (mm) of the compression
-        /// zone is the first root above IA, the cover of the steel, found by scanning x = IA+1,
-        /// IA+2 ... in 1 mm steps. As in WYQ4, KEY1 is taken from the callers and does not change
-        /// the search. The callers close text8.tex and temp9.tex first; both are appended to.
+        /// zone is the first root found by scanning upward in 1 mm steps from IA, the cover of the
+        /// steel. KEY1 1 marks a depth that may lie within the cover (the cracked section under its
+        /// first-stage load, the compression zone of a member in tension): that scan starts at 0.
+        /// The callers close text8.tex and temp9.tex first; both are appended to.
         /// </summary>
         public static void WYQ3(int IA, int KEY1, double A, double B, double C, double D, out double X)
         {
@@ -282,7 +283,7 @@ namespace RalreLor
             X = 0.0;
             for (int i1 = 1; i1 < 15001; i1++)
             {
-                X = IA + i1;
+                X = (KEY1 == 1 ? 0 : IA) + i1;
                 double N1 = Math.Pow(X, 3) + B * X * X + C * X + D;
                 if (i1 > 1)
                 {

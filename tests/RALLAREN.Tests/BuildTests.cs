@@ -27,6 +27,21 @@ public class BuildTests
         Assert.NotEqual(depths[0], depths[1]);
     }
 
+    /// <summary>In a member in tension (310) the compression depth may lie within the cover; WYQ3 finds it there.</summary>
+    [Fact]
+    public void TensionMemberDepthWithinTheCover()
+    {
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<RALLAREN307>(310, "RALLAREN-310");
+            Ui.Fill(form, ("textBox8", "1500"), ("textBox9", "800"), ("textBox15", "400"), ("textBox16", "200"));
+            Ui.Click(form);
+            var solved = System.Text.RegularExpressions.Regex.Match(Ui.Report("temp9.tex"), @"求解三次方程得\$x=\s*([-0-9.]+)mm");
+            var x = double.Parse(solved.Groups[1].Value);
+            Assert.True(x > 0 && x < 40, "x=" + x);
+        });
+    }
+
     /// <summary>A section picture is drawn through the drawing stand-in, its labels through the font stand-in.</summary>
     [Fact]
     public void PictureRoutineDrawsLinesAndLabels()
