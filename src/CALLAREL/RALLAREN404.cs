@@ -30,7 +30,7 @@ namespace CALLAREL {
 			// Moments in kN·m are turned into N·mm by 1e6; with Y2 in mm and RI0 in mm^4 the
 			// result is in MPa. For example, 1000 kN·m, Y2 = 500 and RI0 = 1e11 give 5 MPa.
 			SIGLT = RMS * 1e6 * Y2 / RI0;
-			aSw.WriteLine(@"$\sigma_{{lt}}=\frac{{M_ly_2}}{{I_0}}=\frac{{{0,9:F1}\times10^6\times{1,8:F1}}}{{{2,9:F1}\times10^9}}={3,8:F2}MPa$\\[9pt]", RMS, Y2, RI0 / 1e9, SIGLT);
+			aSw.WriteLine(@"$\sigma_{{lt}}=\frac{{M_ly_2}}{{I_0}}=\frac{{{0,9:F1}\times10^6\times{1,8:F1} }}{{{2,9:F1}\times10^9}}={3,8:F2}MPa$\\[9pt]", RMS, Y2, RI0 / 1e9, SIGLT);
 			double SIGLTPC = SIGLT - SIGPC;
 			aSw.WriteLine(@"$\sigma_{{lt}}-\sigma_{{pc}}={0,9:F1}-{1,8:F2}={2,9:F2}MPa$\\[9pt]", SIGLT, SIGPC, SIGLTPC); ;
 			// Class A needs both conditions: short-term net tension at most 0.75·ftk, and no net
@@ -50,7 +50,7 @@ namespace CALLAREL {
 				aSw.WriteLine("结构自重作用下跨中梁底拉应力：\\\\[9pt]");
 				// Stress under dead-load moment XMG alone, in the same units as SIGLT.
 				double SIGLT0 = XMG * 1e6 * Y2 / RI0;
-				aSw.WriteLine(@"$\sigma_{{Gd}}=\frac{{M_ly_2}}{{I_0}}=\frac{{{0,9:F1}\times10^6\times{1,8:F1}}}{{{2,9:F1}\times10^9}}={3,8:F2}MPa$\\[9pt]", RMS, Y2, RI0 / 1e9, SIGLT0);
+				aSw.WriteLine(@"$\sigma_{{Gd}}=\frac{{M_ly_2}}{{I_0}}=\frac{{{0,9:F1}\times10^6\times{1,8:F1} }}{{{2,9:F1}\times10^9}}={3,8:F2}MPa$\\[9pt]", RMS, Y2, RI0 / 1e9, SIGLT0);
 
 				// A dead-load stress at or above the precompression gives KEYAB = 3 and writes no
 				// class text.
@@ -113,8 +113,8 @@ namespace CALLAREL {
 			// The cast stops integer division of LH0/IH. For example, 20000/1000 gives 400, and
 			// with e0/h0 = 0.3 ηs = 1 + 400/1200 = 1.333.
 			double Y1 = 1 + Math.Pow((double)LH0 / IH, 2) / (4000 * E0H0);
-			aSw.WriteLine(@"$\eta_s=1+\frac{{(l_0/h)^2}}{{4000e_0/h_0}}=1+\frac{{({0,8}/{1,6})^2}}{{4000\times{2,8:F3}}}={3,7:F3}$\\[9pt]", LH0, IH, E0H0, Y1);
-			aSw518.WriteLine(" ηs=1+(l_0/h)^2/{{4000e0/h0}}=1+({0,8}/{1,6})^2/{{4000×{2,8:F3}}}={3,7:F3}", LH0, IH, E0H0, Y1);
+			aSw.WriteLine(@"$\eta_s=1+\frac{{(l_0/h)^2}}{{4000e_0/h_0}}=1+\frac{{({0,8}/{1,6})^2}}{{4000\times{2,8:F3} }}={3,7:F3}$\\[9pt]", LH0, IH, E0H0, Y1);
+			aSw518.WriteLine(" ηs=1+(l_0/h)^2/{{4000e0/h0}}=1+({0,8}/{1,6})^2/{{4000×{2,8:F3} }}={3,7:F3}", LH0, IH, E0H0, Y1);
 			aSw.WriteLine("换算截面重心轴至原纵向受拉钢筋合力点的距离：\\\\[5pt]");
 			double BIG11 = Y2 - IA;
 			aSw.WriteLine(@"$y_s=y_2-a_s={0,9:F0}-{1,4}={2,9:F0}mm$\\[7pt]", Y2, IA, BIG11);
@@ -131,19 +131,19 @@ namespace CALLAREL {
 			aSw.WriteLine(@"$z=[0.87-0.12(1-\gamma'_f)(\frac{h_0}{e_s})^2]h_0$\\[7pt]");
 			// H0/ES is floating because ES is double.
 			double z = (0.87 - 0.12 * (1 - Gamaf) * Math.Pow(H0 / ES, 2)) * H0;
-			aSw.WriteLine(@"$=[0.87-0.12(1-{0,7:F3})(\frac{{{1,6}}}{{{2,9:F0}}})^2]\times{3,6}={4,9:F1}mm$\\[9pt]", Gamaf, H0, ES, H0, z);
+			aSw.WriteLine(@"$=[0.87-0.12(1-{0,7:F3})(\frac{{{1,6}}}{{{2,9:F0} }})^2]\times{3,6}={4,9:F1}mm$\\[9pt]", Gamaf, H0, ES, H0, z);
 			aSw518.WriteLine(" z=[0.87-0.12(1-γ'f)×(h0/es)^2]×h0={0,9:F1}mm", z);
 			aSw.WriteLine("钢筋应力：\\\\[5pt]");
 			// With F in N, AS in mm² and z in mm, σss comes out in MPa.
 			double BIG1 = F * (ES - z) / (AS * z);
-			aSw.WriteLine(@"$\sigma_{{ss}}=\frac{{N_s(e_s-z)}}{{A_sz}}=\frac{{{0,11:F0}\times({1,9:F1}-{2,9:F1})}}{{{3,9:F1}\times{4,9:F1}}}={5,9:F2}MPa$\\[9pt]", F, ES, z, AS, z, BIG1);
+			aSw.WriteLine(@"$\sigma_{{ss}}=\frac{{N_s(e_s-z)}}{{A_sz}}=\frac{{{0,11:F0}\times({1,9:F1}-{2,9:F1})}}{{{3,9:F1}\times{4,9:F1} }}={5,9:F2}MPa$\\[9pt]", F, ES, z, AS, z, BIG1);
 			aSw518.WriteLine(" 钢筋应力：σss=Ns×(es-z)/Asz={0,9:F2}MPa", BIG1);
 			// C2 is fixed because Nl and Ns are both F: 1 + 0.5·1 = 1.5.
 			double Y2Add = 1.5;
-			aSw.WriteLine(@"荷载长期作用效应影响系数：$C_2=1+0.5\frac{{N_l}}{{N_s}}=1+0.5\times\frac{{{0,9:F1}}}{{{1,9:F1}}}={2,5:F1}$\\[9pt]", F / 1e3, F / 1e3, Y2Add);
+			aSw.WriteLine(@"荷载长期作用效应影响系数：$C_2=1+0.5\frac{{N_l}}{{N_s}}=1+0.5\times\frac{{{0,9:F1} }}{{{1,9:F1} }}={2,5:F1}$\\[9pt]", F / 1e3, F / 1e3, Y2Add);
 			// IB·IA is an int product. The ratio is capped at 0.10 just below.
 			double ROE = AS / (2 * IB * IA);
-			aSw.WriteLine(@"纵向受拉钢筋的有效配筋率：$\rho_{{te}}=\frac{{A_s}}{{2a_sb}}=\frac{{{0,9:F1}}}{{2\times{1,4}\times{2,5}}}={3,9:F5}$\\[9pt]", AS, IA, IB, ROE);
+			aSw.WriteLine(@"纵向受拉钢筋的有效配筋率：$\rho_{{te}}=\frac{{A_s}}{{2a_sb}}=\frac{{{0,9:F1} }}{{2\times{1,4}\times{2,5}}}={3,9:F5}$\\[9pt]", AS, IA, IB, ROE);
 			if (ROE > 0.1)
 			{
 				ROE = 0.1;
@@ -154,7 +154,7 @@ namespace CALLAREL {
 			aSw.WriteLine(@"$W_{fk}=C_1C_2C_3\frac{\sigma_{ss}}{E_s}(\frac{c+d}{0.36+1.7\rho_{te}})$\\[9pt]");
 			// JC is c and DIME is d, in mm; σss/Es is dimensionless, so Wfk is in mm.
 			WFK = CI * Y2Add * C3 * BIG1 * (JC + DIME) / ((0.36 + 1.7 * ROE) * Esn);
-			aSw.WriteLine(@"$={0,4:F1}\times{1,4:F1}\times{2,4:F2}\times\frac{{{3,7:F2}}}{{{4,9:F0}}}(\frac{{{5,3}+{6,7:F2}}}{{0.36+1.7\times{7,9:F5}}})={8,9:F3}mm$\\[9pt]", CI, Y2Add, C3, BIG1, Esn, JC, DIME, ROE, WFK);
+			aSw.WriteLine(@"$={0,4:F1}\times{1,4:F1}\times{2,4:F2}\times\frac{{{3,7:F2} }}{{{4,9:F0} }}(\frac{{{5,3}+{6,7:F2} }}{{0.36+1.7\times{7,9:F5} }})={8,9:F3}mm$\\[9pt]", CI, Y2Add, C3, BIG1, Esn, JC, DIME, ROE, WFK);
 			aSw518.WriteLine(" Wfk=C1×C2×C3×(σss/Es)×({{c+d}}/{{0.36+1.7ρte}})={0,9:F3}mm", WFK);
 			StaticParameter.TXT = ABC;
 			aSw518.Close();

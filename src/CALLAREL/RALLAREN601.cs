@@ -125,7 +125,7 @@ namespace CALLAREL
 				// The thickness is positive only when εcu exceeds 0.004; otherwise valid is
 				// cleared and no iteration runs.
 				TJ1 = (EPSCU - 0.004) * KDIM * FCC / (5.6 * ISS * EPSCU);
-				aSw1.WriteLine(@"$t_{{j1}}=\frac{{(\epsilon_{{cu}}-0.004)Df'_{{cc}}}}{{5.6f_{{yj}}\epsilon_{{cu}}}}=\frac{{({0,9:F6}-0.004)\times{1,7}\times{2,7:F2}}}{{5.6\times{3,4}\times{4,9:F6}}}={5,7:F2}mm$\\[9pt]", EPSCU, KDIM, FCC, ISS, EPSCU, TJ1);
+				aSw1.WriteLine(@"$t_{{j1}}=\frac{{(\epsilon_{{cu}}-0.004)Df'_{{cc}}}}{{5.6f_{{yj}}\epsilon_{{cu}}}}=\frac{{({0,9:F6}-0.004)\times{1,7}\times{2,7:F2} }}{{5.6\times{3,4}\times{4,9:F6} }}={5,7:F2}mm$\\[9pt]", EPSCU, KDIM, FCC, ISS, EPSCU, TJ1);
 				aSw.WriteLine(" t_{{j1}}=(εcu-0.004)Df'_{{cc}}/[5.6f_{{yj}}εcu]={0,7:F2}mm", TJ1);
 				if (TJ1 < 0)
 				{
@@ -138,7 +138,7 @@ namespace CALLAREL
 			else if (KEYID == 504)
 			{
 				TJ1 = 0.1 * (EPSCU - 0.004) * KDIM * FCC / (ISS * EPSDU);
-				aSw1.WriteLine(@"$t_{{j1}}=\frac{{0.1(\epsilon_{{cu}}-0.004)Df'_{{cc}}}}{{f_{{du}}\epsilon_{{du}}}}=\frac{{0.1\times({0,9:F6}-0.004)\times{1,7}\times{2,7:F2}}}{{{3,4}\times{4,9:F3}}}={5,7:F2}mm$\\[9pt]", EPSCU, KDIM, FCC, ISS, EPSDU, TJ1);
+				aSw1.WriteLine(@"$t_{{j1}}=\frac{{0.1(\epsilon_{{cu}}-0.004)Df'_{{cc}}}}{{f_{{du}}\epsilon_{{du}}}}=\frac{{0.1\times({0,9:F6}-0.004)\times{1,7}\times{2,7:F2} }}{{{3,4}\times{4,9:F3} }}={5,7:F2}mm$\\[9pt]", EPSCU, KDIM, FCC, ISS, EPSDU, TJ1);
 				if (TJ1 < 0)
 				{
 					aSw1.WriteLine(@"算出的纤维复合材料厚度$t_j={0,9:F2}mm<0$可能输入的$\phi_m$太小。\\[9pt]", TJ1);
@@ -175,7 +175,7 @@ namespace CALLAREL
 						aSw.WriteLine(" 再计算所需的钢管厚度t_j");
 						aSw1.WriteLine(@"再计算所需的钢管厚度$t_j$\\[9pt]");
 						TJ2 = (EPSCU - 0.004) * KDIM * FCC / (5.6 * ISS * EPSCU);
-						aSw1.WriteLine(@"$t_{{j2}}=\frac{{(\epsilon_{{cu}}-0.004)Df'_{{cc}}}}{{5.6f_{{yj}}\epsilon_{{cu}}}}=\frac{{({0,9:F6}-0.004)\times{1,7}\times{2,7:F2}}}{{5.6\times{3,4}\times{4,9:F6}}}={5,7:F2}mm$\\[9pt]", EPSCU, KDIM, FCC, ISS, EPSCU, TJ2);
+						aSw1.WriteLine(@"$t_{{j2}}=\frac{{(\epsilon_{{cu}}-0.004)Df'_{{cc}}}}{{5.6f_{{yj}}\epsilon_{{cu}}}}=\frac{{({0,9:F6}-0.004)\times{1,7}\times{2,7:F2} }}{{5.6\times{3,4}\times{4,9:F6} }}={5,7:F2}mm$\\[9pt]", EPSCU, KDIM, FCC, ISS, EPSCU, TJ2);
 						aSw.WriteLine(" t_{{j2}}=(εcu-0.004)×D×f'_{{cc}}/[5.6f_{{yj}}×εcu]={0,7:F2}mm", TJ2);
 						if ((Math.Abs(TJ2 - TJ1) > 1))
 						{
@@ -190,7 +190,7 @@ namespace CALLAREL
 						aSw.WriteLine(" 再计算所需的纤维复合材料厚度t_j");
 						aSw1.WriteLine(@"再计算所需的纤维复合材料约束厚度$t_j$\\[9pt]");
 						TJ2 = 0.1 * (EPSCU - 0.004) * KDIM * FCC / (ISS * EPSDU);
-						aSw1.WriteLine(@"$t_{{j2}}=\frac{{0.1(\epsilon_{{cu}}-0.004)Df'_{{cc}}}}{{f_{{du}}\epsilon_{{du}}}}=\frac{{0.1\times({0,9:F6}-0.004)\times{1,7}\times{2,7:F2}}}{{{3,4}\times{4,9:F3}}}={5,7:F2}mm$\\[9pt]", EPSCU, KDIM, FCC, ISS, EPSDU, TJ2);
+						aSw1.WriteLine(@"$t_{{j2}}=\frac{{0.1(\epsilon_{{cu}}-0.004)Df'_{{cc}}}}{{f_{{du}}\epsilon_{{du}}}}=\frac{{0.1\times({0,9:F6}-0.004)\times{1,7}\times{2,7:F2} }}{{{3,4}\times{4,9:F3} }}={5,7:F2}mm$\\[9pt]", EPSCU, KDIM, FCC, ISS, EPSDU, TJ2);
 						aSw.WriteLine(" t_{{j2}}=[0.1(εcu-0.004)×D×f'_{{cc}}]/[f_{{du}}×εdu]={0,7:F2}mm", TJ2);
 						// The wrap uses a 0.01 mm tolerance against 1 mm for the steel tube,
 						// matching its finer reported precision (F3 against F2).

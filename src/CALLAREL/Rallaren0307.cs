@@ -123,12 +123,12 @@ namespace CALLAREL
 				if (EFNT <= 214000.0) 
 				{
 					JN = 1.0 - EFNT / 428000.0;
-					swLJ.WriteLine("$n_fE_ft_f\\le 214000,\\ \\kappa_{{m1}}=1-\\frac{{{0,9:F0}}}{{428000}}={1,6:F3}$\\\\[9pt]", 
+					swLJ.WriteLine("$n_fE_ft_f\\le 214000,\\ \\kappa_{{m1}}=1-\\frac{{{0,9:F0} }}{{428000}}={1,6:F3}$\\\\[9pt]", 
 						EFNT, JN);
 				} else 
 				{
 					JN = 107000.0 / EFNT;
-					swLJ.WriteLine("$n_fE_ft_f> 214000,\\ \\kappa_{{m1}}=\\frac{{107000}}{{{0,9:F0}}}={1,6:F3}$\\\\[9pt]",
+					swLJ.WriteLine("$n_fE_ft_f> 214000,\\ \\kappa_{{m1}}=\\frac{{107000}}{{{0,9:F0} }}={1,6:F3}$\\\\[9pt]",
 						EFNT, JN);
 				}
 
@@ -149,7 +149,7 @@ namespace CALLAREL
 				//碳纤维布极限拉应变εfu  
 				UA = FSD / EFU;
 				swLJm.WriteLine(" εfu=Ffb/Ef={0,7:F0}/{1,9:F0}={2,8:F4}", FSD, EFU, UA);
-				swLJ.WriteLine("$\\epsilon_{{fu}}=\\frac{{{0,7:F0}}}{{{1,9:F0}}}={2,8:F4}$\\\\[9pt]", FSD, EFU, UA);
+				swLJ.WriteLine("$\\epsilon_{{fu}}=\\frac{{{0,7:F0} }}{{{1,9:F0} }}={2,8:F4}$\\\\[9pt]", FSD, EFU, UA);
 				//加固设计中采用的碳纤维布有效拉应变[εf]
 				EFT = JN1 * UA;
 				swLJm.WriteLine(" [εf]=Km×εfu={0,7:F3}×{1,7:F4}={2,8:F6}",
@@ -176,7 +176,7 @@ namespace CALLAREL
 					// This is only reached when fsd·As falls short of γ0·Nd, so the numerator is
 					// positive. N divided by N/mm² gives mm².
 					AF = (1000.0 * GAM0 * ZD2 - EF1 * AS) / (EFU * EFT);
-					swLJ.WriteLine("$=\\frac{{{0,4:F1}\\times{1,12:F0}-{2,4:F0}\\times{3,9:F1}}}{{{4,9:F0}\\times{5,9:F6}}}={6,9:F1}mm^2$\\\\[9pt]",
+					swLJ.WriteLine("$=\\frac{{{0,4:F1}\\times{1,12:F0}-{2,4:F0}\\times{3,9:F1} }}{{{4,9:F0}\\times{5,9:F6} }}={6,9:F1}mm^2$\\\\[9pt]",
 						GAM0, 1000.0 * ZD2, EF1, AS, EFU, EFT, AF);
 					swLJm.WriteLine(" Af=(γ0×Nd-Fsd×As)/(Ef×εf)={0,9:F1}mm^2", AF);
 					FFF = string.Format("纤维截面积Af={0,9:F1}mm^2", AF);

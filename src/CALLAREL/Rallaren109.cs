@@ -210,7 +210,7 @@ namespace CALLAREL
             // printed. For example, FCC=15.18, b=250, H00=100, FTS=270, JZS=2, FSV=28.3 and JS=200
             // give 45540 + 6494.85 = 52034.85 N, printed as 52.03 kN.
             double VU = 0.12 * FCC * b * H00 + 0.85 * FTS * H00 * JZS * FSV / JS;
-            sw2.WriteLine("$V_u=0.12\\times{0,5:F2}\\times{1,4}\\times{2,7:F1}+0.85\\times{3,4:F0}\\times\\frac{{{4,6:F1}}}{{{5,4}}}\\times{6,7:F1}={7,8:F2}kN$\\\\[9pt]",
+            sw2.WriteLine("$V_u=0.12\\times{0,5:F2}\\times{1,4}\\times{2,7:F1}+0.85\\times{3,4:F0}\\times\\frac{{{4,6:F1} }}{{{5,4}}}\\times{6,7:F1}={7,8:F2}kN$\\\\[9pt]",
                  FCC, IB, H00, FTS, JZS * FSV, JS, H00, VU / 1000.0);
             sw.WriteLine(" Vu=0.12Ft×B×H00+0.85Fyv×H00×JZS×Ag/S");
             sw.WriteLine(" =0.12×{0,5:F2}×{1,4}×{2,7:F1}+0.85×{3,4:F0}×{4,7:F1}×{5,6:F1}/{6,4}={7,8:F2}kN",

@@ -120,9 +120,9 @@ internal class Rallaren205
 			// Lag strain from the first-stage load, with Nd1 converted to N. For example, Nd1=100
 			// kN, As=1000 mm² and Es=200000 give 100000/(1000×200000)=0.0005.
 			I = 1000.0 * ZD1 / (AS * N);
-			streamWriter.WriteLine("$\\epsilon_{{p1}}=\\frac{{N_{{d1}}}}{{A_sE_s}}=\\frac{{{0,12:F0}}}{{{1,9:F1}\\times{2,9:F0}}}={3,9:F6}$\\\\[9pt]",
+			streamWriter.WriteLine("$\\epsilon_{{p1}}=\\frac{{N_{{d1}}}}{{A_sE_s}}=\\frac{{{0,12:F0} }}{{{1,9:F1}\\times{2,9:F0} }}={3,9:F6}$\\\\[9pt]",
 				1000.0 * ZD1, AS, N, I);
-			streamWriter2.WriteLine(" εp1=Nd1/{{As×Es}}={0,12:F0}/{{{1,9:F1}×{2,9:F0}}}={3,9:F6}", 1000.0 * ZD1, AS, N, I);
+			streamWriter2.WriteLine(" εp1=Nd1/{{As×Es}}={0,12:F0}/{{{1,9:F1}×{2,9:F0} }}={3,9:F6}", 1000.0 * ZD1, AS, N, I);
 			if (KEYID == 205)
 			{
 				streamWriter2.WriteLine(" 据CJJ/T239-2016式(6.4.1.-1), 构件所需加固钢板截面积为：");
@@ -135,7 +135,7 @@ internal class Rallaren205
 				// when they are equal.
 				ASP = (1000.0 * GAM0 * ZD2 - X * AS) / (S * (M - I));
 				streamWriter.WriteLine(
-					"$=\\frac{{{0,4:F1}\\times{1,12:F0}-{2,4:F0}\\times{3,9:F1}}}{{{4,9:F0}\\times({5,9:F6}-{6,9:F6})}}={7,9:F1}mm^2$\\\\[9pt]",
+					"$=\\frac{{{0,4:F1}\\times{1,12:F0}-{2,4:F0}\\times{3,9:F1} }}{{{4,9:F0}\\times({5,9:F6}-{6,9:F6})}}={7,9:F1}mm^2$\\\\[9pt]",
 					GAM0, 1000.0 * ZD2, X, AS, S, M, I, ASP);
 				streamWriter2.WriteLine(" Asp={{γ0×Nd2-Fsd×As}}/{{Esp×(εy-εp1)}}={0,9:F1}mm^2", ASP);
 				IF = string.Format("加固钢板截面积Asp={0,9:F1}mm^2", ASP);

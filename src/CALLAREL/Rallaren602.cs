@@ -101,7 +101,7 @@ namespace CALLAREL
             {
                 DXWRITER2.WriteLine(@"$V_c=1.66(0.33+\frac{N}{140A_g})\sqrt{f'_c}A_e$\\[9pt]");
                 O1 = 0.0166 * (0.33 + 1000.0* ZL/ (1.4* AG)) * Math.Sqrt(ICS) * AE;
-                DXWRITER2.WriteLine(@"$=1.66(0.33+\frac{{{0,12:F0}}}{{140\times{1,12:F0}}})\sqrt{{{2,4}}}\times{3,12:F0}={4,12:F0}N$\\[9pt]", 1000.0* ZL, 0.01* AG, ICS, 0.01* AE, O1);
+                DXWRITER2.WriteLine(@"$=1.66(0.33+\frac{{{0,12:F0} }}{{140\times{1,12:F0} }})\sqrt{{{2,4}}}\times{3,12:F0}={4,12:F0}N$\\[9pt]", 1000.0* ZL, 0.01* AG, ICS, 0.01* AE, O1);
                 DXWRITER1.WriteLine(" Vc=1.66[0.33+N/(140Ag)]√{{f'_c}}Ae={0,12:F0}N", O1);
             }
             else
@@ -111,7 +111,7 @@ namespace CALLAREL
                 // Same scaling with 35/100. Tension subtracts, so O1 can drop below zero and is
                 // then set to 0.
                 O1 = 0.0166 * (0.33 - 1000.0* Math.Abs(ZL)/ (0.35* AG)) * Math.Sqrt(ICS) * AE;
-                DXWRITER2.WriteLine(@"$=1.66(0.33+\frac{{(-{0,12:F0})}}{{35\times{1,12:F0}}})\sqrt{{{2,4}}}\times{3,12:F0}={4,12:F0}N$\\[9pt]", 1000.0* Math.Abs(ZL), 0.01* AG, ICS, 0.01* AE, O1);
+                DXWRITER2.WriteLine(@"$=1.66(0.33+\frac{{(-{0,12:F0})}}{{35\times{1,12:F0} }})\sqrt{{{2,4}}}\times{3,12:F0}={4,12:F0}N$\\[9pt]", 1000.0* Math.Abs(ZL), 0.01* AG, ICS, 0.01* AE, O1);
                 DXWRITER1.WriteLine(" Vc=1.66[0.33+N/(35Ag)]√{{f'_c}}Ae={0,12:F0}N", O1);
                 if (O1 < 0.00)
                 {

@@ -116,7 +116,7 @@ internal class Rallaren603 {
 			// and Ae/100, which equals 0.0166·Ae and 1.4·Ag here. The concrete grade number itself
 			// is taken as f'c.
 			Vc = 0.0166 * (0.33 + ((ZL * 1000.0) / (1.4 * dblAg))) * Math.Sqrt((double)ICS) * dblAe;
-			wr1.WriteLine(@"$=1.66(0.33+\frac{{{0,12:F0}}}{{140\times{1,12:F0}}})\sqrt{{{2,4}}}\times{3,12:F0}={4,12:F0}N$" + @"\\[9pt]",
+			wr1.WriteLine(@"$=1.66(0.33+\frac{{{0,12:F0} }}{{140\times{1,12:F0} }})\sqrt{{{2,4}}}\times{3,12:F0}={4,12:F0}N$" + @"\\[9pt]",
 				ZL * 1000.0, dblAg / 100.0, ICS, dblAe / 100.0, Vc);
 			wr.WriteLine(" Vc=1.66[0.33+N/(140Ag)]√{{f'_c}}Ae={0,12:F0}N", Vc);
 		} else {
@@ -124,7 +124,7 @@ internal class Rallaren603 {
 			// Axial tension reduces Vc through 0.35·Ag, the printed 35 with Ag/100. A large
 			// tension drives Vc negative, which is then floored at zero.
 			Vc = 0.0166 * (0.33 - ((Math.Abs(ZL) * 1000.0) / (0.35 * dblAg))) * Math.Sqrt((double)ICS) * dblAe;
-			wr1.WriteLine(@"$=1.66(0.33+\frac{{(-{0,12:F0})}}{{35\times{1,12:F0}}})\sqrt{{{2,4}}}\times{3,12:F0}={4,12:F0}N$" + @"\\[9pt]",
+			wr1.WriteLine(@"$=1.66(0.33+\frac{{(-{0,12:F0})}}{{35\times{1,12:F0} }})\sqrt{{{2,4}}}\times{3,12:F0}={4,12:F0}N$" + @"\\[9pt]",
 				Math.Abs(ZL) * 1000.0, dblAg / 100.0, ICS, dblAe / 100.0, Vc);
 			wr.WriteLine(" Vc=1.66[0.33+N/(35Ag)]√{{f'_c}}A_e={0,12:F0}N", Vc);
 			if(Vc < 0.0) {
@@ -178,7 +178,7 @@ internal class Rallaren603 {
 			dblTheta = Math.Atan(Math.Pow(t2, 0.25));
 
 			wr1.WriteLine(@"$\theta=tan^{-1}(\frac{\rho_vn+0.46\rho_v/\rho_l}{1+\rho_vn})^{\frac{1}{4}}$" + @"\\[9pt]");
-			wr1.WriteLine(@"$=tan^{{-1}}(\frac{{{0,9:F6}\times{1,7:F3}+0.46\times{2,9:F6}/{3,9:F6}}}{{1+{4,9:F6}\times{5,7:F3}}})^{{\frac{{1}}{{4}}}}$" + @"\\[9pt]",
+			wr1.WriteLine(@"$=tan^{{-1}}(\frac{{{0,9:F6}\times{1,7:F3}+0.46\times{2,9:F6}/{3,9:F6} }}{{1+{4,9:F6}\times{5,7:F3} }})^{{\frac{{1}}{{4}}}}$" + @"\\[9pt]",
 				ROIGJ, dblnsh, ROIGJ, ROIZ, ROIGJ, dblnsh);
 			wr1.WriteLine(@"$=tan^{{-1}}({0,9:F3})^{{\frac{{1}}{{4}}}}=tan^{{-1}}({1,9:F3})={2,9:F4}rad={3,8:F2}^\circ$" + @"\\[9pt]",
 				t2, Math.Pow(t2, 0.25), dblTheta, 180.0 * dblTheta / 3.1416);
@@ -189,7 +189,7 @@ internal class Rallaren603 {
 			double t2 = (ROIGJ * dblnsh + 1.26 * ROIGJ / ROIZ) / (1.0 + ROIGJ * dblnsh);
 			dblTheta = Math.Atan(Math.Pow(t2, 0.25));
 			wr1.WriteLine(@"$\theta=tan^{-1}(\frac{\rho_vn+1.26\rho_v/\rho_l}{1+\rho_vn})^{\frac{1}{4}}$" + @"\\[9pt]");
-			wr1.WriteLine(@"$=tan^{{-1}}(\frac{{{0,9:F6}\times{1,7:F3}+1.26\times{2,9:F6}/{3,9:F6}}}{{1+{4,9:F6}\times{5,7:F3}}})^{{\frac{{1}}{{4}}}}$" + @"\\[9pt]",
+			wr1.WriteLine(@"$=tan^{{-1}}(\frac{{{0,9:F6}\times{1,7:F3}+1.26\times{2,9:F6}/{3,9:F6} }}{{1+{4,9:F6}\times{5,7:F3} }})^{{\frac{{1}}{{4}}}}$" + @"\\[9pt]",
 				ROIGJ, dblnsh, ROIGJ, ROIZ, ROIGJ, dblnsh);
 			wr1.WriteLine(@"$=tan^{{-1}}({0,9:F3})^{{\frac{{1}}{{4}}}}=tan^{{-1}}({1,9:F3})={2,9:F4}rad={3,8:F2}^\circ$" + @"\\[9pt]",
 				t2, Math.Pow(t2, 0.25), dblTheta, 180.0 * dblTheta / 3.1416);
@@ -201,7 +201,7 @@ internal class Rallaren603 {
 		wr1.WriteLine("横向钢筋的抗剪能力贡献（据CJJ/T239-2016式(13.4.6-4)）" + @"\\[9pt]");
 		// 1.5708 is π/2, and dividing by tan θ gives cot θ. JS must be non-zero.
 		double Vs = 1.5708 * dblAh * (IS0 * KDIM / JS) / Math.Tan(dblTheta);
-		wr1.WriteLine(@"$V_s=\frac{{\pi}}{{2}}\frac{{A_hf_{{yh}}Dcot\theta}}{{s}}=1.5708\times\frac{{{0,7:F2}\times{1,4}\times{2,9}\times{3,9:F3}}}{{{4,4}}}={5,12:F0}N$" + @"\\[9pt]",
+		wr1.WriteLine(@"$V_s=\frac{{\pi}}{{2}}\frac{{A_hf_{{yh}}Dcot\theta}}{{s}}=1.5708\times\frac{{{0,7:F2}\times{1,4}\times{2,9}\times{3,9:F3} }}{{{4,4}}}={5,12:F0}N$" + @"\\[9pt]",
 			dblAh, IS0, KDIM, 1.0 / Math.Tan(dblTheta), JS, Vs);
 		wr.WriteLine(" Vs=(π/2)×(Ah×f_{{yh}}×D×cotθ)/s={0,12:F0}N", Vs);
 
@@ -217,7 +217,7 @@ internal class Rallaren603 {
 		// steel-tube check then passes, and the fibre result reports that value unchanged.
 		double dblTj = ((1000.0 * V0) / 0.85 - (Vc + Vs)) * Math.Tan(dblTheta) / (1.5708 * ISS * KDIM);
 
-		wr1.WriteLine(@"$t_j=\frac{{V_0/\phi_s-(V_c+V_s)}}{{0.5\pi f_{{yj}}Dcot\theta}}=\frac{{{0,12:F0}/0.85-({1,12:F0}+{2,12:F0})}}{{1.5708\times{3,4}\times{4,9}\times{5,9:F3}}}={6,7:F3}mm$" + @"\\[9pt]", 1000.0 * V0, Vc, Vs, ISS, KDIM, 1.0 / Math.Tan(dblTheta), dblTj);
+		wr1.WriteLine(@"$t_j=\frac{{V_0/\phi_s-(V_c+V_s)}}{{0.5\pi f_{{yj}}Dcot\theta}}=\frac{{{0,12:F0}/0.85-({1,12:F0}+{2,12:F0})}}{{1.5708\times{3,4}\times{4,9}\times{5,9:F3} }}={6,7:F3}mm$" + @"\\[9pt]", 1000.0 * V0, Vc, Vs, ISS, KDIM, 1.0 / Math.Tan(dblTheta), dblTj);
 		wr.WriteLine(" t_j=[V0/φs-(Vc+Vs)]/(0.5π×f_{{yj}}×D×cotθ)={0,7:F3}mm", dblTj);
 		string TXTS;
 

@@ -253,7 +253,7 @@ namespace CALLAREL
 
             sw.WriteLine(@"①预应力钢筋与混凝土弹性模量之比\\[5pt]");
 
-            sw.WriteLine(@"$\alpha_{{Ep}}=\frac{{E_p}}{{E_c}}=\frac{{{0,8:F0}}}{{{1,7:F0}}}={2,4:F2}$\\[9pt]", PEE, EC, ALPTP);
+            sw.WriteLine(@"$\alpha_{{Ep}}=\frac{{E_p}}{{E_c}}=\frac{{{0,8:F0} }}{{{1,7:F0} }}={2,4:F2}$\\[9pt]", PEE, EC, ALPTP);
 
             sw1.WriteLine(" ②混凝土截面面积Ac");
 
@@ -336,9 +336,9 @@ namespace CALLAREL
                 // (top flange), hf + hb/2 (web) and hf/2 (bottom flange).
                 YI0 = (IBFB * IHFB * (IH - 0.5 * IHFB) + IB * HHB * (IHF + 0.5 * HHB) + IBF * IHF * 0.5 * IHF + (EP - 1) * AS * IA) / TCAN;
 
-                sw.WriteLine(@"$=\frac{{{0,4}\times{1,4}\times{2,5}+{3,4}\times{4,6:F1}\times{5,5:F1}+{6,4}\times{7,4}\times{8,4}}}{{{9,10:F0}}}$\\[9pt]", IBFB, IHFB, IH - IHFB / 2, IB, HHB, IHF + 0.5 * HHB, IBF, IHF, IHF / 2, TCAN);
+                sw.WriteLine(@"$=\frac{{{0,4}\times{1,4}\times{2,5}+{3,4}\times{4,6:F1}\times{5,5:F1}+{6,4}\times{7,4}\times{8,4}}}{{{9,10:F0} }}$\\[9pt]", IBFB, IHFB, IH - IHFB / 2, IB, HHB, IHF + 0.5 * HHB, IBF, IHF, IHF / 2, TCAN);
 
-                sw.WriteLine(@"$+\frac{{{0,7:F2}\times{1,7:F1}\times{2,3}}}{{{3,10:F0}}}={4,7:F1}mm$\\[9pt]", EP - 1, AS, IA, TCAN, YI0);
+                sw.WriteLine(@"$+\frac{{{0,7:F2}\times{1,7:F1}\times{2,3}}}{{{3,10:F0} }}={4,7:F1}mm$\\[9pt]", EP - 1, AS, IA, TCAN, YI0);
 
             }
 
@@ -352,9 +352,9 @@ namespace CALLAREL
 
                 YI0 = (IBFB * IHFB * (IH - 0.5 * IHFB) + IB * HHB * (IHF + 0.5 * HHB) + IBF * IHF * 0.5 * IHF - KS * OZ0 * IAP + (EP - 1) * AS * IA) / TCAN;
 
-                sw.WriteLine(@"$=\frac{{{0,4}\times{1,4}\times{2,5}+{3,4}\times{4,6:F1}\times{5,5:F1}+{6,4}\times{7,4}\times{8,4}}}{{{9,10:F0}}}$\\[9pt]", IBFB, IHFB, IH - IHFB / 2, IB, HHB, IHF + 0.5 * HHB, IBF, IHF, IHF / 2, TCAN);
+                sw.WriteLine(@"$=\frac{{{0,4}\times{1,4}\times{2,5}+{3,4}\times{4,6:F1}\times{5,5:F1}+{6,4}\times{7,4}\times{8,4}}}{{{9,10:F0} }}$\\[9pt]", IBFB, IHFB, IH - IHFB / 2, IB, HHB, IHF + 0.5 * HHB, IBF, IHF, IHF / 2, TCAN);
 
-                sw.WriteLine(@"$+\frac{{-{0,2}\times{1,6:F1}\times{2,3}+{3,7:F2}\times{4,7:F1}\times{5,3}}}{{{6,10:F0}}}={7,7:F1}mm$\\[9pt]", KS, OZ0, IAP, EP - 1, AS, IA, TCAN, YI0);
+                sw.WriteLine(@"$+\frac{{-{0,2}\times{1,6:F1}\times{2,3}+{3,7:F2}\times{4,7:F1}\times{5,3}}}{{{6,10:F0} }}={7,7:F1}mm$\\[9pt]", KS, OZ0, IAP, EP - 1, AS, IA, TCAN, YI0);
 
             }
 
@@ -436,9 +436,9 @@ namespace CALLAREL
 
                 YI2 = (IBFB * IHFB * (IH - 0.5 * IHFB) + IB * HHB * (IHF + 0.5 * HHB) + IBF * IHF * 0.5 * IHF + (ALPTP - 1) * AP * IAP + EP * AS * IA) / TAO0;
 
-                sw.WriteLine(@"$=\frac{{{0,4}\times{1,4}\times{2,5}+{3,4}\times{4,6:F1}\times{5,5:F1}+{6,4}\times{7,4}\times{8,4}}}{{{9,10:F0}}}$\\[9pt]", IBFB, IHFB, IH - IHFB / 2, IB, HHB, IHF + 0.5 * HHB, IBF, IHF, IHF / 2, TAO0);
+                sw.WriteLine(@"$=\frac{{{0,4}\times{1,4}\times{2,5}+{3,4}\times{4,6:F1}\times{5,5:F1}+{6,4}\times{7,4}\times{8,4}}}{{{9,10:F0} }}$\\[9pt]", IBFB, IHFB, IH - IHFB / 2, IB, HHB, IHF + 0.5 * HHB, IBF, IHF, IHF / 2, TAO0);
 
-                sw.WriteLine(@"$+\frac{{{0,5:F2}\times{1,7:F2}\times{2,4}+{3,7:F2}\times{4,7:F1}\times{5,3}}}{{{6,10:F0}}}={7,7:F1}mm$\\[9pt]", ALPTP - 1, AP, IAP, EP, AS, IA, TAO0, YI2);
+                sw.WriteLine(@"$+\frac{{{0,5:F2}\times{1,7:F2}\times{2,4}+{3,7:F2}\times{4,7:F1}\times{5,3}}}{{{6,10:F0} }}={7,7:F1}mm$\\[9pt]", ALPTP - 1, AP, IAP, EP, AS, IA, TAO0, YI2);
 
             }
 
@@ -452,9 +452,9 @@ namespace CALLAREL
 
                 YI2 = (IBFB * IHFB * (IH - 0.5 * IHFB) + IB * HHB * (IHF + 0.5 * HHB) + IBF * IHF * 0.5 * IHF + ALPTP * AP * IAP + EP * AS * IA) / TAO0;
 
-                sw.WriteLine(@"$=\frac{{{0,4}\times{1,4}\times{2,5}+{3,4}\times{4,6:F1}\times{5,5:F1}+{6,4}\times{7,4}\times{8,4}}}{{{9,10:F0}}}$\\[9pt]", IBFB, IHFB, IH - IHFB / 2, IB, HHB, IHF + 0.5 * HHB, IBF, IHF, IHF / 2, TAO0);
+                sw.WriteLine(@"$=\frac{{{0,4}\times{1,4}\times{2,5}+{3,4}\times{4,6:F1}\times{5,5:F1}+{6,4}\times{7,4}\times{8,4}}}{{{9,10:F0} }}$\\[9pt]", IBFB, IHFB, IH - IHFB / 2, IB, HHB, IHF + 0.5 * HHB, IBF, IHF, IHF / 2, TAO0);
 
-                sw.WriteLine(@"$+\frac{{{0,5:F2}\times{1,7:F2}\times{2,4}+{3,7:F2}\times{4,7:F1}\times{5,3}}}{{{6,10:F0}}}={7,7:F1}mm$\\[9pt]", ALPTP, AP, IAP, EP, AS, IA, TAO0, YI2);
+                sw.WriteLine(@"$+\frac{{{0,5:F2}\times{1,7:F2}\times{2,4}+{3,7:F2}\times{4,7:F1}\times{5,3}}}{{{6,10:F0} }}={7,7:F1}mm$\\[9pt]", ALPTP, AP, IAP, EP, AS, IA, TAO0, YI2);
 
             }
 
@@ -519,7 +519,7 @@ namespace CALLAREL
 
             sw.WriteLine(@"$\sigma'_{c1}=\frac{N_{pe}}{A_n}-\frac{N_{pe}e_{pn}y_1}{I_n}+\frac{M_{G1}y_1}{I_n}+\frac{M_{G2}y'_0}{I_0}$\\[9pt]");
 
-            sw.WriteLine(@"$\frac{{{0,9:F0}}}{{{1,9:F0}}}-\frac{{{2,9:F0}\times{3,7:F1}\times{4,7:F1}}}{{{5,9:F2}\times10^9}}+\frac{{{6,7:F2}\times10^6\times{7,7:F1}}}{{{8,9:F2}\times10^9}}+\frac{{{9,7:F2}\times10^6\times{10,7:F1}}}{{{11,9:F2}\times10^9}}$\\[9pt]", PE0, TCAN, PE0, ZX2, YI1, INC / 1000000000, XM0, YI1, INC / 1000000000, XM2, VM1, VI0 / 1000000000);
+            sw.WriteLine(@"$\frac{{{0,9:F0} }}{{{1,9:F0} }}-\frac{{{2,9:F0}\times{3,7:F1}\times{4,7:F1} }}{{{5,9:F2}\times10^9}}+\frac{{{6,7:F2}\times10^6\times{7,7:F1} }}{{{8,9:F2}\times10^9}}+\frac{{{9,7:F2}\times10^6\times{10,7:F1} }}{{{11,9:F2}\times10^9}}$\\[9pt]", PE0, TCAN, PE0, ZX2, YI1, INC / 1000000000, XM0, YI1, INC / 1000000000, XM2, VM1, VI0 / 1000000000);
 
             sw.WriteLine(@"$={0,9:F2}MPa$\\[9pt]", SGC1U);
 
@@ -535,7 +535,7 @@ namespace CALLAREL
 
             sw.WriteLine(@"$\sigma_{c1}=\frac{N_{pe}}{A_n}+\frac{N_{pe}e_{pn}y_2}{I_n}-\frac{M_{G1}y_2}{I_n}-\frac{M_{G2}y_0}{I_0}$\\[9pt]");
 
-            sw.WriteLine(@"$\frac{{{0,9:F0}}}{{{1,9:F0}}}+\frac{{{2,9:F0}\times{3,7:F1}\times{4,7:F1}}}{{{5,9:F2}\times10^9}}-\frac{{{6,7:F2}\times10^6\times{7,7:F1}}}{{{8,9:F2}\times10^9}}-\frac{{{9,7:F2}\times10^6\times{10,7:F1}}}{{{11,9:F2}\times10^9}}$\\[9pt]", PE0, TCAN, PE0, ZX2, YI0, INC / 1000000000, XM0, YI0, INC / 1000000000, XM2, YI2, VI0 / 1000000000);
+            sw.WriteLine(@"$\frac{{{0,9:F0} }}{{{1,9:F0} }}+\frac{{{2,9:F0}\times{3,7:F1}\times{4,7:F1} }}{{{5,9:F2}\times10^9}}-\frac{{{6,7:F2}\times10^6\times{7,7:F1} }}{{{8,9:F2}\times10^9}}-\frac{{{9,7:F2}\times10^6\times{10,7:F1} }}{{{11,9:F2}\times10^9}}$\\[9pt]", PE0, TCAN, PE0, ZX2, YI0, INC / 1000000000, XM0, YI0, INC / 1000000000, XM2, YI2, VI0 / 1000000000);
 
             sw.WriteLine(@"$={0,9:F2}MPa$\\[9pt]", SGC1L);
 
@@ -587,7 +587,7 @@ namespace CALLAREL
 
             sw.WriteLine(@"$\sigma_{p1}=-\sigma_{pe}-\alpha_{Ep}(\frac{M_{G1}y_p}{I_n}+\frac{M_{G2}y_{p0}}{I_0})$\\[9pt]");
 
-            sw.WriteLine(@"$=-{0,7:F1}-{1,4:F2}\times(\frac{{{2,7:F2}\times10^6\times{3,7:F1}}}{{{4,9:F2}\times10^9}}+\frac{{{5,7:F2}\times10^6\times({6,7:F1}-{7,4})}}{{{8,9:F2}\times10^9}})={9,9:F2}MPa$\\[9pt]", SGMPE, ALPTP, XM0, E2, INC / 1000000000, XM2, YI2, IAP, VI0 / 1000000000, SIGP1);
+            sw.WriteLine(@"$=-{0,7:F1}-{1,4:F2}\times(\frac{{{2,7:F2}\times10^6\times{3,7:F1} }}{{{4,9:F2}\times10^9}}+\frac{{{5,7:F2}\times10^6\times({6,7:F1}-{7,4})}}{{{8,9:F2}\times10^9}})={9,9:F2}MPa$\\[9pt]", SGMPE, ALPTP, XM0, E2, INC / 1000000000, XM2, YI2, IAP, VI0 / 1000000000, SIGP1);
 
             sw.WriteLine(@"截面受拉区普通受力钢筋重心处应力：\\[9pt]");
 
@@ -603,7 +603,7 @@ namespace CALLAREL
 
             sw.WriteLine(@"$\sigma_{s1}=\alpha_{Es}[\frac{N_{pe}}{A_n}+\frac{N_{pe}e_{pn}}{I_n}(y_2-a_s)-\frac{M_{G1}}{I_n}(y_2-a_s)-\frac{M_{G2}}{I_0}(y_0-a_s)]$\\[9pt]");
 
-            sw.WriteLine(@"$={0,4:F2}\times[\frac{{{1,9:F0}}}{{{2,9:F0}}}+\frac{{{3,9:F0}\times{4,7:F1}}}{{{5,9:F2}\times10^9}}({6,9:F1}-{7,3})-\frac{{{8,7:F2}\times10^6}}{{{9,9:F2}\times10^9}}({10,7:F1}-{11,3})-\frac{{{12,7:F2}\times10^6}}{{{13,9:F2}\times10^9}}({14,7:F1}-{15,3})]$\\[9pt]", EP, PE0, TCAN, PE0, ZX2, INC / 1000000000, YI0, IA, XM0, INC / 1000000000, YI0, IA, XM2, VI0 / 1000000000, YI2, IA);
+            sw.WriteLine(@"$={0,4:F2}\times[\frac{{{1,9:F0} }}{{{2,9:F0} }}+\frac{{{3,9:F0}\times{4,7:F1} }}{{{5,9:F2}\times10^9}}({6,9:F1}-{7,3})-\frac{{{8,7:F2}\times10^6}}{{{9,9:F2}\times10^9}}({10,7:F1}-{11,3})-\frac{{{12,7:F2}\times10^6}}{{{13,9:F2}\times10^9}}({14,7:F1}-{15,3})]$\\[9pt]", EP, PE0, TCAN, PE0, ZX2, INC / 1000000000, YI0, IA, XM0, INC / 1000000000, YI0, IA, XM2, VI0 / 1000000000, YI2, IA);
 
             sw.WriteLine(@"$={0,9:F2}MPa$\\[9pt]", SIGS1);
 
@@ -660,9 +660,9 @@ namespace CALLAREL
 
             YI20 = (IBFB * HFA * (HGA - 0.5 * HFA) + IB * HHB * (IHF + 0.5 * HHB) + IBF * IHF * 0.5 * IHF + (ALPTP - 1) * AP * IAP + (EP - 1) * AS * IA - EPP * IBT * KT * KT / 2) / THA1;
 
-            sw.WriteLine(@"$=\frac{{{0,4}\times{1,4}\times{2,5}+{3,4}\times{4,6:F1}\times{5,5:F1}+{6,4}\times{7,4}\times{8,4}}}{{{9,10:F0}}}$\\[9pt]", IBFB, HFA, HGA - HFA / 2, IB, HHB, IHF + 0.5 * HHB, IBF, IHF, IHF / 2, THA1);
+            sw.WriteLine(@"$=\frac{{{0,4}\times{1,4}\times{2,5}+{3,4}\times{4,6:F1}\times{5,5:F1}+{6,4}\times{7,4}\times{8,4}}}{{{9,10:F0} }}$\\[9pt]", IBFB, HFA, HGA - HFA / 2, IB, HHB, IHF + 0.5 * HHB, IBF, IHF, IHF / 2, THA1);
 
-            sw.WriteLine(@"$+\frac{{{0,5:F2}\times{1,7:F2}\times{2,4}+{3,7:F2}\times{4,7:F1}\times{5,3}-{6,4:F2}\times{7,4}\times{8,3}^2/2}}{{{9,10:F0}}}={10,7:F1}mm$\\[9pt]", ALPTP - 1, AP, IAP, EP - 1, AS, IA, EPP, IBT, KT, THA1, YI20);
+            sw.WriteLine(@"$+\frac{{{0,5:F2}\times{1,7:F2}\times{2,4}+{3,7:F2}\times{4,7:F1}\times{5,3}-{6,4:F2}\times{7,4}\times{8,3}^2/2}}{{{9,10:F0} }}={10,7:F1}mm$\\[9pt]", ALPTP - 1, AP, IAP, EP - 1, AS, IA, EPP, IBT, KT, THA1, YI20);
 
             sw.WriteLine(@"截面重心至截面上边缘距离\\[5pt]");
 
@@ -801,7 +801,7 @@ namespace CALLAREL
             // the force reduces its compression.
             SIGP2 = -ALPTP * (FAIP01 / THA1 - FAIP01 * EP10 * (YI20 - IAP) / VI01);
 
-            sw.WriteLine(@"$=-{0,5:F2}\times[\frac{{{1,9:F0}}}{{{2,9:F0}}}-\frac{{{3,9:F0}\times{4,7:F1}}}{{{5,7:F2}\times10^9}}({6,8:F1}-{7,4})]={8,8:F2}MPa$\\[9pt]", ALPTP, FAIP01, THA1, FAIP01, EP10, VI01 / 1000000000, YI20, IAP, SIGP2);
+            sw.WriteLine(@"$=-{0,5:F2}\times[\frac{{{1,9:F0} }}{{{2,9:F0} }}-\frac{{{3,9:F0}\times{4,7:F1} }}{{{5,7:F2}\times10^9}}({6,8:F1}-{7,4})]={8,8:F2}MPa$\\[9pt]", ALPTP, FAIP01, THA1, FAIP01, EP10, VI01 / 1000000000, YI20, IAP, SIGP2);
 
             sw.WriteLine(@"消压荷载作用下截面受拉区预应力钢筋合力点处的总拉应力：\\[9pt]");
 
@@ -837,7 +837,7 @@ namespace CALLAREL
 
 
 
-                sw.WriteLine(@"$=-{0,5:F2}\times[\frac{{{1,9:F0}}}{{{2,9:F0}}}-\frac{{{3,9:F0}\times{4,7:F1}}}{{{5,7:F2}\times10^9}}({6,8:F1}+{7,4:F1})]={8,8:F2}MPa$(拉应力)\\[9pt]", EPP, FAIP01, THA1, FAIP01, EP10, VI01 / 1000000000, YI20, KT / 2, SIGN2);
+                sw.WriteLine(@"$=-{0,5:F2}\times[\frac{{{1,9:F0} }}{{{2,9:F0} }}-\frac{{{3,9:F0}\times{4,7:F1} }}{{{5,7:F2}\times10^9}}({6,8:F1}+{7,4:F1})]={8,8:F2}MPa$(拉应力)\\[9pt]", EPP, FAIP01, THA1, FAIP01, EP10, VI01 / 1000000000, YI20, KT / 2, SIGN2);
 
             }
 
@@ -845,7 +845,7 @@ namespace CALLAREL
 
             {
 
-                sw.WriteLine(@"$=-{0,5:F2}\times[\frac{{{1,9:F0}}}{{{2,9:F0}}}-\frac{{{3,9:F0}\times{4,7:F1}}}{{{5,7:F2}\times10^9}}({6,8:F1}+{7,4:F1})]={8,8:F2}MPa$(压应力)\\[9pt]", EPP, FAIP01, THA1, FAIP01, EP10, VI01 / 1000000000, YI20, KT / 2, SIGN2);
+                sw.WriteLine(@"$=-{0,5:F2}\times[\frac{{{1,9:F0} }}{{{2,9:F0} }}-\frac{{{3,9:F0}\times{4,7:F1} }}{{{5,7:F2}\times10^9}}({6,8:F1}+{7,4:F1})]={8,8:F2}MPa$(压应力)\\[9pt]", EPP, FAIP01, THA1, FAIP01, EP10, VI01 / 1000000000, YI20, KT / 2, SIGN2);
 
             }
 
@@ -862,7 +862,7 @@ namespace CALLAREL
             // The overlay top is at y01 above the centroid and its bottom is at y01 − h'c.
             SIGCCN = -(FAIP01 / THA1 + FAIP01 * EP10 * VM10 / VI01);
 
-            sw.WriteLine(@"$\sigma'_{{cn2}}=-[\frac{{N_{{p1}}}}{{A_{{01}}}}+\frac{{N_{{p1}}e_{{p1}}}}{{I_{{01}}}}y_{{01}}]=-[\frac{{{0,9:F0}}}{{{1,9:F0}}}+\frac{{{2,9:F0}\times{3,7:F1}}}{{{4,7:F2}\times10^9}}\times{5,8:F1}]={6,8:F2}MPa$\\[9pt]", FAIP01, THA1, FAIP01, EP10, VI01 / 1000000000, VM10, SIGCCN);
+            sw.WriteLine(@"$\sigma'_{{cn2}}=-[\frac{{N_{{p1}}}}{{A_{{01}}}}+\frac{{N_{{p1}}e_{{p1}}}}{{I_{{01}}}}y_{{01}}]=-[\frac{{{0,9:F0} }}{{{1,9:F0} }}+\frac{{{2,9:F0}\times{3,7:F1} }}{{{4,7:F2}\times10^9}}\times{5,8:F1}]={6,8:F2}MPa$\\[9pt]", FAIP01, THA1, FAIP01, EP10, VI01 / 1000000000, VM10, SIGCCN);
 
             sw.WriteLine(@"消压荷载作用下，参与受力的铺装层底面（原梁顶面）应力增量：\\[9pt]");
 
@@ -876,7 +876,7 @@ namespace CALLAREL
 
             SIGCCM = -(FAIP01 / THA1 + FAIP01 * EP10 * (VM10 - IHCB) / VI01);
 
-            sw.WriteLine(@"$=-[\frac{{{0,9:F0}}}{{{1,9:F0}}}+\frac{{{2,9:F0}\times{3,7:F1}}}{{{4,7:F2}\times10^9}}\times({5,8:F1}-{6,3})]={7,8:F2}MPa$\\[9pt]", FAIP01, THA1, FAIP01, EP10, VI01 / 1000000000, VM10, IHCB, SIGCCM);
+            sw.WriteLine(@"$=-[\frac{{{0,9:F0} }}{{{1,9:F0} }}+\frac{{{2,9:F0}\times{3,7:F1} }}{{{4,7:F2}\times10^9}}\times({5,8:F1}-{6,3})]={7,8:F2}MPa$\\[9pt]", FAIP01, THA1, FAIP01, EP10, VI01 / 1000000000, VM10, IHCB, SIGCCM);
 
             sw.WriteLine(@"该铺装层中的合力为：\\[9pt]");
 
@@ -950,7 +950,7 @@ namespace CALLAREL
                 // |N01|.
                 E10 = (Math.Abs(SIGP0) * AP * (YI20 - IAP) + Math.Abs(SIGN2) * IBT * KT * (YI20 + KT / 2) - Math.Abs(NCO) * (VM10 - IHCB / 2)) / Math.Abs(N01);
 
-                sw.WriteLine(@"$e_{{01}}=\frac{{{0,7:F1}\times{1,7:F2}\times{2,7:F1}+{3,7:F1}\times{4,4}\times{5,7:F1}-{6,9:F0}\times{7,7:F1}}}{{{8,9:F0}}}={9,7:F1}mm$\\[9pt]", Math.Abs(SIGP0), AP, YI20-IAP, Math.Abs(SIGN2), IBT*KT, YI20+KT/2, Math.Abs(NCO), VM10-IHCB/2, Math.Abs(N01), E10);
+                sw.WriteLine(@"$e_{{01}}=\frac{{{0,7:F1}\times{1,7:F2}\times{2,7:F1}+{3,7:F1}\times{4,4}\times{5,7:F1}-{6,9:F0}\times{7,7:F1} }}{{{8,9:F0} }}={9,7:F1}mm$\\[9pt]", Math.Abs(SIGP0), AP, YI20-IAP, Math.Abs(SIGN2), IBT*KT, YI20+KT/2, Math.Abs(NCO), VM10-IHCB/2, Math.Abs(N01), E10);
 
 
 
@@ -1135,7 +1135,7 @@ namespace CALLAREL
 
                 SIGZCU = -N01 * UPCE / DF0;
 
-                sw.WriteLine(@"$\sigma'_{{cn3}}=\frac{{Nx}}{{S_0}}=\frac{{{0,9:F0}\times{1,7:F1}}}{{{2,12:F0}}}={3,7:F1}MPa$\\[9pt]", -N01, UPCE, DF0, SIGZCU);
+                sw.WriteLine(@"$\sigma'_{{cn3}}=\frac{{Nx}}{{S_0}}=\frac{{{0,9:F0}\times{1,7:F1} }}{{{2,12:F0} }}={3,7:F1}MPa$\\[9pt]", -N01, UPCE, DF0, SIGZCU);
 
                 sw.WriteLine(@"现浇层底面（原截面顶面）混凝土应力：\\[9pt]");
 
@@ -1150,7 +1150,7 @@ namespace CALLAREL
                 // when x < h'c.
                 SIGZCL = SIGZCU * (UPCE - IHCB) / UPCE;
 
-                sw.WriteLine(@"$\sigma'_{{cm3}}=\sigma'_{{cn3}}\frac{{x-h'_c}}{{x}}={0,7:F1}\times\frac{{{1,7:F1}-{2,3}}}{{{3,7:F1}}}={4,7:F1}MPa$\\[9pt]", SIGZCU, UPCE, IHCB, UPCE, SIGZCL);
+                sw.WriteLine(@"$\sigma'_{{cm3}}=\sigma'_{{cn3}}\frac{{x-h'_c}}{{x}}={0,7:F1}\times\frac{{{1,7:F1}-{2,3}}}{{{3,7:F1} }}={4,7:F1}MPa$\\[9pt]", SIGZCU, UPCE, IHCB, UPCE, SIGZCL);
 
                 sw.WriteLine(@"截面受拉区预应力钢筋重心处应力：\\[9pt]");
 
@@ -1162,7 +1162,7 @@ namespace CALLAREL
 
                 SIGZP = ALPTP * SIGZCU * (HGA - IAP - UPCE) / UPCE;
 
-                sw.WriteLine(@"$\sigma_{{p3}}=\alpha_{{Ep}}\sigma'_{{cn3}}\frac{{h_p-x}}{{x}}={0,5:F2}\times{1,7:F1}\times\frac{{{2,4}-{3,7:F1}}}{{{4,7:F1}}}={5,7:F1}MPa$\\[9pt]", ALPTP, SIGZCU, HP, UPCE, UPCE, SIGZP);
+                sw.WriteLine(@"$\sigma_{{p3}}=\alpha_{{Ep}}\sigma'_{{cn3}}\frac{{h_p-x}}{{x}}={0,5:F2}\times{1,7:F1}\times\frac{{{2,4}-{3,7:F1} }}{{{4,7:F1} }}={5,7:F1}MPa$\\[9pt]", ALPTP, SIGZCU, HP, UPCE, UPCE, SIGZP);
 
                 sw.WriteLine(@"截面受拉区普通受力钢筋重心处应力：\\[9pt]");
 
@@ -1174,7 +1174,7 @@ namespace CALLAREL
 
                 SIGZS = EP * SIGZCU * (HS - UPCE) / UPCE;
 
-                sw.WriteLine(@"$\sigma_{{s3}}=\alpha_{{Es}}\sigma'_{{cn3}}\frac{{h_s-x}}{{x}}={0,5:F2}\times{1,7:F1}\times\frac{{{2,4}-{3,7:F1}}}{{{4,7:F1}}}={5,7:F1}MPa$\\[9pt]", EP, SIGZCU, HS, UPCE, UPCE, SIGZS);
+                sw.WriteLine(@"$\sigma_{{s3}}=\alpha_{{Es}}\sigma'_{{cn3}}\frac{{h_s-x}}{{x}}={0,5:F2}\times{1,7:F1}\times\frac{{{2,4}-{3,7:F1} }}{{{4,7:F1} }}={5,7:F1}MPa$\\[9pt]", EP, SIGZCU, HS, UPCE, UPCE, SIGZS);
 
                 sw.WriteLine(@"截面受拉边缘混凝土应力：\\[9pt]");
 
@@ -1186,7 +1186,7 @@ namespace CALLAREL
 
                 SIGZL = SIGZCU * (HGA - UPCE) / UPCE;
 
-                sw.WriteLine(@"$\sigma_{{cm3}}=\sigma'_{{cn3}}\frac{{h-x}}{{x}}={0,7:F1}\times\frac{{{1,5}-{2,7:F1}}}{{{3,7:F1}}}={4,7:F1}MPa$\\[9pt]", SIGZCU, HGA, UPCE, UPCE, SIGZL);
+                sw.WriteLine(@"$\sigma_{{cm3}}=\sigma'_{{cn3}}\frac{{h-x}}{{x}}={0,7:F1}\times\frac{{{1,5}-{2,7:F1} }}{{{3,7:F1} }}={4,7:F1}MPa$\\[9pt]", SIGZCU, HGA, UPCE, UPCE, SIGZL);
 
                 sw.WriteLine(@"截面受拉边粘贴钢材重心处应力：\\[9pt]");
 
@@ -1196,7 +1196,7 @@ namespace CALLAREL
 
                 SIGZN = EPP * SIGZCU * (ARQ - UPCE) / UPCE;
 
-                sw.WriteLine(@"$\sigma_{{n3}}=\alpha_{{Esp}}\sigma'_{{cn3}}\frac{{h_{{sn}}-x}}{{x}}={0,5:F2}\times{1,7:F1}\times\frac{{{2,7:F1}-{3,7:F1}}}{{{4,7:F1}}}={5,7:F1}MPa$\\[9pt]", EPP, SIGZCU, ARQ, UPCE, UPCE, SIGZN);
+                sw.WriteLine(@"$\sigma_{{n3}}=\alpha_{{Esp}}\sigma'_{{cn3}}\frac{{h_{{sn}}-x}}{{x}}={0,5:F2}\times{1,7:F1}\times\frac{{{2,7:F1}-{3,7:F1} }}{{{4,7:F1} }}={5,7:F1}MPa$\\[9pt]", EPP, SIGZCU, ARQ, UPCE, UPCE, SIGZN);
 
                 sw1.WriteLine(" 5)验算混凝土和钢筋的最终应力");
 
@@ -1461,7 +1461,7 @@ namespace CALLAREL
                 // t/2 below the original bottom edge.
                 AR2 = (FPD * AP * IAP + FSD * AS * IA - FSP * KT * IBT * KT / 2) / (FPD * AP + FSD * AS + FSP * KT * IBT);
 
-                sw.WriteLine(@"$=\frac{{{0,6:F0}\times{1,7:F2}\times{2,3}+{3,4:F0}\times{4,7:F1}\times{5,3}-{6,4:F0}\times{7,6}\times{8,5:F1}}}{{{9,7:F0}\times{10,7:F2}+{11,6:F0}\times{12,7:F1}+{13,5:F0}\times{14,6}}}={15,7:F1}mm$\\[9pt]", FPD, AP, IAP, FSD, AS, IA, FSP, KT * IBT, KT / 2, FPD, AP, FSD, AS, FSP, KT * IBT, AR2);
+                sw.WriteLine(@"$=\frac{{{0,6:F0}\times{1,7:F2}\times{2,3}+{3,4:F0}\times{4,7:F1}\times{5,3}-{6,4:F0}\times{7,6}\times{8,5:F1} }}{{{9,7:F0}\times{10,7:F2}+{11,6:F0}\times{12,7:F1}+{13,5:F0}\times{14,6}}}={15,7:F1}mm$\\[9pt]", FPD, AP, IAP, FSD, AS, IA, FSP, KT * IBT, KT / 2, FPD, AP, FSD, AS, FSP, KT * IBT, AR2);
 
                 sw1.WriteLine(@" a={{Fpd}}×Ap×ap+Fsd×As×as+Fsp×Asn×t/2}}/,{{Fpd×Ap+Fsd×As+Fsp×Asn}}={0,7:F1}mm", AR2);
 

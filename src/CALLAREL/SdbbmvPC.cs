@@ -126,7 +126,7 @@ namespace CALLAREL
         VCS = 0.45 * ALF * ALF2 * a * 0.001 * IB * HD0 * Math.Sqrt((2 + 0.6 * A) * Math.Sqrt(IC0) * fa * @as);
         bw.WriteLine("$V_{cs}=0.45\\times10^{-3}\\alpha_1\\alpha_2\\alpha_3b_1h_{0}\\sqrt{(2+0.6P)\\sqrt{f_{cu,k}}\\rho_{sv}f_{sv}}$\\\\[9pt]");
         bw.WriteLine("\\begin{small}");
-        bw.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,5:F2}\\times{2,4:F1}\\times{3,4}\\times{4,7:F1}\\times\\sqrt{{(2+0.6\\times{5,6:F3})\\sqrt{{{6,3}}}\\times{7,8:F5}\\times{8,5:F0}}}$\\\\[9pt]", ALF, ALF2, a, IB, HD0, A, IC0, fa, @as);
+        bw.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,5:F2}\\times{2,4:F1}\\times{3,4}\\times{4,7:F1}\\times\\sqrt{{(2+0.6\\times{5,6:F3})\\sqrt{{{6,3}}}\\times{7,8:F5}\\times{8,5:F0} }}$\\\\[9pt]", ALF, ALF2, a, IB, HD0, A, IC0, fa, @as);
         bw.WriteLine("\\end{small}");
         bw.WriteLine("$={0,8:F1}kN$\\\\[9pt]", VCS);
         w50.WriteLine(" Vcs=0.00045×α1×α2×α3×b1×h01√{{(2+0.6P)×√Fcu,k×ρsv×Fsv}}={0,8:F1}kN", VCS);

@@ -183,9 +183,9 @@ namespace CALLAREL
             // VD0=500, VDL2=100, L=20000, h=1000 gives 400×9500/10000+100=480 kN.
             var VX1 = (VD0 - VDL2) * ((0.5 * LH0) - (IH / 2)) / (0.5 * LH0) + VDL2;
             rw1.WriteLine("$V'=(V_{d,0}-V_{d,L/2})\\frac{L/2-h/2}{L/2}+V_{d,L/2}$\\\\[9pt]");
-            rw1.WriteLine("$=({0,7:F2}-{1,7:F2})\\frac{{{2,8:F0}-{3,4}}}{{{4,8:F0}}}+{5,7:F2}={6,7:F2}kN$\\\\[9pt]", VD0, VDL2, 0.5 * LH0, IH / 2, 0.5 * LH0, VDL2, VX1);
+            rw1.WriteLine("$=({0,7:F2}-{1,7:F2})\\frac{{{2,8:F0}-{3,4}}}{{{4,8:F0} }}+{5,7:F2}={6,7:F2}kN$\\\\[9pt]", VD0, VDL2, 0.5 * LH0, IH / 2, 0.5 * LH0, VDL2, VX1);
             rw.WriteLine(" V'=(V_{d,0}-V_{d,L/2})×{L/2-h/2}/{L/2}+V_{d,L/2}");
-            rw.WriteLine(" =({0,7:F2}-{1,7:F2})×{{{2,8:F0}-{3,4}}}/{{{4,8:F0}}}+{5,7:F2}={6,7:F2}kN", VD0, VDL2, 0.5 * LH0, IH / 2, 0.5 * LH0, VDL2, VX1);
+            rw.WriteLine(" =({0,7:F2}-{1,7:F2})×{{{2,8:F0}-{3,4}}}/{{{4,8:F0} }}+{5,7:F2}={6,7:F2}kN", VD0, VDL2, 0.5 * LH0, IH / 2, 0.5 * LH0, VDL2, VX1);
 
             rw.WriteLine(" 由CJJ/T239-2016式(6.2.7)");
             rw1.WriteLine("由CJJ/T239-2016式(6.2.7)\\\\[5pt]");
@@ -239,8 +239,8 @@ namespace CALLAREL
                 // Linear shear line from VDL2 at midspan (x=0) to VD0 at the support (x=L/2).
                 // Example: 100+400×2×8600/20000=444 kN.
                 var VX2 = VDL2 + (VD0 - VDL2) * 2 * XM1 / LH0;
-                rw.WriteLine(" Vx=V_{{l/2}}+(V0-V_{{l/2}})×2x/L={0,7:F2}+({1,7:F2}-{2,7:F2})×{{2×{3,9:F1}}}/{{{4,9}}}={5,9:F1}kN", VDL2, VD0, VDL2, XM1, LH0, VX2);
-                rw1.WriteLine("$V_x=V_{{l/2}}+(V_0-V_{{l/2}})\\frac{{2x}}{{L}}={0,7:F2}+({1,7:F2}-{2,7:F2})\\times\\frac{{2\\times{3,9:F1}}}{{{4,9}}}={5,9:F1}kN$\\\\[9pt]", VDL2, VD0, VDL2, XM1, LH0, VX2);
+                rw.WriteLine(" Vx=V_{{l/2}}+(V0-V_{{l/2}})×2x/L={0,7:F2}+({1,7:F2}-{2,7:F2})×{{2×{3,9:F1} }}/{{{4,9}}}={5,9:F1}kN", VDL2, VD0, VDL2, XM1, LH0, VX2);
+                rw1.WriteLine("$V_x=V_{{l/2}}+(V_0-V_{{l/2}})\\frac{{2x}}{{L}}={0,7:F2}+({1,7:F2}-{2,7:F2})\\times\\frac{{2\\times{3,9:F1} }}{{{4,9}}}={5,9:F1}kN$\\\\[9pt]", VDL2, VD0, VDL2, XM1, LH0, VX2);
                 rw.WriteLine(" 剪跨比m计算值");
                 rw1.WriteLine("剪跨比$m$计算值\\\\[9pt]");
                 // The factor 1000 converts kN·m to kN·mm so that m is dimensionless. Example:
@@ -286,7 +286,7 @@ namespace CALLAREL
 
 
                 rw.WriteLine(" 箍筋配筋率ρsv=Asv/{{b×s_v}}={0,6:F1}/{{{1,4}×{2,4}}}={3,7:F5}", JZS * Rcmjpj1.FASGJ(IDG), IB, JS, RO);
-                rw1.WriteLine("箍筋配筋率$\\rho_{{sv}}=\\frac{{A_{{sv}}}}{{bs_v}}=\\frac{{{0,6:F1}}}{{{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]", JZS * Rcmjpj1.FASGJ(IDG), IB, JS, RO);
+                rw1.WriteLine("箍筋配筋率$\\rho_{{sv}}=\\frac{{A_{{sv}}}}{{bs_v}}=\\frac{{{0,6:F1} }}{{{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]", JZS * Rcmjpj1.FASGJ(IDG), IB, JS, RO);
                 rw.WriteLine(" 由JTG\\ 3362-2018式(5.2.9-2)");
                 rw1.WriteLine("由JTG\\ 3362-2018式(5.2.9-2)\\\\[5pt]");
 
@@ -305,7 +305,7 @@ namespace CALLAREL
                     rw.WriteLine(" +0={0,12:F1}kN", VCS);
 
                     rw1.WriteLine("$V_{{cs}}=0.45\\times10^{{-3}}\\alpha_1\\alpha_3b_1h_0\\sqrt{{(2+0.6P)\\sqrt{{f_{{cu,k}}}}\\rho_{{sv}}f_{{sv}}}}+0.75\\times10^{{-3}}f_{{sd}}A_{{sb}}sin{0,3}^\\circ$\\\\[9pt]", ITHE);
-                    rw1.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times\\sqrt{{(2+0.6\\times{4,6:F3})\\sqrt{{{5,3}}}\\times{6,8:F5}\\times{7,5:F0}}}$\\\\[9pt]", ALPHA1, ALPHA3, IB, H0, P, ICS, RO, FSV);
+                    rw1.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times\\sqrt{{(2+0.6\\times{4,6:F3})\\sqrt{{{5,3}}}\\times{6,8:F5}\\times{7,5:F0} }}$\\\\[9pt]", ALPHA1, ALPHA3, IB, H0, P, ICS, RO, FSV);
                     rw1.WriteLine("$+0={0,12:F1}kN$\\\\[9pt]", VCS);
 
 
@@ -319,7 +319,7 @@ namespace CALLAREL
 
                     rw1.WriteLine("$V_{{cs}}=0.45\\times10^{{-3}}\\alpha_1\\alpha_3b_1h_0\\sqrt{{(2+0.6P)\\sqrt{{f_{{cu,k}}}}\\rho_{{sv}}f_{{sv}}}}+0.75\\times10^{{-3}}f_{{sd}}A_{{sb}}sin{0,3}^\\circ$\\\\[9pt]", ITHE);
 
-                    rw1.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times\\sqrt{{(2+0.6\\times{4,6:F3})\\sqrt{{{5,3}}}\\times{6,8:F5}\\times{7,5:F0}}}$\\\\[9pt]", ALPHA1, ALPHA3, IB, H0, P, ICS, RO, FSV);
+                    rw1.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times\\sqrt{{(2+0.6\\times{4,6:F3})\\sqrt{{{5,3}}}\\times{6,8:F5}\\times{7,5:F0} }}$\\\\[9pt]", ALPHA1, ALPHA3, IB, H0, P, ICS, RO, FSV);
                     rw1.WriteLine("$+0.75\\times10^{{-3}}\\times{0,4:F0}\\times{1,8:F1}\\times sin({2,4}^\\circ)={3,12:F1}kN$\\\\[9pt]", FSD, ASB, ITHE, VCS);
                 }
 
@@ -358,7 +358,7 @@ namespace CALLAREL
 
                 rw1.WriteLine("\\begin{small}");
                 rw1.WriteLine("$V_{{u}}=0.45\\times10^{{-3}}\\alpha_1\\alpha_3b_1h_0\\psi_{{cs}}\\sqrt{{(2+0.6P)\\sqrt{{f_{{cu,k}}}}\\rho_{{sv}}f_{{sv}}}}+0.75\\times10^{{-3}}f_{{sd}}A_{{sb}}sin{0,3}^\\circ+\\psi_{{vb}}V_{{d2}}$\\\\[9pt]", ITHE);
-                rw1.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times{4,5:F3}\\times\\sqrt{{(2+0.6\\times{5,6:F3})\\sqrt{{{6,3}}}\\times{7,8:F5}\\times{8,5:F0}}}$\\\\[9pt]", ALPHA1, ALPHA3, IB, H0, PSICS, P, ICS, RO, FSV);
+                rw1.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times{4,5:F3}\\times\\sqrt{{(2+0.6\\times{5,6:F3})\\sqrt{{{6,3}}}\\times{7,8:F5}\\times{8,5:F0} }}$\\\\[9pt]", ALPHA1, ALPHA3, IB, H0, PSICS, P, ICS, RO, FSV);
                 rw1.WriteLine("\\end{small}");
 
                 if (ASB < 0.1)

@@ -165,7 +165,7 @@ namespace CALLAREL
                             PSICS1 = 2.5;
 
                         REFESU = (JZS * RalreLor.Rcmjpj1.FASGJ(IDG)) / (IB * JS * 1.0);
-                        SW2.WriteLine("箍筋配筋率$\\rho_{{sv}}=\\frac{{A_{{sv}}}}{{bs_v}}=\\frac{{{0,6:F1}}}{{{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]",
+                        SW2.WriteLine("箍筋配筋率$\\rho_{{sv}}=\\frac{{A_{{sv}}}}{{bs_v}}=\\frac{{{0,6:F1} }}{{{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]",
                                    JZS * RalreLor.Rcmjpj1.FASGJ(IDG), IB, JS, REFESU);
                         SW1.WriteLine($" 箍筋配筋率ρsv=Asv/{{b×sv}}={JZS * RalreLor.Rcmjpj1.FASGJ(IDG),6:F1}/{{{IB,4}×{JS,4}}}={REFESU,7:F5}");
                         SW2.WriteLine("由JTG\\ D62-2004式(5.2.7-2)\\\\[5pt]");
@@ -183,7 +183,7 @@ namespace CALLAREL
                         }
 
                         SW2.WriteLine("$V_{{cs}}=0.45\\times10^{{-3}}\\alpha_1\\alpha_3bh_0\\sqrt{{(2+0.6P)\\sqrt{{f_{{cu,k}}}}\\rho_{{sv}}f_{{sv}}}}+0.75\\times10^{{-3}}f_{{sd}}A_{{sb}}sin{0,3}^\\circ$\\\\[9pt]", ITHE);
-                        SW2.WriteLine("$=0.45\\times10^{{-3}}\\times1\\times{0,4:F1}\\times{1,4}\\times{2,7:F1}\\times\\sqrt{{(2+0.6\\times{3,7:F3})\\sqrt{{{4,3}}}\\times{5,8:F5}\\times{6,5:F0}}}$\\\\[9pt]", KK, IB, (IH - IA) * 1.0, PSICS1, ICS, REFESU, FYV);
+                        SW2.WriteLine("$=0.45\\times10^{{-3}}\\times1\\times{0,4:F1}\\times{1,4}\\times{2,7:F1}\\times\\sqrt{{(2+0.6\\times{3,7:F3})\\sqrt{{{4,3}}}\\times{5,8:F5}\\times{6,5:F0} }}$\\\\[9pt]", KK, IB, (IH - IA) * 1.0, PSICS1, ICS, REFESU, FYV);
                         if (ASB < 0.1)
                         {
                             SW2.WriteLine("$+0={0,8:F1}kN$\\\\[9pt]", VCD);
@@ -236,7 +236,7 @@ namespace CALLAREL
 
                         SW2.WriteLine("\\begin{small}");
                         SW2.WriteLine("$V_{{cs}}=0.43\\times10^{{-3}}\\alpha_1\\alpha_3bh_0\\psi_{{cs}}\\sqrt{{(2+0.6P)\\sqrt{{f_{{cu,k}}}}\\rho_{{sv}}f_{{sv}}}}+0.75\\times10^{{-3}}f_{{sd}}A_{{sb}}sin{0,3}^\\circ$\\\\[9pt]", ITHE);
-                        SW2.WriteLine("$=0.43\\times10^{{-3}}\\times1\\times{0,4:F1}\\times{1,4}\\times{2,7:F1}\\times{3,5:F3}\\times\\sqrt{{(2+0.6\\times{4,6:F3})\\sqrt{{{5,3}}}\\times{6,8:F5}\\times{7,5:F0}}}$\\\\[9pt]", KK, IB, (IH - IA) * 1.0, PSICS, PSICS1, ICS, REFESU, FYV);
+                        SW2.WriteLine("$=0.43\\times10^{{-3}}\\times1\\times{0,4:F1}\\times{1,4}\\times{2,7:F1}\\times{3,5:F3}\\times\\sqrt{{(2+0.6\\times{4,6:F3})\\sqrt{{{5,3}}}\\times{6,8:F5}\\times{7,5:F0} }}$\\\\[9pt]", KK, IB, (IH - IA) * 1.0, PSICS, PSICS1, ICS, REFESU, FYV);
                         SW2.WriteLine("\\end{small}");
                         if (ASB < 0.1)
                         {
@@ -253,17 +253,17 @@ namespace CALLAREL
                         // cases apply 0.8/1.25 = 0.64. Example: FU=3400 gives 2176 MPa.
                         if (FU / EF1 <= EFU)
                         {
-                            SW2.WriteLine("$\\frac{{f_{{fk}}}}{{E_f}}=\\frac{{{0,8:F0}}}{{{1,9:F0}}}={2,7:F4}\\leq \\epsilon_{{f,max}}={3,7:F3}$\\\\[9pt]", FU, EF1, FU / EF1, EFU);
+                            SW2.WriteLine("$\\frac{{f_{{fk}}}}{{E_f}}=\\frac{{{0,8:F0} }}{{{1,9:F0} }}={2,7:F4}\\leq \\epsilon_{{f,max}}={3,7:F3}$\\\\[9pt]", FU, EF1, FU / EF1, EFU);
                             SIGMAF = 0.8 * FU / 1.25;
                             SW1.WriteLine($" σf,max=0.8×Ffk/γf=0.8×{FU,8:F0}/1.25={SIGMAF,7:F1}MPa");
-                            SW2.WriteLine("$\\sigma_{{f,max}}=0.8\\frac{{f_{{fk}}}}{{\\gamma_f}}=0.8\\times\\frac{{{0,8:F0}}}{{1.25}}={1,7:F1}MPa$\\\\[9pt]", FU, SIGMAF);
+                            SW2.WriteLine("$\\sigma_{{f,max}}=0.8\\frac{{f_{{fk}}}}{{\\gamma_f}}=0.8\\times\\frac{{{0,8:F0} }}{{1.25}}={1,7:F1}MPa$\\\\[9pt]", FU, SIGMAF);
                         }
                         else
                         {
-                            SW2.WriteLine("$\\frac{{f_{{fk}}}}{{E_f}}=\\frac{{{0,8:F0}}}{{{1,9:F0}}}={2,7:F4}>\\epsilon_{{f,max}}={3,7:F3}$\\\\[9pt]", FU, EF1, FU / EF1, EFU);
+                            SW2.WriteLine("$\\frac{{f_{{fk}}}}{{E_f}}=\\frac{{{0,8:F0} }}{{{1,9:F0} }}={2,7:F4}>\\epsilon_{{f,max}}={3,7:F3}$\\\\[9pt]", FU, EF1, FU / EF1, EFU);
                             SIGMAF = 0.8 * EFU * EF1 / 1.25;
-                            SW1.WriteLine($" σf,max=0.8×{{εf,max×Ef}}/γf=0.8×{{{EFU,7:F3}×{EF1,9:F0}}}/1.25={SIGMAF,7:F1}MPa");
-                            SW2.WriteLine("$\\sigma_{{f,max}}=0.8\\frac{{\\epsilon_{{f,max}}E_f}}{{\\gamma_f}}=0.8\\times\\frac{{{0,7:F3}\\times{1,9:F0}}}{{1.25}}={2,7:F1}MPa$\\\\[9pt]", EFU, EF1, SIGMAF);
+                            SW1.WriteLine($" σf,max=0.8×{{εf,max×Ef}}/γf=0.8×{{{EFU,7:F3}×{EF1,9:F0} }}/1.25={SIGMAF,7:F1}MPa");
+                            SW2.WriteLine("$\\sigma_{{f,max}}=0.8\\frac{{\\epsilon_{{f,max}}E_f}}{{\\gamma_f}}=0.8\\times\\frac{{{0,7:F3}\\times{1,9:F0} }}{{1.25}}={2,7:F1}MPa$\\\\[9pt]", EFU, EF1, SIGMAF);
                         }
 
                         if (KEY == 1)
@@ -285,8 +285,8 @@ namespace CALLAREL
                         SW1.WriteLine($" 纤维带有效高度h_{{fe}}=z_b-z_t={JZB,4}-{JZT,4}={REFES,7:F1}mm");
                         SW2.WriteLine("纤维带有效高度$h_{{fe}}=z_b-z_t={0,4}-{1,4}={2,7:F1}mm$\\\\[9pt]", JZB, JZT, REFES);
                         REFESU = (1 + KVI) / 2.0;
-                        SW1.WriteLine($" Df={{1+ζ}}/2={{1+{KVI,4:F2}}}/2={REFESU,7:F2}");
-                        SW2.WriteLine("$D_f=\\frac{{1+\\zeta}}{{2}}=\\frac{{1+{0,4:F2}}}{{2}}={1,7:F2}$\\\\[9pt]", KVI, REFESU);
+                        SW1.WriteLine($" Df={{1+ζ}}/2={{1+{KVI,4:F2} }}/2={REFESU,7:F2}");
+                        SW2.WriteLine("$D_f=\\frac{{1+\\zeta}}{{2}}=\\frac{{1+{0,4:F2} }}{{2}}={1,7:F2}$\\\\[9pt]", KVI, REFESU);
                         ES = REFESU * SIGMAF;
                         SW1.WriteLine($" 纤维带有效应力f_{{fe}}=Df×σf,max={REFESU,7:F2}×{SIGMAF,7:F1}={ES,7:F1}MPa");
                         SW2.WriteLine("纤维带有效应力$f_{{fe}}=D_f\\sigma_{{f,max}}={0,7:F2}\\times{1,7:F1}={2,7:F1}MPa$\\\\[9pt]", REFESU, SIGMAF, ES);
@@ -303,7 +303,7 @@ namespace CALLAREL
                         // 2×1200×1×0.167×100×410×(sin90°+cos90°)/(1000×50) ≈ 3287 mm.
                         MEFS = 2.0 * ES * NF * TF * JBF * REFES * (Math.Sin(MFC) + Math.Cos(MFC)) / (1000.0 * FSDYD);
                         SW2.WriteLine("$s_f=2f_{fe}n_ft_fb_f\\frac{h_{fe}(sin\\beta+cos\\beta)}{V_f}$\\\\[9pt]");
-                        SW2.WriteLine("$=2\\times{0,7:F1}\\times{1,2}\\times{2,6:F3}\\times{3,4}\\times\\frac{{{4,7:F1}\\times(sin{5,4}+cos{6,4})}}{{{7,12:F0}}}={8,7:F1}mm$\\\\[9pt]", ES, NF, TF, JBF, REFES, JBETA, JBETA, 1000.0 * FSDYD, MEFS);
+                        SW2.WriteLine("$=2\\times{0,7:F1}\\times{1,2}\\times{2,6:F3}\\times{3,4}\\times\\frac{{{4,7:F1}\\times(sin{5,4}+cos{6,4})}}{{{7,12:F0} }}={8,7:F1}mm$\\\\[9pt]", ES, NF, TF, JBF, REFES, JBETA, JBETA, 1000.0 * FSDYD, MEFS);
                         SW1.WriteLine($" s_f=2×Ffe×nf×tf×bf×{{h_fe×(sinβ+cosβ)}}/Vf={MEFS,7:F1}mm");
                         SW2.WriteLine("由CJJ/T239-2016式(7.2.8-7)验算条带最大间距要求：\\\\[5pt]");
                         // For β=90°, cot β is about zero, so the limit is about REFES/2 − 0.5.

@@ -185,7 +185,7 @@ internal class Bmmu0
                 // mm > 100, so x = (900000 − 14.3×350×100)/(14.3×250) = 399500/3575 = 111.7 mm.
                 CK = (FY * (AS - ASB) - AL1 * FC0 * (IBF - IB) * HF) / (AL1 * FC0 * IB);
                 sw6.WriteLine(" x=[Fy×As-f'y×A's-α1×Fc0(b'f-b)h'f]/(α1×Fc0×b)={0,8:F2}mm", CK);
-                sw5.WriteLine(@"\indent$=\frac{{{0,4:F0}\times({1,9:F1}-{2,9:F1})-{3,4:F2}\times{4,4:F1}\times({5,5}-{6,4})\times{7,6:F1}}}{{{8,4:F2}\times{9,4:F1}\times{10,4}}}={11,6:F1}mm$\\[9pt]", FY, AS, ASB, AL1, FC0, IBF, IB, HF, AL1, FC0, IB, CK);
+                sw5.WriteLine(@"\indent$=\frac{{{0,4:F0}\times({1,9:F1}-{2,9:F1})-{3,4:F2}\times{4,4:F1}\times({5,5}-{6,4})\times{7,6:F1} }}{{{8,4:F2}\times{9,4:F1}\times{10,4}}}={11,6:F1}mm$\\[9pt]", FY, AS, ASB, AL1, FC0, IBF, IB, HF, AL1, FC0, IB, CK);
 
                 // Within ξb·h0, the moment is the web block acting at h0 − x/2 plus the flange
                 // overhang block acting at h0 − h'f/2.
@@ -421,7 +421,7 @@ internal class Bmmu0
                 // overhang force is removed first, and x is solved over b.
                 CK = (FY * (AS - ASB) - AL1 * FC0 * (IBF - IB) * HF) / (AL1 * FC0 * IB);
                 sw6.WriteLine(" x=[Fy×As-f'y×A's-α1×Fc0(b'f-b)h'f]/(α1×Fc0×b)={0,8:F2}mm", CK);
-                sw5.WriteLine(@"\indent$=\frac{{{0,4:F0}\times({1,9:F1}-{2,9:F1})-{3,4:F2}\times{4,4:F1}\times({5,5}-{6,4})\times{7,6:F1}}}{{{8,4:F2}\times{9,4:F1}\times{10,4}}}={11,6:F1}mm$\\[9pt]", FY, AS, ASB, AL1, FC0, IBF, IB, HF, AL1, FC0, IB, CK);
+                sw5.WriteLine(@"\indent$=\frac{{{0,4:F0}\times({1,9:F1}-{2,9:F1})-{3,4:F2}\times{4,4:F1}\times({5,5}-{6,4})\times{7,6:F1} }}{{{8,4:F2}\times{9,4:F1}\times{10,4}}}={11,6:F1}mm$\\[9pt]", FY, AS, ASB, AL1, FC0, IBF, IB, HF, AL1, FC0, IB, CK);
 
                 if (CK <= X0)
                 {

@@ -443,7 +443,7 @@ namespace RalreLor
             // leave XM unscaled.
             if (LABC == 1)
             {
-                filestream1.WriteLine("抗震设计时$M_{{u0E}}=\\frac{{M_u}}{{0.85\\gamma_{{RE}}}}=\\frac{{M_u}}{{0.6375}}=\\frac{{{0,8:F2}}}{{0.6375}}={1,8:F2}kN\\bullet m$\\\\[9pt]", (XM / (1.0E6)), (XM / 637500.0));
+                filestream1.WriteLine("抗震设计时$M_{{u0E}}=\\frac{{M_u}}{{0.85\\gamma_{{RE}}}}=\\frac{{M_u}}{{0.6375}}=\\frac{{{0,8:F2} }}{{0.6375}}={1,8:F2}kN\\bullet m$\\\\[9pt]", (XM / (1.0E6)), (XM / 637500.0));
                 // 0.63750005f is the float nearest to 0.6375 = 0.85 × 0.75. XM stays in N·mm, and
                 // the report line divides by 637500, which applies the same factor and shows the
                 // result in kN·m.
@@ -451,7 +451,7 @@ namespace RalreLor
             }
             if (LABC == 2)
             {
-                filestream1.WriteLine("抗震设计时$M_{{u0E}}=\\frac{{M_u}}{{\\gamma_{{RE}}}}=\\frac{{M_u}}{{0.75}}=\\frac{{{0,8:F2}}}{{0.75}}={1,8:F2}kN\\bullet m$\\\\[9pt]", (XM / (1.0E6)), XM / 750000.0);
+                filestream1.WriteLine("抗震设计时$M_{{u0E}}=\\frac{{M_u}}{{\\gamma_{{RE}}}}=\\frac{{M_u}}{{0.75}}=\\frac{{{0,8:F2} }}{{0.75}}={1,8:F2}kN\\bullet m$\\\\[9pt]", (XM / (1.0E6)), XM / 750000.0);
                 // Frame members divide by γRE = 0.75 alone, so 215.4 kN·m becomes 287.2 kN·m.
                 XM = XM / 0.75f;
             }
@@ -658,7 +658,7 @@ namespace RalreLor
 
             if (LABC == 1)
             {
-                filestream1.WriteLine("抗震设计时$M_{{u0E}}=\\frac{{M_u}}{{0.85\\gamma_{{RE}}}}=\\frac{{M_u}}{{0.6375}}=\\frac{{{0,8:F2}}}{{0.6375}}={1,8:F2}kN\\bullet m$\\\\[9pt]", (XM / (1.0E6)), (XM / 637500.0));
+                filestream1.WriteLine("抗震设计时$M_{{u0E}}=\\frac{{M_u}}{{0.85\\gamma_{{RE}}}}=\\frac{{M_u}}{{0.6375}}=\\frac{{{0,8:F2} }}{{0.6375}}={1,8:F2}kN\\bullet m$\\\\[9pt]", (XM / (1.0E6)), (XM / 637500.0));
                 // This literal is 0.6375 rounded to float and widened back, so both overloads
                 // divide by the identical value. 0.85 × γRE with γRE = 0.75 gives 0.6375. Example:
                 // Mu = 215.4 kN·m becomes 215.4 / 0.6375 ≈ 337.9 kN·m.
@@ -667,7 +667,7 @@ namespace RalreLor
 
             if (LABC == 2)
             {
-                filestream1.WriteLine("抗震设计时$M_{{u0E}}=\\frac{{M_u}}{{\\gamma_{{RE}}}}=\\frac{{M_u}}{{0.75}}=\\frac{{{0,8:F2}}}{{0.75}}={1,8:F2}kN\\bullet m$\\\\[9pt]", (XM / (1.0E6)), XM / 750000.0);
+                filestream1.WriteLine("抗震设计时$M_{{u0E}}=\\frac{{M_u}}{{\\gamma_{{RE}}}}=\\frac{{M_u}}{{0.75}}=\\frac{{{0,8:F2} }}{{0.75}}={1,8:F2}kN\\bullet m$\\\\[9pt]", (XM / (1.0E6)), XM / 750000.0);
                 XM = XM / 0.75;
             }
 

@@ -68,12 +68,12 @@ namespace RalreLor {
                 // written.
                 if (CS < 1.5) {
                     CSX = 1.5;
-                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0}}}={2,6:F2}<1.5$,\\ 取$\\lambda=1.5$\\\\[9pt]", LH0, H0, CS);
+                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0} }}={2,6:F2}<1.5$,\\ 取$\\lambda=1.5$\\\\[9pt]", LH0, H0, CS);
                 } else if (CS >= 1.5 && CS <= 3) {
-                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0}}}={2,6:F2}$\\\\[9pt]", LH0, H0, CS);
+                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0} }}={2,6:F2}$\\\\[9pt]", LH0, H0, CS);
                 } else if (CS > 3) {
                     CSX = 3;
-                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0}}}={2,6:F2}>3$,\\ 取$\\lambda=3$\\\\[9pt]", LH0, H0, CS);
+                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0} }}={2,6:F2}>3$,\\ 取$\\lambda=3$\\\\[9pt]", LH0, H0, CS);
                 }
                 VI = 1.75 * FT * IB * H0 / (CSX + 1.0);
                 Ttex.WriteLine("$V_c=\\frac{{1.75}}{{\\lambda+1.0}}f_tbh_0=\\frac{{1.75}}{{{0,4:F2}+1}}\\times{1,4:F2}\\times{2,4}\\times{3,5:F0}={4,7:F2}kN$\\\\[9pt]",
@@ -115,7 +115,7 @@ namespace RalreLor {
                 VI = 0.056 * FCA * IB * H0;
                 // Here the stirrup term is scaled by 1.2; the other branch adds it unscaled.
                 VB0 = (VI + 1.2 * FYV * JZS * ASG * H0 / JS) / GARA;
-                Ttex.WriteLine("$=\\frac{{1}}{{{0,6:F4}}}(0.056\\times{1,4:F1}\\times{2,5:F0}\\times{3,5:F0}+1.2\\times{4,4:F0}\\times\\frac{{{5,7:F1}}}{{{6,3}}}\\times{7,5:F0})={8,7:F2}kN$\\\\[9pt]",
+                Ttex.WriteLine("$=\\frac{{1}}{{{0,6:F4} }}(0.056\\times{1,4:F1}\\times{2,5:F0}\\times{3,5:F0}+1.2\\times{4,4:F0}\\times\\frac{{{5,7:F1} }}{{{6,3}}}\\times{7,5:F0})={8,7:F2}kN$\\\\[9pt]",
                     GARA, FCA, IB, H0, FYV, JZS * ASG, JS, H0, VB0 / 1000);
                 Stex.WriteLine(" Vb0=(0.056×Fc×b×h0+1.2Fyv×Asv×h0/s)/γ_Ra");
                 Stex.WriteLine($" =(0.056×{FCA,4:F1}×{IB,4}×{H0,5:F0}+1.2×{FYV,4:F0}×{JZS*ASG,5:F1}×{H0,5:F0}/{JS,3})/{GARA,6:F4}={VB0/1000,7:F2} kN");
@@ -125,18 +125,18 @@ namespace RalreLor {
                 // In this method λ is clamped to [1.4, 3] rather than [1.5, 3].
                 if (CS < 1.4) {
                     CSX = 1.4;
-                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0}}}={2,6:F2}<1.4$,\\ 取$\\lambda=1.4$\\\\[9pt]", LH0, H0, CS);
+                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0} }}={2,6:F2}<1.4$,\\ 取$\\lambda=1.4$\\\\[9pt]", LH0, H0, CS);
                 } else if (CS >= 1.4 && CS <= 3) {
-                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0}}}={2,6:F2}$\\\\[9pt]", LH0, H0, CS);
+                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0} }}={2,6:F2}$\\\\[9pt]", LH0, H0, CS);
                 } else if (CS > 3) {
                     CSX = 3;
-                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0}}}={2,6:F2}>3$,\\ 取$\\lambda=3$\\\\[9pt]", LH0, H0, CS);
+                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0} }}={2,6:F2}>3$,\\ 取$\\lambda=3$\\\\[9pt]", LH0, H0, CS);
                 }
                 VI = 0.16 * FCA * IB * H0 / (CSX + 1.5);
                 Ttex.WriteLine("$V_c=\\frac{{0.16}}{{\\lambda+1.5}}\\beta_hf_cbh_0=\\frac{{0.16}}{{{0,4:F2}+1.5}}\\times{1,4:F2}\\times{2,5:F0}\\times{3,5:F0}={4,7:F2}kN$\\\\[9pt]", CSX, FCA, IB, H0, VI / 1000);
                 Stex.WriteLine($" λ={CSX,7:F2}; Vc={VI / 1000,7:F1} kN");
                 VB0 = (VI + FYV * JZS * ASG * H0 / JS) / GARA;
-                Ttex.WriteLine("$V_{{b0}}=\\frac{{1}}{{\\gamma_{{Ra}}}}(V_c+f_{{yv}}A_{{sv}}h_0/s)=\\frac{{1}}{{{0,6:F4}}}({1,7:F2}+{2,4:F0}\\times{3,5:F1}\\times{4,6:F0}/{5,4}={6,7:F2}kN$\\\\[9pt]",
+                Ttex.WriteLine("$V_{{b0}}=\\frac{{1}}{{\\gamma_{{Ra}}}}(V_c+f_{{yv}}A_{{sv}}h_0/s)=\\frac{{1}}{{{0,6:F4} }}({1,7:F2}+{2,4:F0}\\times{3,5:F1}\\times{4,6:F0}/{5,4}={6,7:F2}kN$\\\\[9pt]",
                                 GARA, VI/1000, FYV, JZS * ASG, H0, JS, VB0 / 1000);
                 Stex.WriteLine($" Vb0=(Vc+Fyv×Asv×h0/s)/γRa=({VI/1000,7:F2}+{FYV,4:F0}×{JZS*ASG,5:F1}×{H0,5:F0}/{JS,4})/{GARA,6:F4}={VB0/1000,7:F2}kN");
             }
@@ -181,12 +181,12 @@ namespace RalreLor {
                 double CSX = CS;
                 if (CS < 1.5) {
                     CSX = 1.5;
-                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0}}}={2,6:F2}<1.5$,\\ 取$\\lambda=1.5$\\\\[9pt]", LH0, H0, CS);
+                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0} }}={2,6:F2}<1.5$,\\ 取$\\lambda=1.5$\\\\[9pt]", LH0, H0, CS);
                 } else if (CS >= 1.5 && CS <= 3) {
-                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0}}}={2,6:F2}$\\\\[9pt]", LH0, H0, CS);
+                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0} }}={2,6:F2}$\\\\[9pt]", LH0, H0, CS);
                 } else if (CS > 3) {
                     CSX = 3;
-                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0}}}={2,6:F2}>3$,\\ 取$\\lambda=3$\\\\[9pt]", LH0, H0, CS);
+                    Ttex.WriteLine("$\\lambda=\\frac{{a}}{{h_0}}=\\frac{{{0,5}}}{{{1,5:F0} }}={2,6:F2}>3$,\\ 取$\\lambda=3$\\\\[9pt]", LH0, H0, CS);
                 }
                 VK = 1.05 * FT * IB * H0 / (CSX + 1.0);
                 Ttex.WriteLine("$V_c=\\frac{{1.05}}{{\\lambda+1.0}}f_tbh_0=\\frac{{1.05}}{{{0,4:F2}+1}}\\times{1,4:F2}\\times{2,5:F0}\\times{3,5:F0}={4,7:F2}kN$\\\\[9pt]",

@@ -223,7 +223,7 @@ namespace RalreLor
                         sw16.WriteLine(@"$e=e_i+0.5h_c-a'_s=0.5\times{0,7:F1}+{1,4}-{2,3}={3,7:F1}mm$\\[9pt]",
                         EI, IH, IA, ZETAC);
                         TTX = ZPYXD / (ALPHA1 * FCE * IB);
-                        sw16.WriteLine(@"$x=\frac{{N_{{01}}}}{{\alpha_1f_{{c0}}b}}=\frac{{{0,10:F0}}}{{{1,4:F2}\times{2,4:F1}\times{3,4}}}={4,7:F1}mm$\\[9pt]",
+                        sw16.WriteLine(@"$x=\frac{{N_{{01}}}}{{\alpha_1f_{{c0}}b}}=\frac{{{0,10:F0} }}{{{1,4:F2}\times{2,4:F1}\times{3,4}}}={4,7:F1}mm$\\[9pt]",
                         ZPYXD, ALPHA1, FCE, IB, TTX);
                         sw16.WriteLine(@"$A'_s=A_s=\frac{N_{01}e-\alpha_1f_{c0}bx(h_0-0.5x)}{f'_y(h_0-a'_s)}$\\[9pt]");
                         // Symmetric reinforcement is required, compared with the existing AS0. The
@@ -260,13 +260,13 @@ namespace RalreLor
                             // λ = (l0/2)/(2i). Example: l0=6000 and i=30 give 50. The jacking
                             // branch gives l0/(2i) = 100.
                             A01 = LH0 / (4.0 * SXCD);
-                            sw16.WriteLine(@"取$l=l_0/2={0,5}mm$,\ 长细比$\lambda=l/i=\frac{{{1,5}}}{{2\times{2,6:F1}}}={3,5:F1}$\\[9pt]",
+                            sw16.WriteLine(@"取$l=l_0/2={0,5}mm$,\ 长细比$\lambda=l/i=\frac{{{1,5}}}{{2\times{2,6:F1} }}={3,5:F1}$\\[9pt]",
                                 LH0 / 2, LH0 / 2, SXCD, A01);
                         }
                         else
                         {
                             A01 = LH0 / (2.0 * SXCD);
-                            sw16.WriteLine(@"顶升法,\ 取$l=l_0={0,5}mm$,\ 长细比$\lambda=l/i=\frac{{{1,5}}}{{2\times{2,6:F0}}}={3,5:F1}$\\[9pt]",
+                            sw16.WriteLine(@"顶升法,\ 取$l=l_0={0,5}mm$,\ 长细比$\lambda=l/i=\frac{{{1,5}}}{{2\times{2,6:F0} }}={3,5:F1}$\\[9pt]",
                                 LH0, LH0, SXCD, A01);
                         }
                         // Normalised slenderness λn = λ/π·√(215/Ea). It always uses 215 regardless

@@ -101,7 +101,7 @@ namespace RalreLor
 					// Without compression steel, M = fyAs(h0 - x/2) gives xn. Example: fy=360,
 					// As=1000, h0=500, M=150 gives 2×(180e6-150e6)/360000 = 166.7mm.
 					ALF = 2.0 * (FY * AS * HO - 1000000.0 * XM2) / (FY * AS);
-					sw0.WriteLine("$x_n=2\\frac{{f_yA_sh_0-M}}{{f_yA_s}}=2\\times\\frac{{{0,4:F0}\\times{1,8:F1}\\times{2,4}-{3,8:F2}\\times10^6}}{{{4,4:F0}\\times{5,8:F1}}}={6,9:F1}mm$\\\\[9pt]",FY,AS,IH-IA,XM2,FY,AS,ALF);
+					sw0.WriteLine("$x_n=2\\frac{{f_yA_sh_0-M}}{{f_yA_s}}=2\\times\\frac{{{0,4:F0}\\times{1,8:F1}\\times{2,4}-{3,8:F2}\\times10^6}}{{{4,4:F0}\\times{5,8:F1} }}={6,9:F1}mm$\\\\[9pt]",FY,AS,IH-IA,XM2,FY,AS,ALF);
 					sw.WriteLine(" x=2×(Fy×As×h0-M)/(Fy×As)={0,9:F1}mm", ALF);
 				}
 				else
@@ -121,7 +121,7 @@ namespace RalreLor
 					{
 						// Compression steel uses the same FY as tension steel.
 						ALF = 2.0 * (FY * AS * HO - FY * ASB * IAB - 1000000.0*XM2) / (FY * AS - FY * ASB);
-						sw0.WriteLine("$=2\\times\\frac{{{0,4:F0}\\times{1,8:F1}\\times{2,4}-{3,4:F0}\\times{4,8:F1}\\times{5,4}-{6,12:F2}\\times10^6}}{{{7,4:F0}\\times{8,8:F1}-{9,4:F0}\\times{10,8:F1}}}={11,12:F1}mm$\\\\[9pt]",FY,AS,IH-IA,FY,ASB,IAB,XM2,FY,AS,FY,ASB,ALF);
+						sw0.WriteLine("$=2\\times\\frac{{{0,4:F0}\\times{1,8:F1}\\times{2,4}-{3,4:F0}\\times{4,8:F1}\\times{5,4}-{6,12:F2}\\times10^6}}{{{7,4:F0}\\times{8,8:F1}-{9,4:F0}\\times{10,8:F1} }}={11,12:F1}mm$\\\\[9pt]",FY,AS,IH-IA,FY,ASB,IAB,XM2,FY,AS,FY,ASB,ALF);
 						sw.WriteLine(" x=2(Fy×As×h0-Fy×A's×a'-M)/(Fy×As-F'y×A's)={0,12:F1}mm", ALF);
 					}
 				}
@@ -140,13 +140,13 @@ namespace RalreLor
 						sw0.WriteLine("按照规范GB50367-2013式(6.2.3-2),\\ 置换混凝土厚度\\\\[9pt]");
 						if (ASB < 0.1)
 						{
-							sw0.WriteLine("$h_n=\\frac{{f_yA_s-\\alpha_1f_{{c0}}bx_n}}{{\\alpha_1b(f_c-f_{{c0}})}}=\\frac{{{0,4:F0}\\times{1,8:F1}-{2,4:F2}\\times{3,4:F1}\\times{4,4}\\times{5,8:F1}}}{{{6,4:F2}\\times{7,4}\\times({8,4:F1}-{9,4:F1})}}={10,12:F2}mm$\\\\[9pt]",FY,AS,ALF1,FC0,IB,ALF,ALF1,IB,FCS,FC0,HNX);
+							sw0.WriteLine("$h_n=\\frac{{f_yA_s-\\alpha_1f_{{c0}}bx_n}}{{\\alpha_1b(f_c-f_{{c0}})}}=\\frac{{{0,4:F0}\\times{1,8:F1}-{2,4:F2}\\times{3,4:F1}\\times{4,4}\\times{5,8:F1} }}{{{6,4:F2}\\times{7,4}\\times({8,4:F1}-{9,4:F1})}}={10,12:F2}mm$\\\\[9pt]",FY,AS,ALF1,FC0,IB,ALF,ALF1,IB,FCS,FC0,HNX);
 							sw.WriteLine(" hn=(Fy×As-α1×Fc0×b×x)/(α1×b×(Fc-Fc0))={0,12:F2}mm", HNX);
 						}
 						else
 						{
 							sw0.WriteLine("$h_n=\\frac{f_yA_s-f'_yA'_s-\\alpha_1f_{c0}bx_n}{\\alpha_1b(f_c-f_{c0})}$\\\\[9pt]");
-							sw0.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,8:F1}-{2,4:F0}\\times{3,8:F1}-{4,4:F2}\\times{5,4:F1}\\times{6,4}\\times{7,12:F1}}}{{{8,4:F2}\\times{9,4}\\times({10,4:F1}-{11,4:F1})}}={12,12:F2}mm$\\\\[9pt]",FY,AS,FY,ASB,ALF1,FC0,IB,ALF,ALF1,IB,FCS,FC0,HNX);
+							sw0.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,8:F1}-{2,4:F0}\\times{3,8:F1}-{4,4:F2}\\times{5,4:F1}\\times{6,4}\\times{7,12:F1} }}{{{8,4:F2}\\times{9,4}\\times({10,4:F1}-{11,4:F1})}}={12,12:F2}mm$\\\\[9pt]",FY,AS,FY,ASB,ALF1,FC0,IB,ALF,ALF1,IB,FCS,FC0,HNX);
 							sw.WriteLine(" hn=(Fy×As-F'y×A's-α1×Fc0×b×x)/(α1×b×(Fc-Fc0))={0,12:F2}mm", HNX);
 						}
 						NM = String.Format("xn={0,7:F1}mm,置换混凝土厚度hn={1,7:F2}mm", ALF, HNX);
@@ -157,7 +157,7 @@ namespace RalreLor
 					else
 					{
 						sw0.WriteLine("$h_n=\\frac{f_yA_s-f'_yA'_s-\\alpha_1f_{c0}bx_n}{\\alpha_1b(f_c-f_{c0})}$\\\\[9pt]");
-						sw0.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,8:F1}-{2,4:F0}\\times{3,8:F1}-{4,4:F2}\\times{5,4:F1}\\times{6,4}\\times{7,12:F1}}}{{{8,4:F2}\\times{9,4}\\times({10,4:F1}-{11,4:F1})}}={12,12:F2}mm$\\\\[9pt]",FY,AS,FY,ASB,ALF1,FC0,IB,ALF,ALF1,IB,FCS,FC0,HNX);
+						sw0.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,8:F1}-{2,4:F0}\\times{3,8:F1}-{4,4:F2}\\times{5,4:F1}\\times{6,4}\\times{7,12:F1} }}{{{8,4:F2}\\times{9,4}\\times({10,4:F1}-{11,4:F1})}}={12,12:F2}mm$\\\\[9pt]",FY,AS,FY,ASB,ALF1,FC0,IB,ALF,ALF1,IB,FCS,FC0,HNX);
 						sw.WriteLine(" hn=(Fy×As-F'y×A's-α1×Fc0×b×x)/(α1×b×(Fc-Fc0))={0,12:F2}mm", HNX);
 						sw.WriteLine(" hn={0,8:F1}>xn={1,12:F1}mm", HNX, ALF);
 						sw.WriteLine(" 表明加固后不能承担作用弯矩，或因置换混凝土强度太低");

@@ -111,10 +111,10 @@ namespace RalreLor
 			// spacing or Acor gives infinity.
 			VOL = ((NB * LY0 + NH * LX0) * IDG * IDG * PI / IS0 + 2.0 * (LY + LX) * JDG * JDG * PI / ISS) / (4.0 * A1);
 			sw0.WriteLine("$\\rho_v=\\frac{\\frac{(nl_{y0}+ml_{x0})d_0^2\\pi}{s_0}+\\frac{(2l_y+2l_x)d^2\\pi}{s}}{4A_{cor}}$\\\\[9pt]");
-			sw0.WriteLine("$=\\frac{{\\frac{{({0,2}\\times{1,7:F0}+{2,2}\\times{3,7:F0})\\times{4,2}^2\\pi}}{{{5,3}}}+\\frac{{(2\\times{6,7:F0}+2\\times{7,7:F0})\\times{8,2}^2\\pi}}{{{9,3}}}}}{{4\\times{10,12:F0}}}={11,8:F4}\\%$\\\\[9pt]",NB,LY0,NH,LX0,IDG,IS0,LY,LX,JDG,ISS,A1,100.0*VOL);
+			sw0.WriteLine("$=\\frac{{\\frac{{({0,2}\\times{1,7:F0}+{2,2}\\times{3,7:F0})\\times{4,2}^2\\pi}}{{{5,3}}}+\\frac{{(2\\times{6,7:F0}+2\\times{7,7:F0})\\times{8,2}^2\\pi}}{{{9,3}}}}}{{4\\times{10,12:F0} }}={11,8:F4}\\%$\\\\[9pt]",NB,LY0,NH,LX0,IDG,IS0,LY,LX,JDG,ISS,A1,100.0*VOL);
 			// ===========纵筋配筋率
 			RHO0 = (AS0 + AS) / (IB * IH);
-			sw0.WriteLine("加固后柱纵筋配筋率$\\rho=\\frac{{A_{{s0}}+A_{{s1}}}}{{bh}}=\\frac{{{0,7:F1}+{1,7:F1}}}{{{2,5}\\times{3,5}}}={4,5:F3}\\%$\\\\[9pt]",AS0,AS,IB,IH,100.0*RHO0);
+			sw0.WriteLine("加固后柱纵筋配筋率$\\rho=\\frac{{A_{{s0}}+A_{{s1}}}}{{bh}}=\\frac{{{0,7:F1}+{1,7:F1} }}{{{2,5}\\times{3,5}}}={4,5:F3}\\%$\\\\[9pt]",AS0,AS,IB,IH,100.0*RHO0);
 			sw.WriteLine(" 加固后柱纵筋配筋率ρ=(As0+As1)/(bh)={0,5:F3}%,体积配箍率ρv={1,7:F3}%", 100.0 * RHO0, 100.0 * VOL);
 
 			NM = String.Format("加固后柱纵筋配筋率ρ={0,5:F3}%,体积配箍率ρv={1,5:F3}", 100.0 * RHO0, 100.0 * VOL);

@@ -189,14 +189,14 @@ namespace RalreLor
                 s = LH0 / (4 * fi1);
                 // LH0 / 2 in the arguments is integer division, so an odd LH0 such as 4001 prints
                 // as 2000 while s keeps the exact value.
-                sw.WriteLine("横向张拉法,\\ 取$l=l_0/2={0,5}mm$,\\ 长细比$\\lambda=l/i=\\frac{{{1,5}}}{{2\\times{2,6:F1}}}={3,5:F1}$\\\\[9pt]", LH0 / 2, LH0 / 2, fi1, s);
+                sw.WriteLine("横向张拉法,\\ 取$l=l_0/2={0,5}mm$,\\ 长细比$\\lambda=l/i=\\frac{{{1,5}}}{{2\\times{2,6:F1} }}={3,5:F1}$\\\\[9pt]", LH0 / 2, LH0 / 2, fi1, s);
             }
             else
             {
                 // Jacking uses the full l0, so λ = LH0/(2·i), twice the transverse value for the
                 // same angle. LH0 = 4000 with i_x = 15.3 gives 130.7.
                 s = LH0 / (2 * fi1);
-                sw.WriteLine("顶升法,\\ 取$l=l_0={0,5}mm$,\\ 长细比$\\lambda=l/i=\\frac{{{1,5}}}{{2\\times{2,6:F1}}}={3,5:F1}$\\\\[9pt]", LH0, LH0, fi1, s);
+                sw.WriteLine("顶升法,\\ 取$l=l_0={0,5}mm$,\\ 长细比$\\lambda=l/i=\\frac{{{1,5}}}{{2\\times{2,6:F1} }}={3,5:F1}$\\\\[9pt]", LH0, LH0, fi1, s);
             }
             // From here on fi1 no longer holds the radius of gyration. It now holds the normalized
             // slenderness λ/π·√(f_py/E_a), with 3.1416 approximating π. Example: λ = 65.36, f_py =

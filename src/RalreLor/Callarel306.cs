@@ -155,7 +155,7 @@ namespace RalreLor
 						W8.WriteLine(" e=ei+0.5hc-a'_s={0,7:F1}+0.5×{1,4}-{2,3}={3,7:F1}mm",e,IH,IA,i);
 						i3=i8/(JFALPHA1*FC1*IB);
 						W8.WriteLine(" x=N01/(α1×Fc×b)={0,10:F0}/({1,4:F2}×{2,4:F1}×{3,4})={4,7:F1}mm", i8, JFALPHA1, FC1, IB, i3);
-						W9.WriteLine("$x=\\frac{{N_{{01}}}}{{\\alpha_1f_{{c0}}b}}=\\frac{{{0,10:F0}}}{{{1,4:F2}\\times{2,4:F1}\\times{3,4}}}={4,7:F1}mm$\\\\[9pt]",i8,JFALPHA1,FC1,IB,i3);
+						W9.WriteLine("$x=\\frac{{N_{{01}}}}{{\\alpha_1f_{{c0}}b}}=\\frac{{{0,10:F0} }}{{{1,4:F2}\\times{2,4:F1}\\times{3,4}}}={4,7:F1}mm$\\\\[9pt]",i8,JFALPHA1,FC1,IB,i3);
 						W9.WriteLine("$A'_s=A_s=\\frac{N_{01}e-\\alpha_1f_{c0}bx(h_0-0.5x)}{f'_y(h_0-a'_s)}$\\\\[9pt]");
 						// i1 now holds the required steel area and no longer the strut area. The
 						// lever arm is h0 - a's, with a's = IA.
@@ -204,7 +204,7 @@ namespace RalreLor
 						W8.WriteLine(" e=ei+0.5hc-a's={0,7:F1}+0.5×{1,4}-{2,3}={3,7:F1}mm",e,IH,IA,i);
 						i3=i8/(JFALPHA1*FC1*IB);
 						W8.WriteLine(" x=N01/(α1×Fc×b)={0,10:F0}/({1,4:F2}×{2,4:F1}×{3,4})={4,7:F1}mm", i8, JFALPHA1, FC1, IB, i3);
-						W9.WriteLine("$x=\\frac{{N_{{01}}}}{{\\alpha_1f_{{c0}}b}}=\\frac{{{0,11:F0}}}{{{1,4:F2}\\times{2,4:F1}\\times{3,4}}}={4,7:F1}mm$\\\\[9pt]",i8,JFALPHA1,FC1,IB,i3);
+						W9.WriteLine("$x=\\frac{{N_{{01}}}}{{\\alpha_1f_{{c0}}b}}=\\frac{{{0,11:F0} }}{{{1,4:F2}\\times{2,4:F1}\\times{3,4}}}={4,7:F1}mm$\\\\[9pt]",i8,JFALPHA1,FC1,IB,i3);
 						i1=(i8*i-JFALPHA1*FC1*B*i3*(XZB-0.5*i3))/(Fy*(XZB-IA));
 						W9.WriteLine("\\indent$=\\frac{{{0,10:F0}\\times{1,7:F1}-{2,4:F2}\\times{3,4:F1}\\times{4,4}\\times{5,6:F1}\\times({6,4}-0.5\\times{7,6:F1})}}{{{8,4:F0}\\times({9,4}-{10,3})}}={11,9:F1}mm^2$\\\\[9pt]"
 							,i8,i,JFALPHA1,FC1,IB,i3,IH-IA,i3,Fy,IH-IA,IA,i1);
@@ -242,12 +242,12 @@ namespace RalreLor
 						// Lateral tensioning uses l = l0/2 and λ = l/(2i). With l0=4000 and i=20,
 						// λ = 50.
 						x=LH0/(4.0*i12);
-						W9.WriteLine("取$l=l_0/2={0,5}mm$,\\ 长细比$\\lambda=l/i=\\frac{{{1,5}}}{{2\\times{2,6:F1}}}={3,5:F1}$\\\\[9pt]",LH0/2,LH0/2,i12,x);
+						W9.WriteLine("取$l=l_0/2={0,5}mm$,\\ 长细比$\\lambda=l/i=\\frac{{{1,5}}}{{2\\times{2,6:F1} }}={3,5:F1}$\\\\[9pt]",LH0/2,LH0/2,i12,x);
 					}
 					else
 					{
 						x=LH0/(2.0*i12);
-						W9.WriteLine("顶升法,\\ 取$l=l_0={0,5}mm$,\\ 长细比$\\lambda=l/i=\\frac{{{1,5}}}{{2\\times{2,6:F0}}}={3,5:F1}$\\\\[9pt]",LH0,LH0,i12,x);
+						W9.WriteLine("顶升法,\\ 取$l=l_0={0,5}mm$,\\ 长细比$\\lambda=l/i=\\frac{{{1,5}}}{{2\\times{2,6:F0} }}={3,5:F1}$\\\\[9pt]",LH0,LH0,i12,x);
 					}
 					// The normalised slenderness uses a fixed 215 N/mm² and π≈3.1416. λ=50 gives
 					// 50·√(215/206000)/3.1416 ≈ 0.514.

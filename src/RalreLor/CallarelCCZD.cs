@@ -206,7 +206,7 @@ namespace RalreLor
             {
                 ZY1 = (float)LH0 / (float)ID1;
                 double G1 = 0.5 * FCK * PA / (1000 * ZL);
-                WDOC1.WriteLine("$\\zeta_c=\\frac{{0.5f_cA_c}}{{N}}=\\frac{{0.5\\times{0,6:F3}\\times{1,12:F0}}}{{{2,12:F0}}}={3,10:F3}$", FCK, PA, 1000 * ZL, G1);
+                WDOC1.WriteLine("$\\zeta_c=\\frac{{0.5f_cA_c}}{{N}}=\\frac{{0.5\\times{0,6:F3}\\times{1,12:F0} }}{{{2,12:F0} }}={3,10:F3}$", FCK, PA, 1000 * ZL, G1);
                 if (G1 > 1.0)
                 {
                     WDOC1.WriteLine("$>1.0$,\\ 取$\\zeta_c=1.0$\\\\[9pt]");
@@ -259,7 +259,7 @@ namespace RalreLor
                 ZZZ1 = ALFA1 * CE0 * PA * ZL / (ALFA1 * CE0 * PA + 0.9 * ALFA2 * FCK * PIA);
                 P0 = ZL - ZZZ1;
                 WDOC1.WriteLine("原圆柱、新增的圆环柱分担的轴向力：\\\\[9pt]");
-                WDOC1.WriteLine("$N_1=\\frac{{\\alpha_{{11}}f_{{c1}}A_1N}}{{\\alpha_{{11}}f_{{c1}}A_1+0.9\\alpha_{{12}}f_{{c2}}A_2}}=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,9:F0}\\times{3,9:F2}}}{{{4,4:F2}\\times{5,4:F1}\\times{6,9:F0}+0.9\\times{7,4:F2}\\times{8,4:F1}\\times{9,9:F0}}}={10,9:F2}kN$\\\\[9pt]", ALFA1, CE0, PA, ZL, ALFA1, CE0, PA, ALFA2, FCK, PIA, ZZZ1);
+                WDOC1.WriteLine("$N_1=\\frac{{\\alpha_{{11}}f_{{c1}}A_1N}}{{\\alpha_{{11}}f_{{c1}}A_1+0.9\\alpha_{{12}}f_{{c2}}A_2}}=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,9:F0}\\times{3,9:F2} }}{{{4,4:F2}\\times{5,4:F1}\\times{6,9:F0}+0.9\\times{7,4:F2}\\times{8,4:F1}\\times{9,9:F0} }}={10,9:F2}kN$\\\\[9pt]", ALFA1, CE0, PA, ZL, ALFA1, CE0, PA, ALFA2, FCK, PIA, ZZZ1);
                 WDOC1.WriteLine("$N_2=N-N_1={0,9:F2}-{1,9:F2}={2,9:F2}kN$\\\\[9pt]", ZL, ZZZ1, P0);
                 WDOC1.WriteLine("原圆柱在$N_1$作用下能承担的弯矩$M_1$\\\\[9pt]");
                 double ZN1 = 1000 * ZZZ1 / (CE0 * PA);
@@ -301,7 +301,7 @@ namespace RalreLor
                 {
                     ZY1 = HL0 / (float)ID1;
                     double G1 = 0.5 * CE0 * PA / (1000 * ZZZ1);
-                    WDOC1.WriteLine("$\\zeta_c=\\frac{{0.5f_{{c1}}A_c}}{{N}}=\\frac{{0.5\\times{0,6:F3}\\times{1,12:F0}}}{{{2,12:F0}}}={3,10:F3}$", CE0, PA, 1000 * ZZZ1, G1);
+                    WDOC1.WriteLine("$\\zeta_c=\\frac{{0.5f_{{c1}}A_c}}{{N}}=\\frac{{0.5\\times{0,6:F3}\\times{1,12:F0} }}{{{2,12:F0} }}={3,10:F3}$", CE0, PA, 1000 * ZZZ1, G1);
                     if (G1 > 1.0)
                     {
                         WDOC1.WriteLine("$>1.0$,\\ 取$\\zeta_c=1.0$\\\\[9pt]");
@@ -316,7 +316,7 @@ namespace RalreLor
                     WDOC1.WriteLine("$\\eta_{ns}=1+\\frac{1}{1300(e_2+e_a)/h_0}(\\frac{l_c}{h})^2\\zeta_c$\\\\[9pt]");
                     double G2 = (float)CX;
                     EETA = 1 + ZY1 * ZY1 * G1 * G2 / (1300 * (EH1 + GC));
-                    WDOC1.WriteLine("\\indent$=1+\\frac{{1}}{{1300\\times({0,9:F1}+{1,6:F1})/{2,4}}}(\\frac{{{3,7:F0}}}{{{4,4}}})^2\\times{5,5:F3}={6,5:F3}$\\\\[9pt]", EH1, GC, ID1 - IA1, HL0, ID1, G1, EETA);
+                    WDOC1.WriteLine("\\indent$=1+\\frac{{1}}{{1300\\times({0,9:F1}+{1,6:F1})/{2,4}}}(\\frac{{{3,7:F0} }}{{{4,4}}})^2\\times{5,5:F3}={6,5:F3}$\\\\[9pt]", EH1, GC, ID1 - IA1, HL0, ID1, G1, EETA);
                     WDOC2.WriteLine(" h0/[1300×(e2+ea)]={0,5:F0}/[1300×({1,9:F2}+{2,6:F2})]={3,7:F5}", G2, EH1, GC, G2 / (1300 * (EH1 + GC)));
                 }
                 XM2U = (XMC0 - GC) / EETA;
@@ -474,9 +474,9 @@ namespace RalreLor
                     // s1 is the steel index for the annulus. It is converted to area by As2 =
                     // s1·fc2·A2/fy2.
                     SC1 = (SB2 - SS1 * BQ) / (PI * (2.5 * REF1 - 1) * BQ - (SB2 + Math.Sin(1.5 * SS1)));
-                    WDOC1.WriteLine("$s_1=\\frac{{sin\\pi \\alpha-\\pi \\alpha e_i/r_s}}{{\\pi (2.5\\alpha-1)e_i/r_s-(\\ sin\\pi \\alpha+sin1.5\\pi \\alpha)}}=\\frac{{{0,6:F3}-{1,6:F3}\\times{2,7:F3}}}{{{3,9:F3}\\times{4,7:F3}-{5,6:F3}}}={6,6:F3}$\\\\[9pt]", SB2, SS1, BQ, PI * (2.5 * REF1 - 1), BQ, SB2 + Math.Sin(1.5 * SS1), SC1);
+                    WDOC1.WriteLine("$s_1=\\frac{{sin\\pi \\alpha-\\pi \\alpha e_i/r_s}}{{\\pi (2.5\\alpha-1)e_i/r_s-(\\ sin\\pi \\alpha+sin1.5\\pi \\alpha)}}=\\frac{{{0,6:F3}-{1,6:F3}\\times{2,7:F3} }}{{{3,9:F3}\\times{4,7:F3}-{5,6:F3} }}={6,6:F3}$\\\\[9pt]", SB2, SS1, BQ, PI * (2.5 * REF1 - 1), BQ, SB2 + Math.Sin(1.5 * SS1), SC1);
                     AS = SC1 * FCK * PIA / FY2;
-                    WDOC2.WriteLine(" =({0,6:F3}-{1,6:F3}×{2,7:F3})/{{{3,9:F3}×{4,7:F3}-{5,6:F3}}}={6,6:F3}", SB2, SS1, BQ, PI * (2.5 * REF1 - 1), BQ, SB2 + Math.Sin(1.5 * SS1), SC1);
+                    WDOC2.WriteLine(" =({0,6:F3}-{1,6:F3}×{2,7:F3})/{{{3,9:F3}×{4,7:F3}-{5,6:F3} }}={6,6:F3}", SB2, SS1, BQ, PI * (2.5 * REF1 - 1), BQ, SB2 + Math.Sin(1.5 * SS1), SC1);
                     WDOC2.WriteLine(" As2=s1×Fc×Ac/Fy={0,5:F3}×{1,5:F2}×{2,9:F1}/{3,5:F1}={4,9:F1}mm^2", SC1, FCK, PIA, FY2, AS);
                     WDOC1.WriteLine("$A_{{s2}}=s_1f_cA_c/f_y={0,5:F3}\\times{1,5:F2}\\times{2,9:F1}/{3,5:F1}={4,9:F1}mm^2$\\\\[9pt]", SC1, FCK, PIA, FY2, AS);
 
@@ -636,7 +636,7 @@ namespace RalreLor
                 XX1 = HE0 / JZB1;
                 WDOC1.WriteLine("$\\eta_{ns}=1+\\frac{1}{1300(M_2/N+e_a)/h_0}(\\frac{l_c}{h})^2\\zeta_c$\\\\[9pt]");
                 ETANS = 1 + HEXL0 * XX1 * XX1 * PI12 / (1300 * C);
-                WDOC1.WriteLine("\\indent$=1+\\frac{{1}}{{1300(\\frac{{{0,9:F3}\\times10^6}}{{{1,9:F0}}}+{2,6:F1})/{3,4}}}\\times(\\frac{{{4,6:F0}}}{{{5,4}}})^2\\times{6,6:F3}={7,5:F3}$\\\\[9pt]", XM2, 1000 * ZL, YJI, IH - IA, HE0, IH, PI12, ETANS);
+                WDOC1.WriteLine("\\indent$=1+\\frac{{1}}{{1300(\\frac{{{0,9:F3}\\times10^6}}{{{1,9:F0} }}+{2,6:F1})/{3,4}}}\\times(\\frac{{{4,6:F0} }}{{{5,4}}})^2\\times{6,6:F3}={7,5:F3}$\\\\[9pt]", XM2, 1000 * ZL, YJI, IH - IA, HE0, IH, PI12, ETANS);
                 WDOC2.WriteLine(" ηns=1+h0/[1300×(e0+ea)]×ζc×(lc/h)^2");
                 WDOC2.WriteLine(" =1+{0,5:F0}/[1300×({1,7:F2}+{2,6:F2})]×{3,6:F3}×({4,6:F0}/{5,4})^2={6,7:F5}", HEXL0, XM2 / (1000 * ZL), YJI, PI12, HE0, IH, ETANS);
                 CMETANS = CM * ETANS;
@@ -766,7 +766,7 @@ namespace RalreLor
                 XZH = HE0 / JZB1;
                 WDOC1.WriteLine("$\\eta_{ns}=1+\\frac{1}{1300(M_2/N+e_a)/h_0}(\\frac{l_c}{h})^2\\zeta_c$\\\\[9pt]");
                 ETANS = 1 + HEXL0 * XZH * XZH * PI12 / (1300 * (SM2 + YJI));
-                WDOC1.WriteLine("\\indent$=1+\\frac{{1}}{{1300\\times({0,9:F1}+{1,6:F1})/{2,4}}}\\times(\\frac{{{3,6:F0}}}{{{4,4}}})^2\\times{5,6:F3}={6,5:F3}$\\\\[9pt]", SM2, YJI, ID2 - IA, HE0, ID2, PI12, ETANS);
+                WDOC1.WriteLine("\\indent$=1+\\frac{{1}}{{1300\\times({0,9:F1}+{1,6:F1})/{2,4}}}\\times(\\frac{{{3,6:F0} }}{{{4,4}}})^2\\times{5,6:F3}={6,5:F3}$\\\\[9pt]", SM2, YJI, ID2 - IA, HE0, ID2, PI12, ETANS);
                 WDOC2.WriteLine(" ηns=1+h0/[1300×(e0+ea)]×ζc×(lc/h)^2");
                 WDOC2.WriteLine(" =1+{0,5:F0}/[1300×({1,7:F1}+{2,6:F2})]×{3,6:F3}×({4,6:F0}/{5,4})^2={6,7:F3}", HEXL0, SM2, YJI, PI12, HE0, ID2, ETANS);
                 CMETANS = CM * ETANS;

@@ -190,7 +190,7 @@ namespace RalreLor
                         double AS = RA1 * F1212 / (0.7 * DFYVJ * (HB - IA - IAB));
                         sw2.WriteLine(" Asj/ss=γRa×Vst/[fyv1(h_{{b0}}-a')]={0,6:F4}×{1,9:F0}/[{2,4:F0}×({3,4}-{4,3})]={5,7:F3}mm^2/mm",
                                       RA1,F1212,DFYVJ,HB-IA,IAB,AS);
-                        sw1.WriteLine("$\\frac{{A_{{sj}}}}{{s_s}}=\\frac{{\\gamma_{{Ra}}V_{{st}}}}{{0.7\\times f_{{yv1}}(h_{{b0}}-a')}}=\\frac{{{0,6:F4}\\times{1,9:F0}}}{{0.7\\times{2,4:F0}\\times({3,4}-{4,3})}}={5,7:F3}mm^2/mm$\\\\[9pt]",
+                        sw1.WriteLine("$\\frac{{A_{{sj}}}}{{s_s}}=\\frac{{\\gamma_{{Ra}}V_{{st}}}}{{0.7\\times f_{{yv1}}(h_{{b0}}-a')}}=\\frac{{{0,6:F4}\\times{1,9:F0} }}{{0.7\\times{2,4:F0}\\times({3,4}-{4,3})}}={5,7:F3}mm^2/mm$\\\\[9pt]",
                                       RA1, F1212, DFYVJ, HB-IA, IAB, AS);
                         sw1.WriteLine("算出的新增水平箍筋面积为：$\\frac{{A_{{sj}}}}{{s_s}}={0,7:F2}mm^2/mm$\\\\[9pt]",AS);
                         sw2.WriteLine(" 算出的新增水平箍筋面积为：Asj/ss={0,7:F2}mm", AS);
@@ -411,10 +411,10 @@ namespace RalreLor
             // comparison is printed.
             RNC = 1000.0 * ZL / (F1 * IB * IH);
             if (RNC <= 0.5)
-                sw1.WriteLine("上柱底轴压比$n=\\frac{{N}}{{f_cA}}=\\frac{{{0,9:F2}\\times10^3}}{{{1,5:F2}\\times{2,9:F0}}}={3,5:F2}\\le 0.5$\\\\[9pt]",
+                sw1.WriteLine("上柱底轴压比$n=\\frac{{N}}{{f_cA}}=\\frac{{{0,9:F2}\\times10^3}}{{{1,5:F2}\\times{2,9:F0} }}={3,5:F2}\\le 0.5$\\\\[9pt]",
                         new object[]{ZL, F1, RC, 1000.0 * ZL / (F1 * RC)});
             else
-                sw1.WriteLine("上柱底轴压比$n=\\frac{{N}}{{f_cA}}=\\frac{{{0,9:F2}\\times10^3}}{{{1,5:F2}\\times{2,9:F0}}}={3,5:F2}>0.5$\\\\[9pt]",
+                sw1.WriteLine("上柱底轴压比$n=\\frac{{N}}{{f_cA}}=\\frac{{{0,9:F2}\\times10^3}}{{{1,5:F2}\\times{2,9:F0} }}={3,5:F2}>0.5$\\\\[9pt]",
                         new object[]{ZL, F1, RC, 1000.0 * ZL / (F1 * RC)});
             sw2.WriteLine(" FN={0,15:F2}N; ec={1,4}mm", RN, IEC);
             // Section limit in newtons, with hj = hc. E.g. ηj=1.5, βc=1, fc=14.3, bj=hc=500,
@@ -431,9 +431,9 @@ namespace RalreLor
             // yields infinity.
             ROR = (0.1 * ETA * F1 * DZ * IH + 0.1 * ETA * RN * DZ / IB + DFYV * DDD3 * (HB - IA - IAB) / JS) / RA1;
             TEXT = string.Format("Vr=[Vc+Vn+Fyv×Asvj×(hb0-a')/s]/{0,7:F4}={1,9:F2}kN",RA1,0.001 * ROR);
-            sw1.WriteLine("\\indent$=\\frac{{1}}{{{0,7:F4}}}(0.1\\times{1,4:F2}\\times{2,4:F1}\\times{3,7:F1}\\times{4,6:F0}+0.1\\times{5,4:F2}\\times{6,9:F0}\\times\\frac{{{7,7:F1}}}{{{8,5}}})$\\\\[9pt]",
+            sw1.WriteLine("\\indent$=\\frac{{1}}{{{0,7:F4} }}(0.1\\times{1,4:F2}\\times{2,4:F1}\\times{3,7:F1}\\times{4,6:F0}+0.1\\times{5,4:F2}\\times{6,9:F0}\\times\\frac{{{7,7:F1} }}{{{8,5}}})$\\\\[9pt]",
                     RA1,ETA, F1, DZ, IH,ETA,RN,DZ,IB);
-            sw1.WriteLine("\\indent$+\\frac{{1}}{{{0,7:F4}}}({1,4:F0}\\times{2,6:F1}\\times\\frac{{{3,7:F1}-{4,4}}}{{{5,3}}})={6,7:F2}kN$\\\\[9pt]",
+            sw1.WriteLine("\\indent$+\\frac{{1}}{{{0,7:F4} }}({1,4:F0}\\times{2,6:F1}\\times\\frac{{{3,7:F1}-{4,4}}}{{{5,3}}})={6,7:F2}kN$\\\\[9pt]",
                     RA1, DFYV, DDD3, HB0, IAB, JS, 0.001 * ROR);
             StaticParameter.TXT = TEXT;
             // DZ no longer holds the joint width; it is reused for the governing capacity min(Vr,

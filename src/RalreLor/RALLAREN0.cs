@@ -336,7 +336,7 @@ namespace RalreLor
             {
                 sw1.WriteLine(" b302.pdf; 粘纤维梁受弯复核\\[9pt]");
             }
-            else if (KEYID == 303)
+            else if (KEYID == 305)
             {
                 sw1.WriteLine(" b305.pdf; 粘纤维梁受剪复核\\[9pt]");
             }

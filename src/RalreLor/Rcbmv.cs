@@ -138,7 +138,7 @@ namespace RalreLor {
 
             BDTEX.WriteLine(" 配箍率ρsv={0,7:F3}%；规定的最小配箍率ρsv,min={1,7:F3}%", 100.0 * RHOSV, DEFRHOSV);
 
-            BDTEX3.WriteLine("配箍率$\\rho_{{sv}}=\\frac{{A_{{sv}}}}{{bs}}=\\frac{{{0,9:F1}}}{{{1,4}\\times{2,4}}}={3,7:F3}\\%$\\\\[9pt]", JZS * AFASV, IB, JS, 100.0 * RHOSV);
+            BDTEX3.WriteLine("配箍率$\\rho_{{sv}}=\\frac{{A_{{sv}}}}{{bs}}=\\frac{{{0,9:F1} }}{{{1,4}\\times{2,4}}}={3,7:F3}\\%$\\\\[9pt]", JZS * AFASV, IB, JS, 100.0 * RHOSV);
             BDTEX3.WriteLine("规定的最小配箍率$\\rho_{{sv,min}}=0.24f_t/f_{{yv}}={0,7:F3}\\%$\\\\[9pt]", DEFRHOSV);
 
             if (100.0 * RHOSV < DEFRHOSV) {

@@ -119,12 +119,12 @@ namespace RalreLor
                     // ZL is in kN and XM2 in kN·m, so the factor 1000 gives e0 in mm. For example,
                     // 50 kN·m over 200 kN gives 250 mm.
                     EI = 1000.0 * XM2 / ZL;
-                    WD.WriteLine(@"$e_0=\frac{{M}}{{N}}=\frac{{{0,12:F2}\times10^3}}{{{1,9:F1}}}={2,7:F1}mm$\\[9pt]", XM2, ZL, EI);
+                    WD.WriteLine(@"$e_0=\frac{{M}}{{N}}=\frac{{{0,12:F2}\times10^3}}{{{1,9:F1} }}={2,7:F1}mm$\\[9pt]", XM2, ZL, EI);
                 }
                 else
                 {
                     EI = GARA * 1000.0 * XM2 / ZL;
-                    WD.WriteLine(@"$e_0=\frac{{\gamma_{{Ra}}M}}{{N}}=\frac{{{0,6:F4}\times{1,12:F2}\times10^3}}{{{2,9:F1}}}={3,7:F1}mm$\\[9pt]", GARA, XM2, ZL, EI);
+                    WD.WriteLine(@"$e_0=\frac{{\gamma_{{Ra}}M}}{{N}}=\frac{{{0,6:F4}\times{1,12:F2}\times10^3}}{{{2,9:F1} }}={3,7:F1}mm$\\[9pt]", GARA, XM2, ZL, EI);
                 }
 
                 // This is small eccentric tension: N lies between the two bar layers, with e0 ≤
@@ -144,16 +144,16 @@ namespace RalreLor
                         // fy·As gives a force in N, and the report divides by 1000 for kN. 0.85 is
                         // the seismic factor γRE.
                         ZU = FY * ASBAR * (H0 - E) / (0.85 * E1E);
-                        WD.WriteLine(@"$N_u=\frac{{f_yA'_s(h_0-a_s)}}{{\gamma_{{RE}}e}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{0.85\times{4,7:F1}}}={5,8:F2}kN$\\[9pt]", FY, ASBAR, IH - IA, IA, E1E, ZU * 0.001);
+                        WD.WriteLine(@"$N_u=\frac{{f_yA'_s(h_0-a_s)}}{{\gamma_{{RE}}e}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{0.85\times{4,7:F1} }}={5,8:F2}kN$\\[9pt]", FY, ASBAR, IH - IA, IA, E1E, ZU * 0.001);
                         NU1 = FY * AS * (H0 - E) / (0.85 * E2E);
-                        WD.WriteLine(@"$N_{{u1}}=\frac{{f_yA_s(h_0-a_s)}}{{\gamma_{{RE}}e'}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{0.85\times{4,7:F1}}}={5,8:F2}kN$\\[9pt]", FY, AS, IH - IA, IA, E2E, NU1 * 0.001);
+                        WD.WriteLine(@"$N_{{u1}}=\frac{{f_yA_s(h_0-a_s)}}{{\gamma_{{RE}}e'}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{0.85\times{4,7:F1} }}={5,8:F2}kN$\\[9pt]", FY, AS, IH - IA, IA, E2E, NU1 * 0.001);
                     }
                     else
                     {
                         ZU = FY * ASBAR * (H0 - E) / E1E;
-                        WD.WriteLine(@"$N_u=\frac{{f_yA'_s(h_0-a_s)}}{{e}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{{4,7:F1}}}={5,8:F2}kN$\\[9pt]", FY, ASBAR, IH - IA, IA, E1E, ZU * 0.001);
+                        WD.WriteLine(@"$N_u=\frac{{f_yA'_s(h_0-a_s)}}{{e}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,8:F2}kN$\\[9pt]", FY, ASBAR, IH - IA, IA, E1E, ZU * 0.001);
                         NU1 = FY * AS * (H0 - E) / E2E;
-                        WD.WriteLine(@"$N_{{u1}}=\frac{{f_yA_s(h_0-a_s)}}{{e'}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{{4,7:F1}}}={5,8:F2}kN$\\[9pt]", FY, AS, IH - IA, IA, E2E, NU1 * 0.001);
+                        WD.WriteLine(@"$N_{{u1}}=\frac{{f_yA_s(h_0-a_s)}}{{e'}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,8:F2}kN$\\[9pt]", FY, AS, IH - IA, IA, E2E, NU1 * 0.001);
                     }
 
                     WD2.WriteLine(" Nu={0,9:F1} Nu1={1,9:F1}N, 取小者", ZU, NU1);
@@ -188,7 +188,7 @@ namespace RalreLor
                     // > ξb branch runs.
                     X = 1.0 + E1 / H0 - Math.Sqrt(Math.Pow(1.0 + E1 / H0, 2.0) - 2.0 * (FY * AS * E1 - FY1 * ASBAR * E2)
                                       / (ALPHA1 * FC * M * H0 * H0));
-                    WD.WriteLine(@"\indent$=(1+\frac{{{0,7:F1}}}{{{1,4}}})-\sqrt{{(1+\frac{{{2,7:F1}}}{{{3,4}}})^2-\frac{{2({4,4:F0}\times{5,7:F1}\times{6,7:F1}-{7,4:F0}\times{8,7:F1}\times{9,7:F1})}}{{{10,4:F2}\times{11,4:F1}\times{12,4}\times{13,4}^2}}}}$\\[9pt]",
+                    WD.WriteLine(@"\indent$=(1+\frac{{{0,7:F1} }}{{{1,4}}})-\sqrt{{(1+\frac{{{2,7:F1} }}{{{3,4}}})^2-\frac{{2({4,4:F0}\times{5,7:F1}\times{6,7:F1}-{7,4:F0}\times{8,7:F1}\times{9,7:F1})}}{{{10,4:F2}\times{11,4:F1}\times{12,4}\times{13,4}^2}}}}$\\[9pt]",
                         E1, IH - IA, E1, IH - IA, FY, AS, E1, FY1, ASBAR, E2, ALPHA1, FC, IB, IH - IA);
                     WD.WriteLine(@"\indent$={0,7:F3}", X);
                     WD2.WriteLine(" e0={0,6:F1} mm; e={1,6:F1} mm; e'={2,6:F1} mm,ξ={3,5:F3}", EI, E1, E2, X);
@@ -198,7 +198,7 @@ namespace RalreLor
                     {
                         WD.WriteLine(@"<\frac{{2a'_s}}{{h_0}}=\frac{{2\times{0,3}}}{{{1,4}}}={2,7:F3}$\\[9pt]", IA, IH - IA, 2.0 * E / H0);
                         ZU = FY * AS * (H0 - E) / E2;
-                        WD.WriteLine(@"$N_u=\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{{4,7:F1}}}={5,8:F2}kN$\\[9pt]", FY, AS, IH - IA, IA, E2, ZU * 0.001);
+                        WD.WriteLine(@"$N_u=\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,8:F2}kN$\\[9pt]", FY, AS, IH - IA, IA, E2, ZU * 0.001);
                     }
                     else if (2.0 * E / H0 <= X && X <= sum)
                     {
@@ -380,7 +380,7 @@ namespace RalreLor
 			else
 			{
 				WD.WriteLine(@"$M_1/M_2={0,6:F3},\ N={1,12:F2}kN$\\[9pt]", XM1DM2, ZL);
-				WD.WriteLine(@"抗震设计,\ $n=\frac{{N}}{{f_cbh}}=\frac{{{0,12:F0}}}{{{1,4:F1}\times{2,4}\times{3,4}}}={4,5:F2}", 
+				WD.WriteLine(@"抗震设计,\ $n=\frac{{N}}{{f_cbh}}=\frac{{{0,12:F0} }}{{{1,4:F1}\times{2,4}\times{3,4}}}={4,5:F2}", 
                     1000.0 * ZL, FC, IB, IH, RN);
 				if (RN < 0.15)
 				{
@@ -412,13 +412,13 @@ namespace RalreLor
 				// is 28.
 				if (LH0 / RC <= 34.0 - 12.0 * XM1DM2)
 				{
-					WD.WriteLine(@"且$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应\\[9pt]",
+					WD.WriteLine(@"且$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应\\[9pt]",
                         LH0, RC, LH0 / RC, 34.0 - 12.0 * XM1DM2);
 					KEYPD = 0;
 				}
 				else
 				{
-                    WD.WriteLine(@"但$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$须考虑自身挠曲二阶效应\\[9pt]",
+                    WD.WriteLine(@"但$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$须考虑自身挠曲二阶效应\\[9pt]",
                         LH0, RC, LH0 / RC, 34.0 - 12.0 * XM1DM2);
 					KEYPD = 1;
 				}
@@ -465,13 +465,13 @@ namespace RalreLor
                     // must differ from 0.8, or both fractions divide by zero.
                     X1 = H0 * (1000.0 * ZL - FY * ASB - 0.8 * FY * AS / (sum - 0.8)) / (ALPHA1 * FC * B * H0 - FY * AS / (sum - 0.8));
 
-                    WD.WriteLine(@"\indent$=(\frac{{{0,12:F1}-{1,4:F0}\times{2,7:F1}-\frac{{0.8}}{{{3,5:F3}-0.8}}\times{4,4:F0}\times{5,7:F1}}}{{{6,4:F2}\times{7,4:F1}\times{8,4}\times{9,4}-\frac{{1}}{{{10,5:F3}-0.8}}\times{11,4:F0}\times{12,7:F1}}})\times{13,4}={14,7:F1}$mm\\[9pt]", 
+                    WD.WriteLine(@"\indent$=(\frac{{{0,12:F1}-{1,4:F0}\times{2,7:F1}-\frac{{0.8}}{{{3,5:F3}-0.8}}\times{4,4:F0}\times{5,7:F1} }}{{{6,4:F2}\times{7,4:F1}\times{8,4}\times{9,4}-\frac{{1}}{{{10,5:F3}-0.8}}\times{11,4:F0}\times{12,7:F1} }})\times{13,4}={14,7:F1}$mm\\[9pt]", 
 						1000.0 * ZL, FY, ASB, sum, FY, AS, ALPHA1, FC, IB, IH - IA, sum, FY, AS, IH - IA, X1);
 				}
 				else
 				{
                     X1 = H0 * (1000.0 * ZL - FY * ASB - 0.8 * FY * AS / (sum - 0.8)) / (ALPHA1 * FC * B * H0 - FY * AS / (sum - 0.8));
-                    WD.WriteLine(@"\indent$=(\frac{{{0,9:F1}-{1,4:F0}\times{2,7:F1}-\frac{{0.8}}{{{3,5:F3}-0.8}}\times{4,4:F0}\times{5,7:F1}}}{{{6,4:F2}\times{7,4:F1}\times{8,4}\times{9,4}-\frac{{1}}{{{10,5:F3}-0.8}}\times{11,4:F0}\times{12,7:F1}}})\times{13,4}={14,7:F1}$mm\\[9pt]", 
+                    WD.WriteLine(@"\indent$=(\frac{{{0,9:F1}-{1,4:F0}\times{2,7:F1}-\frac{{0.8}}{{{3,5:F3}-0.8}}\times{4,4:F0}\times{5,7:F1} }}{{{6,4:F2}\times{7,4:F1}\times{8,4}\times{9,4}-\frac{{1}}{{{10,5:F3}-0.8}}\times{11,4:F0}\times{12,7:F1} }})\times{13,4}={14,7:F1}$mm\\[9pt]", 
 						1000.0 * ZL, FY, ASB, sum, FY, AS, ALPHA1, FC, IB, IH - IA, sum, FY, AS, IH - IA, X1);
 				}
 
@@ -480,14 +480,14 @@ namespace RalreLor
 				{
 					WD.WriteLine(@"$e=\frac{\alpha_1f_cbx(h_0-0.5x)+f'_yA'_s(h_0-a'_s)}{N}$\\[9pt]");
                     TPCQ = (ALPHA1 * FC * B * X1 * (H0 - 0.5 * X1) + FY * ASB * (H0 - IA)) / (1000.0 * ZL);
-                    WD.WriteLine(@"\indent$=\frac{{{0,4:F2}\times{1,4:F1}\times{2,4}\times{3,7:F1}\times({4,4}-0.5\times{5,7:F1})+{6,4:F0}\times{7,7:F1}\times({8,4}-{9,3})}}{{{10,9:F0}}}$\\[9pt]", 
+                    WD.WriteLine(@"\indent$=\frac{{{0,4:F2}\times{1,4:F1}\times{2,4}\times{3,7:F1}\times({4,4}-0.5\times{5,7:F1})+{6,4:F0}\times{7,7:F1}\times({8,4}-{9,3})}}{{{10,9:F0} }}$\\[9pt]", 
 						ALPHA1, FC, IB, X1, IH - IA, X1, FY, ASB, IH - IA, IA, 1000.0 * ZL);
 				}
 				else
 				{
 					WD.WriteLine(@"$e=\frac{\alpha_1f_cbx(h_0-0.5x)+f'_yA'_s(h_0-a'_s)}{\gamma_{RE}N}$\\[9pt]");
                     TPCQ = (ALPHA1 * FC * B * X1 * (H0 - 0.5 * X1) + FY * ASB * (H0 - IA)) / (1000.0 * ZL);
-                    WD.WriteLine(@"\indent$=\frac{{{0,4:F2}\times{1,4:F1}\times{2,4}\times{3,7:F1}\times({4,4}-0.5\times{5,7:F1})+{6,4:F0}\times{7,7:F1}\times({8,4}-{9,3})}}{{{10,9:F0}}}$\\[9pt]", 
+                    WD.WriteLine(@"\indent$=\frac{{{0,4:F2}\times{1,4:F1}\times{2,4}\times{3,7:F1}\times({4,4}-0.5\times{5,7:F1})+{6,4:F0}\times{7,7:F1}\times({8,4}-{9,3})}}{{{10,9:F0} }}$\\[9pt]", 
 						ALPHA1, FC, IB, X1, IH - IA, X1, FY, ASB, IH - IA, IA, 1000.0 * ZL);
 				}
 
@@ -562,7 +562,7 @@ namespace RalreLor
 						WD.WriteLine(@"$e=\frac{\alpha_1f_cbx(h_0-0.5x)+f'_yA'_s(h_0-a'_s)}{N}$\\[9pt]");
                         WD2.WriteLine(@" e=[α1×Fc×b×x(h0-0.5x)+F'y×A's(h0-a'_s)]/ N");
                         TPCQ = (ALPHA1 * FC * B * X1 * (H0 - 0.5 * X1) + FY * ASB * (H0 - IA)) / (1000.0 * ZL);
-						WD.WriteLine(@"\indent$=\frac{{{0,4:F1}\times{1,4:F1}\times{2,4}\times{3,6:F1}\times({4,4}-0.5\times{5,6:F1})+{6,4:F0}\times{7,9:F1}\times({8,4}-{9,3})}}{{{10,9:F0}}}$\\[9pt]",
+						WD.WriteLine(@"\indent$=\frac{{{0,4:F1}\times{1,4:F1}\times{2,4}\times{3,6:F1}\times({4,4}-0.5\times{5,6:F1})+{6,4:F0}\times{7,9:F1}\times({8,4}-{9,3})}}{{{10,9:F0} }}$\\[9pt]",
 							ALPHA1, FC, IB, X1, IH - IA, X1, FY, ASB, IH - IA, IA, 1000.0 * ZL);
 
 						WD.WriteLine(@"\indent$={0,10:F1}mm$\\[9pt]", TPCQ);
@@ -587,7 +587,7 @@ namespace RalreLor
                             WD.WriteLine(@"$e'=\frac{f_yA_s(h_0-a'_s)}{\gamma_{RE}N}=\frac{");
 						}
 
-                        WD.WriteLine(@"{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{{4,9:F0}}}={5,10:F1}mm$\\[9pt]",
+                        WD.WriteLine(@"{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{{4,9:F0} }}={5,10:F1}mm$\\[9pt]",
 							FY, AS, IH - IA, IA, 1000.0 * ZL, C);
 						EI = C + 0.5 * H - A;
 						E0 = EI - HC;
@@ -656,7 +656,7 @@ namespace RalreLor
 
 				WD.WriteLine(@"将上面数据代入，得\\[9pt]");
 
-				WD.WriteLine(@"$\frac{{{0,12:F2}\times10^6}}{{M_{{20}}}}=1+\frac{{{1,4}}}{{1300\times(\frac{{M_{{20}}}}{{{2,11:F0}}}+{3,6:F1})}}(\frac{{{4,7}}}{{{5,4}}})^2\times{6,5:F3}$\\[9pt]",
+				WD.WriteLine(@"$\frac{{{0,12:F2}\times10^6}}{{M_{{20}}}}=1+\frac{{{1,4}}}{{1300\times(\frac{{M_{{20}}}}{{{2,11:F0} }}+{3,6:F1})}}(\frac{{{4,7}}}{{{5,4}}})^2\times{6,5:F3}$\\[9pt]",
 					XM / 1.0E+6, IH - IA, 1000.0 * ZL, HC, LH0, IH, ZETAC);
 				WD.WriteLine(@"经整理，得\\[9pt]");
 

@@ -72,30 +72,30 @@ namespace RalreLor
             AKC = ES / EC;
 
 
-            sw2.WriteLine("配筋率$\\rho=\\frac{{A_s}}{{bh_0}}=\\frac{{{0,7:F1}}}{{{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]", AS, IB, IH - IA, RHO);
+            sw2.WriteLine("配筋率$\\rho=\\frac{{A_s}}{{bh_0}}=\\frac{{{0,7:F1} }}{{{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]", AS, IB, IH - IA, RHO);
             // BF equal to IB takes the flanged branch with a zero overhang, which gives the same
             // result as the rectangular formula. With b=200, h=500 and As=1000: ρte = 1000/50000 =
             // 0.02.
             if (BF < IB)
             {
                 ROTE = AS / (0.5 * IB * IH);
-                sw2.WriteLine("$\\rho_{{te}}=\\frac{{A_s}}{{0.5bh}}=\\frac{{{0,7:F1}}}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]", AS, IB, IH, ROTE);
+                sw2.WriteLine("$\\rho_{{te}}=\\frac{{A_s}}{{0.5bh}}=\\frac{{{0,7:F1} }}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]", AS, IB, IH, ROTE);
             }
             else
             {
                 ROTE = AS / (0.5 * IB * IH + (BF - IB) * HF);
-                sw2.WriteLine("$\\rho_{{te}}=\\frac{{A_s}}{{0.5bh+(b_f-b)h_f}}=\\frac{{{0,9:F1}}}{{0.5\\times{1,4}\\times{2,4}+({3,6:F1}-{4,4})\\times{5,5:F1}}}={6,7:F5}$\\\\[9pt]", AS, IB, IH, BF, IB, HF, ROTE);
+                sw2.WriteLine("$\\rho_{{te}}=\\frac{{A_s}}{{0.5bh+(b_f-b)h_f}}=\\frac{{{0,9:F1} }}{{0.5\\times{1,4}\\times{2,4}+({3,6:F1}-{4,4})\\times{5,5:F1} }}={6,7:F5}$\\\\[9pt]", AS, IB, IH, BF, IB, HF, ROTE);
             }
             sw1.WriteLine(" 纵筋配筋率ρ={0,8:F5}; ρ'={1,8:F5}; ρte={2,8:F5}", RHO, RHOB, ROTE);
 
             // XM is in kN·m, and ×10^6 gives N·mm. With M=100, h0=460 and As=1000:
             // 1e8/(0.87×460×1000) ≈ 249.9 N/mm².
             SRSQ = XM * 1000 * 1000 / (0.87 * HO * AS);
-            sw2.WriteLine("$\\sigma_{{sq}}=\\frac{{M}}{{0.87h_0A_s}}=\\frac{{{0,8:F2}\\times10^6}}{{0.87\\times{1,4}\\times{2,7:F1}}}={3,6:F1}N/mm^2$\\\\[9pt]", XM, IH - IA, AS, SRSQ);
+            sw2.WriteLine("$\\sigma_{{sq}}=\\frac{{M}}{{0.87h_0A_s}}=\\frac{{{0,8:F2}\\times10^6}}{{0.87\\times{1,4}\\times{2,7:F1} }}={3,6:F1}N/mm^2$\\\\[9pt]", XM, IH - IA, AS, SRSQ);
 
             // With ftk=2.0, ρte=0.02 and σsq=250: ψ = 1.1 − 0.65×2.0/5.0 = 0.84.
             GRMPSI = 1.1 - 0.65 * SRFTK1 / (ROTE * SRSQ);
-            sw2.WriteLine("$\\psi=1.1-0.65\\frac{{f_{{tk}}}}{{\\rho_{{te}}\\sigma_{{sq}}}}=1.1-0.65\\times\\frac{{{0,4:F2}}}{{{1,7:F5}\\times{2,5:F1}}}={3,9:F4}$\\\\[9pt]", SRFTK1, ROTE, SRSQ, GRMPSI);
+            sw2.WriteLine("$\\psi=1.1-0.65\\frac{{f_{{tk}}}}{{\\rho_{{te}}\\sigma_{{sq}}}}=1.1-0.65\\times\\frac{{{0,4:F2} }}{{{1,7:F5}\\times{2,5:F1} }}={3,9:F4}$\\\\[9pt]", SRFTK1, ROTE, SRSQ, GRMPSI);
             // The raw ψ is logged first and the clamp to [0.2, 1.0] after it, so the printout
             // shows both values. A zero moment drives ψ to minus infinity, which the lower clamp
             // turns into 0.2. If AS is zero, ρte·σsq is NaN and neither comparison catches it.
@@ -148,7 +148,7 @@ namespace RalreLor
             // formula lines go through composite formatting and must double every LaTeX brace;
             // adding an argument here would require the same.
             sw2.WriteLine("短期刚度$B_s=\\frac{E_sA_sh^2_0}{1.15\\psi+0.2+\\frac{6\\alpha\\rho}{1+3.5\\gamma'_f}}$\\\\[9pt]");
-            sw2.WriteLine("\\indent$=\\frac{{{0,7:F0}\\times{1,9:F1}\\times{2,4}^2}}{{1.15\\times{3,5:F3}+0.2+\\frac{{6\\times{4,4:F2}\\times{5,6:F4}}}{{1+3.5\\times{6,5:F3}}}}}={7,12:F3}\\times10^{{12}}N-mm^2$\\\\[9pt]", ES, AS, IH - IA, GRMPSI, AKC, RHO, GF, BS / 1.0E12);
+            sw2.WriteLine("\\indent$=\\frac{{{0,7:F0}\\times{1,9:F1}\\times{2,4}^2}}{{1.15\\times{3,5:F3}+0.2+\\frac{{6\\times{4,4:F2}\\times{5,6:F4} }}{{1+3.5\\times{6,5:F3} }}}}={7,12:F3}\\times10^{{12}}N-mm^2$\\\\[9pt]", ES, AS, IH - IA, GRMPSI, AKC, RHO, GF, BS / 1.0E12);
             sw2.Close();
             sw1.Close();
         }

@@ -298,7 +298,7 @@ namespace RalreLor
                 // The 0.8 factor on the side mesh Asm1 appears in both numerator and denominator;
                 // the second-stage formula uses 0.4 instead.
                 X = (FY*AS + FYD * Asm + 0.8*FYD * Vsm1 - FY * ASB) / (ALPHA1*FCD * IB + 2 * ALPHA1 * FMC * MH + 0.8*FYD * Vsm1 / IH);
-                sw1.WriteLine("$=\\frac{{{0,4:F0}\\times{1,7:F1}+{2,4:F0}\\times{3,7:F1}+0.8\\times{4,4:F0}\\times{5,7:F1}-{6,4:F0}\\times{7,7:F1}}}{{{8,4:F2}\\times{9,4:F1}\\times{10,4}+2\\times{11,4:F2}\\times{12,4:F1}\\times{13,4}+0.8\\times{14,4:F0}\\times{15,7:F1}/{16,4}}}={17,7:F1}mm$\\\\[9pt]",
+                sw1.WriteLine("$=\\frac{{{0,4:F0}\\times{1,7:F1}+{2,4:F0}\\times{3,7:F1}+0.8\\times{4,4:F0}\\times{5,7:F1}-{6,4:F0}\\times{7,7:F1} }}{{{8,4:F2}\\times{9,4:F1}\\times{10,4}+2\\times{11,4:F2}\\times{12,4:F1}\\times{13,4}+0.8\\times{14,4:F0}\\times{15,7:F1}/{16,4}}}={17,7:F1}mm$\\\\[9pt]",
                FY,AS,FYD,Asm, FYD, Vsm1,FY,ASB,ALPHA1,FCD,IB,ALPHA1,FMC, MH, FYD, Vsm1, IH, X);
                 sw.WriteLine(" 据CECS242-2016公式(5.3.1-2),x={0,7:F1}mm",X);
                 // The one-stage cap uses ξb times the full h, while the second-stage path below
@@ -404,14 +404,14 @@ namespace RalreLor
                  // Per the report line above, 0.8 is β1 and 0.0033 is εcu. Example: fmy=360,
                  // Esm=2e5 and εsm0=0.00085 give 0.8/(1+0.5455+0.2576)=0.444.
                  XBD = 0.8 / (1.0 + FYD / (0.0033 * ESP) + SCC / 0.0033);
-                 sw1.WriteLine(@"$=\frac{{0.8}}{{1+\frac{{{0,4:F0}}}{{0.0033\times{1,9:F0}}}+\frac{{{2,9:F7}}}{{0.0033}}}}={3,5:F3}$\\[9pt]", FYD,ESP,SCC,XBD);
+                 sw1.WriteLine(@"$=\frac{{0.8}}{{1+\frac{{{0,4:F0} }}{{0.0033\times{1,9:F0} }}+\frac{{{2,9:F7} }}{{0.0033}}}}={3,5:F3}$\\[9pt]", FYD,ESP,SCC,XBD);
                 sw.WriteLine(" 据CECS242-2016公式(5.3.4-2), ξ'b={0,5:F3}", XBD);
 
 
                 sw1.WriteLine(@"据CECS242-2016公式(5.3.2-2)\\[9pt]");
                 sw1.WriteLine(@"$x=\frac{f_yA_s+f_{my}A_{sm}+0.4f_{my1}A_{sm1}-f'_yA'_s}{\alpha_1f_cb+2\alpha_1f_{mc}t_1+0.4f_{my1}A_{sm1}/h}$\\[9pt]");
                 X = (FY * AS + FYD * Asm + 0.4*FYD * Vsm1 - FY * ASB) / (ALPHA1*FCD * IB + 2 * ALPHA1 * FMC * MH + 0.4*FYD * Vsm1 / IH);
-                sw1.WriteLine(@"\indent$=\frac{{{0,4:F0}\times{1,7:F1}+{2,4:F0}\times{3,7:F1}+0.4\times{4,4:F0}\times{5,7:F1}-{6,4:F0}\times{7,7:F1}}}{{{8,4:F2}\times{9,4:F1}\times{10,4}+2\times{11,4:F2}\times{12,4:F1}\times{13,4}+0.4\times{14,4:F0}\times{15,7:F1}/{16,4}}}$\\[9pt]",
+                sw1.WriteLine(@"\indent$=\frac{{{0,4:F0}\times{1,7:F1}+{2,4:F0}\times{3,7:F1}+0.4\times{4,4:F0}\times{5,7:F1}-{6,4:F0}\times{7,7:F1} }}{{{8,4:F2}\times{9,4:F1}\times{10,4}+2\times{11,4:F2}\times{12,4:F1}\times{13,4}+0.4\times{14,4:F0}\times{15,7:F1}/{16,4}}}$\\[9pt]",
 FY,AS,FYD,Asm, FYD, Vsm1,FY,ASB,ALPHA1,FCD,IB,ALPHA1,FMC, MH, FYD, Vsm1, IH);
                 sw1.WriteLine(@"\indent$={0,7:F1}mm$\\[9pt]",X);
                 sw.WriteLine(" 据CECS242-2016公式(5.3.3-2), x={0,7:F1}mm",X);
@@ -558,7 +558,7 @@ FY,AS,FYD,Asm, FYD, Vsm1,FY,ASB,ALPHA1,FCD,IB,ALPHA1,FMC, MH, FYD, Vsm1, IH);
                         // the side bars then add no moment.
                         YJX = (0.80 * IH - X) * 0.0033 / X - SCC;/* 参见138页 */
                         sw.WriteLine(" 据CECS242-2016公式(5.3.3-3),εsm1=(0.8h-x)εcu/x-εsm0={0,9:F7}", YJX);
-                        sw1.WriteLine(@"$\epsilon_{{sm1}}=\frac{{0.8h-x}}{{x}}\epsilon_{{cu}}-\epsilon_{{sm0}}=\frac{{0.8\times{0,4}-{1,7:F1}}}{{{2,7:F1}}}\times0.0033-{3,9:F7}={4,9:F7}$\\[9pt]",
+                        sw1.WriteLine(@"$\epsilon_{{sm1}}=\frac{{0.8h-x}}{{x}}\epsilon_{{cu}}-\epsilon_{{sm0}}=\frac{{0.8\times{0,4}-{1,7:F1} }}{{{2,7:F1} }}\times0.0033-{3,9:F7}={4,9:F7}$\\[9pt]",
                          IH, X, X,SCC,YJX);
 
                         if (YJX < 0)

@@ -345,14 +345,14 @@ namespace RalreLor
                     // σr.
                     @as = i / e;
                     m_sp.WriteLine(
-       "径向有效约束率$K_e=\\frac{{A_e}}{{A_c}}=\\frac{{{0,9:F0}}}{{{1,9:F0}}}={2,5:F2}$\\\\[9pt]",
+       "径向有效约束率$K_e=\\frac{{A_e}}{{A_c}}=\\frac{{{0,9:F0} }}{{{1,9:F0} }}={2,5:F2}$\\\\[9pt]",
                         i, e, @as);
                     // m is the area of one mesh bar for code IDG. For example, m=33.2, ISH=100 and
                     // a 400×400 section give 2×33.2×800/(100×160000)=0.0033. A zero ISH makes the
                     // ratio infinite.
                     @add = 2.0 * m * (IB + IH) / (ISH * IB * IH);
                     m_sp.WriteLine(
-               "$\\rho_t=\\frac{{2A_{{s1}}}}{{S_hbh}}(b+h)=\\frac{{2\\times{0,7:F1}}}{{{1,3}\\times{2,4}\\times{3,4}}}({4,4}+{5,4})={6,6:F4}$\\\\[9pt]",
+               "$\\rho_t=\\frac{{2A_{{s1}}}}{{S_hbh}}(b+h)=\\frac{{2\\times{0,7:F1} }}{{{1,3}\\times{2,4}\\times{3,4}}}({4,4}+{5,4})={6,6:F4}$\\\\[9pt]",
                    m, ISH, IB, IH, IB, IH, @add);
                     m_sp.WriteLine(
            "$\\sigma_r=\\frac{1}{2(b+h)}K_e\\psi_0f_{yh}b\\rho_t$\\\\[9pt]");
@@ -360,7 +360,7 @@ namespace RalreLor
                     // sides.
                     dga = 0.5 * @as * @and * on * a * @add / (IB + IH);
                     m_sp.WriteLine(
-           "\\indent$=\\frac{{{0,5:F2}\\times{1,3:F1}\\times{2,4:F0}\\times{3,4}\\times{4,6:F4}}}{{2\\times({5,4}+{6,4})}}={7,6:F3}N/mm^2$\\\\[9pt]",
+           "\\indent$=\\frac{{{0,5:F2}\\times{1,3:F1}\\times{2,4:F0}\\times{3,4}\\times{4,6:F4} }}{{2\\times({5,4}+{6,4})}}={7,6:F3}N/mm^2$\\\\[9pt]",
             @as, @and, on, a, @add, IB, IH, dga);
                     dge = 4.0 * dgb * dga * IB * IH;
                     m_sp.WriteLine(
@@ -396,7 +396,7 @@ namespace RalreLor
                     // depends only on bar area, spacing and diameter.
                     @add = 4.0 * m / (ISH * IH);
                     m_sp.WriteLine(
-               "$\\rho_t=\\frac{{4A_{{s1}}}}{{S_hd}}=\\frac{{4\\times{0,7:F1}}}{{{1,3}\\times{2,4}}}={3,7:F5}$\\\\[9pt]",
+               "$\\rho_t=\\frac{{4A_{{s1}}}}{{S_hd}}=\\frac{{4\\times{0,7:F1} }}{{{1,3}\\times{2,4}}}={3,7:F5}$\\\\[9pt]",
                    m, ISH, IH, @add);
                     m_sw.WriteLine(" ρt=(4As1)/(Sh×d)=(4×{0,7:F1})/({1,3}×{2,4})={3,7:F5}",
                     m, ISH, IH, @add);

@@ -146,7 +146,7 @@ namespace RalreLor
             // θ runs from 1.6 to 2.0 while ρ'/ρ stays in [0,1]. With no compression steel (ρ'=0),
             // θ is 2.0.
             double PSSX = 1.6 + 0.4 * (1 - PSS1 / Creins);//原梁
-            SW1.WriteLine(@"$\theta=1.6+0.4(1-\frac{{\rho'}}{{\rho}})=1.6+0.4(1-\frac{{{0,6:F4}}}{{{1,6:F4}}})={2,5:F3}$\\[9pt]", PSS1, Creins, PSSX);
+            SW1.WriteLine(@"$\theta=1.6+0.4(1-\frac{{\rho'}}{{\rho}})=1.6+0.4(1-\frac{{{0,6:F4} }}{{{1,6:F4} }})={2,5:F3}$\\[9pt]", PSS1, Creins, PSSX);
             sw.WriteLine($" ρ'/ρ={(PSS1 / Creins),6:F3} θ={PSSX,5:F3}");
             double BSD = BF1 / PSSX;//长期刚度
             SW1.WriteLine(@"长期刚度$B_l(=$短期刚度/$\theta)={0,11:F3}\times10^{{12}}N\bullet mm^2$\\[9pt]", BSD / 1e12);
@@ -161,7 +161,7 @@ namespace RalreLor
             XGM0 = 1e6 * XM0 / DUMU;
             if (XGM0 <= 0.7)
             {
-                SW1.WriteLine(@"$\frac{{M_{{0k}}}}{{M_{{u0}}}}=\frac{{{0,7:F2}}}{{{1,7:F1}2h}}={2,5:F3}\leq 0.7$,\ 可不缷载进行加固！\\[9pt]", XM0, DUMU / 1e6, XGM0);
+                SW1.WriteLine(@"$\frac{{M_{{0k}}}}{{M_{{u0}}}}=\frac{{{0,7:F2} }}{{{1,7:F1}2h}}={2,5:F3}\leq 0.7$,\ 可不缷载进行加固！\\[9pt]", XM0, DUMU / 1e6, XGM0);
                 STR9 = string.Format("M_{{0k}}/M_{{u0}}={0,5:F3}<=0.7,可不缷载进行加固！", XGM0);
             }
             // Must close here, because CALALDB opens temp9.tex for writing itself.
@@ -174,12 +174,12 @@ namespace RalreLor
             SW1.WriteLine("$A_{s0}=A_s+\\frac{E_{sm}}{E_s}(\\frac{h+0.5d}{h_0}A_{sm}+0.68A_{sm1})$\\\\[9pt]");
             // From here XMKDMU holds the equivalent steel area As0, not a moment ratio.
             XMKDMU = AS + Re2 * ((IH + 0.5 * IDG) / RLASF * RHSF + 0.68 * Rbf) / Re0;
-            SW1.WriteLine(@"\indent$={0,7:F1}+\frac{{{1,9:F0}}}{{{2,9:F0}}}(\frac{{{3,4}+0.5\times{4,2}}}{{{5,4}}}\times{6,7:F1}+0.68\times{7,7:F1})={8,7:F1}mm^2$\\[9pt]", AS, Re2, Re0, IH, IDG, RLASF, RHSF, Rbf, XMKDMU);
+            SW1.WriteLine(@"\indent$={0,7:F1}+\frac{{{1,9:F0} }}{{{2,9:F0} }}(\frac{{{3,4}+0.5\times{4,2}}}{{{5,4}}}\times{6,7:F1}+0.68\times{7,7:F1})={8,7:F1}mm^2$\\[9pt]", AS, Re2, Re0, IH, IDG, RLASF, RHSF, Rbf, XMKDMU);
             // ρ uses the widened width b+2t and the original h0.
             PSS = XMKDMU / (XDWM * RLASF);
-            SW1.WriteLine(@"$\rho=\frac{{A_{{s0}}}}{{(b+2t)h_0}}=\frac{{{0,7:F1}}}{{{1,4}\times{2,4}}}={3,7:F4}$\\[9pt]", XMKDMU, IB + 2 * IT, IH - IA, PSS);
+            SW1.WriteLine(@"$\rho=\frac{{A_{{s0}}}}{{(b+2t)h_0}}=\frac{{{0,7:F1} }}{{{1,4}\times{2,4}}}={3,7:F4}$\\[9pt]", XMKDMU, IB + 2 * IT, IH - IA, PSS);
             RHO = XMKDMU / (0.5 * XDWM * (IH + IT));
-            SW1.WriteLine(@"$\rho_{{te}}=\frac{{A_{{s0}}}}{{0.5(b+2t)(h+t)}}=\frac{{{0,7:F1}}}{{0.5\times{1,4}\times{2,4}}}={3,7:F4}$\\[9pt]", XMKDMU, IB + 2 * IT, IH + IT, RHO);
+            SW1.WriteLine(@"$\rho_{{te}}=\frac{{A_{{s0}}}}{{0.5(b+2t)(h+t)}}=\frac{{{0,7:F1} }}{{0.5\times{1,4}\times{2,4}}}={3,7:F4}$\\[9pt]", XMKDMU, IB + 2 * IT, IH + IT, RHO);
             sw.WriteLine(" ρte=A_{{s0}}/[0.5(b+2t)(h+t)]={0,7:F1}/[0.5×{1,4}×{2,4}]={3,7:F4}", XMKDMU, IB + 2 * IT, IH + IT, RHO);
             // ρte has a floor of 0.01 before it enters ψ.
             if (RHO < 0.01)
@@ -195,10 +195,10 @@ namespace RalreLor
             // equals XM0, σsq is 0, ψ goes to minus infinity and is clamped to 0.2. If XM2 is less
             // than XM0, ψ exceeds 1.1 and is clamped to 1.0.
             RHOTE = (XM2 - XM0) * 1e6 / (0.87 * XLL * XMKDMU);//RHOTE=δsq
-            SW1.WriteLine(@"$\sigma_{{sq}}=\frac{{M_q-M_{{0q}}}}{{0.87h_{{m0}}A_{{s0}}}}=\frac{{({0,8:F2}-{1,8:F2})\times10^6}}{{0.87\times{2,11:F1}\times{3,7:F1}}}={4,5:F1}N/mm^2$\\[9pt]", XM2, XM0, XLL, XMKDMU, RHOTE);
+            SW1.WriteLine(@"$\sigma_{{sq}}=\frac{{M_q-M_{{0q}}}}{{0.87h_{{m0}}A_{{s0}}}}=\frac{{({0,8:F2}-{1,8:F2})\times10^6}}{{0.87\times{2,11:F1}\times{3,7:F1} }}={4,5:F1}N/mm^2$\\[9pt]", XM2, XM0, XLL, XMKDMU, RHOTE);
             sw.WriteLine($" σsq=(Mq-M0q)/(0.m0×As0)={XM2,8:F2}-{XM0,8:F2}×10^6/(0.87×{XLL,8:F1}×{XMKDMU,7:F1})={RHOTE,5:F1}N/mm^2");
             XSIGMAS1 = 1.1 - 0.65 * RFTK / (RHO * RHOTE);
-            SW1.WriteLine(@"$\psi=1.1-0.65\frac{{f_{{tk}}}}{{\rho_{{te}}\sigma_{{sq}}}}=1.1-0.65\times\frac{{{0,4:F2}}}{{{1,6:F4}\times{2,5:F1}}}={3,9:F4}$\\[9pt]", RFTK, RHO, RHOTE, XSIGMAS1);
+            SW1.WriteLine(@"$\psi=1.1-0.65\frac{{f_{{tk}}}}{{\rho_{{te}}\sigma_{{sq}}}}=1.1-0.65\times\frac{{{0,4:F2} }}{{{1,6:F4}\times{2,5:F1} }}={3,9:F4}$\\[9pt]", RFTK, RHO, RHOTE, XSIGMAS1);
             sw.WriteLine($" ψ=1.1-0.65Ftk/(ρte×σsq)=1.1-0.65×{RFTK,4:F2}/({RHO,6:F4}×{RHOTE,5:F1})={XSIGMAS1,9:F4}");
             if (XSIGMAS1 < 0.2)
             {
@@ -219,12 +219,12 @@ namespace RalreLor
             sw.WriteLine($" 短期刚度分母={(1.15 * XSIGMAS1 + 0.2 + 6d * R2N * PSS),11:F4}");
             sw.WriteLine($" 短期刚度Bs={BF1,11:E4}N·mm^2");
             SW1.WriteLine(@"加固后短期刚度$B'_s=\frac{\lambda'E_sA_sh^2_0}{1.15\psi+0.2+\frac{6\alpha\rho}{1+3.5\gamma'_f}}$\\[9pt]");
-            SW1.WriteLine(@"$B'_s=\frac{{{0,5:F3}\times{1,7:F0}\times{2,9:F1}\times{3,4}^2}}{{1.15\times{4,5:F3}+0.2+6\times{5,4:F2}\times{6,6:F4}}}$\\[9pt]", LAMADB, Re0, XMKDMU, IH - IA, XSIGMAS1, R2N, PSS);
-            SW1.WriteLine(@"\indent$=\frac{{{0,12:F3}\times10^{{12}}}}{{{1,7:F4}}}={2,12:F3}\times10^{{12}}N\bullet mm^2$\\[9pt]", SQZM / 1e12, 1.15 * XSIGMAS1 + 0.2 + 6 * R2N * PSS, BFXX / 1e12);
+            SW1.WriteLine(@"$B'_s=\frac{{{0,5:F3}\times{1,7:F0}\times{2,9:F1}\times{3,4}^2}}{{1.15\times{4,5:F3}+0.2+6\times{5,4:F2}\times{6,6:F4} }}$\\[9pt]", LAMADB, Re0, XMKDMU, IH - IA, XSIGMAS1, R2N, PSS);
+            SW1.WriteLine(@"\indent$=\frac{{{0,12:F3}\times10^{{12}}}}{{{1,7:F4} }}={2,12:F3}\times10^{{12}}N\bullet mm^2$\\[9pt]", SQZM / 1e12, 1.15 * XSIGMAS1 + 0.2 + 6 * R2N * PSS, BFXX / 1e12);
             // ρ' is the original beam's value and ρ is the strengthened one, so a larger As0 moves
             // θ towards 2.0.
             PSSX = 1.6 + 0.4 * (1 - PSS1 / PSS);//计算加固梁长期刚度  
-            SW1.WriteLine(@"$\theta=1.6+0.4(1-\frac{{\rho'}}{{\rho}})=1.6+0.4(1-\frac{{{0,6:F4}}}{{{1,6:F4}}})={2,5:F3}$\\[9pt]", PSS1, PSS, PSSX);
+            SW1.WriteLine(@"$\theta=1.6+0.4(1-\frac{{\rho'}}{{\rho}})=1.6+0.4(1-\frac{{{0,6:F4} }}{{{1,6:F4} }})={2,5:F3}$\\[9pt]", PSS1, PSS, PSSX);
             sw.WriteLine($" ρ'/ρ={(PSS1 / PSS),6:F3} θ={PSSX,5:F3}");
             BSD = BFXX / PSSX;//长期刚度
             SW1.WriteLine(@"长期刚度$B'_l(=$短期刚度/$\theta)={0,11:F3}\times10^{{12}}N\bullet mm^2$\\[9pt]", BSD / 1e12);

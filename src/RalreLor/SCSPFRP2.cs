@@ -217,7 +217,7 @@ IAA2);
                 // b'f=600, h'f=100: An=140000 and y_s=(25,000,000+2,000,000)/140000=192.9 mm, so
                 // y_d=307.1 mm.
                 V01 = (A0 * Math.Pow(A1, 2) / 2 + (RR - A0) * Math.Pow(BBA, 2) / 2) / AN;
-                dhk.WriteLine("$=\\frac{{{0,4}\\times{1,4}^2/2+({2,5}-{3,4})\\times({4,4})^2/2}}{{{5,9:F0}}}={6,9:F1}mm$\\\\[9pt]", A0, A1, RR, A0, BBA, AN, V01);
+                dhk.WriteLine("$=\\frac{{{0,4}\\times{1,4}^2/2+({2,5}-{3,4})\\times({4,4})^2/2}}{{{5,9:F0} }}={6,9:F1}mm$\\\\[9pt]", A0, A1, RR, A0, BBA, AN, V01);
                 AMIT = A1 - V01;
 
                 dhk.WriteLine("重心轴至截面下边缘距离$y_d=h-y_s={0,9:F1}mm$\\\\[9pt]", AMIT);
@@ -261,7 +261,7 @@ IAA2);
             // The CFRP area is converted to steel-equivalent area by Ef/Es. For example, 100 mm²
             // at 160000/200000 counts as 80 mm².
             VV = (KDIAMT * FTKSX / ES + VSG) / (A0 * HH0);
-            dhk.WriteLine("$\\rho=\\frac{{A_fE_f/E_{{s0}}+A_{{s0}}}}{{bh_0}}=\\frac{{{0,7:F1}\\times{1,7:F0}/{2,8:F0}+{3,7:F1}}}{{{4,4}\\times{5,4}}}={6,7:F5}$\\\\[9pt]", KDIAMT, FTKSX, ES, VSG, A0, HH0, VV);
+            dhk.WriteLine("$\\rho=\\frac{{A_fE_f/E_{{s0}}+A_{{s0}}}}{{bh_0}}=\\frac{{{0,7:F1}\\times{1,7:F0}/{2,8:F0}+{3,7:F1} }}{{{4,4}\\times{5,4}}}={6,7:F5}$\\\\[9pt]", KDIAMT, FTKSX, ES, VSG, A0, HH0, VV);
             dhk.WriteLine("第一批预应力损失$\\sigma_{{lI}}=\\sigma_{{l1}}={0,7:F1}MPa$\\\\[9pt]", V1);
             dhk.WriteLine("扣除第一批预应力损失后，碳纤维复合板的预应力为：\\\\[7pt]");
             double VPP1;
@@ -279,14 +279,14 @@ IAA2);
                 // XM1 is in kN·m, and ×10^6 converts it to N·mm. The prestress moment about the
                 // centroid uses h/2 here and y_d in the flanged branch.
                 VV0 = VPP1 / (AN) + (0.5 * VPP1 * A1 - XM1 * 1000000) / (AGKK);
-                dhk.WriteLine("$=\\frac{{{0,9:F0}}}{{{1,9:F0}}}+\\frac{{{2,9:F0}\\times{3,4}/2-{4,7:F2}\\times10^6}}{{{5,7:F2}\\times10^6}}={6,7:F2}N/mm^2$\\\\[9pt]", VPP1, AN, VPP1,
+                dhk.WriteLine("$=\\frac{{{0,9:F0} }}{{{1,9:F0} }}+\\frac{{{2,9:F0}\\times{3,4}/2-{4,7:F2}\\times10^6}}{{{5,7:F2}\\times10^6}}={6,7:F2}N/mm^2$\\\\[9pt]", VPP1, AN, VPP1,
                     A1, XM1, AGKK / 1000000.0, VV0);
             }
             else
             {
                 dhk.WriteLine("$\\sigma_{pcI}=\\frac{N_{pI}}{A_n}+\\frac{N_{pI}y_d-M_{G1k}}{W}$\\\\[9pt]");
                 VV0 = VPP1 / (AN) + (VPP1 * AMIT - XM1 * 1000000) / (AGKK);
-                dhk.WriteLine("$=\\frac{{{0,9:F0}}}{{{1,9:F0}}}+\\frac{{{2,9:F0}\\times{3,9:F1}-{4,7:F2}\\times10^6}}{{{5,7:F2}\\times10^6}}={6,7:F2}N/mm^2$\\\\[9pt]",
+                dhk.WriteLine("$=\\frac{{{0,9:F0} }}{{{1,9:F0} }}+\\frac{{{2,9:F0}\\times{3,9:F1}-{4,7:F2}\\times10^6}}{{{5,7:F2}\\times10^6}}={6,7:F2}N/mm^2$\\\\[9pt]",
                  VPP1, AN, VPP1, AMIT, XM1, AGKK / 1000000.0, VV0);
             }
             // ICS doubles as f_cu,k in MPa. The check only writes its outcome, and the calculation
@@ -308,7 +308,7 @@ IAA2);
             // For σpcI=5, ICS=30 and ρ=0.01: (55+50)/1.15 = 91.3 N/mm².
             double VVV = (55 + 300 * VV0 / ICS) / (1 + 15 * VV);
 
-            dhk.WriteLine("=\\frac{{55+300\\times{0,7:F2}/{1,3}}}{{1+15\\times{2,7:F4}}}={3,7:F2}N/mm^2$\\\\[9pt]", VV0, ICS, VV, VVV);
+            dhk.WriteLine("=\\frac{{55+300\\times{0,7:F2}/{1,3}}}{{1+15\\times{2,7:F4} }}={3,7:F2}N/mm^2$\\\\[9pt]", VV0, ICS, VV, VVV);
 
             dhk.WriteLine("由季节温差造成的预应力损失$\\sigma_{l4}$\\\\[5pt]");
 
@@ -374,14 +374,14 @@ IAA2);
                 // and plate force at y_pn, both measured from the centroid towards the tension
                 // edge.
                 V31 = ((AKGN - V10) * KDIAMT * V40 - VVV * VSG * V20) / V11;
-                dhk.WriteLine("$=\\frac{{({0,7:F2}-{1,7:F2})\\times{2,7:F1}\\times{3,7:F1}-{4,7:F2}\\times{5,7:F1}\\times{6,8:F1}}}{{{7,11:F2}}}={8,7:F1}mm$\\\\[9pt]", AKGN, V10,
+                dhk.WriteLine("$=\\frac{{({0,7:F2}-{1,7:F2})\\times{2,7:F1}\\times{3,7:F1}-{4,7:F2}\\times{5,7:F1}\\times{6,8:F1} }}{{{7,11:F2} }}={8,7:F1}mm$\\\\[9pt]", AKGN, V10,
                 KDIAMT, V40, VVV, VSG, V20, V11, V31);
                 //截面受拉边缘处混凝土预压应力
 
                 dhk.WriteLine("截面受拉边缘处混凝土法向预压应力为：\\\\[5pt]");
                 double AKG1;
                 AKG1 = V11 / AN + (V11 * V31) / (AGKK);
-                dhk.WriteLine("$\\sigma_{{pc}}=\\frac{{N_p}}{{A_n}}+\\frac{{N_pe_{{pn}}}}{{W}}=\\frac{{{0,9:F2}}}{{{1,9:F0}}}+\\frac{{{2,9:F2}\\times({3,9:F1})}}{{{4,7:F2}\\times10^6}}={5,7:F2}N/mm^2$\\\\[9pt]",
+                dhk.WriteLine("$\\sigma_{{pc}}=\\frac{{N_p}}{{A_n}}+\\frac{{N_pe_{{pn}}}}{{W}}=\\frac{{{0,9:F2} }}{{{1,9:F0} }}+\\frac{{{2,9:F2}\\times({3,9:F1})}}{{{4,7:F2}\\times10^6}}={5,7:F2}N/mm^2$\\\\[9pt]",
                  V11, AN, V11, V31, AGKK / 1000000.0, AKG1);
                 dhk.WriteLine("3、裂缝宽度验算\\\\[5pt]");
                 dhk.WriteLine("荷载标准组合下受弯构件纵向受拉钢筋的等效应力\\\\[5pt]");
@@ -410,7 +410,7 @@ IAA2);
                     // (Mk+M2) in kN·m becomes N·mm before division by Np in N. The result e is in
                     // mm from the tension steel.
                     AK = AJJ + (XMK + XM2) * 1000000 / V11;
-                    dhk.WriteLine("$e=e_p+\\frac{{M_k+M_2}}{{N_{{p}}}}={0,7:F1}+\\frac{{({1,7:F2}+{2,7:F2})\\times10^6}}{{{3,11:F2}}}={4,11:F1}mm$\\\\[9pt]", AJJ, XMK, XM2, V11, AK);
+                    dhk.WriteLine("$e=e_p+\\frac{{M_k+M_2}}{{N_{{p}}}}={0,7:F1}+\\frac{{({1,7:F2}+{2,7:F2})\\times10^6}}{{{3,11:F2} }}={4,11:F1}mm$\\\\[9pt]", AJJ, XMK, XM2, V11, AK);
 
                     if (RR == 0)
                     {
@@ -424,18 +424,18 @@ IAA2);
 
                         // h0 is recomputed as A1−A2, the same value as HH0.
                         AA = (0.87 - 0.12 * Math.Pow(((A1 - A2) / AK), 2)) * (A1 - A2);
-                        dhk.WriteLine("$z=[0.87-0.12(1-\\gamma'_f)(\\frac{{h_0}}{{e}})^2]h_0=[0.87-0.12(\\frac{{{0,4}}}{{{1,11:F1}}})^2]\\times{2,4}={3,7:F1}mm$\\\\[9pt]", A1 - A2, AK, A1 - A2, AA);
+                        dhk.WriteLine("$z=[0.87-0.12(1-\\gamma'_f)(\\frac{{h_0}}{{e}})^2]h_0=[0.87-0.12(\\frac{{{0,4}}}{{{1,11:F1} }})^2]\\times{2,4}={3,7:F1}mm$\\\\[9pt]", A1 - A2, AK, A1 - A2, AA);
                     }
                     else
                     {
                         BK = (BBA * (RR - A0)) / (A0 * HH0);
                         dhi.WriteLine(" 有受压翼缘截面γ'f={0,7:F3}", BK);
-                        dhk.WriteLine("$\\gamma'_f=\\frac{{h'_f(b'_f-b)}}{{bh_0}}=\\frac{{{0,4}\\times({1,4}-{2,4})}}{{{3,4}\\times{4,6:F1}}}={5,5:F3}$\\\\[9pt]"
+                        dhk.WriteLine("$\\gamma'_f=\\frac{{h'_f(b'_f-b)}}{{bh_0}}=\\frac{{{0,4}\\times({1,4}-{2,4})}}{{{3,4}\\times{4,6:F1} }}={5,5:F3}$\\\\[9pt]"
                             , BBA, RR, A0, A0, HH0, BK);
                         dhk.WriteLine("据GB50367-2013式(11.2.8-6)\\\\[5pt]");
                         dhk.WriteLine("$z=[0.87-0.12(1-\\gamma'_f)(\\frac{h_0}{e})^2]h_0$\\\\[9pt]");
                         AA = (0.87 - 0.12 * (1 - BK) * Math.Pow((A1 - A2) / AK, 2)) * (A1 - A2);
-                        dhk.WriteLine("$=[0.87-0.12\\times(1-{0,7:F3})\\times(\\frac{{{1,4}}}{{{2,11:F1}}})^2]\\times{3,4}={4,7:F1}mm$\\\\[9pt]",
+                        dhk.WriteLine("$=[0.87-0.12\\times(1-{0,7:F3})\\times(\\frac{{{1,4}}}{{{2,11:F1} }})^2]\\times{3,4}={4,7:F1}mm$\\\\[9pt]",
                             BK, A1 - A2, AK, A1 - A2, AA);
                     }
                     dhk.WriteLine("据GB50367-2013式(11.2.8-5)\\\\[5pt]");
@@ -443,13 +443,13 @@ IAA2);
                     // the σl3 step. Units are N·mm over mm²·mm, which gives N/mm².
                     VV0 = ((XMK + XM2) * (1000000) - V11 * (AA - AJJ)) / ((KDIAMT * FTKSX / ES + VSG) * AA);
                     dhk.WriteLine("$\\sigma_{sk}=\\frac{M_k+M_2-N_{p0}(z-e_p)}{(A_fE_f/E_s+A_s)z}$\\\\[9pt]");
-                    dhk.WriteLine("$=\\frac{{({0,7:F2}+{1,7:F2})\\times10^6-({2,9:F2})\\times[{3,7:F1}-({4,7:F1})]}}{{({5,7:F1}\\times{6,9:F0}/{7,9:F0}+{8,7:F1})\\times{9,7:F1}}}={10,7:F1}N/mm^2$\\\\[9pt]",
+                    dhk.WriteLine("$=\\frac{{({0,7:F2}+{1,7:F2})\\times10^6-({2,9:F2})\\times[{3,7:F1}-({4,7:F1})]}}{{({5,7:F1}\\times{6,9:F0}/{7,9:F0}+{8,7:F1})\\times{9,7:F1} }}={10,7:F1}N/mm^2$\\\\[9pt]",
                      XMK, XM2, V11, AA, AJJ, KDIAMT, FTKSX, ES, VSG, AA, VV0);
 
                     dhk.WriteLine("据GB50367-2013式(11.2.8-4)\\\\[5pt]");
                     // A_te is 0.5·b·h with the web width, for flanged sections as well.
                     PHTE = (KDIAMT * FTKSX / ES + VSG) / (0.5 * A0 * A1);
-                    dhk.WriteLine("$\\rho_{{te}}=\\frac{{A_s+A_fE_f/E_s}}{{A_{{te}}}}=\\frac{{{0,7:F1}+{1,7:F1}\\times{2,9:F0}/{3,9:F0}}}{{0.5\\times{4,4}\\times{5,4}}}={6,7:F4}$\\\\[9pt]", VSG, KDIAMT, FTKSX, ES, A0, A1, PHTE);
+                    dhk.WriteLine("$\\rho_{{te}}=\\frac{{A_s+A_fE_f/E_s}}{{A_{{te}}}}=\\frac{{{0,7:F1}+{1,7:F1}\\times{2,9:F0}/{3,9:F0} }}{{0.5\\times{4,4}\\times{5,4}}}={6,7:F4}$\\\\[9pt]", VSG, KDIAMT, FTKSX, ES, A0, A1, PHTE);
                     dhi.WriteLine(" ρte=(As+Af×Ef/Es)/(0.5b×h)=({0,7:F1}+{1,7:F1}×{2,9:F0}/{3,9:F0})/(0.5×{4,4}×{5,4})={6,7:F4}",
                         VSG, KDIAMT, FTKSX, ES, A0, A1, PHTE);
                     // ρte has a lower bound of 0.01.
@@ -465,7 +465,7 @@ IAA2);
                     if (KCF == 0)
                     {
                         PSI = 1.1 - 0.65 * FTK / (PHTE * VV0);
-                        dhk.WriteLine("$\\psi=1.1-0.65\\frac{{f_{{tk}}}}{{\\rho_{{te}}\\sigma_{{sk}}}}=1.1-0.65\\times\\frac{{{0,4:F2}}}{{{1,6:F4}\\times{2,5:F1}}}={3,9:F4}$\\\\[9pt]",
+                        dhk.WriteLine("$\\psi=1.1-0.65\\frac{{f_{{tk}}}}{{\\rho_{{te}}\\sigma_{{sk}}}}=1.1-0.65\\times\\frac{{{0,4:F2} }}{{{1,6:F4}\\times{2,5:F1} }}={3,9:F4}$\\\\[9pt]",
                          FTK, PHTE, VV0, PSI);
                         dhi.WriteLine(" ψ=1.1-0.65Ftk/(ρte×σsk)=1.1-0.65×{0,4:F2}/({1,6:F4}×{2,5:F1})={3,6:F4}",
                              FTK, PHTE, VV0, PSI);
@@ -495,7 +495,7 @@ IAA2);
                     // 1.9×0.6×200×(47.5+80)/200000 = 0.145 mm.
                     WMAX = (1.9 * PSI) * (VV0) * ((1.9 * IC + 0.08 * (DEQ / PHTE)) / ES);
 
-                    dhk.WriteLine("\\indent$=1.9\\times{0,5:F3}\\times\\frac{{{1,9:F1}}}{{{2,9:F0}}}(1.9\\times{3,2}+\\frac{{0.08\\times{4,5:F1}}}{{{5,6:F4}}})={6,9:F4}mm$\\\\[9pt]",
+                    dhk.WriteLine("\\indent$=1.9\\times{0,5:F3}\\times\\frac{{{1,9:F1} }}{{{2,9:F0} }}(1.9\\times{3,2}+\\frac{{0.08\\times{4,5:F1} }}{{{5,6:F4} }})={6,9:F4}mm$\\\\[9pt]",
                      PSI, VV0, ES, IC, DEQ, PHTE, WMAX);
                     dhi.WriteLine(" Mk={0,7:F2}kN·m;Wmax=1.9ψσsq(1.9Cs+0.08d_eq/ρte)/Es={1,9:F4}mm", XMK, WMAX);
                 }
@@ -524,7 +524,7 @@ IAA2);
                 dhk.WriteLine("$M_{{cr}}=(\\sigma_{{pc}}+\\gamma f_{{tk}})W_0=({0,5:F2}+{1,5:F2}\\times{2,4:F2})\\times{3,9:F2}\\times10^6={4,12:F3}\\times10^6N\\bullet mm$\\\\[9pt]",
                 AKG1, V50, FTK, AGKK / 1000000.0, AAC1 / 1000000.0);
                 VV = (KDIAMT * FTKSX / ES + VSG) / (A0 * HH0);
-                dhk.WriteLine("$\\bar \\rho=\\frac{{A_s+A_fE_f/E_s}}{{bh_0}}=\\frac{{{0,7:F1}+{1,7:F1}\\times{2,9:F0}/{3,9:F0}}}{{{4,4}\\times{5,4}}}={6,7:F4}$\\\\[9pt]",
+                dhk.WriteLine("$\\bar \\rho=\\frac{{A_s+A_fE_f/E_s}}{{bh_0}}=\\frac{{{0,7:F1}+{1,7:F1}\\times{2,9:F0}/{3,9:F0} }}{{{4,4}\\times{5,4}}}={6,7:F4}$\\\\[9pt]",
                 VSG, KDIAMT, FTKSX, ES, A0, A1 - A2, VV);
 
                 // MCR holds αE = Es/Ec, not a moment.
@@ -538,7 +538,7 @@ IAA2);
                 // γf is taken as 0 here, so the second factor is 1.0 for every section, matching
                 // the printed 0.45×0.
                 WX = (1.0 + 0.21 / ((MCR) * VV)) * (1.0) - 0.7;
-                dhk.WriteLine("$=(1.0+\\frac{{0.21}}{{{0,5:F2}\\times{1,7:F4}}})(1.0+0.45\\times0)-0.7={2,7:F3}$\\\\[9pt]", MCR, VV, WX);
+                dhk.WriteLine("$=(1.0+\\frac{{0.21}}{{{0,5:F2}\\times{1,7:F4} }})(1.0+0.45\\times0)-0.7={2,7:F3}$\\\\[9pt]", MCR, VV, WX);
                 // κcr = Mcr/Mk. XMK=0 makes this Infinity.
                 DFZ = AAC1 / (1000000 * XMK);
 
@@ -561,7 +561,7 @@ IAA2);
                 {
                     ABC1 = 0.85 * EC * AGM1k / (DFZ + (1 - DFZ) * WX);
 
-                    dhk.WriteLine("$B_s=\\frac{{0.85E_cI_0}}{{\\kappa_{{cr}}+(1-\\kappa_{{cr}})w}}=\\frac{{0.85\\times{0,9:F0}\\times{1,9:F2}\\times10^9}}{{{2,7:F3}+(1-{3,7:F3})\\times{4,7:F3}}}={5,6:F2}\\times10^{{12}}N\\bullet mm^2$\\\\[9pt]",
+                    dhk.WriteLine("$B_s=\\frac{{0.85E_cI_0}}{{\\kappa_{{cr}}+(1-\\kappa_{{cr}})w}}=\\frac{{0.85\\times{0,9:F0}\\times{1,9:F2}\\times10^9}}{{{2,7:F3}+(1-{3,7:F3})\\times{4,7:F3} }}={5,6:F2}\\times10^{{12}}N\\bullet mm^2$\\\\[9pt]",
                         EC, AGM1k / 1000000000.0, DFZ, DFZ, WX, ABC1 / 1000000000000.0);
                 }
                 dhk.WriteLine("加固后此简支梁在均布荷载作用下的挠度为：\\\\[5pt]");

@@ -145,7 +145,7 @@ namespace RalreLor
                 BS = (FY1 * AS1 + 0.9 * FY2 * AS2 - FYB * AS1B) / (FC00 * IBS);
 
 
-                Writer1.WriteLine(@"\indent$=\frac{{{0,4:F0}\times{1,7:f1}+0.9\times{2,4:f0}\times{3,7:f1}-{4,4:f0}\times{5,7:f1}}}{{{6,4:f1}\times{7,4}}}={8,7:f1}mm$\\[9pt]",
+                Writer1.WriteLine(@"\indent$=\frac{{{0,4:F0}\times{1,7:f1}+0.9\times{2,4:f0}\times{3,7:f1}-{4,4:f0}\times{5,7:f1} }}{{{6,4:f1}\times{7,4}}}={8,7:f1}mm$\\[9pt]",
                 FY1, AS1, FY2, AS2, FYB, AS1B, FC00, IB, BS);
 
                 Writer.WriteLine(" x=(Fsd1×As1+αs×Fsd2×As2-F'sd1×A's1)/(Fcd×b)={0,7:f1}mm",
@@ -189,7 +189,7 @@ namespace RalreLor
                            BS);
 
                 Writer1.WriteLine(@"$x=\frac{f_{sd1}A_{s1}+\alpha_sf_{sd2}A_{s2}-f'_{sd1}A'_{s1}}{f_{cc}b'_f}$\\[9pt]");
-                Writer1.WriteLine(@"\indent$=\frac{{{0,4:F0}\times{1,7:f1}+0.9\times{2,4:f0}\times{3,7:f1}-{4,4:f0}\times{5,7:f1}}}{{{6,4:f1}\times{7,6}}}={8,6:f1}mm$\\[9pt]",
+                Writer1.WriteLine(@"\indent$=\frac{{{0,4:F0}\times{1,7:f1}+0.9\times{2,4:f0}\times{3,7:f1}-{4,4:f0}\times{5,7:f1} }}{{{6,4:f1}\times{7,6}}}={8,6:f1}mm$\\[9pt]",
                 FY1, AS1, FY2, AS2, FYB, AS1B, FC00, IBF, BS);
 
                 if (BS > HA)

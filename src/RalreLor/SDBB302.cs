@@ -116,12 +116,12 @@ namespace RalreLor
             if (AZFY <= 214000)
             {
                 OKM = 1.000 - AZFY / 428000;
-                con1.WriteLine("$n_fE_ft_f\\le 214000,\\ \\kappa_{{m1}}=1-\\frac{{{0,9:F0}}}{{428000}}={1,6:F3}$\\\\[9pt]", AZFY, OKM);
+                con1.WriteLine("$n_fE_ft_f\\le 214000,\\ \\kappa_{{m1}}=1-\\frac{{{0,9:F0} }}{{428000}}={1,6:F3}$\\\\[9pt]", AZFY, OKM);
             }
             else
             {
                 OKM = 107000 / AZFY;
-                con1.WriteLine("$n_fE_ft_f> 214000,\\ \\kappa_{{m1}}=\\frac{{107000}}{{{0,9:F0}}}={1,6:F3}$\\\\[9pt]", AZFY, OKM);
+                con1.WriteLine("$n_fE_ft_f> 214000,\\ \\kappa_{{m1}}=\\frac{{107000}}{{{0,9:F0} }}={1,6:F3}$\\\\[9pt]", AZFY, OKM);
             }
             con1.Close();
             wwr.Close();
@@ -138,7 +138,7 @@ namespace RalreLor
             // εfu = FFB/EF. Both come from HEAD3012, and both stay 0 for a KEYID other than 301 to
             // 304.
             EPSU = FFB / EF;
-            con1.WriteLine("$\\epsilon_{{fu}}=\\frac{{{0,7:F0}}}{{{1,9:F0}}}={2,8:F4}$\\\\[9pt]", FFB, EF, EPSU);
+            con1.WriteLine("$\\epsilon_{{fu}}=\\frac{{{0,7:F0} }}{{{1,9:F0} }}={2,8:F4}$\\\\[9pt]", FFB, EF, EPSU);
             EPS = GGF * EPSU;
             wwr.WriteLine(" εf=Km×εfu={0,7:F3}×{1,7:F4}={2,8:F6}", GGF, EPSU, EPS);
             con1.WriteLine("$\\epsilon_f=\\kappa_m\\epsilon_{{fu}}={0,7:F3}\\times{1,7:F4}={2,8:F6}$\\\\[9pt]", GGF, EPSU, EPS);
@@ -158,7 +158,7 @@ namespace RalreLor
             // 0.00264/0.0106 = 0.249, and with h=600 ξfb·h = 149.4 mm.
             GGG = 0.00264 / (0.0033 + As + ES1);
 
-            con1.WriteLine("$\\xi_{{fb}}=\\frac{{0.8\\epsilon_{{cu}}}}{{\\epsilon_{{cu}}+[\\epsilon_f]+\\epsilon_1}}=\\frac{{0.8\\times0.0033}}{{0.0033+{0,5:F3}+{1,9:F6}}}={2,8:F5}$\\\\[9pt]", As, ES1, GGG);
+            con1.WriteLine("$\\xi_{{fb}}=\\frac{{0.8\\epsilon_{{cu}}}}{{\\epsilon_{{cu}}+[\\epsilon_f]+\\epsilon_1}}=\\frac{{0.8\\times0.0033}}{{0.0033+{0,5:F3}+{1,9:F6} }}={2,8:F5}$\\\\[9pt]", As, ES1, GGG);
             FFBH = GGG * IH;
             con1.WriteLine("$\\xi_{{fb}}h={0,8:F5}\\times{1,4}={2,6:F1}mm$\\\\[9pt]", GGG, IH, FFBH);
             con1.WriteLine("③加固后承载力计算\\\\[9pt]");
@@ -220,8 +220,8 @@ namespace RalreLor
                     EPS = (-XU + System.Math.Sqrt(XU * XU - 4 * CAS)) / 2;
                     con1.WriteLine("$\\epsilon_f=\\frac{{-B+\\sqrt{{B^2-4C}}}}{{2}}=\\frac{{-({0,12:F5})+\\sqrt{{({1,12:F5})^2-4\\times({2,12:F5})}}}}{{2}}={3,9:F6}$\\\\[9pt]", XU, XU, CAS, EPS);
                     FBU = 0.00264 * IH / (0.0033 + EPS + ES1);
-                    con1.WriteLine("$x=\\frac{{0.8\\epsilon_{{cu}}h}}{{\\epsilon_{{cu}}+\\epsilon_f+\\epsilon_1}}=\\frac{{0.8\\times0.0033\\times{0,4}}}{{0.0033+{1,7:F4}+{2,9:F6}}}={3,7:F1}mm$\\\\[9pt]", IH, EPS, ES1, FBU);
-                    wwr.WriteLine(" x={{0.8×εcu×h}}/{{εcu+εf+ε1}}={{0.8×0.0033×{0,4}}}/{{0.0033+{1,7:F4}+{2,9:F6}}}={3,7:F1}mm", IH, EPS, ES1, FBU);
+                    con1.WriteLine("$x=\\frac{{0.8\\epsilon_{{cu}}h}}{{\\epsilon_{{cu}}+\\epsilon_f+\\epsilon_1}}=\\frac{{0.8\\times0.0033\\times{0,4}}}{{0.0033+{1,7:F4}+{2,9:F6} }}={3,7:F1}mm$\\\\[9pt]", IH, EPS, ES1, FBU);
+                    wwr.WriteLine(" x={{0.8×εcu×h}}/{{εcu+εf+ε1}}={{0.8×0.0033×{0,4}}}/{{0.0033+{1,7:F4}+{2,9:F6} }}={3,7:F1}mm", IH, EPS, ES1, FBU);
                 }
             }
             con1.WriteLine("加固后受弯承载力计算\\\\[9pt]");
@@ -250,8 +250,8 @@ namespace RalreLor
                         con1.WriteLine("$[\\epsilon_f]={0,8:F6}>min(\\frac{{2}}{{3}}\\epsilon_{{fu}},\\ 0.007)$取$[\\epsilon_f]={1,8:F3}$\\\\[9pt]", EPS, As);
                     }
                     FBU = 0.00264 * IH / (0.0033 + EPS + ES1);
-                    con1.WriteLine("$x=\\frac{{0.8\\epsilon_{{cu}}h}}{{\\epsilon_{{cu}}+\\epsilon_f+\\epsilon_1}}=\\frac{{0.8\\times0.0033\\times{0,4}}}{{0.0033+{1,7:F4}+{2,9:F6}}}={3,7:F1}mm$\\\\[9pt]", IH, EPS, ES1, FBU);
-                    wwr.WriteLine(" x={{0.8×εcu×h}}/{{εcu+εf+ε1}}={{0.8×0.0033×{0,4}}}/{{0.0033+{1,7:F4}+{2,9:F6}}}={3,7:F1}mm", IH, EPS, ES1, FBU);
+                    con1.WriteLine("$x=\\frac{{0.8\\epsilon_{{cu}}h}}{{\\epsilon_{{cu}}+\\epsilon_f+\\epsilon_1}}=\\frac{{0.8\\times0.0033\\times{0,4}}}{{0.0033+{1,7:F4}+{2,9:F6} }}={3,7:F1}mm$\\\\[9pt]", IH, EPS, ES1, FBU);
+                    wwr.WriteLine(" x={{0.8×εcu×h}}/{{εcu+εf+ε1}}={{0.8×0.0033×{0,4}}}/{{0.0033+{1,7:F4}+{2,9:F6} }}={3,7:F1}mm", IH, EPS, ES1, FBU);
                     con1.WriteLine("加固后受弯承载力计算\\\\[9pt]");
                 }
                 else
@@ -452,8 +452,8 @@ namespace RalreLor
             // Strain compatibility with the fibre at depth h: x = 0.8εcu·h/(εcu+εf+ε1). Example:
             // h=600, εf=0.006, ε1=0.0003 gives 1.584/0.0096 = 165 mm.
             X = 0.00264 * IH / (0.0033 + EPSF + EPS1);
-            con1.WriteLine("$x=\\frac{{0.8\\epsilon_{{cu}}h}}{{\\epsilon_{{cu}}+\\epsilon_f+\\epsilon_1}}=\\frac{{0.8\\times0.0033\\times{0,4}}}{{0.0033+{1,7:F4}+{2,9:F6}}}={3,7:F1}mm$\\\\[9pt]", IH, EPSF, EPS1, X);
-            wwr.WriteLine(" x={{0.8×εcu×h}}/{{εcu+εf+ε1}}={{0.8×0.0033×{0,4}}}/{{0.0033+{1,7:F4}+{2,9:F6}}}={3,7:F1}mm", IH, EPSF, EPS1, X);
+            con1.WriteLine("$x=\\frac{{0.8\\epsilon_{{cu}}h}}{{\\epsilon_{{cu}}+\\epsilon_f+\\epsilon_1}}=\\frac{{0.8\\times0.0033\\times{0,4}}}{{0.0033+{1,7:F4}+{2,9:F6} }}={3,7:F1}mm$\\\\[9pt]", IH, EPSF, EPS1, X);
+            wwr.WriteLine(" x={{0.8×εcu×h}}/{{εcu+εf+ε1}}={{0.8×0.0033×{0,4}}}/{{0.0033+{1,7:F4}+{2,9:F6} }}={3,7:F1}mm", IH, EPSF, EPS1, X);
             wwr.Close();
             con1.Close();
         }
@@ -472,7 +472,7 @@ namespace RalreLor
             if (NF > 1)
             {
                 SKM = 1.16 - NF * EF * TF / 308000;
-                con1.WriteLine("$K_m=1.16-\\frac{{n_fE_ft_f}}{{308000}}=1.16-\\frac{{{0,2}\\times{1,9:F0}\\times{2,6:F3}}}{{308000}}={3,5:F3}$\\\\[9pt]", NF, EF, TF, SKM);
+                con1.WriteLine("$K_m=1.16-\\frac{{n_fE_ft_f}}{{308000}}=1.16-\\frac{{{0,2}\\times{1,9:F0}\\times{2,6:F3} }}{{308000}}={3,5:F3}$\\\\[9pt]", NF, EF, TF, SKM);
                 wwr.WriteLine(" Km=1.16-(Nf×Ef×tf)/308000=1.16-({0,2}×{1,9:F0}×{2,6:F3})/308000={3,5:F3}", NF, EF, TF, SKM);
                 if (SKM > 0.9)
                 {

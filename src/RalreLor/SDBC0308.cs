@@ -76,7 +76,7 @@ namespace RalreLor
             // XM2 in kN·m and ZD2 in kN give e0 in mm; for example, 50 / 200 × 1000 = 250 mm. A
             // ZD2 of zero makes e0 infinite or NaN.
             e0 = 1000d * XM2 / ZD2;
-            swtemp9.WriteLine("$e_0=\\frac{{M_2}}{{N_2}}=\\frac{{{0,8:F2}\\times10^6}}{{{1,9:F0}}}={2,6:F1}mm$\\\\[9pt]", XM2, 1000f * ZD2, e0);
+            swtemp9.WriteLine("$e_0=\\frac{{M_2}}{{N_2}}=\\frac{{{0,8:F2}\\times10^6}}{{{1,9:F0} }}={2,6:F1}mm$\\\\[9pt]", XM2, 1000f * ZD2, e0);
             swtemp9.WriteLine("大小偏心初步判定\\\\[9pt]");
             // This is the large-eccentricity test: e0 is compared with h/2 - a. Only this branch
             // goes on to the strengthened check.
@@ -116,7 +116,7 @@ namespace RalreLor
                 {
                     swtemp9.WriteLine("$x<2a'_s$取$x=2a'_s={0,3}mm$\\\\[9pt]", IAB + IAB);
                     capacity = fsd * AS * (h0 - IAB) / esPrime;
-                    swtemp9.WriteLine("$N_u=\\frac{{f_{{sd}}A_s(h_0-a'_s)}}{{e'_s}}=\\frac{{{0,4:F0}\\times{1,8:F1}\\times({2,4}-{3,3})}}{{{4,8:F1}}}={5,12:F0}N$\\\\[9pt]", fsd, AS,
+                    swtemp9.WriteLine("$N_u=\\frac{{f_{{sd}}A_s(h_0-a'_s)}}{{e'_s}}=\\frac{{{0,4:F0}\\times{1,8:F1}\\times({2,4}-{3,3})}}{{{4,8:F1} }}={5,12:F0}N$\\\\[9pt]", fsd, AS,
                                                     IH - IA, IAB,
                                                     esPrime, capacity);
                 }
@@ -163,12 +163,12 @@ namespace RalreLor
                     if (fiberStiffness <= 214000d)
                     {
                         km1 = 1d - fiberStiffness / 428000d;
-                        swtemp9.WriteLine("$n_fE_ft_f\\leq 214000,\\ k_{{m1}}=1-\\frac{{{0,9:F0}}}{{428000}}={1,5:F3}$\\\\[9pt]", fiberStiffness, km1);
+                        swtemp9.WriteLine("$n_fE_ft_f\\leq 214000,\\ k_{{m1}}=1-\\frac{{{0,9:F0} }}{{428000}}={1,5:F3}$\\\\[9pt]", fiberStiffness, km1);
                     }
                     else
                     {
                         km1 = 1d - 107000d / fiberStiffness;
-                        swtemp9.WriteLine("$n_fE_ft_f>214000,\\ k_{{m1}}=1-\\frac{{107000}}{{{0,9:F0}}}={1,5:F3}$\\\\[9pt]", fiberStiffness, km1);
+                        swtemp9.WriteLine("$n_fE_ft_f>214000,\\ k_{{m1}}=1-\\frac{{107000}}{{{0,9:F0} }}={1,5:F3}$\\\\[9pt]", fiberStiffness, km1);
                     }
                     km = km1;
                     // Both writers are closed before GETRM2 and reopened in append mode
@@ -191,7 +191,7 @@ namespace RalreLor
                     swtemp9.WriteLine("纤维带强度折减因子取$\\kappa_{{m1}},\\ \\kappa_{{m2}}$较小值,\\ 即$\\kappa_m={0,7:F3}$\\\\[9pt]", km);
                     fiberUltimateStrain = fiberStrength / fiberModulus;
 
-                    swtemp9.WriteLine("$\\epsilon_{{fu}}=\\frac{{{0,7:F0}}}{{{1,9:F0}}}={2,8:F4}$\\\\[9pt]", fiberStrength, fiberModulus, fiberUltimateStrain);
+                    swtemp9.WriteLine("$\\epsilon_{{fu}}=\\frac{{{0,7:F0} }}{{{1,9:F0} }}={2,8:F4}$\\\\[9pt]", fiberStrength, fiberModulus, fiberUltimateStrain);
                     // This overwrites the value INOUTINFO returned through fiberStrainLimit.
                     fiberStrainLimit = km * fiberUltimateStrain;
 
@@ -211,7 +211,7 @@ namespace RalreLor
                     // e = 200 mm.
                     e1 = XM1 * 1000d / ZD1;
 
-                    swtemp9.WriteLine("$e=\\frac{{M_{{d1}}}}{{N_{{d1}}}}=\\frac{{{0,7:F2}\\times10^3}}{{{1,9:F2}}}={2,8:F1}mm$\\\\[9pt]", XM1, ZD1, e1);
+                    swtemp9.WriteLine("$e=\\frac{{M_{{d1}}}}{{N_{{d1}}}}=\\frac{{{0,7:F2}\\times10^3}}{{{1,9:F2} }}={2,8:F1}mm$\\\\[9pt]", XM1, ZD1, e1);
                     swtemp9.WriteLine("开裂截面受压区高度\\\\[9pt]");
                     a1 = alphaEs * (AS + ASB) / IB;
 
@@ -222,8 +222,8 @@ namespace RalreLor
                     // This is the positive root of x^2 + 2A1 x - B1 = 0. It is always
                     // non-negative, because B1 is non-negative for non-negative areas and depths.
                     x1 = Math.Sqrt(a1 * a1 + b1) - a1;
-                    swtext8.WriteLine($" x1=√{{A1^2+B1}}-A1=√{{{a1,7:F1}^2+{b1,12:F1}}}-{a1,7:F1}={x1,7:F1}mm");
-                    swtemp9.WriteLine("$x_1=\\sqrt{{A^2_1+B_1}}-A_1=\\sqrt{{{0,7:F1}^2+{1,12:F1}}}-{2,7:F1}={3,7:F1}mm$\\\\[9pt]", a1, b1, a1, x1);
+                    swtext8.WriteLine($" x1=√{{A1^2+B1}}-A1=√{{{a1,7:F1}^2+{b1,12:F1} }}-{a1,7:F1}={x1,7:F1}mm");
+                    swtemp9.WriteLine("$x_1=\\sqrt{{A^2_1+B_1}}-A_1=\\sqrt{{{0,7:F1}^2+{1,12:F1} }}-{2,7:F1}={3,7:F1}mm$\\\\[9pt]", a1, b1, a1, x1);
                     swtemp9.WriteLine("计算开裂截面惯性矩\\\\[9pt]");
                     swtemp9.WriteLine("$I_{cr}=bx^3_1/3+\\alpha_{Es}A_s(h_0-x_1)^2+\\alpha_{Es}A'_s(x_1-a'_s)^2$\\\\[9pt]");
 
@@ -238,7 +238,7 @@ namespace RalreLor
                     epsC1 = 1000d * ZD1 * e1 * x1 / (concreteModulus * icr);
 
                     swtemp9.WriteLine("$\\epsilon_{c1}=\\frac{N_{d1}e_0x_1}{E_cI_{cr}}$");
-                    swtemp9.WriteLine("$=\\frac{{{0,12:F0}\\times{1,8:F1}\\times{2,8:F1}}}{{{3,9:F0}\\times{4,9:F3}\\times10^9}}={5,12:F7}$\\\\[9pt]", 1000d * ZD1, e1, x1, concreteModulus,
+                    swtemp9.WriteLine("$=\\frac{{{0,12:F0}\\times{1,8:F1}\\times{2,8:F1} }}{{{3,9:F0}\\times{4,9:F3}\\times10^9}}={5,12:F7}$\\\\[9pt]", 1000d * ZD1, e1, x1, concreteModulus,
                                                                                      icr / 1000000000d,
                                                                                      epsC1);
                     swtemp9.WriteLine("加固后，受压区高度和纤维板材应变按下式计算\\\\[9pt]");
@@ -284,7 +284,7 @@ namespace RalreLor
                     // non-zero. A zero x gives an infinite strain.
                     fiberStrain = 0.0033 * (beta * IH - x) / x - epsC1 * (IH - x1) / x1;
                     swtemp9.WriteLine("$\\epsilon_{f}=\\frac{\\beta h-x}{x}\\epsilon_{cu}-\\frac{h-x_1}{x_1}\\epsilon_{c1}$\\\\[9pt]");
-                    swtemp9.WriteLine("$=\\frac{{{0,4:F2}\\times{1,4}-{2,7:F1}}}{{{3,7:F1}}}\\times0.0033-\\frac{{{4,4}-{5,7:F1}}}{{{6,8:F1}}}\\times{7,9:F6}={8,9:F6}$\\\\[9pt]", beta, IH, x, x, IH, x1, x1, epsC1, fiberStrain);
+                    swtemp9.WriteLine("$=\\frac{{{0,4:F2}\\times{1,4}-{2,7:F1} }}{{{3,7:F1} }}\\times0.0033-\\frac{{{4,4}-{5,7:F1} }}{{{6,8:F1} }}\\times{7,9:F6}={8,9:F6}$\\\\[9pt]", beta, IH, x, x, IH, x1, x1, epsC1, fiberStrain);
                     // Above 0.007 the stress is taken at 0.007 × E_f, independent of the [ε_f]
                     // limit computed earlier.
                     if (fiberStrain <= 0.007)

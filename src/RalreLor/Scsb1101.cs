@@ -200,7 +200,7 @@ namespace RalreLor
                     // important ones (KZY 1). Any other KZY skips this check. For example, ξb =
                     // 0.518 gives 0.4921 and 0.4662.
                     Z = AS1 / MC;
-                    T8.WriteLine("$\\xi=\\frac{{x}}{{h_0}}=\\frac{{{0,7:F1}}}{{{1,4}}}={2,5:F3}", AS1, IH - IA, Z);
+                    T8.WriteLine("$\\xi=\\frac{{x}}{{h_0}}=\\frac{{{0,7:F1} }}{{{1,4}}}={2,5:F3}", AS1, IH - IA, Z);
                     if (KZY == 0)
                     {
                         if (Z <= 0.95 * XI)
@@ -255,7 +255,7 @@ namespace RalreLor
                             // Force equilibrium: the rope force equals the concrete compression
                             // minus the net force of the existing tension and compression steel.
                             AR = (FR * FCD * IB * A1 - FY * (AS - ASB)) / FRK;
-                            T8.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,6:F1}-{4,4:F0}\\times({5,7:F1}-{6,7:F1})}}{{{7,6:F0}}}={8,8:F2}mm^2$\\\\[9pt]", FR, FCD, IB, A1, FY, AS, ASB, FRK, AR);
+                            T8.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,6:F1}-{4,4:F0}\\times({5,7:F1}-{6,7:F1})}}{{{7,6:F0} }}={8,8:F2}mm^2$\\\\[9pt]", FR, FCD, IB, A1, FY, AS, ASB, FRK, AR);
                             M.WriteLine(" Ar=[Fc0×b×x-Fy(As-A's)]/Fr={0,8:F2}mm^2", AR);
                         }
                         else
@@ -264,14 +264,14 @@ namespace RalreLor
                             {
                                 T8.WriteLine("$A_{r}=\\frac{\\alpha_1f_{c0}b'_fx-f_{y0}(A_{s0}-A'_{s0})}{f_{r}}$\\\\[9pt]");
                                 AR = (FR * FCD * IBF * A1 - FY * (AS - ASB)) / FRK;
-                                T8.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,6:F1}-{4,4:F0}\\times({5,7:F1}-{6,7:F1})}}{{{7,6:F0}}}={8,8:F2}mm^2$\\\\[9pt]", FR, FCD, IBF, A1, FY, AS, ASB, FRK, AR);
+                                T8.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,6:F1}-{4,4:F0}\\times({5,7:F1}-{6,7:F1})}}{{{7,6:F0} }}={8,8:F2}mm^2$\\\\[9pt]", FR, FCD, IBF, A1, FY, AS, ASB, FRK, AR);
                                 M.WriteLine(" Ar=[Fc0×b'f×x-Fy(As-A's)]/Fr={0,8:F2}mm^2", AR);
                             }
                             else
                             {
                                 T8.WriteLine("$A_{r}=\\frac{\\alpha_1f_{c0}(b'_f-b)h'_f+\\alpha_1f_{c0}bx-f_{y0}(A_{s0}-A'_{s0})}{f_{r}}$\\\\[9pt]");
                                 AR = (FR * FCD * (IBF - IB) * IHF + FR * FCD * IB * A1 - FY * (AS - ASB)) / FRK;
-                                T8.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,4}+{4,4:F2}\\times{5,4:F1}\\times{6,4}\\times{7,6:F1}-{8,4:F0}\\times({9,7:F1}-{10,7:F1})}}{{{11,6:F0}}}$\\\\[9pt]", FR, FCD, IBF - IB, IHF, FR, FCD, IB, A1, FY, AS, ASB, FRK);
+                                T8.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,4}+{4,4:F2}\\times{5,4:F1}\\times{6,4}\\times{7,6:F1}-{8,4:F0}\\times({9,7:F1}-{10,7:F1})}}{{{11,6:F0} }}$\\\\[9pt]", FR, FCD, IBF - IB, IHF, FR, FCD, IB, A1, FY, AS, ASB, FRK);
                                 T8.WriteLine("\\indent$={0,8:F2}mm^2$\\\\[9pt]", AR);
                                 M.WriteLine(" Ar={{Fc0×[(b'f-b)×h'f+bx]-Fy(As-A's)}}/Fr={0,8:F2}mm^2", AR);
                             }

@@ -167,7 +167,7 @@ namespace RalreLor
                 m_streamWriter1.WriteLine(" a=(Fy×As×a0+Fr×Arc×Acd)/(Fy×As+Fr×Arc+Fr×Ard)={0,6:F1}mm", HS);
 
                 m_streamWriter.WriteLine("$a=\\frac{f_{y0}A_{s0}a_0+f_{rc}A_{rc}a_c+f_{rd}A_{rd}0}{f_{y0}A_{s0}+f_{rc}A_{rc}+f_{rd}A_{rd}}$\\\\[9pt]");
-                m_streamWriter.WriteLine("$=\\frac{{{0,4:F0}\\times{1,7:F1}\\times{2,3}+{3,6:F0}\\times{4,7:F2}\\times{5,5:F1}+0}}{{{6,4:F0}\\times{7,7:F1}+{8,6:F0}\\times{9,7:F2}+{10,6:F0}\\times{11,7:F2}}}={12,6:F1}mm$\\\\[9pt]",
+                m_streamWriter.WriteLine("$=\\frac{{{0,4:F0}\\times{1,7:F1}\\times{2,3}+{3,6:F0}\\times{4,7:F2}\\times{5,5:F1}+0}}{{{6,4:F0}\\times{7,7:F1}+{8,6:F0}\\times{9,7:F2}+{10,6:F0}\\times{11,7:F2} }}={12,6:F1}mm$\\\\[9pt]",
                                         FYTOP, AS, IIA, FC2, UD8, d2, FYTOP, AS, FC2, UD8, FC2, GBGHUDASGSS, HS);
 
                 // RS is replaced here: h0 now uses the combined centroid HS instead of the bar
@@ -185,7 +185,7 @@ namespace RalreLor
                 {
                     m_streamWriter.WriteLine("$x=\\frac{f_{y0}A_{s0}+f_rA_r-f'_{y0}A'_s}{\\alpha_1f_{c0}b}$\\\\[9pt]");
                     X = (FYTOP * AS + FC2 * DGA - FYTOP * ASB) / (T_JZND * FCD * IB);
-                    m_streamWriter.WriteLine("$x=\\frac{{{0,4:F0}\\times{1,7:F1}+{2,6:F0}\\times{3,7:F2}-{4,4:F0}\\times{5,7:F1}}}{{{6,4:F2}\\times{7,4:F1}\\times{8,4}}}={9,7:F1}mm$\\\\[9pt]",
+                    m_streamWriter.WriteLine("$x=\\frac{{{0,4:F0}\\times{1,7:F1}+{2,6:F0}\\times{3,7:F2}-{4,4:F0}\\times{5,7:F1} }}{{{6,4:F2}\\times{7,4:F1}\\times{8,4}}}={9,7:F1}mm$\\\\[9pt]",
                                 FYTOP, AS, FC2, DGA, FYTOP, ASB, T_JZND, FCD, IB, X);
                     m_streamWriter1.WriteLine(" x=(Fy×As+Fr×Ar-Fy×A's)/(α1×Fc×b)={0,8:F1}mm", X);
                     // The 2a' clamp applies only when compression steel is present (A's ≥ 0.1). A
@@ -217,7 +217,7 @@ namespace RalreLor
                     m_streamWriter.WriteLine("$x=\\frac{f_{y0}A_{s0}+f_rA_r-f'_{y0}A'_s}{\\alpha_1f_{c0}b'_f}$\\\\[9pt]");
                     X = (FYTOP * AS + FC2 * DGA - FYTOP * ASB) / (T_JZND * FCD * IBF);
                     m_streamWriter1.WriteLine(" x=(Fy×As+Fr×Ar-Fy×A's)/(α1×Fc×b'f)={0,8:F1}mm", X);
-                    m_streamWriter.WriteLine("$=\\frac{{{0,4:F0}\\times{1,7:F1}+{2,6:F0}\\times{3,7:F2}-{4,4:F0}\\times{5,7:F1}}}{{{6,4:F2}\\times{7,4:F1}\\times{8,4}}}={9,7:F1}mm$\\\\[9pt]",
+                    m_streamWriter.WriteLine("$=\\frac{{{0,4:F0}\\times{1,7:F1}+{2,6:F0}\\times{3,7:F2}-{4,4:F0}\\times{5,7:F1} }}{{{6,4:F2}\\times{7,4:F1}\\times{8,4}}}={9,7:F1}mm$\\\\[9pt]",
                                             FYTOP, AS, FC2, DGA, FYTOP, ASB, T_JZND, FCD, IBF, X);
 
                     // In the T branch, x is not clamped to 2a'. A first-kind section takes moments
@@ -373,7 +373,7 @@ namespace RalreLor
             X_BH0 = X / (IH - IA);
             // The $ opened here stays open. The ξ-limit line written below closes it, so it only
             // closes when KZY is 0 or 1.
-            m_streamWriter.WriteLine("$\\xi=\\frac{{x}}{{h_{{00}}}}=\\frac{{{0,7:F1}}}{{{1,4}}}={2,5:F3}", X, IH - IA, X_BH0);
+            m_streamWriter.WriteLine("$\\xi=\\frac{{x}}{{h_{{00}}}}=\\frac{{{0,7:F1} }}{{{1,4}}}={2,5:F3}", X, IH - IA, X_BH0);
             m_streamWriter1.WriteLine(" ξ=x/h00={0,7:F1}/{1,4}={2,5:F3}", X, IH - IA, X_BH0);
             // KZY 0 limits ξ to 0.95ξb and KZY 1 to 0.90ξb. Any other value skips the check and
             // leaves X unchanged. Above the limit, x becomes the limit times IH - IA, e.g.

@@ -87,7 +87,7 @@ namespace RalreLor
                 sw.WriteLine("$\\alpha_{cv}=0.7$\\\\[9pt]");
             }
             double V0 = acv * ft * IB * h0 + fyv * ASV * h0 / JS;
-            sw.WriteLine("$V_{{b0}}=\\alpha_{{cv}}f_tbh_0+f_{{yv}}\\frac{{A_{{sv}}}}{{s}}h_0={0,5:F3}\\times{1,5:F2}\\times{2,4}\\times{3,5:F0}+{4,4:F0}\\times\\frac{{{5,6:F1}}}{{{6,4}}}\\times{3,5:F0}={7,9:F2}kN$\\\\[9pt]",
+            sw.WriteLine("$V_{{b0}}=\\alpha_{{cv}}f_tbh_0+f_{{yv}}\\frac{{A_{{sv}}}}{{s}}h_0={0,5:F3}\\times{1,5:F2}\\times{2,4}\\times{3,5:F0}+{4,4:F0}\\times\\frac{{{5,6:F1} }}{{{6,4}}}\\times{3,5:F0}={7,9:F2}kN$\\\\[9pt]",
                 acv, ft, IB, h0, fyv, ASV, JS, V0 / 1000.0);
             sw1.WriteLine(" Vb0=αcv×Ft×b×h0+Fyv×Asv/s×h0={0,9:F2}kN", V0 / 1000.0);
 
@@ -110,7 +110,7 @@ namespace RalreLor
                 else
                 {
                     double sr = psi * fr * Ar * IHF / (V - V0);
-                    sw.WriteLine("$s_r\\le\\frac{{\\psi_{{vb}}f_rA_rh_r}}{{V-V_{{b0}}}}=\\frac{{{0,4:F2}\\times{1,5:F0}\\times{2,6:F2}\\times{3,4}}}{{{4,9:F0}-{5,9:F0}}}={6,7:F1}mm$\\\\[9pt]",
+                    sw.WriteLine("$s_r\\le\\frac{{\\psi_{{vb}}f_rA_rh_r}}{{V-V_{{b0}}}}=\\frac{{{0,4:F2}\\times{1,5:F0}\\times{2,6:F2}\\times{3,4}}}{{{4,9:F0}-{5,9:F0} }}={6,7:F1}mm$\\\\[9pt]",
                         psi, fr, Ar, IHF, V, V0, sr);
                     sw1.WriteLine(" sr≤ψvb×Fr×Ar×hr/(V-Vb0)={0,7:F1}mm", sr);
                     TXT = string.Format("Vb0={0:F2}kN,钢丝绳间距sr≤{1:F1}mm", V0 / 1000.0, sr);
@@ -120,7 +120,7 @@ namespace RalreLor
             {
                 double Vbr = psi * fr * Ar * IHF / VB;
                 double Vu = Math.Min(V0 + Vbr, VSIZE);
-                sw.WriteLine("$V_{{br}}={0,4:F2}\\times{1,5:F0}\\times{2,6:F2}\\times\\frac{{{3,4}}}{{{4,4:F0}}}={5,9:F2}kN$\\\\[9pt]", psi, fr, Ar, IHF, VB, Vbr / 1000.0);
+                sw.WriteLine("$V_{{br}}={0,4:F2}\\times{1,5:F0}\\times{2,6:F2}\\times\\frac{{{3,4}}}{{{4,4:F0} }}={5,9:F2}kN$\\\\[9pt]", psi, fr, Ar, IHF, VB, Vbr / 1000.0);
                 sw.WriteLine("$V_u=\\min(V_{{b0}}+V_{{br}},[V])={0,9:F2}kN$\\\\[9pt]", Vu / 1000.0);
                 sw1.WriteLine(" Vbr=ψvb×Fr×Ar×hr/sr={0,9:F2}kN; Vu={1,9:F2}kN", Vbr / 1000.0, Vu / 1000.0);
                 TXT = string.Format("Vb0={0:F2}kN,Vbr={1:F2}kN,Vu={2:F2}kN", V0 / 1000.0, Vbr / 1000.0, Vu / 1000.0);

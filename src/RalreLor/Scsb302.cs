@@ -235,7 +235,7 @@ internal class Scsb302
             // acts at h'f/2 and the web b·x acts at x/2. Example: b'f=600, b=250, h'f=100, x=150
             // gives (35000·50+37500·75)/72500 ≈ 62.9 mm.
             num12 = (0.5 * (double) (IBF - IB) * (double) IHF * (double) IHF + 0.5 * (double) IB * num21 * num21) / ((double) (IBF - IB) * (double) IHF + (double) IB * num21);
-            streamWriter2.WriteLine("$=\\frac{{({0,4}-{1,4})\\times{2,4}^2/2+{3,4}\\times{4,7:F1}^2/2}}{{({5,4}-{6,4})\\times{7,4}+{8,4}\\times{9,7:F1}}}={10,7:F1}mm$\\\\[9pt]", (object) IBF, (object) IB, (object) IHF, (object) IB, (object) num21, (object) IBF, (object) IB, (object) IHF, (object) IB, (object) num21, (object) num12);
+            streamWriter2.WriteLine("$=\\frac{{({0,4}-{1,4})\\times{2,4}^2/2+{3,4}\\times{4,7:F1}^2/2}}{{({5,4}-{6,4})\\times{7,4}+{8,4}\\times{9,7:F1} }}={10,7:F1}mm$\\\\[9pt]", (object) IBF, (object) IB, (object) IHF, (object) IB, (object) num21, (object) IBF, (object) IB, (object) IHF, (object) IB, (object) num21, (object) num12);
             streamWriter1.WriteLine(" 受压区形心至截面上边缘的距离y'0={0,7:F1}mm", (object) num12);
             streamWriter2.WriteLine("$\\Delta M=M-f_{y0}A_{s0}(h_0-y'_0)$\\\\[9pt]");
             num7 = XM2 * 1000000.0 - (double) AS * fsd1 * (num2 - num12);
@@ -313,7 +313,7 @@ internal class Scsb302
         // The denominator is σc,min minus a loss of 0.05·σcon. Example: ΔN=96156 N, σc,min=240 and
         // σl=12 give 96156/228 ≈ 421.7 mm².
         double num31 = num26 / (num29 - num30);
-        streamWriter2.WriteLine("$A_{{pt}}=\\frac{{\\Delta N}}{{\\sigma_{{c,min}}-\\sigma_l}}=\\frac{{{0,9:F0}}}{{{1,6:F2}-{2,6:F2}}}={3,7:F1}mm^2$\\\\[9pt]", (object) num26, (object) num29, (object) num30, (object) num31);
+        streamWriter2.WriteLine("$A_{{pt}}=\\frac{{\\Delta N}}{{\\sigma_{{c,min}}-\\sigma_l}}=\\frac{{{0,9:F0} }}{{{1,6:F2}-{2,6:F2} }}={3,7:F1}mm^2$\\\\[9pt]", (object) num26, (object) num29, (object) num30, (object) num31);
         // This is the area per bar, so NBAR must be positive.
         double APT = num31 / (double) NBAR;
         // text8.tex is closed around IFINDSD and reopened in append mode, the same pattern as

@@ -163,7 +163,7 @@ public static void CALLAREL0405 (int KEYID, string NMGJ, int IB, int IH, int IBF
         // X1 is the positive root of x² + 2·A1·x − B1 = 0. At that depth the first moments of the
         // concrete and of the αEs-weighted bars balance.
         X1 = Math.Sqrt(ALF21*ALF21+ALF22) - ALF21;
-        fs.WriteLine(@"$x_1=\sqrt{{{0,7:F2}^2+{1,12:F2}}}-{2,7:F2}={3,8:F2}mm$" + 
+        fs.WriteLine(@"$x_1=\sqrt{{{0,7:F2}^2+{1,12:F2} }}-{2,7:F2}={3,8:F2}mm$" + 
         @"\\[9pt]", ALF21, ALF22, ALF21, X1);
         fs2.WriteLine(" x1=√{{(A_1)^2+B_1}}-A_1={0,8:F2}mm", X1);
         double ICR1; 
@@ -197,8 +197,8 @@ public static void CALLAREL0405 (int KEYID, string NMGJ, int IB, int IH, int IBF
         // the strain dimensionless. Example: 100 kN·m, x1 200 mm, Icr 5×10^9 mm⁴ and Ec 30000 MPa
         // give 2×10^10/1.5×10^14 ≈ 0.000133.
         double EPSC1 = XM0*1000000*X1/(ICR1*EC);
-        fs.WriteLine(@"$\epsilon_{{c1}}=\frac{{M_1x_1}}{{I_{{01}}E_c}}=\frac{{{0,8:F2}\times10^6\times{1,8:F2}}}"+
-        @"{{{2,11:F2}\times10^6\times{3,9:F0}}}={4,11:F6}$" + @"\\[9pt]", 
+        fs.WriteLine(@"$\epsilon_{{c1}}=\frac{{M_1x_1}}{{I_{{01}}E_c}}=\frac{{{0,8:F2}\times10^6\times{1,8:F2} }}"+
+        @"{{{2,11:F2}\times10^6\times{3,9:F0} }}={4,11:F6}$" + @"\\[9pt]", 
         XM0, X1, ICR1/1000000, EC, EPSC1);
         fs2.WriteLine(" 加固前原构件恒载作用下跨中截面混凝土压应变ε_{{c1}}={0,11:F6}", EPSC1);
         fs2.WriteLine(" 2、粘贴钢板的估算");
@@ -327,8 +327,8 @@ public static void CALLAREL0405 (int KEYID, string NMGJ, int IB, int IH, int IBF
         // 0.00726 − 0.0008 = 0.00646.
         double EPSSP = 0.0033*(BETA*IH - XI)/(XI)
         - EPSC1*(IH - X1)/(X1);
-        fs.WriteLine(@"$=\frac{{0.0033\times({0,5:F2}\times{1,4}-{2,7:F1})}}{{{3,7:F1}}}"+
-        @"-\frac{{{4,11:F6}\times({5,4}-{6,7:F2})}}{{{7,7:F2}}}={8,9:F7}$"+@"\\[9pt]",
+        fs.WriteLine(@"$=\frac{{0.0033\times({0,5:F2}\times{1,4}-{2,7:F1})}}{{{3,7:F1} }}"+
+        @"-\frac{{{4,11:F6}\times({5,4}-{6,7:F2})}}{{{7,7:F2} }}={8,9:F7}$"+@"\\[9pt]",
         BETA, IH, XI, XI, EPSC1, IH, X1, X1, EPSSP);
         fs2.WriteLine(" 据CJJ/T239-2016式(6.2.2-2),"+" 钢板的应变为：εsp={0,9:F7}", EPSSP);
         fs2.WriteLine(" 钢板的应力为：σsp=Esp×εsp={0,8:F1}MPa", EP*EPSSP);
@@ -352,7 +352,7 @@ public static void CALLAREL0405 (int KEYID, string NMGJ, int IB, int IH, int IBF
                 // As 1500, A's 0 and fpy 215 give (715000 − 540000)/215 ≈ 814 mm².
                 ASP = (FCD*IB*XI - FSD*AS + FSD*ASB)/SGSP;
                 fs.WriteLine(@"$=\frac{{{0,4:F1}\times{1,4}\times{2,7:F1}" + @"-{3,4:F0}\times{4,8:F1}+"+
-                @"{5,4:F0}\times{6,8:F1}}}{{{7,4:F0}}}={8,8:F1}mm^2$" + @"\\[9pt]", 
+                @"{5,4:F0}\times{6,8:F1} }}{{{7,4:F0} }}={8,8:F1}mm^2$" + @"\\[9pt]", 
                 FCD, IB, XI, FSD, AS, FSD, ASB, SGSP, ASP);
             } else {
                 fs.WriteLine(@"$A_{sp}=\frac{f_{cd}bx+f_{cd}(b'_f-b)h'_f"+
@@ -361,7 +361,7 @@ public static void CALLAREL0405 (int KEYID, string NMGJ, int IB, int IH, int IBF
                 FCD*(IBF - IB)*IHF - FSD*AS + FSD*ASB)/SGSP;
                 fs.WriteLine(@"$=\frac{{{0,4:F1}\times{1,4}\times{2,7:F1}+"+
                 @"{3,4:F1}\times({4,5}-{5,4})\times{6,4}-{7,4:F0}\times{8,8:F1}"+
-                @"+{9,4:F0}\times{10,8:F1}}}{{{11,4:F0}}}$" + @"\\[9pt]", 
+                @"+{9,4:F0}\times{10,8:F1} }}{{{11,4:F0} }}$" + @"\\[9pt]", 
                 FCD, IB, XI, FCD, IBF, IB, IHF, FSD, AS, FSD, ASB, SGSP);
                 fs.WriteLine(@"$={0,8:F1}mm^2$"+@"\\[9pt]", ASP);
             }
@@ -374,7 +374,7 @@ public static void CALLAREL0405 (int KEYID, string NMGJ, int IB, int IH, int IBF
             double MTI = 100*(XM2 - 0.000001*MUO)/(0.000001*MUO);
             fs2.WriteLine(" 弯矩提高系数：{0,7:F1}%", MTI);
             fs.WriteLine(@"弯矩提高系数：" + @"\\[9pt]");
-            fs.WriteLine(@"$\frac{{M-M_{{u0}}}}{{M_{{u0}}}}\times100\%=\frac{{{0,9:F2}-{1,9:F2}}}{{{2,9:F2}}}"+
+            fs.WriteLine(@"$\frac{{M-M_{{u0}}}}{{M_{{u0}}}}\times100\%=\frac{{{0,9:F2}-{1,9:F2} }}{{{2,9:F2} }}"+
             @"\times100\%={3,7:F1}\%$", XM2, 0.000001*MUO, 0.000001*MUO, MTI);
             TXT = string.Format("Mu0={0,7:F1}kN·m,提高{1,5:F1}%,需要的钢板截面积Asp={2,7:F1}mm^2", 
                 MUO/1000000, MTI, ASP);
@@ -414,8 +414,8 @@ public static void XLT2AB(int IAB, int IH, double A1, double AS,
     X = ( IAB + IAB);
     double EPSSP = 0.0033*(BETA*IH - X)/(X) - EPSC1*(IH - X1)/(X1);
     fs.WriteLine(@"$\epsilon_{sp}=\frac{\epsilon_{cu}(\beta h-x)}{x}-\frac{\epsilon_{c1}(h-x_1)}{x_1}$" + @"\\[9pt]");
-    fs.WriteLine(@"$=\frac{{0.0033\times({0,5:F2}\times{1,4}-{2,5:F1})}}{{{3,5:F1}}}"+
-    @"-\frac{{{4,8:F5}\times({5,4}-{6,7:F1})}}{{{7,7:F1}}}={8,8:F5}$" + @"\\[9pt]", 
+    fs.WriteLine(@"$=\frac{{0.0033\times({0,5:F2}\times{1,4}-{2,5:F1})}}{{{3,5:F1} }}"+
+    @"-\frac{{{4,8:F5}\times({5,4}-{6,7:F1})}}{{{7,7:F1} }}={8,8:F5}$" + @"\\[9pt]", 
     BETA, IH, X, X, EPSC1, IH, X1, X1, EPSSP);
     fs.WriteLine(@"$\epsilon_{{sp}}E_{{sp}}={0,8:F5}\times{1,9:F0}={2,9:F1}MPa$" + @"\\[9pt]", 
     EPSSP, ESP, ESP*EPSSP);

@@ -348,7 +348,7 @@ namespace RalreLor
                     // One strength, FY0, is used for both tension and compression bars, and FSP
                     // for both the bottom plate and the top compression steel. RES is α1.
                     X1 = (JRS * FSP * ASP + FY0 * AS - FY0 * ASB - FSP * ASPB) / (RES * FC0 * IB);
-                    F2.WriteLine(@"$\indent=\frac{{{0,5:F2}\times{1,4:F0}\times{2,9:F1}+{3,4:F0}\times{4,9:F1}-{5,4:F0}\times{6,9:F1}-{7,4:F0}\times{8,9:F1}}}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$" + @"\\[9pt]",
+                    F2.WriteLine(@"$\indent=\frac{{{0,5:F2}\times{1,4:F0}\times{2,9:F1}+{3,4:F0}\times{4,9:F1}-{5,4:F0}\times{6,9:F1}-{7,4:F0}\times{8,9:F1} }}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$" + @"\\[9pt]",
                       JRS, FSP, ASP, FY0, AS, FY0, ASB, FSP,
                       ASPB, RES, FC0, IB, X1);
                     F4.WriteLine(" x0=(ψsp×Fpy×Asp+Fy×As-Fy×Asb-Fpy×Aspb)/(α1×Fc×B)={0,7:F1}mm", X1);
@@ -361,7 +361,7 @@ namespace RalreLor
                     // and concrete terms are unchanged.
                     X1 = (ABC * JRS * FSP * ASP + FY0 * AS - FY0 * ASB - ABC * FSP * ASPB) / (RES * FC0 * IB);
 
-                    F2.WriteLine(@"$\indent=\frac{{{0,6:F4}\times{1,5:F2}\times{2,4:F0}\times{3,9:F1}+{4,4:F0}\times{5,9:F1}-{6,4:F0}\times{7,9:F1}-{8,6:F4}\times{9,4:F0}\times{10,9:F1}}}{{{11,4:F2}\times{12,4:F1}\times{13,4}}}={14,7:F1}mm$" + @"\\[9pt]",
+                    F2.WriteLine(@"$\indent=\frac{{{0,6:F4}\times{1,5:F2}\times{2,4:F0}\times{3,9:F1}+{4,4:F0}\times{5,9:F1}-{6,4:F0}\times{7,9:F1}-{8,6:F4}\times{9,4:F0}\times{10,9:F1} }}{{{11,4:F2}\times{12,4:F1}\times{13,4}}}={14,7:F1}mm$" + @"\\[9pt]",
                       ABC, JRS, FSP, ASP, FY0, AS, FY0, ASB, ABC, FSP,
                       ASPB, RES, FC0, IB, X1);
                     F4.WriteLine(" x0=(γRa×ψsp×Fpy×Asp+Fy×As-Fy×Asb-γRa×Fpy×Aspb)/(α1×Fc×B)={0,7:F1}mm", X1);
@@ -375,7 +375,7 @@ namespace RalreLor
                     //受拉区粘钢板
                     F2.WriteLine(@"$x_0=\frac{\psi_{sp}f_{sp}A_{sp}+f_{y0}A_{s0}-f'_{y0}A'_{s0}-f'_{sp}A'_{sp}}{\alpha_1f_{c0}b'_f}$" + @"\\[9pt]");
                     X1 = (JRS * FSP * ASP + FY0 * AS - FY0 * ASB - FSP * ASPB) / (RES * FC0 * IBF);
-                    F2.WriteLine(@"$\indent=\frac{{{0,5:F2}\times{1,4:F0}\times{2,9:F1}+{3,4:F0}\times{4,9:F1}-{5,4:F0}\times{6,9:F1}-{7,4:F0}\times{8,9:F1}}}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$" + @"\\[9pt]",
+                    F2.WriteLine(@"$\indent=\frac{{{0,5:F2}\times{1,4:F0}\times{2,9:F1}+{3,4:F0}\times{4,9:F1}-{5,4:F0}\times{6,9:F1}-{7,4:F0}\times{8,9:F1} }}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$" + @"\\[9pt]",
                       JRS, FSP, ASP, FY0, AS, FY0, ASB, FSP,
                       ASPB, RES, FC0, IBF, X1);
                     F4.WriteLine(" x0=(ψsp×Fpy×Asp+Fy×As-Fy×Asb-Fpy×Aspb)/(α1×Fc×B'f)={0,7:F1}mm", X1);
@@ -389,7 +389,7 @@ namespace RalreLor
                         F2.WriteLine(@"$x_0=\frac{\psi_{sp}f_{sp}A_{sp}+f_{y0}A_{s0}-\alpha_1f_{c0}(b'_f-b)h'_f-f'_{y0}A'_{s0}-f'_{sp}A'_{sp}}{\alpha_1f_{c0}b}$" + @"\\[9pt]");
                         X1 = (JRS * FSP * ASP + FY0 * AS - RES * FC0 * (IBF - IB) * IHF - FY0 * ASB - FSP * ASPB) / (RES * FC0 * IB);
                         F2.WriteLine(@"\begin{small}");
-                        F2.WriteLine(@"$\indent=\frac{{{0,5:F2}\times{1,4:F0}\times{2,9:F1}+{3,4:F0}\times{4,9:F1}-{5,4:F2}\times{6,4:F1}\times({7,4}-{8,4})\times{9,3}-{10,4:F0}\times{11,9:F1}-{12,4:F0}\times{13,9:F1}}}{{{14,4:F2}\times{15,4:F1}\times{16,4}}}$"+@"\\[9pt]",
+                        F2.WriteLine(@"$\indent=\frac{{{0,5:F2}\times{1,4:F0}\times{2,9:F1}+{3,4:F0}\times{4,9:F1}-{5,4:F2}\times{6,4:F1}\times({7,4}-{8,4})\times{9,3}-{10,4:F0}\times{11,9:F1}-{12,4:F0}\times{13,9:F1} }}{{{14,4:F2}\times{15,4:F1}\times{16,4}}}$"+@"\\[9pt]",
                           JRS, FSP, ASP, FY0, AS, RES, FC0, IBF, IB, IHF, FY0, ASB, FSP, ASPB, RES, FC0, IB);
                         F2.WriteLine(@"\end{small}");
                         F2.WriteLine(@"$\indent={0,7:F1}mm$" + @"\\[9pt]", X1);
@@ -401,7 +401,7 @@ namespace RalreLor
                     //受拉区粘钢板
                     F2.WriteLine(@"$x_0=\frac{\gamma_{Ra}\psi_{sp}f_{sp}A_{sp}+f_{y0}A_{s0}-f'_{y0}A'_{s0}-\gamma_{Ra}f'_{sp}A'_{sp}}{\alpha_1f_{c0}b'_f}$" + @"\\[9pt]");
                     X1 = (ABC * JRS * FSP * ASP + FY0 * AS - FY0 * ASB - ABC * FSP * ASPB) / (RES * FC0 * IBF);
-                    F2.WriteLine(@"$\indent=\frac{{{0,6:F4}\times{1,5:F2}\times{2,4:F0}\times{3,9:F1}+{4,4:F0}\times{5,9:F1}-{6,4:F0}\times{7,9:F1}-{8,6:F4}\times{9,4:F0}\times{10,9:F1}}}{{{11,4:F2}\times{12,4:F1}\times{13,4}}}={14,7:F1}mm$" + @"\\[9pt]",
+                    F2.WriteLine(@"$\indent=\frac{{{0,6:F4}\times{1,5:F2}\times{2,4:F0}\times{3,9:F1}+{4,4:F0}\times{5,9:F1}-{6,4:F0}\times{7,9:F1}-{8,6:F4}\times{9,4:F0}\times{10,9:F1} }}{{{11,4:F2}\times{12,4:F1}\times{13,4}}}={14,7:F1}mm$" + @"\\[9pt]",
                       ABC, JRS, FSP, ASP, FY0, AS, FY0, ASB, ABC, FSP,
                       ASPB, RES, FC0, IBF, X1);
                     F4.WriteLine(" x0=(γRa×ψsp×Fpy×Asp+Fy×As-Fy×Asb-γRa×Fpy×Aspb)/(α1×Fc×B'f)={0,7:F1}mm", X1);
@@ -411,7 +411,7 @@ namespace RalreLor
                         F2.WriteLine(@"$x_0=\frac{\gamma_{Ra}\psi_{sp}f_{sp}A_{sp}+f_{y0}A_{s0}-\alpha_1f_{c0}(b'_f-b)h'_f-f'_{y0}A'_{s0}-\gamma_{Ra}f'_{sp}A'_{sp}}{\alpha_1f_{c0}b}$" + @"\\[9pt]");
                         X1 = (ABC * JRS * FSP * ASP + FY0 * AS - RES * FC0 * (IBF - IB) * IHF - FY0 * ASB - ABC * FSP * ASPB) / (RES * FC0 * IB);
                         F2.WriteLine(@"\begin{small}");
-                        F2.WriteLine(@"$\indent=\frac{{{0,6:F4}\times{1,5:F2}\times{2,4:F0}\times{3,9:F1}+{4,4:F0}\times{5,9:F1}-{6,4:F2}\times{7,4:F1}\times({8,4}-{9,4})\times{10,3}-{11,4:F0}\times{12,9:F1}-{13,6:F4}\times{14,4:F0}\times{15,9:F1}}}{{{16,4:F2}\times{17,4:F1}\times{18,4}}}$" + @"\\[9pt]",
+                        F2.WriteLine(@"$\indent=\frac{{{0,6:F4}\times{1,5:F2}\times{2,4:F0}\times{3,9:F1}+{4,4:F0}\times{5,9:F1}-{6,4:F2}\times{7,4:F1}\times({8,4}-{9,4})\times{10,3}-{11,4:F0}\times{12,9:F1}-{13,6:F4}\times{14,4:F0}\times{15,9:F1} }}{{{16,4:F2}\times{17,4:F1}\times{18,4}}}$" + @"\\[9pt]",
                         ABC, JRS, FSP, ASP, FY0, AS, RES, FC0, IBF, IB, IHF, FY0, ASB, ABC, FSP, ASPB, RES, FC0, IB);
                         F2.WriteLine(@"\end{small}");
                         F2.WriteLine(@"$\indent={0,7:F1}mm$" + @"\\[9pt]", X1);
@@ -465,7 +465,7 @@ namespace RalreLor
                     // 500, x = 100, εsp,0 = 8.15E-4, fsp = 300 give (0.0132 - 0.0033 -
                     // 0.000815)/(300/206000) = 6.24, which is then capped at 1.
                     JRS = (0.0033 * 0.8 * IH / X1 - 0.0033 - EP0) / (FSP / EP);
-                    F2.WriteLine(@"\indent$=\frac{{0.8\times0.0033\times{0,4}/{1,7:F1}-0.0033-{2,6:F3}\times10^{{-4}}}}{{{3,4:F0}/{4,8:F0}}}={5,9:F5}$"+@"\\[9pt]",
+                    F2.WriteLine(@"\indent$=\frac{{0.8\times0.0033\times{0,4}/{1,7:F1}-0.0033-{2,6:F3}\times10^{{-4}}}}{{{3,4:F0}/{4,8:F0} }}={5,9:F5}$"+@"\\[9pt]",
                           IH, X1, EP0 * 1E04, FSP, EP, JRS);
                     F4.WriteLine(" ψsp=(0.8×0.0033×h/x0-0.0033-εsp0)/(Fpy/Esp)={0,9:F5}", JRS);
                 }
@@ -473,7 +473,7 @@ namespace RalreLor
                 {
                     F2.WriteLine(@"$\psi_{sp}=\frac{0.8\epsilon_{cu}h_0/x_0-\epsilon_{cu}-\epsilon_{sp,0}}{f_{sp}/E_{sp}}$" + @"\\[9pt]");
                     JRS = (0.0033 * 0.8 * (IH - IAA) / X1 - 0.0033 - EP0) / (FSP / EP);
-                    F2.WriteLine(@"\indent$=\frac{{0.8\times0.0033\times{0,4}/{1,7:F1}-0.0033-{2,6:F3}\times10^{{-4}}}}{{{3,4:F0}/{4,8:F0}}}={5,7:F4}$"+@"\\[9pt]",
+                    F2.WriteLine(@"\indent$=\frac{{0.8\times0.0033\times{0,4}/{1,7:F1}-0.0033-{2,6:F3}\times10^{{-4}}}}{{{3,4:F0}/{4,8:F0} }}={5,7:F4}$"+@"\\[9pt]",
                           IH - IAA, X1, EP0 * 1E04, FSP, EP, JRS);
                     F4.WriteLine(" ψsp=(0.8×0.0033×h0/x0-0.0033-εsp0)/(Fpy/Esp)={0,7:F3}", JRS);
                 }
@@ -498,13 +498,13 @@ namespace RalreLor
                     // more. There are no further passes.
                     X2 = (JRS * FSP * ASP + FY0 * AS - FY0 * ASB - FSP * ASPB) / (RES * FC0 * IB);
                     F4.WriteLine(" x=(ψsp×Fpy×Asp+Fy×As-Fy×Asb-Fpy×Aspb)/(α1×Fc×B)={0,7:F1}mm", X2);
-                    F2.WriteLine(@"$x=\frac{{{0,7:F3}\times{1,4:F0}\times{2,7:F1}+{3,4:F0}\times{4,7:F1}-{5,4:F0}\times{6,7:F1}-{7,4:F0}\times{8,7:F1}}}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$" + @"\\[9pt]",
+                    F2.WriteLine(@"$x=\frac{{{0,7:F3}\times{1,4:F0}\times{2,7:F1}+{3,4:F0}\times{4,7:F1}-{5,4:F0}\times{6,7:F1}-{7,4:F0}\times{8,7:F1} }}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$" + @"\\[9pt]",
                       JRS, FSP, ASP, FY0, AS, FY0, ASB, FSP, ASPB, RES, FC0, IB, X2);
                     F2.WriteLine(@"由求得的$x$求$\psi_{sp}$"+@"\\[9pt]");
-                    F2.WriteLine(@"$\psi_{{sp}}=\frac{{0.8\times0.0033\times{0,4}/{1,9:F2}-0.0033-{2,6:F3}\times10^{{-4}}}}{{{3,4:F0}/{4,8:F0}}}$" + @"\\[9pt]",
+                    F2.WriteLine(@"$\psi_{{sp}}=\frac{{0.8\times0.0033\times{0,4}/{1,9:F2}-0.0033-{2,6:F3}\times10^{{-4}}}}{{{3,4:F0}/{4,8:F0} }}$" + @"\\[9pt]",
                       IH, X2, EP0 * 1E04, FSP, EP);
                     JRS = (0.0033 * 0.8 * IH / X2 - 0.0033 - EP0) / (FSP / EP);
-                    F2.WriteLine(@"$=\frac{{{0,8:F6}-0.0033-{1,8:F6}}}{{{2,4:F0}/{3,8:F0}}}={4,7:F4}$" + @"\\[9pt]",
+                    F2.WriteLine(@"$=\frac{{{0,8:F6}-0.0033-{1,8:F6} }}{{{2,4:F0}/{3,8:F0} }}={4,7:F4}$" + @"\\[9pt]",
                       0.0033 * 0.8 * IH / X2, EP0, FSP, EP, JRS);
                     F4.WriteLine(" ψsp=(0.8×0.0033×h/x-0.0033-εsp0)/(Fpy/Esp)={0,7:F3}", JRS);
                     // If the second ψsp comes back at 1 or more, substituting again would swing
@@ -526,7 +526,7 @@ namespace RalreLor
                 if (SMA <= 0.85 * XIB)
                 {
                     F4.WriteLine(" ξ={0,7:F3}≤0.85ξb={1,6:F4}, 满足要求。", SMA, 0.85 * XIB);
-                    F2.WriteLine(@"$\xi=\frac{{x}}{{h_0}}=\frac{{{0,7:F1}}}{{{1,4}}}={2,7:F3} \leq \xi_{{fb}}=0.85\xi_b=0.85\times{3,5:F3}={4,6:F4},\ $满足要求。" + @"\\[9pt]",
+                    F2.WriteLine(@"$\xi=\frac{{x}}{{h_0}}=\frac{{{0,7:F1} }}{{{1,4}}}={2,7:F3} \leq \xi_{{fb}}=0.85\xi_b=0.85\times{3,5:F3}={4,6:F4},\ $满足要求。" + @"\\[9pt]",
                     X2, IH - IAA, SMA, XIB, 0.85 * XIB);
                 }
                 else
@@ -1080,7 +1080,7 @@ namespace RalreLor
             // x1 is the positive root of the cracked-section neutral-axis equation. Example: A1 =
             // 40, B1 = 20000 give √21600 - 40 = 106.97 mm.
             SMC = System.Math.Sqrt(SMA * SMA + SMB) - SMA;
-            F2.WriteLine(@"$x_1=\sqrt{{{0,7:F2}^2+{1,12:F2}}}-{2,7:F2}={3,8:F2}mm$" + @"\\[9pt]", SMA, SMB, SMA, SMC);
+            F2.WriteLine(@"$x_1=\sqrt{{{0,7:F2}^2+{1,12:F2} }}-{2,7:F2}={3,8:F2}mm$" + @"\\[9pt]", SMA, SMB, SMA, SMC);
             F4.WriteLine(" x1=√{{(A_1)^2+B_1}}-A_1={0,8:F2}mm", SMC);
             F2.WriteLine(@"原构件开裂截面换算截面的惯性矩$I_{cr1}$" + @"\\[9pt]");
 
@@ -1108,7 +1108,7 @@ namespace RalreLor
             // εc1 = M1·x1/(Icr1·Ec), with M1 turned into N·mm. This is the concrete strain already
             // present when the plate is bonded, and it lowers the plate strain below.
             ECC1 = XM0 * 1E06 * SMC / (SMD * EC);
-            F2.WriteLine(@"$\epsilon_{{c1}}=\frac{{M_1x_1}}{{I_{{cr1}}E_c}}=\frac{{{0,8:F2}\times10^6\times{1,8:F2}}}{{{2,11:F2}\times10^6\times{3,9:F0}}}={4,11:F6}$"+@"\\[9pt]",XM0,SMC,SMD/1E06,EC,ECC1);
+            F2.WriteLine(@"$\epsilon_{{c1}}=\frac{{M_1x_1}}{{I_{{cr1}}E_c}}=\frac{{{0,8:F2}\times10^6\times{1,8:F2} }}{{{2,11:F2}\times10^6\times{3,9:F0} }}={4,11:F6}$"+@"\\[9pt]",XM0,SMC,SMD/1E06,EC,ECC1);
             F4.WriteLine(" 加固前原构件恒载作用下跨中截面混凝土压应变ε_{{c1}}={0,11:F6}", ECC1);
 
 
@@ -1137,7 +1137,7 @@ namespace RalreLor
 
 
             F2.WriteLine(@"代入数据，上二式为：\\[9pt]");
-            F2.WriteLine(@"$\epsilon_{{sp}}=\frac{{0.0033\times({0,4:F2}\times{1,4}-x)}}{{x}}-\frac{{{2,9:F7}\times({3,4}-{4,8:F1})}}{{{5,8:F1}}}$"+@"\\[9pt]",PK,IH,ECC1,IH,SMC,SMC);
+            F2.WriteLine(@"$\epsilon_{{sp}}=\frac{{0.0033\times({0,4:F2}\times{1,4}-x)}}{{x}}-\frac{{{2,9:F7}\times({3,4}-{4,8:F1})}}{{{5,8:F1} }}$"+@"\\[9pt]",PK,IH,ECC1,IH,SMC,SMC);
             if (IBF <= IB)
             {
                 F2.WriteLine(@"${0,4:F1}\times{1,4}\times x={2,4:F0}\times{3,8:F1}+{4,9:F0}\times\epsilon_{{sp}}\times{5,8:F1}-{6,4:F0}\times{7,8:F1}$" + @"\\[9pt]", FC, IB, FY, AS, EP, ASP, FY, ASB);
@@ -1157,7 +1157,7 @@ namespace RalreLor
                 // do not depend on x. The T-section form adds the flange overhang force.
                 SMB = -FY * (AS - ASB) + EP * ASP * (0.0033 + ECC1 * (IH - SMC) / SMC);
                 F2.WriteLine(@"$B=-f_{sd}(A_s-A'_s)+E_{sp}A_{sp}(\epsilon_{cu}+\epsilon_{c1}\frac{h-x_1}{x_1})$"+@"\\[9pt]");
-                F2.WriteLine(@"$=-{0,4:F0}\times({1,8:F1}-{2,8:F1})+{3,9:F0}\times{4,9:F1}\times(0.0033+{5,9:F7}\times\frac{{{6,4}-{7,7:F1}}}{{{8,7:F1}}})$"+@"\\[9pt]",
+                F2.WriteLine(@"$=-{0,4:F0}\times({1,8:F1}-{2,8:F1})+{3,9:F0}\times{4,9:F1}\times(0.0033+{5,9:F7}\times\frac{{{6,4}-{7,7:F1} }}{{{8,7:F1} }})$"+@"\\[9pt]",
                 FY, AS, ASB, EP, ASP, ECC1, IH, SMC, SMC);
             }
             else if (IBF > IB)
@@ -1165,7 +1165,7 @@ namespace RalreLor
                 SMB = FC * (IBF - IB) * IHF - FY * (AS - ASB) + EP * ASP * (0.0033 + ECC1 * (IH - SMC) / SMC);
                 F2.WriteLine(@"$B=f_{cd}(b'_f-b)h'_f-f_{sd}(A_s-A'_s)+E_{sp}A_{sp}(\epsilon_{cu}+\epsilon_{c1}\frac{h-x_1}{x_1})$"+@"\\[9pt]");
                 F2.WriteLine(@"$={0,4:F1}\times({1,6}-{2,4})\times{3,4}-{4,4:F0}\times({5,8:F1}-{6,8:F1})$"+@"\\[9pt]",FC, IBF, IB, IHF, FY, AS, ASB);
-                F2.WriteLine(@"$+{0,9:F0}\times{1,9:F1}\times(0.0033+{2,9:F7}\times\frac{{{3,4}-{4,7:F1}}}{{{5,7:F1}}})$"+@"\\[9pt]",EP,ASP,ECC1,IH,SMC,SMC);
+                F2.WriteLine(@"$+{0,9:F0}\times{1,9:F1}\times(0.0033+{2,9:F7}\times\frac{{{3,4}-{4,7:F1} }}{{{5,7:F1} }})$"+@"\\[9pt]",EP,ASP,ECC1,IH,SMC,SMC);
             }
             F2.WriteLine(@"$={0,12:F1}N$" + @"\\[9pt]", SMB);
             // From here on X no longer holds the concrete grade. It holds the constant term C =
@@ -1185,7 +1185,7 @@ namespace RalreLor
             // The plate strain is found by putting the solved x back into the strain relation. The
             // existing-load term ECC1·(h - x1)/x1 is subtracted.
             EPSS = 0.0033 * (PK * IH - XBSP) / XBSP - ECC1 * (IH - SMC) / SMC;
-            F2.WriteLine(@"$\epsilon_{{sp}}=\frac{{0.0033\times({0,4:F2}\times{1,4}-{2,8:F1})}}{{{3,8:F1}}}-\frac{{{4,9:F7}\times({5,4}-{6,8:F1})}}{{{7,8:F1}}}={8,9:F7}$"+@"\\[9pt]",
+            F2.WriteLine(@"$\epsilon_{{sp}}=\frac{{0.0033\times({0,4:F2}\times{1,4}-{2,8:F1})}}{{{3,8:F1} }}-\frac{{{4,9:F7}\times({5,4}-{6,8:F1})}}{{{7,8:F1} }}={8,9:F7}$"+@"\\[9pt]",
             PK, IH, XBSP, XBSP, ECC1, IH, SMC, SMC, EPSS);
 
             F4.WriteLine(" 代入CJJ/T239-2016式(6.2.2-2), 钢板的应变为：εsp={0,9:F7}", EPSS);
@@ -1226,7 +1226,7 @@ namespace RalreLor
                     XBSP = (FY * AS + FSP * ASP - FC * (IBF - IB) * IHF - FY * ASB) / (FC * IB);
                     F4.WriteLine(" x=[Fs1×As+Fsp×Asp-Fcd1×(b'f-b)×h'f-Fsd×A's]/[Fcd1×b]={0,8:F1}mm", XBSP);
                     F2.WriteLine(@"$x=\frac{f_{s1}A_s+f_{sp}A_{sp}-f_{cd1}(b'_f-b)h'_f-f_{sd}A'_s},{f_{cd1}b}$" + @"\\[9pt]");
-                    F2.WriteLine(@"$=\frac{{{0,4:F0}\times{1,8:F1}+{2,4:F0}\times{3,8:F1}-{4,4:F1}\times({5,6}-{6,4})\times{7,4}-{8,4:F0}\times{9,8:F1}}}{{{10,4:F1}\times{11,4}}}={12,8:F1}mm^2$"+@"\\[9pt]",FY,AS,FSP,ASP,FC,IBF,IB,IHF,FY,ASB,FC,IB,XBSP);
+                    F2.WriteLine(@"$=\frac{{{0,4:F0}\times{1,8:F1}+{2,4:F0}\times{3,8:F1}-{4,4:F1}\times({5,6}-{6,4})\times{7,4}-{8,4:F0}\times{9,8:F1} }}{{{10,4:F1}\times{11,4}}}={12,8:F1}mm^2$"+@"\\[9pt]",FY,AS,FSP,ASP,FC,IBF,IB,IHF,FY,ASB,FC,IB,XBSP);
                 }
 
 

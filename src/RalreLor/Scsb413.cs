@@ -180,11 +180,11 @@ namespace RalreLor
             if (KDZ == 0) {
                 swOpen7.WriteLine(@"$x_0=\frac{\psi_{sp}f_{sp}A_{sp}+f_{y0}A_{s0}-f'_{y0}A'_{s0}-f'_{sp}A'_{sp}}{\alpha_1f_{c0}b}$\\[9pt]");
                 XXX = (PSPT*FPP*TSP0+FY0*AS-FY0*ASB-FPP*ASPB)/(A1*FC0*IB);
-                swOpen7.WriteLine(@"$\indent=\frac{{{0,5:F2}\times{1,4:F0}\times{2,9:F1}+{3,4:F0}\times{4,9:F1}-{5,4:F0}\times{6,9:F1}-{7,4:F0}\times{8,9:F1}}}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$\\[9pt]", PSPT, FPP, TSP0, FY0, AS, FY0, ASB, FPP, ASPB, A1, FC0, IB, XXX);
+                swOpen7.WriteLine(@"$\indent=\frac{{{0,5:F2}\times{1,4:F0}\times{2,9:F1}+{3,4:F0}\times{4,9:F1}-{5,4:F0}\times{6,9:F1}-{7,4:F0}\times{8,9:F1} }}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$\\[9pt]", PSPT, FPP, TSP0, FY0, AS, FY0, ASB, FPP, ASPB, A1, FC0, IB, XXX);
 			} else {
                 swOpen7.WriteLine(@"$x_0=\frac{0.8f_{sp}\psi_{sp}A_{sp}+f_{y0}A_{s0}-f'_{y0}A'_{s0}-0.8f'_{sp}A'_{sp}}{\alpha_1f_{c0}b}$\\[9pt]");
                 XXX = (0.8*FPP*PSPT*TSP0+FY0*AS-FY0*ASB-0.8*FPP*ASPB)/(A1*FC0*IB);
-                swOpen7.WriteLine(@"$=\frac{{0.8\times{0,4:F0}\times{1,5:F2}\times{2,7:F1}+{3,4:F0}\times{4,7:F1}-{5,4:F0}\times{6,7:F1}-0.8\times{7,4:F0}\times{8,7:F1}}}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}$\\[9pt]", FPP, PSPT, TSP0, FY0, AS, FY0, ASB, FPP, ASPB, A1, FC0, IB);
+                swOpen7.WriteLine(@"$=\frac{{0.8\times{0,4:F0}\times{1,5:F2}\times{2,7:F1}+{3,4:F0}\times{4,7:F1}-{5,4:F0}\times{6,7:F1}-0.8\times{7,4:F0}\times{8,7:F1} }}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}$\\[9pt]", FPP, PSPT, TSP0, FY0, AS, FY0, ASB, FPP, ASPB, A1, FC0, IB);
                 swOpen7.WriteLine(@"$={0,7:F1}mm$\\[9pt]", XXX);
 			}
             // An x that comes out zero or negative (compression terms outweighing tension) is
@@ -201,12 +201,12 @@ namespace RalreLor
                 // 0, f 215 gives (0.012144 - 0.0033)/0.0010437 = 8.47, which is then capped to
                 // 1.0.
                 RES = (0.8*0.0033*HF1/XXX-0.0033-EPSP0)/(FPP/EP0);
-                swOpen7.WriteLine(@"\indent$=\frac{{0.8\times0.0033\times{0,6:F1}/{1,7:F1}-0.0033-{2,7:F3}\times10^{{-4}}}}{{{3,4:F0}/{4,8:F0}}}={5,8:F4}$\\[9pt]", HF1, XXX, EPSP0*10000.0, FPP, EP0, RES);
+                swOpen7.WriteLine(@"\indent$=\frac{{0.8\times0.0033\times{0,6:F1}/{1,7:F1}-0.0033-{2,7:F3}\times10^{{-4}}}}{{{3,4:F0}/{4,8:F0} }}={5,8:F4}$\\[9pt]", HF1, XXX, EPSP0*10000.0, FPP, EP0, RES);
                 swOpen8.WriteLine(" ψsp0=(0.8×0.0033×h0/x-0.0033-εsp0)/(Fpy/Esp)={0,8:F3}", RES);
 			} else {
                 swOpen7.WriteLine(@"$\psi_{sp0}=\frac{0.8\epsilon_{cu}h_0/x-\epsilon_{cu}-\epsilon_{sp,0}}{0.8f_{sp}/E_{sp}}$\\[9pt]");
                 RES = (0.8*0.0033*HF1/XXX-0.0033-EPSP0)/(0.8*FPP/EP0);
-                swOpen7.WriteLine(@"\indent$=\frac{{0.8\times0.0033\times{0,6:F1}/{1,7:F1}-0.0033-{2,7:F3}\times10^{{-4}}}}{{0.8\times{3,4:F0}/{4,8:F0}}}={5,8:F4}$\\[9pt]", HF1, XXX, EPSP0*10000.0, FPP, EP0, RES);
+                swOpen7.WriteLine(@"\indent$=\frac{{0.8\times0.0033\times{0,6:F1}/{1,7:F1}-0.0033-{2,7:F3}\times10^{{-4}}}}{{0.8\times{3,4:F0}/{4,8:F0} }}={5,8:F4}$\\[9pt]", HF1, XXX, EPSP0*10000.0, FPP, EP0, RES);
 			}
             PSPT = RES;
             // psi is capped at 1.0. A capped value equals the starting guess, so x is kept as
@@ -222,20 +222,20 @@ namespace RalreLor
                 swOpen7.WriteLine(@"$\psi_{sp0}<1$与原假设的不相同,\ 下面重算$x$。\\[9pt]");
                 if (KDZ <= 0) {
                     XXX0 = (PSPT*FPP*TSP0+FY0*AS-FY0*ASB-FPP*ASPB)/(A1*FC0*IB);
-                    swOpen7.WriteLine(@"$x_1=\frac{{{0,7:F3}\times{1,4:F0}\times{2,7:F1}+{3,4:F0}\times{4,7:F1}-{5,4:F0}\times{6,7:F1}-{7,4:F0}\times{8,7:F1}}}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$\\[9pt]", PSPT, FPP, TSP0, FY0, AS, FY0, ASB, FPP, ASPB, A1, FC0, IB, XXX0);
+                    swOpen7.WriteLine(@"$x_1=\frac{{{0,7:F3}\times{1,4:F0}\times{2,7:F1}+{3,4:F0}\times{4,7:F1}-{5,4:F0}\times{6,7:F1}-{7,4:F0}\times{8,7:F1} }}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$\\[9pt]", PSPT, FPP, TSP0, FY0, AS, FY0, ASB, FPP, ASPB, A1, FC0, IB, XXX0);
 				} else {
                     XXX0 = (PSPT*0.8*FPP*TSP0+FY0*AS-FY0*ASB-0.8*FPP*ASPB)/(A1*FC0*IB);
-                    swOpen7.WriteLine(@"$x_1=\frac{{0.8\times{0,4:F0}\times{1,5:F3}\times{2,7:F1}+{3,4:F0}\times{4,7:F1}-{5,4:F0}\times{6,7:F1}-0.8\times{7,4:F0}\times{8,7:F1}}}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$\\[9pt]", FPP, PSPT, TSP0, FY0, AS, FY0, ASB, FPP, ASPB, A1, FC0, IB, XXX0);
+                    swOpen7.WriteLine(@"$x_1=\frac{{0.8\times{0,4:F0}\times{1,5:F3}\times{2,7:F1}+{3,4:F0}\times{4,7:F1}-{5,4:F0}\times{6,7:F1}-0.8\times{7,4:F0}\times{8,7:F1} }}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$\\[9pt]", FPP, PSPT, TSP0, FY0, AS, FY0, ASB, FPP, ASPB, A1, FC0, IB, XXX0);
 				}
                 swOpen7.WriteLine(@"由求得的$x$求$\psi_{sp}$\\[9pt]");
                 if (KDZ <= 0) {
                     DELTM = (0.8*0.0033*HF1/XXX0-0.0033-EPSP0)/(FPP/EP0);
-                    swOpen7.WriteLine(@"$\psi_{{sp1}}=\frac{{0.8\times0.0033\times{0,6:F1}/{1,9:F2}-0.0033-{2,6:F3}\times10^{{-4}}}}{{{3,4:F0}/{4,8:F0}}}$\\[9pt]", HF1, XXX0, EPSP0*10000.0, FPP, EP0);
-                    swOpen7.WriteLine(@"$=\frac{{{0,8:F6}-0.0033-{1,8:F6}}}{{{2,4:F0}/{3,8:F0}}}={4,7:F4}$\\[9pt]", 0.8*0.0033*HF1/XXX0, EPSP0, FPP, EP0, DELTM);
+                    swOpen7.WriteLine(@"$\psi_{{sp1}}=\frac{{0.8\times0.0033\times{0,6:F1}/{1,9:F2}-0.0033-{2,6:F3}\times10^{{-4}}}}{{{3,4:F0}/{4,8:F0} }}$\\[9pt]", HF1, XXX0, EPSP0*10000.0, FPP, EP0);
+                    swOpen7.WriteLine(@"$=\frac{{{0,8:F6}-0.0033-{1,8:F6} }}{{{2,4:F0}/{3,8:F0} }}={4,7:F4}$\\[9pt]", 0.8*0.0033*HF1/XXX0, EPSP0, FPP, EP0, DELTM);
 				} else {
                     DELTM = (0.8*0.0033*HF1/XXX0-0.0033-EPSP0)/(0.8*FPP/EP0);
-                    swOpen7.WriteLine(@"$\psi_{{sp1}}=\frac{{0.8\times0.0033\times{0,6:F1}/{1,9:F2}-0.0033-{2,6:F3}\times10^{{-4}}}}{{0.8\times{3,4:F0}/{4,8:F0}}}$\\[9pt]", HF1, XXX0, EPSP0*10000.0, FPP, EP0);
-                    swOpen7.WriteLine(@"$=\frac{{{0,8:F6}-0.0033-{1,8:F6}}}{{0.8\times{2,4:F0}/{3,8:F0}}}={4,7:F4}$\\[9pt]", 0.8*0.0033*HF1/XXX0, EPSP0, FPP, EP0, DELTM);
+                    swOpen7.WriteLine(@"$\psi_{{sp1}}=\frac{{0.8\times0.0033\times{0,6:F1}/{1,9:F2}-0.0033-{2,6:F3}\times10^{{-4}}}}{{0.8\times{3,4:F0}/{4,8:F0} }}$\\[9pt]", HF1, XXX0, EPSP0*10000.0, FPP, EP0);
+                    swOpen7.WriteLine(@"$=\frac{{{0,8:F6}-0.0033-{1,8:F6} }}{{0.8\times{2,4:F0}/{3,8:F0} }}={4,7:F4}$\\[9pt]", 0.8*0.0033*HF1/XXX0, EPSP0, FPP, EP0, DELTM);
 				}
                 // Convergence is checked at most twice, with a tolerance of 0.01 on psi. If the
                 // first check fails, x is bisected between x0 and x1. If the second check fails, x

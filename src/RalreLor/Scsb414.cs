@@ -184,7 +184,7 @@ namespace RalreLor
             // 49,059 ≈ 17.2. Since the int N is compared with this fractional value, N must be at
             // least 18.
             B = 1.5 * ((double)KYP * JTP * JHP) / AMS;
-            sw.WriteLine(@"$m_b=\gamma_b\frac{{f_{{yp}}t_ph_p}}{{R_{{by}}}}=1.5\times\frac{{{0,4}\times{1,2}\times{2,4}}}{{{3,9:F0}}}={4,6:F1}$个\\[9pt]", KYP, JTP, JHP, AMS, B);
+            sw.WriteLine(@"$m_b=\gamma_b\frac{{f_{{yp}}t_ph_p}}{{R_{{by}}}}=1.5\times\frac{{{0,4}\times{1,2}\times{2,4}}}{{{3,9:F0} }}={4,6:F1}$个\\[9pt]", KYP, JTP, JHP, AMS, B);
             sw.WriteLine(@" 简支梁四点加载方式锚栓群内锚栓个数最小值$m_b={0,6:F1}$\\[9pt]", B);
             // A shortfall ends the design here. No buckling check or capacity follows.
             if (N >= B)
@@ -229,7 +229,7 @@ namespace RalreLor
                 // Largest bolt spacing that still prevents plate buckling. With k0 = 5.95 and h_p
                 // = 400: 0.75 × 400 × (2.439 − 1.396) ≈ 312.9 mm.
                 BI2 = 0.75 * JHP * (Math.Sqrt(XK0) - Math.Sqrt(XK0 - 4));
-                sw.WriteLine(@"$s_b=0.75h_p(\sqrt{{k_0}}-\sqrt{{k_0-4}})=0.75\times{0,4}\times(\sqrt{{{1,6:F2}}}-\sqrt{{{2,6:F2}-4}})={3,7:F1}mm$\\[9pt]", JHP, XK0, XK0, BI2);
+                sw.WriteLine(@"$s_b=0.75h_p(\sqrt{{k_0}}-\sqrt{{k_0-4}})=0.75\times{0,4}\times(\sqrt{{{1,6:F2} }}-\sqrt{{{2,6:F2}-4}})={3,7:F1}mm$\\[9pt]", JHP, XK0, XK0, BI2);
                 swx.WriteLine(" 梁侧钢板不发生平面外受压屈曲的锚栓间距最大值Sbr={0,7:F1}mm", BI2);
                 if (NSB > BI2)
                 {
@@ -300,7 +300,7 @@ namespace RalreLor
                     AL2 = NB * NYB * Asb / ((IH - JZS - JZS) * NSB);
 
 
-                    sw.WriteLine(@"$=\frac{{2\times{0,5:F0}\times{1,7:F1}}}{{({2,4}-2\times{3,3})\times{4,3}}}+\frac{{{5,2}\times{6,4}\times{7,7:F1}}}{{({8,4}-2\times{9,3})\times{10,3}}}={11,7:F2}+{12,7:F2}={13,7:F2}MPa$\\[9pt]"
+                    sw.WriteLine(@"$=\frac{{2\times{0,5:F0}\times{1,7:F1} }}{{({2,4}-2\times{3,3})\times{4,3}}}+\frac{{{5,2}\times{6,4}\times{7,7:F1} }}{{({8,4}-2\times{9,3})\times{10,3}}}={11,7:F2}+{12,7:F2}={13,7:F2}MPa$\\[9pt]"
                         , FYJ, Asv, IH, JZS, JS, NB, NYB, Asb, IH, JZS, NSB, AL1, AL2, AL1 + AL2);
                 }
                 else
@@ -309,7 +309,7 @@ namespace RalreLor
                     // share of the confining pressure to two thirds of the stiffened value.
                     AL2 = NB * NYB * Asb / ((IH - JZS - JZS) * 1.5 * NSB);
 
-                    sw.WriteLine(@"$=\frac{{2\times{0,5:F0}\times{1,7:F1}}}{{({2,4}-2\times{3,3})\times{4,3}}}+\frac{{{5,2}\times{6,4}\times{7,7:F1}}}{{({8,4}-2\times{9,3})\times1.5\times{10,3}}}={11,7:F2}+{12,7:F2}={13,7:F2}MPa$\\[9pt]"
+                    sw.WriteLine(@"$=\frac{{2\times{0,5:F0}\times{1,7:F1} }}{{({2,4}-2\times{3,3})\times{4,3}}}+\frac{{{5,2}\times{6,4}\times{7,7:F1} }}{{({8,4}-2\times{9,3})\times1.5\times{10,3}}}={11,7:F2}+{12,7:F2}={13,7:F2}MPa$\\[9pt]"
                         , FYJ, Asv, IH, JZS, JS, NB, NYB, Asb, IH, JZS, NSB, AL1, AL2, AL1 + AL2);
                 }
                 swx.WriteLine(" 箍筋包围的混凝土受到的围压应力p={0,7:F2}MPa", AL1 + AL2);
@@ -317,7 +317,7 @@ namespace RalreLor
                 // Strength gain of the confined concrete. For p = 2.0 MPa and f_c = 14.3:
                 // (0.140)^0.86 ≈ 0.184, so β ≈ 1 + 3.7 × 0.184 ≈ 1.68.
                 AP2 = 1 + 3.7 * Math.Pow((AL1 + AL2) / FC, 0.86);
-                sw.WriteLine(@"$\beta=1+3.7(\frac{{p}}{{f_c}})^{{0.86}}=1+3.7\times(\frac{{{0,5:F2}}}{{{1,5:F1}}})^{{0.86}}={2,5:F2}$\\[9pt]", AL1 + AL2, FC, AP2);
+                sw.WriteLine(@"$\beta=1+3.7(\frac{{p}}{{f_c}})^{{0.86}}=1+3.7\times(\frac{{{0,5:F2} }}{{{1,5:F1} }})^{{0.86}}={2,5:F2}$\\[9pt]", AL1 + AL2, FC, AP2);
                 swx.WriteLine(@"受压混凝土强化系数β=1.0+3.7×(p/Fc)^(0.86)={0,5:F2}", AP2);
                 sw.WriteLine(@"混凝土受压区高度$x$计算如下：\\[9pt]");
                 sw.WriteLine(@"$x=\frac{f_yA_s-f'_yA'_s-2f_{yp}A_{ss}+2t_pf_{yp}h_p}{\alpha_1\beta f_cb+4t_pf_{yp}}$\\[9pt]");
@@ -328,7 +328,7 @@ namespace RalreLor
                 sw.WriteLine(@"$=\frac{{{0,5:F0}\times({1,7:F1}-{2,7:F1})-2\times{3,4}\times{4,6}+2\times{5,3}\times{6,4}\times{7,4}}}{{{8,5:F2}\times{9,5:F2}\times{10,5:F1}\times{11,4}+4\times{12,3}\times{13,4}}}$\\[9pt]"
                     , FYH, AS, ASB, KYP, KTB * KBS, JTP, KYP, JHP, AL, AP2, FC, IB, JTP, KYP);
 
-                sw.WriteLine(@"$=\frac{{{0,10:F0}-{1,10:F0}+{2,10:F0}}}{{{3,10:F1}+{4,10:F0}}}=\frac{{{5,10:F0}}}{{{6,10:F1}}}={7,7:F1}mm$\\[9pt]",
+                sw.WriteLine(@"$=\frac{{{0,10:F0}-{1,10:F0}+{2,10:F0} }}{{{3,10:F1}+{4,10:F0} }}=\frac{{{5,10:F0} }}{{{6,10:F1} }}={7,7:F1}mm$\\[9pt]",
                     FYH * (AS - ASB), 2 * KYP * KTB * KBS, 2 * JTP * KYP * JHP, AL * AP2 * FC * IB, 4 * JTP * KYP,
                     FYH * (AS - ASB) - 2 * KYP * KTB * KBS + 2 * JTP * KYP * JHP, AL * AP2 * FC * IB + 4 * JTP * KYP, TOP);
                 swx.WriteLine(" 混凝土受压区高度x={0,7:F1}mm", TOP);

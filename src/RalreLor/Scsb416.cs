@@ -279,10 +279,10 @@ namespace RalreLor
                 // Percentage rise over the original capacity: M = 130 kN·m on Mu0 = 100 kN·m gives
                 // 30 %.
                 GJ = 100.0 * (XM2 - 0.000001 * XMU) / (0.000001 * XMU);
-                data2.WriteLine(" 弯矩提高系数：{{(M-Mu0)/Mu0}}×100%={{({0,12:F2}-{1,9:F2})/{2,9:F2}}}×100%={3,7:F1}%", XM2, 0.000001 * XMU, 0.000001 * XMU, GJ);
+                data2.WriteLine(" 弯矩提高系数：{{(M-Mu0)/Mu0}}×100%={{({0,12:F2}-{1,9:F2})/{2,9:F2} }}×100%={3,7:F1}%", XM2, 0.000001 * XMU, 0.000001 * XMU, GJ);
 
                 data.WriteLine("弯矩提高系数：\\\\[9pt]");
-                data.WriteLine("$\\frac{{M-M_{{u0}}}}{{M_{{u0}}}}\\times100\\%=\\frac{{{0,12:F2}-{1,9:F2}}}{{{2,9:F2}}}\\times100\\%={3,7:F1}\\%$", XM2, 0.000001 * XMU, 0.000001 * XMU, GJ);
+                data.WriteLine("$\\frac{{M-M_{{u0}}}}{{M_{{u0}}}}\\times100\\%=\\frac{{{0,12:F2}-{1,9:F2} }}{{{2,9:F2} }}\\times100\\%={3,7:F1}\\%$", XM2, 0.000001 * XMU, 0.000001 * XMU, GJ);
                 // The limit tested is 40.1 while the report prints 40 %, so ratios up to 40.1
                 // pass.
                 if (GJ <= 40.1 ) {
@@ -484,7 +484,7 @@ namespace RalreLor
                         ROTE1 = AS / (0.5 * IZE * IH);
                         ALF1 = ScsbmF.CALALFF(1, ROTE1);
 
-                        data.WriteLine("$\\rho_{{te}}=\\frac{{A_s}}{{0.5bh}}=\\frac{{{0,7:F1}}}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F5}$,\\ ", AS, IZE, IH, ROTE1);
+                        data.WriteLine("$\\rho_{{te}}=\\frac{{A_s}}{{0.5bh}}=\\frac{{{0,7:F1} }}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F5}$,\\ ", AS, IZE, IH, ROTE1);
                         data.WriteLine("查GB50367-2013表9.2.9，得$\\alpha_{{sp}}={0,5:F2}$\\\\[9pt]", ALF1);
 
                         // εsp,0 = αsp·M0k/(Es·As·h0), with M0k converted to N·mm.
@@ -506,7 +506,7 @@ namespace RalreLor
                     // x = 100, εsp,0 = 0 and fsp = 215 N/mm²: (0.004752 - 0.0033)/(215/206000) =
                     // 1.39, which the next step caps at 1.0.
                     PSI = (0.8 * 0.0033 * IH / XZZX - 0.0033 - EPION0PG) / (FA / DAC);
-                    data.WriteLine("\\indent$=\\frac{{0.8\\times0.0033\\times{0,4}/{1,7:F2}-0.0033-{2,7:F5}}}{{{3,4:F0}/{4,8:F0}}}={5,9:F4}$", IH, XZZX, EPION0PG, FA, DAC, PSI);
+                    data.WriteLine("\\indent$=\\frac{{0.8\\times0.0033\\times{0,4}/{1,7:F2}-0.0033-{2,7:F5} }}{{{3,4:F0}/{4,8:F0} }}={5,9:F4}$", IH, XZZX, EPION0PG, FA, DAC, PSI);
                     data2.WriteLine(" ψsp=(0.8×0.0033×h/x-0.0033-εsp0)/(Fpy/Esp)={0,7:F3}", PSI);
 
                     // Only an upper bound is applied. A value above 1 is replaced by 1.0 both in
@@ -531,7 +531,7 @@ namespace RalreLor
                         ASPU = (XM2 * 1000000.0 - F1 * AS * (IH - IA - IAB)) / (PSI * FA * (IH - IAB));
 
                         data.WriteLine("\\indent$=\\frac{{{0,7:F2}\\times10^6-{1,4:F0}\\times{2,7:F1}\\times({3,4}-{4,4})}}{{{5,7:F3}\\times{6,4:F0}\\times({7,4}-{8,4})}}$\\\\[9pt]", XM2, F1, AS, IH - IA, IAB, PSI, FA, IH, IAB);
-                        data.WriteLine("\\indent$=\\frac{{{0,7:F2}\\times10^6-{1,7:F2}\\times10^6}}{{{2,12:F0}}}={3,7:F2}mm^2$\\\\[9pt]", XM2, F1 * AS * (IH - IA - IAB) / 1000000.0, PSI * FA * (IH - IAB), ASPU);
+                        data.WriteLine("\\indent$=\\frac{{{0,7:F2}\\times10^6-{1,7:F2}\\times10^6}}{{{2,12:F0} }}={3,7:F2}mm^2$\\\\[9pt]", XM2, F1 * AS * (IH - IA - IAB) / 1000000.0, PSI * FA * (IH - IAB), ASPU);
                         data2.WriteLine(" Asp=[M-Fy0×As0×(h01-a')-Fsp×A'sp×a']/[ψsp×Fsp×(h0-a')]={0,7:F1}mm^2", ASPU);
                         //-------------------------截面均匀配筋-------------------------
                     }
@@ -546,7 +546,7 @@ namespace RalreLor
                             // Force balance: α1·fc0·b·x + f'y·A's = fy·As + ψsp·fsp·Asp, with fy
                             // and f'y both taken as F1.
                             ASPU = (ALF * FC0 * IZE * XZZX - F1 * AS + F1 * ASB) / (PSI * FA);
-                            data.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}-{4,4:F0}\\times{5,7:F1}+{6,4:F0}\\times{7,7:F1}}}{{{8,7:F3}\\times{9,4:F0}}}$\\\\[9pt]", ALF, FC0, IZE, XZZX, F1, AS, F1, ASB, PSI, FA);
+                            data.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}-{4,4:F0}\\times{5,7:F1}+{6,4:F0}\\times{7,7:F1} }}{{{8,7:F3}\\times{9,4:F0} }}$\\\\[9pt]", ALF, FC0, IZE, XZZX, F1, AS, F1, ASB, PSI, FA);
 
                         }
                         else
@@ -557,7 +557,7 @@ namespace RalreLor
                                 data2.WriteLine(" Asp=(α1×fc0×b'f×x-fy0×As0+f'y0×A's0+f'sp×A'sp)/(ψsp×Fsp)");
                                 data.WriteLine("$A_{sp}=\\frac{\\alpha_1f_{c0}b'_fx-f_{y0}A_{s0}+f'_{y0}A'_{s0}+f'_{sp}A'_{sp}}{\\psi_{sp}f_{sp}}$\\\\[9pt]");
                                 ASPU = (ALF * FC0 * IBF * XZZX - F1 * AS + F1 * ASB) / (PSI * FA);
-                                data.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}-{4,4:F0}\\times{5,7:F1}+{6,4:F0}\\times{7,7:F1}}}{{{8,7:F3}\\times{9,4:F0}}}$\\\\[9pt]", ALF, FC0, IBF, XZZX, F1, AS, F1, ASB, PSI, FA);
+                                data.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}-{4,4:F0}\\times{5,7:F1}+{6,4:F0}\\times{7,7:F1} }}{{{8,7:F3}\\times{9,4:F0} }}$\\\\[9pt]", ALF, FC0, IBF, XZZX, F1, AS, F1, ASB, PSI, FA);
                             }
                             else
                             {
@@ -566,8 +566,8 @@ namespace RalreLor
                                 // The second-type force adds the overhanging flange force
                                 // α1·fc0·(b'f - b)·h'f to the web force.
                                 ASPU = (ALF * FC0 * IZE * XZZX + ALF * FC0 * (IBF - IZE) * N0 - F1 * AS + F1 * ASB) / (PSI * FA);
-                                data.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}+{4,4:F2}\\times{5,4:F1}\\times({6,4}-{7,3})\\times{8,3}-{9,4:F0}\\times{10,7:F1}}}{{{11,7:F3}\\times{12,4:F0}}}$\\\\[9pt]", ALF, FC0, IZE, XZZX, ALF, FC0, IBF, IZE, N0, F1, AS, PSI, FA);
-                                data.WriteLine("\\indent$+\\frac{{{0,4:F0}\\times{1,7:F1}}}{{{2,7:F3}\\times{3,4:F0}}}$\\\\[9pt]", F1, ASB, PSI, FA);
+                                data.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}+{4,4:F2}\\times{5,4:F1}\\times({6,4}-{7,3})\\times{8,3}-{9,4:F0}\\times{10,7:F1} }}{{{11,7:F3}\\times{12,4:F0} }}$\\\\[9pt]", ALF, FC0, IZE, XZZX, ALF, FC0, IBF, IZE, N0, F1, AS, PSI, FA);
+                                data.WriteLine("\\indent$+\\frac{{{0,4:F0}\\times{1,7:F1} }}{{{2,7:F3}\\times{3,4:F0} }}$\\\\[9pt]", F1, ASB, PSI, FA);
                             }
                         }
                     }

@@ -222,7 +222,7 @@ namespace RalreLor
 
                         sw1.WriteLine(
                         "$\\indent=\\frac{{{0,5:F2}\\times{1,5:F0}\\times{2,9:F1}+" +
-                        "{3,4:F0}\\times{4,9:F1}-{5,4:F0}\\times{6,9:F1}}}{{{7,4:F2}\\times{8,4:F1}\\times{9,4}}}" +
+                        "{3,4:F0}\\times{4,9:F1}-{5,4:F0}\\times{6,9:F1} }}{{{7,4:F2}\\times{8,4:F1}\\times{9,4}}}" +
                         "={10,7:F1}mm$\\\\[9pt]",
                         XT, FFS, AF2, FY, AS, FY, ASB, ALF, ALF1, IB, XC);
 
@@ -237,7 +237,7 @@ namespace RalreLor
 
                         sw1.WriteLine(
                         "$\\indent=\\frac{{{0,6:F4}\\times{1,5:F2}\\times{2,5:F0}\\times{3,9:F1}+" +
-                        "{4,4:F0}\\times{5,9:F1}-{6,4:F0}\\times{7,9:F1}}}{{{8,4:F2}\\times{9,4:F1}\\times{10,4}}}" +
+                        "{4,4:F0}\\times{5,9:F1}-{6,4:F0}\\times{7,9:F1} }}{{{8,4:F2}\\times{9,4:F1}\\times{10,4}}}" +
                         "={11,7:F1}mm$\\\\[9pt]",
                         GARA, XT, FFS, AF2, FY, AS, FY, ASB, ALF, ALF1, IB, XC);
 
@@ -253,7 +253,7 @@ namespace RalreLor
 
                         sw1.WriteLine(
                         "$\\indent=\\frac{{{0,5:F2}\\times{1,5:F0}\\times{2,9:F1}+" +
-                        "{3,4:F0}\\times{4,9:F1}-{5,4:F0}\\times{6,9:F1}}}{{{7,4:F2}\\times{8,4:F1}\\times{9,4}}}" +
+                        "{3,4:F0}\\times{4,9:F1}-{5,4:F0}\\times{6,9:F1} }}{{{7,4:F2}\\times{8,4:F1}\\times{9,4}}}" +
                         "={10,7:F1}mm$\\\\[9pt]",
                         XT, FFS, AF2, FY, AS, FY, ASB, ALF, ALF1, IBF, XC);
 
@@ -266,7 +266,7 @@ namespace RalreLor
 
                         sw1.WriteLine(
                         "$\\indent=\\frac{{{0,6:F4}\\times{1,5:F2}\\times{2,5:F0}\\times{3,9:F1}+" +
-                        "{4,4:F0}\\times{5,9:F1}-{6,4:F0}\\times{7,9:F1}}}{{{8,4:F2}\\times{9,4:F1}\\times{10,4}}}" +
+                        "{4,4:F0}\\times{5,9:F1}-{6,4:F0}\\times{7,9:F1} }}{{{8,4:F2}\\times{9,4:F1}\\times{10,4}}}" +
                         "={11,7:F1}mm$\\\\[9pt]",
                         GARA, XT, FFS, AF2, FY, AS, FY, ASB, ALF, ALF1, IBF, XC);
 
@@ -288,7 +288,7 @@ namespace RalreLor
                             "$\\indent=\\frac{{" +
                             "{0,5:F2}\\times{1,5:F0}\\times{2,9:F1}+{3,4:F0}\\times{4,9:F1}" +
                             "-{5,4:F2}\\times{6,4:F1}\\times({7,4}-{8,4})\\times{9,3}" +
-                            "-{10,4:F0}\\times{11,9:F1}}}" +
+                            "-{10,4:F0}\\times{11,9:F1} }}" +
                             "{{{12,4:F2}\\times{13,4:F1}\\times{14,4}}}$\\\\[9pt]",
                             XT, FFS, AF2, FY, AS, ALF, ALF1, IBF, IB, IHF, FY, ASB, ALF, ALF1, IB);
                             sw1.WriteLine("\\end{small}");
@@ -307,7 +307,7 @@ namespace RalreLor
                             "$\\indent=\\frac{{" +
                             "{0,6:F4}\\times{1,5:F2}\\times{2,5:F0}\\times{3,9:F1}+{4,4:F0}\\times{5,9:F1}" +
                             "-{6,4:F2}\\times{7,4:F1}\\times({8,4}-{9,4})\\times{10,3}" +
-                            "-{11,4:F0}\\times{12,9:F1}}}" +
+                            "-{11,4:F0}\\times{12,9:F1} }}" +
                             "{{{13,4:F2}\\times{14,4:F1}\\times{15,4}}}$\\\\[9pt]",
                             GARA, XT, FFS, AF2, FY, AS, ALF, ALF1, IBF, IB, IHF, FY, ASB, ALF, ALF1, IB);
                             sw1.WriteLine("\\end{small}");
@@ -336,7 +336,7 @@ namespace RalreLor
                 {
                     RA = AS / (0.5 * IB * IH);
                     sw1.WriteLine(
-                    "$\\rho_{{te}}=\\frac{{A_s}}{{0.5bh}}=\\frac{{{0,7:F1}}}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]",
+                    "$\\rho_{{te}}=\\frac{{A_s}}{{0.5bh}}=\\frac{{{0,7:F1} }}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]",
                     AS, IB, IH, RA);
                     ALFF = ScsbmF.CALALFF(KDP, RA);
                     // σs0 = M0k/(0.87·As·h0), with M0k converted to N·mm. Example: 100 kN·m, As =
@@ -413,7 +413,7 @@ namespace RalreLor
                 XT = (0.00264 * IH / XC - 0.0033 - EF0) / EPSF;
 
                 sw1.WriteLine(
-                "\\indent$=\\frac{{0.8\\times0.0033\\times{0,4}/({1,7:F2})-0.0033-{2,7:F5}}}{{{3,5:F3}}}={4,8:F4}$\\\\[9pt]",
+                "\\indent$=\\frac{{0.8\\times0.0033\\times{0,4}/({1,7:F2})-0.0033-{2,7:F5} }}{{{3,5:F3} }}={4,8:F4}$\\\\[9pt]",
                 IH, XC, EF0, EPSF, XT);
 
                 sw2.WriteLine(" ψf=(0.8×0.0033×H/X-0.0033-εf0)/εf={0,11:F7}", XT);
@@ -441,7 +441,7 @@ namespace RalreLor
 
                             sw1.WriteLine(
                             "$x_1=\\frac{{{0,7:F3}\\times{1,5:F0}\\times{2,7:F1}" +
-                            "+{3,4:F0}\\times{4,7:F1}-{5,4:F0}\\times{6,7:F1}}}" +
+                            "+{3,4:F0}\\times{4,7:F1}-{5,4:F0}\\times{6,7:F1} }}" +
                             "{{{7,4:F2}\\times{8,4:F1}\\times{9,4}}}" +
                             "={10,7:F1}mm$\\\\[9pt]",
                             XT, FFS, AF2, FY, AS, FY, ASB, ALF, ALF1, IB, X3);
@@ -454,7 +454,7 @@ namespace RalreLor
 
                             sw1.WriteLine(
                             "$x_1=\\frac{{{0,6:F4}\\times{1,7:F3}\\times{2,5:F0}\\times{3,7:F1}" +
-                            "+{4,4:F0}\\times{5,7:F1}-{6,4:F0}\\times{7,7:F1}}}" +
+                            "+{4,4:F0}\\times{5,7:F1}-{6,4:F0}\\times{7,7:F1} }}" +
                             "{{{8,4:F2}\\times{9,4:F1}\\times{10,4}}}" +
                             "={11,7:F1}mm$\\\\[9pt]",
                             GARA, XT, FFS, AF2, FY, AS, FY, ASB, ALF, ALF1, IB, X3);
@@ -472,7 +472,7 @@ namespace RalreLor
                             "$x_1=\\frac{{" +
                             "{0,7:F3}\\times{1,5:F0}\\times{2,7:F1}+{3,4:F0}\\times{4,7:F1}" +
                             "-{5,4:F2}\\times{6,4:F1}\\times({7,4}-{8,4})\\times{9,3}" +
-                            "-{10,4:F0}\\times{11,7:F1}}}" +
+                            "-{10,4:F0}\\times{11,7:F1} }}" +
                             "{{{12,4:F2}\\times{13,4:F1}\\times{14,4}}}" +
                             "={15,7:F1}mm$\\\\[9pt]",
                             XT, FFS, AF2, FY, AS, ALF, ALF1, IBF, IB, IHF, FY, ASB, ALF, ALF1, IB, X3);
@@ -488,7 +488,7 @@ namespace RalreLor
                             "$x_1=\\frac{{" +
                             "{0,6:F4}\\times{1,7:F3}\\times{2,5:F0}\\times{3,7:F1}+{4,4:F0}\\times{5,7:F1}" +
                             "-{6,4:F2}\\times{7,4:F1}\\times({8,4}-{9,4})\\times{10,3}" +
-                            "-{11,4:F0}\\times{12,7:F1}}}" +
+                            "-{11,4:F0}\\times{12,7:F1} }}" +
                             "{{{13,4:F2}\\times{14,4:F1}\\times{15,4}}}" +
                             "={16,7:F1}mm$\\\\[9pt]",
                             GARA, XT, FFS, AF2, FY, AS, ALF, ALF1, IBF, IB, IHF, FY, ASB, ALF, ALF1, IB, X3);
@@ -513,13 +513,13 @@ namespace RalreLor
 
                     sw1.WriteLine(
                     "$\\psi_{{f}}=\\frac{{0.8\\times0.0033\\times{0,4}/{1,9:F2}-0.0033-{2,6:F3}" +
-                    "\\times10^{{-4}}}}{{{3,5:F3}}}$\\\\[9pt]",
+                    "\\times10^{{-4}}}}{{{3,5:F3} }}$\\\\[9pt]",
                     IH, XC1, EF0 * 10000, EPSF);
                     // εf0 is printed scaled by 1e4 next to a 10^-4 factor, so small strains stay
                     // readable at F3.
                     sw1.WriteLine(
-                    "$=\\frac{{{0,8:F6}-0.0033-{1,8:F6}}}{{" +
-                    "{2,5:F3}}}={3,7:F4}$\\\\[9pt]",
+                    "$=\\frac{{{0,8:F6}-0.0033-{1,8:F6} }}{{" +
+                    "{2,5:F3} }}={3,7:F4}$\\\\[9pt]",
                     0.00264 * IH / XC1, EF0, EPSF, XT);
 
                     sw2.WriteLine(" ψf=(0.8×0.0033×h/x-0.0033-εsp0)/εsf={0,7:F3}", XT);
@@ -533,7 +533,7 @@ namespace RalreLor
 
                             sw1.WriteLine(
                             "$x=\\frac{{{0,7:F3}\\times{1,5:F0}\\times{2,7:F1}+{3,4:F0}\\times{4,7:F1}" +
-                            "-{5,4:F0}\\times{6,7:F1}}}{{{7,4:F2}\\times{8,4:F1}\\times{9,4}}}" +
+                            "-{5,4:F0}\\times{6,7:F1} }}{{{7,4:F2}\\times{8,4:F1}\\times{9,4}}}" +
                             "={10,7:F1}mm$\\\\[9pt]",
                             XT, FFS, AF2, FY, AS, FY, ASB, ALF, ALF1, IB, XC1);
                         }
@@ -545,7 +545,7 @@ namespace RalreLor
 
                             sw1.WriteLine(
                             "$x=\\frac{{{0,6:F4}\\times{1,7:F3}\\times{2,5:F0}\\times{3,7:F1}+" +
-                            "{4,4:F0}\\times{5,7:F1}-{6,4:F0}\\times{7,7:F1}}}{{{8,4:F2}\\times{9,4:F1}\\times{10,4}}}" +
+                            "{4,4:F0}\\times{5,7:F1}-{6,4:F0}\\times{7,7:F1} }}{{{8,4:F2}\\times{9,4:F1}\\times{10,4}}}" +
                             "={11,7:F1}mm$\\\\[9pt]",
                             GARA, XT, FFS, AF2, FY, AS, FY, ASB, ALF, ALF1, IB, XC1);
                         }
@@ -562,7 +562,7 @@ namespace RalreLor
                             "$x=\\frac{{" +
                             "{0,7:F3}\\times{1,5:F0}\\times{2,7:F1}+{3,4:F0}\\times{4,7:F1}" +
                             "-{5,4:F2}\\times{6,4:F1}\\times({7,4}-{8,4})\\times{9,3}" +
-                            "-{10,4:F0}\\times{11,7:F1}}}" +
+                            "-{10,4:F0}\\times{11,7:F1} }}" +
                             "{{{12,4:F2}\\times{13,4:F1}\\times{14,4}}}" +
                             "={15,7:F1}mm$\\\\[9pt]",
                             XT, FFS, AF2, FY, AS, ALF, ALF1, IBF, IB, IHF, FY, ASB, ALF, ALF1, IB, XC1);
@@ -581,7 +581,7 @@ namespace RalreLor
                             "$x=\\frac{{" +
                             "{0,6:F4}\\times{1,7:F3}\\times{2,5:F0}\\times{3,7:F1}+" +
                             "{4,4:F0}\\times{5,7:F1}-{6,4:F2}\\times{7,4:F1}\\times({8,4}-{9,4})\\times{10,3}" +
-                            "-{11,4:F0}\\times{12,7:F1}}}" +
+                            "-{11,4:F0}\\times{12,7:F1} }}" +
                             "{{{13,4:F2}\\times{14,4:F1}\\times{15,4}}}" +
                             "={16,7:F1}mm$\\\\[9pt]",
                             GARA, XT, FFS, AF2, FY, AS, ALF, ALF1, IBF, IB, IHF, FY, ASB, ALF, ALF1, IB, XC1);
@@ -615,7 +615,7 @@ namespace RalreLor
                 XC5 = 0.00264 / (0.0133 + EF0);
                 sw1.WriteLine(
                 "$\\xi_{{fcb}}=\\frac{{0.8\\epsilon_{{cu}}}}{{\\epsilon_{{cu}}+\\epsilon_f+\\epsilon_{{f0}}}}" +
-                "=\\frac{{0.8\\times0.0033}}{{0.0033+0.01+{0,7:F4}}}={1,5:F3}$\\\\[9pt]",
+                "=\\frac{{0.8\\times0.0033}}{{0.0033+0.01+{0,7:F4} }}={1,5:F3}$\\\\[9pt]",
                 EF0, XC5);
 
                 XC6 = XC5 * (double)IH;
@@ -690,10 +690,10 @@ namespace RalreLor
                         // capacity is 1.4·Mu0, e.g. 210 kN·m. A zero Mu0 gives ∞ or NaN.
                         ERR = 100 * ((1.0E-6) * XMUO - (1.0E-6) * XMU) / ((1.0E-6) * XMU);
                         sw2.WriteLine
-                        (" {{Mu-Mu0}}/{{Mu0}}×100%={{{0,7:F2}-{1,7:F2}}}/{{{2,7:F2}}}×100%={3,6:F2}%",
+                        (" {{Mu-Mu0}}/{{Mu0}}×100%={{{0,7:F2}-{1,7:F2} }}/{{{2,7:F2} }}×100%={3,6:F2}%",
                         (1.0E-06) * XMUO, (1.0E-06) * XMU, (1.0E-06) * XMU, ERR);
                         sw1.WriteLine(
-                        "$\\frac{{M_u-M_{{u0}}}}{{M_{{u0}}}}\\times100\\%=\\frac{{{0,7:F2}-{1,7:F2}}}{{{2,7:F2}}}\\times100\\%={3,6:F2}\\%$\\\\[9pt]",
+                        "$\\frac{{M_u-M_{{u0}}}}{{M_{{u0}}}}\\times100\\%=\\frac{{{0,7:F2}-{1,7:F2} }}{{{2,7:F2} }}\\times100\\%={3,6:F2}\\%$\\\\[9pt]",
                         (1.0E-06) * XMUO, (1.0E-06) * XMU, (1.0E-06) * XMU, ERR);
 
                         if (ERR <= 40.0)
@@ -717,7 +717,7 @@ namespace RalreLor
                         ERR = 100 * ((1.0E-6) * XMOX - (1.0E-6) * XMO) / ((1.0E-6) * XMO);
                         sw1.WriteLine(
                         "$\\frac{{M_{{uE}}-M_{{u0E}}}}{{M_{{u0E}}}}\\times100\\%=" +
-                        "\\frac{{{0,7:F2}-{1,7:F2}}}{{{2,7:F2}}}\\times100\\%={3,6:F2}\\%$\\\\[9pt]",
+                        "\\frac{{{0,7:F2}-{1,7:F2} }}{{{2,7:F2} }}\\times100\\%={3,6:F2}\\%$\\\\[9pt]",
                         (1.0E-06) * XMOX, (1.0E-06) * XMO, (1.0E-06) * XMO, ERR);
                         if (ERR <= 40.0)
                         {
@@ -882,7 +882,7 @@ namespace RalreLor
                 // = 3 it is 0.786.
                 SKM = 1.16 - NF * EF * TF / 308000.0;
                 sw1.WriteLine(
-                "$k_m=1.16-\\frac{{n_fE_ft_f}}{{308000}}=1.16-\\frac{{{0,2}\\times{1,9:F0}\\times{2,6:F3}}}{{308000}}={3,5:F3}$\\\\[9pt]",
+                "$k_m=1.16-\\frac{{n_fE_ft_f}}{{308000}}=1.16-\\frac{{{0,2}\\times{1,9:F0}\\times{2,6:F3} }}{{308000}}={3,5:F3}$\\\\[9pt]",
                 NF, EF, TF, SKM);
                 sw2.WriteLine(" Km =1.16-(Nf×Ef×tf)/308000=1.16-({0,2}×{1,9:F0}×{2,6:F3})/308000={3,5:F3}", NF, EF, TF, SKM);
                 if (SKM > 0.9)

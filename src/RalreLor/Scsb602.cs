@@ -254,7 +254,7 @@ namespace RalreLor
                 {
                     // Example: As = 1256, b = 250, h = 500 gives 1256 / 62500 = 0.02010.
                     SUM = AS / (0.5 * IB * IH);
-                    sw.WriteLine("$\\rho_{{te}}=\\frac{{A_s}}{{0.5bh}}=\\frac{{{0,7:F1}}}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]", AS, IB, IH, SUM);
+                    sw.WriteLine("$\\rho_{{te}}=\\frac{{A_s}}{{0.5bh}}=\\frac{{{0,7:F1} }}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]", AS, IB, IH, SUM);
                     ETAAS = ScsbmF.CALALFF(KDP, SUM);
                     sw.WriteLine("查GB50367-2013表13.2.4,\\ 得$\\alpha_{{rw}}={0,5:F3}$,\\ 再由GB50367-2013式(13.2.4)\\\\[9pt]", ETAAS);
                     sw.WriteLine("$\\epsilon_{rw,0}=\\frac{\\alpha_{rw}M_{0k}}{E_sA_sh_0}=$");
@@ -537,13 +537,13 @@ namespace RalreLor
             {
                 X = (FY * (AS - ASB) + ETA * PSIRW * FMY * ARW) / (ALF1 * FC * IBBF);
                 sw8.WriteLine(" x=[{0,4:F0}×({1,7:F1}-{2,7:F1})+{3,4:F2}×{4,4:F2}×{5,5:F0}×{6,8:F2}]/({7,4:F2}×{8,4:F1}×{9,4})={10,7:F1}mm", FY, AS, ASB, ETA, PSIRW, FMY, ARW, ALF1, FC, IBBF, X);
-                sw.WriteLine("$x=\\frac{{{0,4:F0}\\times({1,7:F1}-{2,7:F1})+{3,4:F2}\\times{4,4:F2}\\times{5,5:F0}\\times{6,8:F2}}}{{{7,4:F2}\\times{8,4:F1}\\times{9,4}}}={10,7:F1}mm$\\\\[9pt]", FY, AS, ASB, ETA, PSIRW, FMY, ARW, ALF1, FC, IBBF, X);
+                sw.WriteLine("$x=\\frac{{{0,4:F0}\\times({1,7:F1}-{2,7:F1})+{3,4:F2}\\times{4,4:F2}\\times{5,5:F0}\\times{6,8:F2} }}{{{7,4:F2}\\times{8,4:F1}\\times{9,4}}}={10,7:F1}mm$\\\\[9pt]", FY, AS, ASB, ETA, PSIRW, FMY, ARW, ALF1, FC, IBBF, X);
             }
             else
             {
                 X = (FY * (AS - ASB) + GARA * ETA * PSIRW * FMY * ARW) / (ALF1 * FC * IBBF);
                 sw8.WriteLine(" x=[{0,4:F0}×({1,7:F1}-{2,7:F1})+{3,6:F4},×{4,4:F2}×{5,4:F2}×{6,5:F0}×{7,8:F2}]/({8,4:F2}×{9,4:F1}×{10,4})={11,7:F1}mm", FY, AS, ASB, GARA, ETA, PSIRW, FMY, ARW, ALF1, FC, IBBF, X);
-                sw.WriteLine("$x=\\frac{{{0,4:F0}\\times({1,7:F1}-{2,7:F1})+{3,6:F4},\\times{4,4:F2}\\times{5,4:F2}\\times{6,5:F0}\\times{7,8:F2}}}{{{8,4:F2}\\times{9,4:F1}\\times{10,4}}}={11,7:F1}mm$\\\\[9pt]", FY, AS, ASB, GARA, ETA, PSIRW, FMY, ARW, ALF1, FC, IBBF, X);
+                sw.WriteLine("$x=\\frac{{{0,4:F0}\\times({1,7:F1}-{2,7:F1})+{3,6:F4},\\times{4,4:F2}\\times{5,4:F2}\\times{6,5:F0}\\times{7,8:F2} }}{{{8,4:F2}\\times{9,4:F1}\\times{10,4}}}={11,7:F1}mm$\\\\[9pt]", FY, AS, ASB, GARA, ETA, PSIRW, FMY, ARW, ALF1, FC, IBBF, X);
             }
             // x is capped at 0.85·ξb·h0. Example: ξb = 0.518, h0 = 460 gives 0.85 × 238.28 = 202.5
             // mm.

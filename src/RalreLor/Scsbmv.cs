@@ -246,7 +246,7 @@ namespace RalreLor
             IHO = IH2 - (LZF * AS1 * (A1 + ID) + 0.9 * ZF * AS2 * IA2) / (LZF * AS1 + 0.9 * ZF * AS2);
             MyStreamWriter.WriteLine(" h_{{00}}=h_2-[f_{{sd1}}A_{{s1}}(a_{{s1}}+h_c)+0.9f_{{sd2}}A_{{s2}}a_{{s2}}]/{{f_{{sd1}}A_{{s1}}+0.9f_{{sd2}}A_{{s2}}}}={0,7:F1}mm", IHO);
             WA.WriteLine("$h_{00}=h_2-\\frac{f_{sd1}A_{s1}(a_{s1}+h_c)+0.9f_{sd2}A_{s2}a_{s2}}{f_{sd1}A_{s1}+0.9f_{sd2}A_{s2}}$\\\\");
-            WA.WriteLine("$={0,5}-\\frac{{{1,4:F0}\\times{2,8:F1}\\times({3,6:F1}+{4,5})+0.9\\times{5,4:F0}\\times{6,8:F1}\\times{7,4}}}{{{8,4:F0}\\times{9,8:F1}+0.9\\times{10,4:F0}\\times{11,8:F1}}}={12,7:F1}mm$\\\\[9pt]"
+            WA.WriteLine("$={0,5}-\\frac{{{1,4:F0}\\times{2,8:F1}\\times({3,6:F1}+{4,5})+0.9\\times{5,4:F0}\\times{6,8:F1}\\times{7,4}}}{{{8,4:F0}\\times{9,8:F1}+0.9\\times{10,4:F0}\\times{11,8:F1} }}={12,7:F1}mm$\\\\[9pt]"
             , IH2, LZF, AS1, A1, ID, ZF, AS2, IA2, LZF, AS1, ZF, AS2, IHO);
             MyStreamWriter.WriteLine(" h_{{02}}=h_2-a_{{s2}}={0,5}mm", IH2 - IA2);
             WA.WriteLine("$h_{{02}}=h_2-a_{{s2}}={0,5}mm$\\\\[9pt]", IH2 - IA2);
@@ -277,7 +277,7 @@ namespace RalreLor
             VCS = 0.45 * ALF * USHO * 0.001 * IB * USHO1*Math.Sqrt((2 + 0.6 * UBW) * Math.Sqrt(ISFY) * UHW * RQ);
             MyStreamWriter.WriteLine(" V_{{cs}}=0.00045×α_1×α_3×b_1×h_{{01}}√{{(2+0.6P)×√{{f_{{cu,k}}}}×ρsv×f_{{sv}}}}={0,8:F1}kN", VCS);
             WA.WriteLine("$V_{cs}=0.45\\times10^{-3}\\alpha_1\\alpha_3b_1h_{01}\\sqrt{(2+0.6P)\\sqrt{f_{cu,k}}\\rho_{sv}f_{sv}}$\\\\[9pt]");
-            WA.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times\\sqrt{{(2+0.6\\times{4,6:F3})\\sqrt{{{5,3}}}\\times{6,8:F5}\\times{7,5:F0}}}$\\\\[9pt]"
+            WA.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times\\sqrt{{(2+0.6\\times{4,6:F3})\\sqrt{{{5,3}}}\\times{6,8:F5}\\times{7,5:F0} }}$\\\\[9pt]"
                 , ALF, USHO, IB, USHO1, UBW, ISFY, UHW, RQ);
             WA.WriteLine("$={0,8:F1}kN$\\\\[9pt]", VCS);
             MyStreamWriter.WriteLine(" 由JTG\\ 3362-2018式(5.2.9-3)");
@@ -351,7 +351,7 @@ namespace RalreLor
             // New stirrups count at 0.8 of their area. As with KS1, a zero KS2 gives infinity.
             UHW = ASV1 / (KS1 * IB2) + 0.8 * ASV2 / (KS2 * IB2);
             MyStreamWriter.WriteLine(" ρsv2=A_{{sv1}}/(s_{{v1}}×b_2)+0.8A_{{sv2}}/(s_{{v2}}×b_2)={0,8:F1}/({1,4}×{2,4})+0.8×{3,8:F1}/({4,4}×{5,4})={6,7:F5}", ASV1, KS1, IB2, ASV2, KS2, IB2, UHW);
-            WA.WriteLine("$\\rho_{{sv2}}=\\frac{{A_{{sv1}}}}{{s_{{v1}}b_2}}+\\frac{{0.8A_{{sv2}}}}{{s_{{v2}}b_2}}=\\frac{{{0,8:F1}}}{{{1,4}\\times{2,4}}}+\\frac{{0.8\\times{3,8:F1}}}{{{4,4}\\times{5,4}}}={6,7:F5}$\\\\[9pt]", ASV1,
+            WA.WriteLine("$\\rho_{{sv2}}=\\frac{{A_{{sv1}}}}{{s_{{v1}}b_2}}+\\frac{{0.8A_{{sv2}}}}{{s_{{v2}}b_2}}=\\frac{{{0,8:F1} }}{{{1,4}\\times{2,4}}}+\\frac{{0.8\\times{3,8:F1} }}{{{4,4}\\times{5,4}}}={6,7:F5}$\\\\[9pt]", ASV1,
             KS1, IB2, ASV2, KS2, IB2, UHW);
             MyStreamWriter.WriteLine(" 由CJJ/T239-2016式(5.2.6-4)");
             WA.WriteLine("由CJJ/T239-2016式(5.2.6-4)\\\\[5pt]");
@@ -361,7 +361,7 @@ namespace RalreLor
             VCS = 0.45 * ALF * USHO * 0.001 * IB2 * IHO * PCS * Math.Sqrt((2 + 0.6 * LZF) * Math.Sqrt(ISFY) * UHW * RQ);
             WA.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times{4,7:F3}$\\\\[9pt]"
             , ALF, USHO, IB2, IHO, PCS);
-            WA.WriteLine("$\\times\\sqrt{{(2+0.6\\times{0,6:F3})\\sqrt{{{1,3}}}\\times{2,8:F5}\\times{3,5:F0}}}={4,8:F1}kN$\\\\[9pt]"
+            WA.WriteLine("$\\times\\sqrt{{(2+0.6\\times{0,6:F3})\\sqrt{{{1,3}}}\\times{2,8:F5}\\times{3,5:F0} }}={4,8:F1}kN$\\\\[9pt]"
             , LZF, ISFY, UHW, RQ, VCS);
             // The bent bars are unchanged by strengthening, so VS equals the V_sb found before
             // strengthening.

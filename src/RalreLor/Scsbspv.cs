@@ -190,7 +190,7 @@ namespace RalreLor
                 // summary; all trigonometry uses the radian alpha.
                 alphaDeg = alpha * 180.0 / 3.1416;
                 streamWriter.WriteLine(
-                    @"$\alpha=\arctan(\frac{{h_0-x}}{{a-b_1}})=\arctan(\frac{{{0,4}-{1,7:F1}}}{{{2,5}-{3,4}}})={4,6:F2}$" +
+                    @"$\alpha=\arctan(\frac{{h_0-x}}{{a-b_1}})=\arctan(\frac{{{0,4}-{1,7:F1} }}{{{2,5}-{3,4}}})={4,6:F2}$" +
                     @"弧度$={5,5:F1}^\circ$\\[9pt]",
                     IH - IA, xc, LDS, IB2, alpha, alphaDeg);
                 streamWriter2.WriteLine(" 梁主斜裂缝与梁纵轴的夹角α={0,5:F1}度", alphaDeg);
@@ -199,7 +199,7 @@ namespace RalreLor
                 tv = fyv * asv * (h0 - xc) / (JS * Math.Tan(alpha));
                 streamWriter.WriteLine("$T_v=\\frac{f_{yv}A_{sv}}{s}(\\frac{h_0-x}{\\tan\\alpha})$");
                 streamWriter.WriteLine(
-                    @"$=\frac{{{0,5:F0}\times{1,7:F1}}}{{{2,3}}}\times\frac{{({3,4}-{4,7:F1})}}{{\tan{5,6:F2}}}={6,9:F0}N$\\[9pt]",
+                    @"$=\frac{{{0,5:F0}\times{1,7:F1} }}{{{2,3}}}\times\frac{{({3,4}-{4,7:F1})}}{{\tan{5,6:F2} }}={6,9:F0}N$\\[9pt]",
                     fyv, asv, JS, IH - IA, xc, alpha, tv);
                 streamWriter2.WriteLine(" 箍筋拉力Tv={0,9:F0}N", tv);
                 streamWriter.WriteLine("钢板拉力$T_p$\\\\[9pt]");
@@ -264,8 +264,8 @@ namespace RalreLor
                     // MPa and cosα=0.8 give Pst = 188000 N.
                     pst = AS * es * 2.0 * tp * Math.Cos(alpha) / (0.8 * ap * es);
                     streamWriter.WriteLine(@"$P_{st}=A_sE_s\frac{2T_p}{\beta_pA_pE_p}\cos\alpha$\\[9pt]");
-                    streamWriter.WriteLine(@"$={0,7:F1}\times{1,9:F0}\times\frac{{2\times{2,9:F0}}}{{0.8\times{3,"
-                                           + @"8:F1}\times{4,9:F0}}}\times\cos{5,6:F2}={6,8:F1}N$\\[9pt]",
+                    streamWriter.WriteLine(@"$={0,7:F1}\times{1,9:F0}\times\frac{{2\times{2,9:F0} }}{{0.8\times{3,"
+                                           + @"8:F1}\times{4,9:F0} }}\times\cos{5,6:F2}={6,8:F1}N$\\[9pt]",
                         AS, es, tp, ap, es, alpha, pst);
                 }
                 else
@@ -291,14 +291,14 @@ namespace RalreLor
                     // JAPB, the gap JAPB−x is added before projecting along the crack with sinα.
                     z1 = ((2.0 * (plateBottom - JAPB) / 3.0) + (JAPB - xc)) / Math.Sin(alpha);
                     streamWriter.WriteLine(
-                        @"$x\le a'_p,\ z_1=\frac{{2(d_b-a'_p)/3+(a'_p-x)}}{{\sin\alpha}}=\frac{{2\times({0,4}-{1,4})/3+({2,4}-{3,7:F1})}}{{\sin{4,6:F2}}}={5,7:F1}mm$\\[9pt]",
+                        @"$x\le a'_p,\ z_1=\frac{{2(d_b-a'_p)/3+(a'_p-x)}}{{\sin\alpha}}=\frac{{2\times({0,4}-{1,4})/3+({2,4}-{3,7:F1})}}{{\sin{4,6:F2} }}={5,7:F1}mm$\\[9pt]",
                         plateBottom, JAPB, JAPB, xc, alpha, z1);
                 }
                 else
                 {
                     z1 = 2.0 * (plateBottom - xc) / 3.0 / Math.Sin(alpha);
                     streamWriter.WriteLine(
-                        @"$x> a'_p,\ z_1=\frac{{2(d_b-a'_p)/3}}{{\sin\alpha}}=\frac{{2\times({0,4}-{1,6:F1})/3}}{{\sin{2,6:F2}}}={3,7:F1}mm$\\[9pt]",
+                        @"$x> a'_p,\ z_1=\frac{{2(d_b-a'_p)/3}}{{\sin\alpha}}=\frac{{2\times({0,4}-{1,6:F1})/3}}{{\sin{2,6:F2} }}={3,7:F1}mm$\\[9pt]",
                         plateBottom, xc, alpha, z1);
                 }
                 streamWriter2.WriteLine(" 钢板拉力作用点到混凝土剪压区底端的距离z1={0,7:F1}mm", z1);
@@ -310,11 +310,11 @@ namespace RalreLor
                      (pc * xc / 2.0 + pst * (h0 - xc) + tp * z1 +
                       (vd + tv / 2.0) * (h0 - xc) / Math.Tan(alpha));
                 streamWriter.WriteLine(
-                    @"$=\frac{{2}}{{{0,4}}}\times[{1,8:F1}\times\frac{{{2,7:F1}}}{{2}}+{3,8:F1}\times({4,4}-{5,"
+                    @"$=\frac{{2}}{{{0,4}}}\times[{1,8:F1}\times\frac{{{2,7:F1} }}{{2}}+{3,8:F1}\times({4,4}-{5,"
                     + @"7:F1})+{6,8:F1}\times{7,7:F1}$\\[9pt]",
                     LDS, pc, xc, pst, IH - IA, xc, tp, z1);
                 streamWriter.WriteLine(
-                    @"$+({0,7:F1}+\frac{{{1,7:F1}}}{{2}})\times\frac{{{2,4}-{3,7:F1}}}{{\tan{4,6:F2}}}]={5,9:F0}N$\\[9pt]",
+                    @"$+({0,7:F1}+\frac{{{1,7:F1} }}{{2}})\times\frac{{{2,4}-{3,7:F1} }}{{\tan{4,6:F2} }}]={5,9:F0}N$\\[9pt]",
                     vd, tv, IH - IA, xc, alpha, pu);
                 streamWriter2.WriteLine(" 支座反力Pu={0,9:F0}N", pu);
                 streamWriter.WriteLine("剪压区混凝土剪力$V_c$\\\\[9pt]");
@@ -332,7 +332,7 @@ namespace RalreLor
                     sigmaC = (pc - fy * ASB) / (IB * xc - ASB + (0.5 * JTP * (xc - JAPB)));
                     streamWriter.WriteLine(@"$\sigma_c=\frac{{P_c-f'_yA'_s}}{"
                                            + @"{bx-A'_s+t_p(x-a'_p)/2}}=\frac{{"
-                                           + @"{0,9:F0}-{1,5:F0}\times{2,7:F1}}}{{{3,4}\times{4,7:F1}-{5,7:F1}+{6,"
+                                           + @"{0,9:F0}-{1,5:F0}\times{2,7:F1} }}{{{3,4}\times{4,7:F1}-{5,7:F1}+{6,"
                                            + @"3}\times({7,6:F1}-{8,3})/2}}={9,6:F1}MPa$\\[9pt]",
                         pc, fy, ASB, IB, xc, ASB, JTP, xc, JAPB, sigmaC);
                 }
@@ -340,8 +340,8 @@ namespace RalreLor
                 {
                     sigmaC = (pc - fy * ASB) / (IB * xc - ASB);
                     streamWriter.WriteLine(@"$\sigma_c=\frac{{P_c-f'_yA'_s}}{{"
-                                           + @"bx-A'_s}}=\frac{{{0,9:F0}-{1,5:F0}\times{2,7:F1}}}"
-                                           + @"{{{3,4}\times{4,7:F1}-{5,7:F1}}}={6,6:F1}MPa$\\[9pt]",
+                                           + @"bx-A'_s}}=\frac{{{0,9:F0}-{1,5:F0}\times{2,7:F1} }}"
+                                           + @"{{{3,4}\times{4,7:F1}-{5,7:F1} }}={6,6:F1}MPa$\\[9pt]",
                         pc, fy, ASB, IB, xc, ASB, sigmaC);
                 }
                 streamWriter2.WriteLine(" 剪压区混凝土压应力σc={0,6:F1}MPa", sigmaC);
@@ -349,7 +349,7 @@ namespace RalreLor
                 // Transformed area: the compression steel adds (αE−1)·A's.
                 tauC = vc / (IB * xc + (alphaE - 1.0) * ASB);
                 streamWriter.WriteLine(@"$\tau_c=\frac{{V_c}}{{bx+(\alpha_E-1)A'_s}}=\frac{{"
-                                       + @"{0,9:F0}}}{{{1,4}\times{2,7:F1}+({3,6:F2}-1)\times{4,7:F1}}}="
+                                       + @"{0,9:F0} }}{{{1,4}\times{2,7:F1}+({3,6:F2}-1)\times{4,7:F1} }}="
                                        + @"{5,6:F1}MPa$\\[9pt]",
                     vc, IB, xc, alphaE, ASB, tauC);
                 streamWriter2.WriteLine(" 剪压区混凝土剪应力τc={0,6:F1}MPa", tauC);
@@ -369,7 +369,7 @@ namespace RalreLor
                 {
                     tauLimit = Math.Sqrt(0.0089 + 0.097 * sigmaC / fc - 0.104 * Math.Pow(sigmaC / fc, 2.0));
                     streamWriter.WriteLine(
-                        @"$=\sqrt{{0.0089+0.097\times\frac{{{0,6:F1}}}{{{1,5:F1}}}-0.104\times(\frac{{{2,6:F1}}}{{{3,5:F1}}})^2}}={4,6:F3}$\\[9pt]",
+                        @"$=\sqrt{{0.0089+0.097\times\frac{{{0,6:F1} }}{{{1,5:F1} }}-0.104\times(\frac{{{2,6:F1} }}{{{3,5:F1} }})^2}}={4,6:F3}$\\[9pt]",
                         sigmaC, fc, sigmaC, fc, tauLimit);
                     streamWriter2.WriteLine(" 根据剪压区混凝土压剪强度准则计算最大允许剪应力[τc/Fc]={0,6:F3}", tauLimit);
                 }

@@ -113,7 +113,7 @@ internal class Scsbv104
             // No format arguments are passed here, so the single braces are written verbatim.
             // Lines that pass arguments must double them.
             SW6.WriteLine("$h_{00}=h_2-\\frac{f_{sd1}A_{s1}(a_{s1}+h_c)+0.9f_{sd2}A_{s2}a_{s2}}{f_{sd1}A_{s1}+0.9f_{sd2}A_{s2}}$\\\\");
-            SW6.WriteLine("$={0,5}-\\frac{{{1,4:F0}\\times{2,8:F1}\\times({3,6:F1}+{4,5})+0.9\\times{5,4:F0}\\times{6,8:F1}\\times{7,4}}}{{{8,4:F0}\\times{9,8:F1}+0.9\\times{10,4:F0}\\times{11,8:F1}}}={12,7:F1}mm$\\\\[9pt]", IH2, F3, AS1, A1, hc, F4, AS2, IA2, F3, AS1, F4, AS2, hkm);
+            SW6.WriteLine("$={0,5}-\\frac{{{1,4:F0}\\times{2,8:F1}\\times({3,6:F1}+{4,5})+0.9\\times{5,4:F0}\\times{6,8:F1}\\times{7,4}}}{{{8,4:F0}\\times{9,8:F1}+0.9\\times{10,4:F0}\\times{11,8:F1} }}={12,7:F1}mm$\\\\[9pt]", IH2, F3, AS1, A1, hc, F4, AS2, IA2, F3, AS1, F4, AS2, hkm);
             SW6.WriteLine("$h_{{02}}=h_2-a_{{s2}}={0,5}mm$\\\\[9pt]", h02);
             SW4.WriteLine(" 1、原梁受剪承载力复核");
             SW6.WriteLine("1、原梁受剪承载力复核\\\\[9pt]");
@@ -135,7 +135,7 @@ internal class Scsbv104
             // as f_cu,k.
             VCS = 0.45 * ALF * alpha3 * 0.001 * IB * h01 * Math.Sqrt((2 + 0.6 * P) * Math.Sqrt(IC0) * RSV * E0);
             SW6.WriteLine("$V_{cs}=0.45\\times10^{-3}\\alpha_1\\alpha_3b_1h_{01}\\sqrt{(2+0.6P)\\sqrt{f_{cu,k}}\\rho_{sv}f_{sv}}$\\\\[9pt]");
-            SW6.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times\\sqrt{{(2+0.6\\times{4,6:F3})\\sqrt{{{5,3}}}\\times{6,8:F5}\\times{7,5:F0}}}$\\\\[9pt]", ALF, alpha3, IB, h01, P, IC0, RSV, E0);
+            SW6.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times\\sqrt{{(2+0.6\\times{4,6:F3})\\sqrt{{{5,3}}}\\times{6,8:F5}\\times{7,5:F0} }}$\\\\[9pt]", ALF, alpha3, IB, h01, P, IC0, RSV, E0);
             SW6.WriteLine("$={0,8:F1}kN$\\\\[9pt]", VCS);
             SW4.WriteLine(" Vcs=0.00045×α1×α3×b1×h01√{{(2+0.6P)×√Fcu,k×ρsv×Fsv}}={0,8:F1}kN", VCS);
             SW4.WriteLine(" 由JTG 3362-2018式(5.2.9-3)");
@@ -177,7 +177,7 @@ internal class Scsbv104
             if (P2ah > 2.5) { SW4.WriteLine(" P2>2.5, 取P2=2.5"); SW6.WriteLine("$P_2>2.5$,\\ 取$P_2=2.5$\\\\[9pt]"); P2ah = 2.5; }
             RSV = ASV1 / (KS1 * IB);
             SW4.WriteLine(" ρsv1=A_{{sv1}}/(s_{{v1}}×b_1)={0,8:F1}/({1,4}×{2,4})={3,7:F5}", ASV1, KS1, IB, RSV);
-            SW6.WriteLine("$\\rho_{{sv1}}=\\frac{{A_{{sv1}}}}{{s_{{v1}}b_1}}=\\frac{{{0,8:F1}}}{{{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]", ASV1, KS1, IB, RSV);
+            SW6.WriteLine("$\\rho_{{sv1}}=\\frac{{A_{{sv1}}}}{{s_{{v1}}b_1}}=\\frac{{{0,8:F1} }}{{{1,4}\\times{2,4}}}={3,7:F5}$\\\\[9pt]", ASV1, KS1, IB, RSV);
             SW4.WriteLine(" 由CJJ/T239-2016式(5.2.6-1)");
             SW6.WriteLine("由CJJ/T239-2016式(5.2.6-1)\\\\[5pt]");
             SW6.WriteLine("$V_{cs}=0.45\\times10^{-3}\\alpha_1\\alpha_3bh_{00}\\psi_{cs}\\sqrt{(2+0.6P_2)\\sqrt{f_{cu,k}}\\rho_{sv1}f_{sv1}}$\\\\[9pt]");
@@ -185,7 +185,7 @@ internal class Scsbv104
             // stirrup ratio and strength enter.
             VCS = 0.45 * ALF * alpha3 * 0.001 * IB * hkm * PCS * Math.Sqrt((2 + 0.6 * P2ah) * Math.Sqrt(IC0) * RSV * E0);
             SW6.WriteLine("$=0.45\\times10^{{-3}}\\times{0,4:F1}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times{4,7:F3}$\\\\[9pt]", ALF, alpha3, IB, hkm, PCS);
-            SW6.WriteLine("$\\times\\sqrt{{(2+0.6\\times{0,6:F3})\\sqrt{{{1,3}}}\\times{2,8:F5}\\times{3,5:F0}}}={4,8:F1}kN$\\\\[9pt]", P2ah, IC0, RSV, E0, VCS);
+            SW6.WriteLine("$\\times\\sqrt{{(2+0.6\\times{0,6:F3})\\sqrt{{{1,3}}}\\times{2,8:F5}\\times{3,5:F0} }}={4,8:F1}kN$\\\\[9pt]", P2ah, IC0, RSV, E0, VCS);
             SW4.WriteLine(" V_{{cs}}=0.00045×α_1×α_3×b_1×h_{{00}}ψ_{{cs}}√{{(2+0.6P2)×√{{f_{{cu,k}}}}×ρsv1×f_{{sv1}}}}={0,8:F1}kN", VCS);
             VSB = 0.00075 * fsb * ASB * Math.Sin(3.1416 * ITHE / 180);
             SW6.WriteLine("$V_{{sb}}=0.75\\times10^{{-3}}f_{{sb}}A_{{sb}}sin\\theta_s=0.75\\times10^{{-3}}\\times{0,5:F0}\\times{1,8:F1}\\times sin{2,2}^\\circ={3,7:F1}kN$\\\\[9pt]", fsb, ASB, ITHE, VSB);

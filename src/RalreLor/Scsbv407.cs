@@ -368,7 +368,7 @@ BBST=IH-IA;
                         m_stream2.WriteLine("$V_{{b,sp}}=V-V_{{b0}}={0,15:F0}-{1,9:F0}={2,9:F0}N$\\\\[9pt]", 1000.0 * FZY0, FI, FS);
                         GU = FS / (QSPC * SCTR * IHSP);
                         m_stream2.WriteLine("$\\frac{A_{sp}}{s_{sp}}=\\frac{V_{b,sp}}{f_{sp}\\psi_{vb}h_{sp}}$");
-                        m_stream2.WriteLine("$=\\frac{{{0,9:F0}}}{{{1,4:F0}\\times{2,5:F2}\\times{3,4}}}={4,12:F3}mm$\\\\[9pt]", FS, SCTR, QSPC, IHSP, GU);
+                        m_stream2.WriteLine("$=\\frac{{{0,9:F0} }}{{{1,4:F0}\\times{2,5:F2}\\times{3,4}}}={4,12:F3}mm$\\\\[9pt]", FS, SCTR, QSPC, IHSP, GU);
                         m_stream3.WriteLine(" Asp/Ssp=γRa×(V-Vb0)/(Fsp×ψvb×Hsp)");
                         m_stream3.WriteLine(" ={0,9:F0}/({1,4:F0}×{2,5:F2}×s{3,4})={4,12:F3}mm", FS, SCTR, QSPC, IHSP, GU);
 
@@ -381,7 +381,7 @@ BBST=IH-IA;
                         // of the plate strength.
                         GU = FS / (QSPC * 0.8 * SCTR * IHSP);
                         m_stream2.WriteLine("$\\frac{A_{sp}}{s_{sp}}=\\frac{V_{b,sp}}{0.8f_{sp}\\psi_{vb}h_{sp}}$");
-                        m_stream2.WriteLine("$=\\frac{{{0,9:F0}}}{{0.8\\times{1,4:F0}\\times{2,5:F2}\\times{3,4}}}={4,9:F3}mm$\\\\[9pt]", FS, SCTR, QSPC, IHSP, GU);
+                        m_stream2.WriteLine("$=\\frac{{{0,9:F0} }}{{0.8\\times{1,4:F0}\\times{2,5:F2}\\times{3,4}}}={4,9:F3}mm$\\\\[9pt]", FS, SCTR, QSPC, IHSP, GU);
                         m_stream3.WriteLine(" Asp/Ssp=γRa×(V-Vb0)/(0.8Fsp×ψvb×Hsp)");
                         m_stream3.WriteLine(" ={0,9:F0}/(0.8×{1,4:F0}×{2,5:F2}×s{3,4})={4,12:F3}mm", FS, SCTR, QSPC, IHSP, GU);
                     }
@@ -389,7 +389,7 @@ BBST=IH-IA;
 
                     //计算扁钢间距
                     GUA = 2.0 * ITK * IWD / GU;
-                    m_stream2.WriteLine("扁钢间距$s_a=\\frac{{2\\times t\\times w}}{{\\frac{{A_{{sp}}}}{{s_{{sp}}}}}}=\\frac{{2\\times{0,2}\\times{1,3}}}{{{2,9:F3}}}={3,6:F1}mm$\\\\[9pt]", ITK, IWD, GU, GUA);
+                    m_stream2.WriteLine("扁钢间距$s_a=\\frac{{2\\times t\\times w}}{{\\frac{{A_{{sp}}}}{{s_{{sp}}}}}}=\\frac{{2\\times{0,2}\\times{1,3}}}{{{2,9:F3} }}={3,6:F1}mm$\\\\[9pt]", ITK, IWD, GU, GUA);
                     m_stream3.WriteLine(" 扁钢间距Sa=(2t×w×Ssp)/Asp=(2×{0,2}×{1,3})/{2,9:F3}={3,6:F1}mm", ITK, IWD, GU, GUA);
                     //判断是否满足剪压比要求
                     if (VCT > (1000.0 * FZY0))

@@ -267,7 +267,7 @@ internal class Scsbv802
                 // terms.
                 vb0 = little4 + (dummoutf * (double)JZS * little3 * (double)(IH - IA) / (double)JS);
                 streamWriter.WriteLine("$V_{b0}=V_c+f_{yv0}\\frac{A_{sv0}}{s_0}h_0$");
-                streamWriter.WriteLine("$={0,9:F0}+{1,4:F0}\\times\\frac{{{2,6:F1}}}{{{3,3}}}\\times{4,4}={5,9:F2}kN$\\\\[9pt]",
+                streamWriter.WriteLine("$={0,9:F0}+{1,4:F0}\\times\\frac{{{2,6:F1} }}{{{3,3}}}\\times{4,4}={5,9:F2}kN$\\\\[9pt]",
                     little4, dummoutf, (double)JZS * little3, JS, IH - IA, vb0 / 1000.0);
             }
             else if (LABC <= 2)
@@ -280,7 +280,7 @@ internal class Scsbv802
                 vb0 = (little4 + dummoutf * (double)JZS * little3 * (double)(IH - IA) / (double)JS) / gammaRa;
                 streamWriter.WriteLine("$V_{b0}=[V_c+f_{yv0}\\frac{A_{sv0}}{s_0}h_0]/\\gamma_{Ra}$\\\\[9pt]");
                 streamWriter.WriteLine(
-                    "\\indent$=[{0,9:F0}+{1,4:F0}\\times\\frac{{{2,6:F1}}}{{{3,3}}}\\times{4,4}]/{5,7:F4}={6,9:F2}kN$\\\\[9pt]",
+                    "\\indent$=[{0,9:F0}+{1,4:F0}\\times\\frac{{{2,6:F1} }}{{{3,3}}}\\times{4,4}]/{5,7:F4}={6,9:F2}kN$\\\\[9pt]",
                     little4, dummoutf, (double)JZS * little3, JS, IH - IA, gammaRa, vb0 / 1000.0);
             }
             else
@@ -293,7 +293,7 @@ internal class Scsbv802
                 vb0 = (little4 + dummoutf * (double)JZS * little3 * (double)(IH - IA) / (double)JS) / gammaRa;
                 streamWriter.WriteLine("$V_{b0}=[V_c+f_{yv0}\\frac{A_{sv0}}{s_0}h_0]/\\gamma_{Ra}$");
                 streamWriter.WriteLine(
-                    "$=[{0,9:F0}+{1,4:F0}\\times\\frac{{{2,6:F1}}}{{{3,3}}}\\times{4,4}]/{5,7:F4}={6,9:F2}kN$\\\\[9pt]",
+                    "$=[{0,9:F0}+{1,4:F0}\\times\\frac{{{2,6:F1} }}{{{3,3}}}\\times{4,4}]/{5,7:F4}={6,9:F2}kN$\\\\[9pt]",
                     little4, dummoutf, (double)JZS * little3, JS, IH - IA, gammaRa, vb0 / 1000.0);
             }
 
@@ -312,7 +312,7 @@ internal class Scsbv802
                     dummoutc, IB, IH - IA, little4 / 1000.0);
                 vb0 = little4 + dummoutf * (double)JZS * little3 * (double)(IH - IA) / (double)JS;
                 streamWriter.WriteLine("$V_{b0}=V_c+f_{yv0}\\frac{A_{sv0}}{s_0}h_0$");
-                streamWriter.WriteLine("$={0,9:F0}+{1,4:F0}\\times\\frac{{{2,6:F1}}}{{{3,3}}}\\times{4,4}={5,9:F2}kN$\\\\[9pt]",
+                streamWriter.WriteLine("$={0,9:F0}+{1,4:F0}\\times\\frac{{{2,6:F1} }}{{{3,3}}}\\times{4,4}={5,9:F2}kN$\\\\[9pt]",
                     little4, dummoutf, (double)JZS * little3, JS, IH - IA, vb0 / 1000.0);
             }
             else if (LABC <= 2)
@@ -326,7 +326,7 @@ internal class Scsbv802
                 vb0 = (little4 + 1.2 * dummoutf * (double)JZS * little3 * (double)(IH - IA) / (double)JS) / gammaRa;
                 streamWriter.WriteLine("$V_{b0}=[V_c+1.2f_{yv0}\\frac{A_{sv0}}{s_0}h_0]/\\gamma_{Ra}$\\\\[9pt]");
                 streamWriter.WriteLine(
-                    "\\indent$=[{0,9:F0}+1.2\\times{1,4:F0}\\times\\frac{{{2,6:F1}}}{{{3,3}}}\\times{4,4}]/{5,7:F4}={6,9:F2}kN$\\\\[9pt]",
+                    "\\indent$=[{0,9:F0}+1.2\\times{1,4:F0}\\times\\frac{{{2,6:F1} }}{{{3,3}}}\\times{4,4}]/{5,7:F4}={6,9:F2}kN$\\\\[9pt]",
                     little4, dummoutf, (double)JZS * little3, JS, IH - IA, gammaRa, vb0 / 1000.0);
             }
             else
@@ -338,7 +338,7 @@ internal class Scsbv802
                 vb0 = (little4 + dummoutf * (double)JZS * little3 * (double)(IH - IA) / (double)JS) / gammaRa;
                 streamWriter.WriteLine("$V_{{b0}}=[V_c+f_{{yv0}}\\frac{{A_{{sv0}}}}{{s_0}}h_0]/\\gamma_{{Ra}}$");
                 streamWriter.WriteLine(
-                    "$=[{0,9:F0}+{1,4:F0}\\times\\frac{{{2,6:F1}}}{{{3,3}}}\\times{4,4}]/{5,7:F4}={6,9:F2}kN$\\\\[9pt]",
+                    "$=[{0,9:F0}+{1,4:F0}\\times\\frac{{{2,6:F1} }}{{{3,3}}}\\times{4,4}]/{5,7:F4}={6,9:F2}kN$\\\\[9pt]",
                     little4, dummoutf, (double)JZS * little3, JS, IH - IA, gammaRa, vb0 / 1000.0);
             }
 
@@ -411,7 +411,7 @@ internal class Scsbv802
         // NaN result, and a V0k above Vu0/0.3 makes γ negative.
         gamma = 1.0 - 300.0 * VJ / vu0;
         streamWriter.WriteLine(
-            "$\\gamma=1-0.3\\frac{{V_{{0k}}}}{{V_{{u0}}}}=1-0.3\\times\\frac{{{0,9:F2}}}{{{1,12:F2}}}={2,5:F3}$\\\\[9pt]",
+            "$\\gamma=1-0.3\\frac{{V_{{0k}}}}{{V_{{u0}}}}=1-0.3\\times\\frac{{{0,9:F2} }}{{{1,12:F2} }}={2,5:F3}$\\\\[9pt]",
             VJ, vu0 / 1000.0, gamma);
         textWriter.WriteLine(" γ=1-0.3V0k/Vu0=1-0.3×{0,9:F2}/{1,9:F2}={2,5:F3}", VJ, vu0 / 1000.0, gamma);
         if (JIZONG == 1)
@@ -433,7 +433,7 @@ internal class Scsbv802
                 dummoutj = 0.5 * gamma * 3.5 * dummout3 * (double)MH * (double)IH / (lambdaUsed + 1.0) + 0.9 * gamma * dummouti *
                                                             dummoutg * 2.0 * little2 * (double)hm0 / (double)ISV;
                 streamWriter.WriteLine(
-                    "$=0.5\\times{0,5:F3}\\times\\frac{{3.5}}{{{0,4:F2}+1}}\\times{2,4:F2}\\times{3,2}\\times{4,4}+0.9\\times{5,5:F3}\\times{6,4:F2}\\times{7,4:F0}\\times\\frac{{{8,6:F1}}}{{{9,3}}}\\times{10,4}$\\\\[9pt]",
+                    "$=0.5\\times{0,5:F3}\\times\\frac{{3.5}}{{{0,4:F2}+1}}\\times{2,4:F2}\\times{3,2}\\times{4,4}+0.9\\times{5,5:F3}\\times{6,4:F2}\\times{7,4:F0}\\times\\frac{{{8,6:F1} }}{{{9,3}}}\\times{10,4}$\\\\[9pt]",
                     gamma, lambdaUsed, dummout3, MH, IH, gamma, dummouti, dummoutg, 2.0 * little2, (double)ISV, hm0);
                 streamWriter.WriteLine("$={0,7:F2}+{1,7:F2}={2,7:F2}kN$\\\\[9pt]",
                     0.5 * gamma * 3.5 * dummout3 * (double)MH * (double)IH / (lambdaUsed + 1.0) / 1000.0,
@@ -449,7 +449,7 @@ internal class Scsbv802
                            gammaRa;
                 streamWriter.WriteLine("\\begin{small}");
                 streamWriter.WriteLine(
-                    "$=[0.5\\times{0,5:F3}\\times\\frac{{2.1}}{{{1,4:F2}+1}}\\times{2,4:F2}\\times{3,2}\\times{4,4}+0.9\\times{5,5:F3}\\times{6,4:F2}\\times{7,4:F0}\\times\\frac{{{8,6:F1}}}{{{9,3}}}\\times{10,4}]/{11,7:F4}$\\\\[9pt]",
+                    "$=[0.5\\times{0,5:F3}\\times\\frac{{2.1}}{{{1,4:F2}+1}}\\times{2,4:F2}\\times{3,2}\\times{4,4}+0.9\\times{5,5:F3}\\times{6,4:F2}\\times{7,4:F0}\\times\\frac{{{8,6:F1} }}{{{9,3}}}\\times{10,4}]/{11,7:F4}$\\\\[9pt]",
                     gamma, lambdaUsed, dummout3, MH, IH, gamma, dummouti, dummoutg, 2.0 * little2, (double)ISV, hm0, gammaRa);
                 streamWriter.WriteLine("\\end{small}");
                 streamWriter.WriteLine("$=[{0,7:F2}+{1,7:F2}]/{2,7:F4}={3,7:F2}kN$\\\\[9pt]",

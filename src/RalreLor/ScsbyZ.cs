@@ -154,7 +154,7 @@ namespace RalreLor
             // beta1 is 0.8 and the ultimate strain is 0.0033. With fz 360 and Es0 200000 this
             // gives 0.8 / (1 + 360 / 660) ≈ 0.518.
             double XBILIM = 0.8 / (1.0 + fz / (0.0033 * Es0));
-            streamWriter.WriteLine("$=\\frac{{0.8}}{{1+\\frac{{{0,4:F0}}}{{0.0033\\times{1,8:F0}}}}}={2,5:F3}$\\\\[9pt]", fz, Es0, XBILIM);
+            streamWriter.WriteLine("$=\\frac{{0.8}}{{1+\\frac{{{0,4:F0} }}{{0.0033\\times{1,8:F0} }}}}={2,5:F3}$\\\\[9pt]", fz, Es0, XBILIM);
             streamWriter2.WriteLine(" ξb=0.8/(1+Fy0/(0.0033×Es0))={0,5:F3}", XBILIM);
             streamWriter.WriteLine("2、加固后截面受压区高度\\\\[7pt]");
             double Mu = 0.0;
@@ -164,7 +164,7 @@ namespace RalreLor
             {
                 // The overlay concrete strength is taken at 0.9 × alpha1 × fc.
                 x = fz * AS0 / (0.9 * num * FC * bx);
-                streamWriter.WriteLine("$x=\\frac{{f_{{y0}}A_{{s0}}}}{{0.9\\alpha_1f_cb}}=\\frac{{{0,4:F0}\\times{1,8:F1}}}{{0.9\\times{2,4:F2}\\times{3,4:F1}\\times{4,4}}}={5,9:F1}mm$\\\\[9pt]", fz, AS0, num, FC, IB, x);
+                streamWriter.WriteLine("$x=\\frac{{f_{{y0}}A_{{s0}}}}{{0.9\\alpha_1f_cb}}=\\frac{{{0,4:F0}\\times{1,8:F1} }}{{0.9\\times{2,4:F2}\\times{3,4:F1}\\times{4,4}}}={5,9:F1}mm$\\\\[9pt]", fz, AS0, num, FC, IB, x);
                 streamWriter2.WriteLine(" x=(Fy0×As0)/(0.9×α1×Fc×b)=({0,4:F0}×{1,7:F1})/(0.9×{2,4:F2}×{3,4:F1}×{4,4})={5,9:F1}mm", fz, AS0, num, FC, IB, x);
                 if (x <= XBILIM * AH1)
                 {
@@ -198,7 +198,7 @@ namespace RalreLor
                             // inside the average.
                             FC = num3;
                             x = fz * AS0 / (num * FC * bx);
-                            streamWriter.WriteLine("$x=\\frac{{f_{{y0}}A_{{s0}}}}{{\\alpha_1f_cb}}=\\frac{{{0,4:F0}\\times{1,8:F1}}}{{{2,4:F2}\\times{3,4:F1}\\times{4,4}}}={5,9:F1}mm$\\\\[9pt]", fz, AS0, num, FC, IB, x);
+                            streamWriter.WriteLine("$x=\\frac{{f_{{y0}}A_{{s0}}}}{{\\alpha_1f_cb}}=\\frac{{{0,4:F0}\\times{1,8:F1} }}{{{2,4:F2}\\times{3,4:F1}\\times{4,4}}}={5,9:F1}mm$\\\\[9pt]", fz, AS0, num, FC, IB, x);
                             streamWriter2.WriteLine(" x=(Fy0×As0)/(α1×Fc×b)=({0,4:F0}×{1,7:F1})/({2,4:F2}×{3,4:F1}×{4,4})={5,9:F1}mm", fz, AS0, num, FC, IB, x);
                             if (x <= XBILIM * AH1)
                             {
@@ -229,7 +229,7 @@ namespace RalreLor
                 // x can come out negative when 0.9 × fy × A's exceeds fz × As0. The x < 2a' branch
                 // below then takes the moment.
                 x = (fz * AS0 - 0.9 * fy * ASB) / (0.9 * num * FC * bx);
-                streamWriter.WriteLine("$x=\\frac{{f_{{y0}}A_{{s0}}-0.9f'_yA'_{{s1}}}}{{0.9\\alpha_1f_cb}}=\\frac{{{0,4:F0}\\times{1,8:F1}-{2,4:F0}\\times{3,8:F1}}}{{0.9\\times{4,4:F2}\\times{5,4:F1}\\times{6,4}}}={7,9:F1}mm$\\\\[9pt]", fz, AS0, fy, ASB, num, FC, IB, x);
+                streamWriter.WriteLine("$x=\\frac{{f_{{y0}}A_{{s0}}-0.9f'_yA'_{{s1}}}}{{0.9\\alpha_1f_cb}}=\\frac{{{0,4:F0}\\times{1,8:F1}-{2,4:F0}\\times{3,8:F1} }}{{0.9\\times{4,4:F2}\\times{5,4:F1}\\times{6,4}}}={7,9:F1}mm$\\\\[9pt]", fz, AS0, fy, ASB, num, FC, IB, x);
                 streamWriter2.WriteLine(" X=(Fy0×As0-0.9×F'y×A's1)/(0.9×α1×Fc×b)=({0,4:F0}×{1,7:F1}-{2,4:F0}×{3,7:F1})/(0.9×{4,4:F2}×{5,4:F1}×{6,4})={7,9:F1}mm", fz, AS0, fy, ASB, num, FC, IB, x);
                 if (x <= XBILIM * AH1)
                 {
@@ -294,7 +294,7 @@ namespace RalreLor
                 // Concrete shear is taken from the original concrete ft0, and the stirrups from
                 // fyv. Both terms use the new h0.
                 double num8 = 1.2 * ft0 * bx * AH1 + 0.85 * fyv * AH1 * (double)JZS * s / (double)JS;
-                streamWriter.WriteLine("$V=1.2\\times{0,4:F2}\\times{1,4}\\times{2,4}+0.85\\times{3,4:F0}\\times\\frac{{{4,6:F1}}}{{{5,4}}}\\times{6,4}={7,8:F2}kN$\\\\[9pt]", ft0, IB, h - IA, fyv, (double)JZS * s, JS, h - IA, num8 / 1000.0);
+                streamWriter.WriteLine("$V=1.2\\times{0,4:F2}\\times{1,4}\\times{2,4}+0.85\\times{3,4:F0}\\times\\frac{{{4,6:F1} }}{{{5,4}}}\\times{6,4}={7,8:F2}kN$\\\\[9pt]", ft0, IB, h - IA, fyv, (double)JZS * s, JS, h - IA, num8 / 1000.0);
                 streamWriter2.WriteLine(" V=1.2Ft0×B×H0+0.85Fyv×H0×JZS×Ag/S");
                 streamWriter2.WriteLine(" =1.2×{0,4:F2}×{1,4}×{2,4}+0.85×{3,4:F0}×{4,4}×{5,6:F1}/{6,4}={7,8:F2}kN", ft0, IB, h - IA, fyv, h - IA, (double)JZS * s, JS, num8 / 1000.0);
                 // Vu is the smaller of the section limit and the computed capacity.

@@ -53,7 +53,7 @@ namespace RalreLor
                 if (LC / SFE <= 34 - 12 * XM1DM2)
                 {
                     //不考虑自身挠曲二阶效应
-                    sw.WriteLine(@"且$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应\\[9pt]", LC, SFE, LC / SFE, 34 - 12 * XM1DM2);
+                    sw.WriteLine(@"且$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应\\[9pt]", LC, SFE, LC / SFE, 34 - 12 * XM1DM2);
                     ETANS = 1.0;
                     CM = 0.7f + 0.3f * XM1DM2;
                     sw.WriteLine("$\\eta_{ns}=1.0$\\\\[9pt]");
@@ -67,7 +67,7 @@ namespace RalreLor
                 else
                 {
                     //考虑自身挠曲二阶效应
-                    sw.WriteLine(@"但$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$考虑自身挠曲二阶效应\\[9pt]", LC, SFE, LC / SFE, 34 - 12 * XM1DM2);
+                    sw.WriteLine(@"但$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$考虑自身挠曲二阶效应\\[9pt]", LC, SFE, LC / SFE, 34 - 12 * XM1DM2);
                     KEYIDCM = 1;
                 }
             }
@@ -103,11 +103,11 @@ namespace RalreLor
                 //文本
                 if (KEYID == 306)
                 {
-                    sw.WriteLine(@"$\zeta_c=\frac{{0.5f_cA_c}}{{N_{{01}}}}=\frac{{0.5\times{0,6:F3}\times{1,12}}}{{{2,12:F0}}}={3,10:F3}$", FC, IB * IH, 1000 * ZL, ZLCI);
+                    sw.WriteLine(@"$\zeta_c=\frac{{0.5f_cA_c}}{{N_{{01}}}}=\frac{{0.5\times{0,6:F3}\times{1,12}}}{{{2,12:F0} }}={3,10:F3}$", FC, IB * IH, 1000 * ZL, ZLCI);
                 }
                 else
                 {
-                    sw.WriteLine(@"$\zeta_c=\frac{{0.5f_cA_c}}{{N}}=\frac{{0.5\times{0,6:F3}\times{1,12}}}{{{2,12:F0}}}={3,10:F3}$", FC, IB * IH, 1000 * ZL, ZLCI);
+                    sw.WriteLine(@"$\zeta_c=\frac{{0.5f_cA_c}}{{N}}=\frac{{0.5\times{0,6:F3}\times{1,12}}}{{{2,12:F0} }}={3,10:F3}$", FC, IB * IH, 1000 * ZL, ZLCI);
                 }
                 //end of 文本
                 if (ZLCI > 1.0)
@@ -133,7 +133,7 @@ namespace RalreLor
                 // and this divides by it.
                 ZLCI = (0.2f + 2.7f * EI / I);
                 //文本
-                sw.WriteLine(@"$\zeta_c=0.2+2.7\frac{{e_i}}{{h_0}}=0.2+2.7\times\frac{{{0,9:F1}}}{{{1,4}}}={2,7:F3}$", EI, IH - IA, ZLCI);
+                sw.WriteLine(@"$\zeta_c=0.2+2.7\frac{{e_i}}{{h_0}}=0.2+2.7\times\frac{{{0,9:F1} }}{{{1,4}}}={2,7:F3}$", EI, IH - IA, ZLCI);
                 if (ZLCI > 1.0)
                 {
                     sw.WriteLine("$>1.0$,\\ 取$\\zeta_c=1.0$\\\\[9pt]");
@@ -279,7 +279,7 @@ namespace RalreLor
                 sw.WriteLine("$M_1/M_2 \\leq 0.9$\\\\[9pt]");
                 if (LC / SFE <= 34 - 12 * XM1DM2)
                 {
-                    sw.WriteLine(@"且$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应\\[9pt]", LC, SFE, LC / SFE, 34 - 12.0 * XM1DM2);
+                    sw.WriteLine(@"且$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应\\[9pt]", LC, SFE, LC / SFE, 34 - 12.0 * XM1DM2);
                     ETANS = 1.0f;
                     CM = 0.7f + 0.3f * XM1DM2;
                     sw.WriteLine("$\\eta_{ns}=1.0$\\\\[9pt]");
@@ -288,7 +288,7 @@ namespace RalreLor
                 }
                 else
                 {
-                    sw.WriteLine(@"但$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$考虑自身挠曲二阶效应\\[9pt]", LC, SFE, LC / SFE, 34 - 12.0 * XM1DM2);
+                    sw.WriteLine(@"但$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$考虑自身挠曲二阶效应\\[9pt]", LC, SFE, LC / SFE, 34 - 12.0 * XM1DM2);
                     keyt = 1;
                 }
             }
@@ -320,11 +320,11 @@ namespace RalreLor
                 //文本
                 if (KEYID == 306)
                 {
-                    sw.WriteLine(@"$\zeta_c=\frac{{0.5f_cA_c}}{{N_{{01}}}}=\frac{{0.5\times{0,6:F3}\times{1,12}}}{{{2,12:F0}}}={3,10:F3}$", FC, IB * IH, 1000.0 * ZL, ZLCI);
+                    sw.WriteLine(@"$\zeta_c=\frac{{0.5f_cA_c}}{{N_{{01}}}}=\frac{{0.5\times{0,6:F3}\times{1,12}}}{{{2,12:F0} }}={3,10:F3}$", FC, IB * IH, 1000.0 * ZL, ZLCI);
                 }
                 else
                 {
-                    sw.WriteLine(@"$\zeta_c=\frac{{0.5f_cA_c}}{{N}}=\frac{{0.5\times{0,6:F3}\times{1,12}}}{{{2,12:F0}}}={3,10:F3}$", FC, IB * IH, 1000.0 * ZL, ZLCI);
+                    sw.WriteLine(@"$\zeta_c=\frac{{0.5f_cA_c}}{{N}}=\frac{{0.5\times{0,6:F3}\times{1,12}}}{{{2,12:F0} }}={3,10:F3}$", FC, IB * IH, 1000.0 * ZL, ZLCI);
                 }
                 //end of 文本
                 if (ZLCI > 1.0)
@@ -346,7 +346,7 @@ namespace RalreLor
             {
                 ZLCI = (0.2f + 2.7f * EI / I);
                 //文本
-                sw.WriteLine(@"$\zeta_c=0.2+2.7\frac{{e_i}}{{h_0}}=0.2+2.7\times\frac{{{0,9:F1}}}{{{1,4}}}={2,7:F3}$", EI, IH - IA, ZLCI);
+                sw.WriteLine(@"$\zeta_c=0.2+2.7\frac{{e_i}}{{h_0}}=0.2+2.7\times\frac{{{0,9:F1} }}{{{1,4}}}={2,7:F3}$", EI, IH - IA, ZLCI);
                 //end of 文本
                 if (ZLCI > 1.0)
                 {

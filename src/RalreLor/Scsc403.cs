@@ -71,7 +71,7 @@ namespace RalreLor
                     // doubled and single braces are format items. Lines written without arguments
                     // keep single braces, and mixing the two styles breaks the output or throws
                     // FormatException.
-                    sw3.WriteLine(@"\hspace{{4em}}\= 轴压比$n=\frac{{N}}{{f_cA}}=\frac{{{0,11:F0}}}{{{1,4:F1}\times{2,9:F0}}}={3,5:F3}$\\[9pt]",
+                    sw3.WriteLine(@"\hspace{{4em}}\= 轴压比$n=\frac{{N}}{{f_cA}}=\frac{{{0,11:F0} }}{{{1,4:F1}\times{2,9:F0} }}={3,5:F3}$\\[9pt]",
                         1000D * ZL, FC, BC * HC, NY);
                     if (GRE < 0.76)
                     {
@@ -104,7 +104,7 @@ namespace RalreLor
                     // A ratio above 10 is reported as unknown and treated as above 0.15.
                     if (NY <= 10)
                     {
-                        sw3.WriteLine(@"\hspace{{4em}}\= 轴压比$n=\frac{{N}}{{f_cA}}=\frac{{{0,11:F0}}}{{{1,4:F1}\times{2,9:F0}}}={3,5:F3}$\\[9pt]",
+                        sw3.WriteLine(@"\hspace{{4em}}\= 轴压比$n=\frac{{N}}{{f_cA}}=\frac{{{0,11:F0} }}{{{1,4:F1}\times{2,9:F0} }}={3,5:F3}$\\[9pt]",
                             1000D * ZL, FC, BC * HC, NY);
                     }
                     else if (NY > 10)
@@ -317,7 +317,7 @@ namespace RalreLor
             ETA0 = XM1 / XM2;
             // e0 in mm is 1000 × M2[kN·m] / N[kN]. For example, M2 = 200 and N = 1000 give 200 mm.
             ES0U = 1000 * XM2 / ZL;
-            sw3.WriteLine(@"$e_0=\frac{{M_2}}{{N}}=\frac{{{0,12:F3}\times10^6}}{{{1,9:F0}}}={2,7:F1}mm$\\[9pt]", XM2, ZL, ES0U);
+            sw3.WriteLine(@"$e_0=\frac{{M_2}}{{N}}=\frac{{{0,12:F3}\times10^6}}{{{1,9:F0} }}={2,7:F1}mm$\\[9pt]", XM2, ZL, ES0U);
             tw3.Close();
             sw3.Close();
             // ES0U is passed by ref and may come back changed, which is why e0 is recomputed from
@@ -374,7 +374,7 @@ namespace RalreLor
                 // 14.3 × 0.55 × 400 × 460 ≈ 1,447,160 N, about 1447 kN.
                 XCU = XI * FC1 * H0 * IB * (IH01);
                 ES0U = 1000 * XM2 / ZL;
-                sw3.WriteLine(@"$e_0=\frac{{M_2}}{{N}}=\frac{{{0,12:F3}\times10^6}}{{{1,9:F0}}}={2,7:F1}mm$\\[9pt]", XM2, ZL, ES0U);
+                sw3.WriteLine(@"$e_0=\frac{{M_2}}{{N}}=\frac{{{0,12:F3}\times10^6}}{{{1,9:F0} }}={2,7:F1}mm$\\[9pt]", XM2, ZL, ES0U);
                 AC = BC * HC;
                 tw3.WriteLine(@" Ac={0,9:F0} mm^2; N={1,10:F2} kN", AC, ZL);
                 sw3.WriteLine(@"1、确定是否考虑二阶效应\\[9pt]");
@@ -406,13 +406,13 @@ namespace RalreLor
                     if (KDZ == 1 && LABC <= 2)
                     {
                         sw3.WriteLine(@"$N_b=\alpha_1f_{{cm}}\xi_bbh_0={0,4:F2}\times{1,5:F2}\times{2,5:F3}\times{3,4}\times{4,5}={5,9:F0}\ge N$,\ 属于大偏压\\[9pt]", XI, FC1, H0, IB, IH01, XCU);
-                        sw3.WriteLine(@"$x=\frac{{N}}{{\alpha_1f_{{cm}}b}}=\frac{{{0,11:F0}}}{{{1,4:F2}\times{2,5:F2}\times{3,4}}}={4,7:F1}mm$\\[9pt]",
+                        sw3.WriteLine(@"$x=\frac{{N}}{{\alpha_1f_{{cm}}b}}=\frac{{{0,11:F0} }}{{{1,4:F2}\times{2,5:F2}\times{3,4}}}={4,7:F1}mm$\\[9pt]",
                             ZL * 1000, XI, FC1, IB, X);
                     }
                     else
                     {
                         sw3.WriteLine(@"$N_b=\alpha_1f_{{c0}}\xi_bbh_0={0,4:F2}\times{1,5:F2}\times{2,5:F3}\times{3,4}\times{4,5}={5,9:F0}\ge N$,\ 属于大偏压\\[9pt]", XI, FC1, H0, IB, IH01, XCU);
-                        sw3.WriteLine(@"$x=\frac{{N}}{{\alpha_1f_cb}}=\frac{{{0,11:F0}}}{{{1,4:F2}\times{2,5:F2}\times{3,4}}}={4,7:F1}mm$\\[9pt]",
+                        sw3.WriteLine(@"$x=\frac{{N}}{{\alpha_1f_cb}}=\frac{{{0,11:F0} }}{{{1,4:F2}\times{2,5:F2}\times{3,4}}}={4,7:F1}mm$\\[9pt]",
                             ZL * 1000, XI, FC1, IB, X);
                     }
                     sw3.WriteLine(@"3、大偏心受压, 所需角钢截面积$A_a=A'_a$\\[9pt]");
@@ -460,7 +460,7 @@ namespace RalreLor
                     // ZJX is ξ = ξb + (N − α1 fc b h01 ξb) / (X + α1 fc b h01), using the
                     // denominator term held in X.
                     ZJX = H0 + (1000 * ZL - H0 * XI * FC1 * BC * IH01) / (X + XI * FC1 * BC * IH01);
-                    sw3.WriteLine(@"\indent$={0,5:F3}+\frac{{{1,9:F0}-{2,4:F2}\times{3,4:F1}\times{4,4}\times{5,4}\times{6,5:F3}}}{{\frac{{{7,9:F0}\times{8,7:F1}-0.43\times{9,4:F2}\times{10,4:F1}\times{11,4}\times{12,4}^2}}{{({13,4:F2}-{14,5:F3})({15,4}-{16,3})}}+{17,4:F2}\times{18,4:F1}\times{19,4}\times{20,4}}}$\\[9pt]",
+                    sw3.WriteLine(@"\indent$={0,5:F3}+\frac{{{1,9:F0}-{2,4:F2}\times{3,4:F1}\times{4,4}\times{5,4}\times{6,5:F3} }}{{\frac{{{7,9:F0}\times{8,7:F1}-0.43\times{9,4:F2}\times{10,4:F1}\times{11,4}\times{12,4}^2}}{{({13,4:F2}-{14,5:F3})({15,4}-{16,3})}}+{17,4:F2}\times{18,4:F1}\times{19,4}\times{20,4}}}$\\[9pt]",
                     H0, 1000 * ZL, XI, FC1, IB, IH - IA, H0, 1000 * ZL, XM0, XI, FC1, IB, IH - IA, FA, H0, IH - IA, IA, XI, FC1, IB, IH - IA);
                     sw3.WriteLine(@"\indent$={0,5:F3}$\\[9pt]", ZJX);
                     X = ZJX * IH01;
@@ -588,7 +588,7 @@ namespace RalreLor
             // 679.8 is Ea·εcu = 206000 × 0.0033, the product printed in the report line below. A
             // zero X makes this infinite, because double division does not throw.
             SIGa = (0.8 * H0 / X - 1) * 679.8;
-            sw3.WriteLine(@"$=(\frac{{0.8\times{0,5:F0}}}{{{1,9:F1}}}-1)\times206000.0\times0.0033={2,8:F1}MPa$\\[9pt]",
+            sw3.WriteLine(@"$=(\frac{{0.8\times{0,5:F0} }}{{{1,9:F1} }}-1)\times206000.0\times0.0033={2,8:F1}MPa$\\[9pt]",
             H0, X, SIGa);
             // The angle stress is clamped to the range [-FYB, FY]. KEY = 1 records the clamp, and
             // a later clamp of the bar stress overwrites it with 2.
@@ -609,7 +609,7 @@ namespace RalreLor
             // 660 is Es0·εcu taken as a single product. With the εcu = 0.0033 used for the angle
             // it corresponds to Es0 = 200000, and the report prints only 660.
             SIGS0 = (0.8 * IH01 / X - 1) * 660;
-            sw3.WriteLine(@"$=(\frac{{0.8\times{0,4}}}{{{1,7:F1}}}-1)\times660={2,8:F1}MPa$", IH01, X, SIGS0);
+            sw3.WriteLine(@"$=(\frac{{0.8\times{0,4}}}{{{1,7:F1} }}-1)\times660={2,8:F1}MPa$", IH01, X, SIGS0);
             if (SIGS0 < -FY0)
             {
                 SIGS0 = -FY0;
@@ -666,7 +666,7 @@ namespace RalreLor
                 }
                 else if (NY >= 0 && NY < 0.15)
                 {
-                    sw3.WriteLine(@"\hspace{{4em}}\=\ 轴压比$n=\frac{{N}}{{f_cA}}=\frac{{{0,11:F0}}}{{{1,4:F1}\times{2,9:F0}}}={3,5:F3}$\\[9pt]",
+                    sw3.WriteLine(@"\hspace{{4em}}\=\ 轴压比$n=\frac{{N}}{{f_cA}}=\frac{{{0,11:F0} }}{{{1,4:F1}\times{2,9:F0} }}={3,5:F3}$\\[9pt]",
                         1000D * ZL, FC, BC * HC, NY);
                     if (LABC == 1)
                     {
@@ -688,7 +688,7 @@ namespace RalreLor
                 {
                     if (NY <= 10)
                     {
-                        sw3.WriteLine(@"\hspace{{4em}}\=\ 轴压比$n=\frac{{N}}{{f_cA}}=\frac{{{0,11:F0}}}{{{1,4:F1}\times{2,9:F0}}}={3,5:F3}$\\[9pt]",
+                        sw3.WriteLine(@"\hspace{{4em}}\=\ 轴压比$n=\frac{{N}}{{f_cA}}=\frac{{{0,11:F0} }}{{{1,4:F1}\times{2,9:F0} }}={3,5:F3}$\\[9pt]",
                             1000D * ZL, FC, BC * HC, NY);
                     }
                     else if (NY > 10)
@@ -758,7 +758,7 @@ namespace RalreLor
                 }
                 else if (NY >= 0 && NY < 0.15)
                 {
-                    sw3.WriteLine(@"\hspace{{4em}}\=\ 轴压比$n=\frac{{N}}{{f_cA}}=\frac{{{0,11:F0}}}{{{1,4:F1}\times{2,9:F0}}}={3,5:F3}$\\[9pt]",
+                    sw3.WriteLine(@"\hspace{{4em}}\=\ 轴压比$n=\frac{{N}}{{f_cA}}=\frac{{{0,11:F0} }}{{{1,4:F1}\times{2,9:F0} }}={3,5:F3}$\\[9pt]",
                         1000 * ZL, FC, BC * HC, NY);
                     if (LABC == 1)
                     {
@@ -780,7 +780,7 @@ namespace RalreLor
                 {
                     if (NY <= 10)
                     {
-                        sw3.WriteLine(@"\hspace{{4em}}\=\ 轴压比$n=\frac{{N}}{{f_cA}}=\frac{{{0,11:F0}}}{{{1,4:F1}\times{2,9:F0}}}={3,5:F3}$\\[9pt]",
+                        sw3.WriteLine(@"\hspace{{4em}}\=\ 轴压比$n=\frac{{N}}{{f_cA}}=\frac{{{0,11:F0} }}{{{1,4:F1}\times{2,9:F0} }}={3,5:F3}$\\[9pt]",
                             1000 * ZL, FC, BC * HC, NY);
                     }
                     else if (NY > 10)

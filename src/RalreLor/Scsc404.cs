@@ -201,7 +201,7 @@ namespace RalreLor
                 // Strain compatibility. With h01=560, x=200 and E=200000: (2.24 - 1) x 200000 x
                 // 0.0033 = 818.4, which is then capped at the yield value.
                 fss = (0.8 * h1 / x - 1.0) * es0 * 0.0033;
-                ofs.WriteLine(@"$\sigma_{{s0}}=(\frac{{0.8h_{{01}}}}{{x}}-1)E_{{s0}}\epsilon_{{cu}}=(\frac{{0.8\times{0,4}}}{{{1,7:F1}}}-1)\times{2,9:F0}\times0.0033={3,7:F1}$\\[9pt]", IH - IA, x, es0, fss);
+                ofs.WriteLine(@"$\sigma_{{s0}}=(\frac{{0.8h_{{01}}}}{{x}}-1)E_{{s0}}\epsilon_{{cu}}=(\frac{{0.8\times{0,4}}}{{{1,7:F1} }}-1)\times{2,9:F0}\times0.0033={3,7:F1}$\\[9pt]", IH - IA, x, es0, fss);
                 // NS is 0 when neither yields. It is 1 when only the angle yields and 2 when the
                 // bars yield, whatever the angle does.
                 NS = 0;
@@ -212,7 +212,7 @@ namespace RalreLor
                     fss = FSD;
                 }
                 fy = (0.8 * h2 / x - 1.0) * ESC * 0.0033;
-                ofs.WriteLine(@"$\sigma_a=(\frac{{0.8h_0}}{{x}}-1)E_a\epsilon_{{cu}}=(\frac{{0.8\times{0,9:F1}}}{{{1,9:F1}}}-1)\times{2,9:F0}\times0.0033={3,7:F1}$\\[9pt]", h2, x, ESC, fy);
+                ofs.WriteLine(@"$\sigma_a=(\frac{{0.8h_0}}{{x}}-1)E_a\epsilon_{{cu}}=(\frac{{0.8\times{0,9:F1} }}{{{1,9:F1} }}-1)\times{2,9:F0}\times0.0033={3,7:F1}$\\[9pt]", h2, x, ESC, fy);
                 if (fy > (double)FFA)
                 {
                     ofs.WriteLine(@"$\sigma_a>f_a$,\ 取$\sigma_a=f_a$\\[9pt]");
@@ -276,7 +276,7 @@ namespace RalreLor
                 {
                     ofs.WriteLine(@"重新解方程，求得$x={0,7:F1}mm$\\[9pt]", x);
                     fss = (0.8 * h1 / x - 1.0) * es0 * 0.0033;
-                    ofs.WriteLine(@"$\sigma_{{s0}}=(\frac{{0.8h_{{01}}}}{{x}}-1)E_{{s0}}\epsilon_{{cu}}=(\frac{{0.8\times{0,4}}}{{{1,7:F1}}}-1)\times{2,9:F0}\times0.0033={3,7:F1}$\\[9pt]", IH - IA, x, es0, fss);
+                    ofs.WriteLine(@"$\sigma_{{s0}}=(\frac{{0.8h_{{01}}}}{{x}}-1)E_{{s0}}\epsilon_{{cu}}=(\frac{{0.8\times{0,4}}}{{{1,7:F1} }}-1)\times{2,9:F0}\times0.0033={3,7:F1}$\\[9pt]", IH - IA, x, es0, fss);
                     // Later root selection compares against this first-pass x.
                     x2 = x;
                     NS = 0;
@@ -287,7 +287,7 @@ namespace RalreLor
                         fss = FSD;
                     }
                     fy = (0.8 * h2 / x - 1.0) * ESC * 0.0033;
-                    ofs.WriteLine(@"$\sigma_a=(\frac{{0.8h_0}}{{x}}-1)E_a\epsilon_{{cu}}=(\frac{{0.8\times{0,9:F1}}}{{{1,9:F1}}}-1)\times{2,9:F0}\times0.0033={3,7:F1}$\\[9pt]", h2, x, ESC, fy);
+                    ofs.WriteLine(@"$\sigma_a=(\frac{{0.8h_0}}{{x}}-1)E_a\epsilon_{{cu}}=(\frac{{0.8\times{0,9:F1} }}{{{1,9:F1} }}-1)\times{2,9:F0}\times0.0033={3,7:F1}$\\[9pt]", h2, x, ESC, fy);
                     if (fy > (double)FFA)
                     {
                         ofs.WriteLine(@"$\sigma_a>f_a$,\ 取$\sigma_a=f_a$\\[9pt]");
@@ -318,9 +318,9 @@ namespace RalreLor
                         {
                             x = (1000 * ZL) / (Beta1 * FCD * bc);
                             if (KDZ == 1 && LABC <= 2)
-                                ofs.WriteLine(@"$x=\frac{{N}}{{\alpha_1f_{{cm}}b}}=\frac{{{0,11:F0}}}{{{1,4:F2}\times{2,4:F1}\times{3,4}}}={4,7:F1}mm$\\[9pt]", 1000f * ZL, Beta1, FCD, bc, x);
+                                ofs.WriteLine(@"$x=\frac{{N}}{{\alpha_1f_{{cm}}b}}=\frac{{{0,11:F0} }}{{{1,4:F2}\times{2,4:F1}\times{3,4}}}={4,7:F1}mm$\\[9pt]", 1000f * ZL, Beta1, FCD, bc, x);
                             else
-                                ofs.WriteLine(@"$x=\frac{{N}}{{\alpha_1f_{{c0}}b}}=\frac{{{0,11:F0}}}{{{1,4:F2}\times{2,4:F1}\times{3,4}}}={4,7:F1}mm$\\[9pt]", 1000f * ZL, Beta1, FCD, bc, x);
+                                ofs.WriteLine(@"$x=\frac{{N}}{{\alpha_1f_{{c0}}b}}=\frac{{{0,11:F0} }}{{{1,4:F2}\times{2,4:F1}\times{3,4}}}={4,7:F1}mm$\\[9pt]", 1000f * ZL, Beta1, FCD, bc, x);
                         }
                         // Applied only on a second-pass re-solve. With IA=40, x is raised to 80.
                         if (x < 2.0 * IA)

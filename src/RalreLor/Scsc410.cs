@@ -122,14 +122,14 @@ namespace RalreLor
                     // M in kN·m times 10^6 over N in kN times 10^3 gives mm. M = 50 and N = 200
                     // give e0 = 250 mm. A zero N gives infinity or NaN, not an exception.
                     e_ = 1000 * XM2 / ZL;
-                    StreamWriter5.WriteLine("$e_0=\\frac{{M}}{{N}}=\\frac{{{0,12:F2}\\times10^6}}{{{1,9:F0}}}={2,6:F1}mm$\\\\[9pt]", XM2, 1000 * ZL, e_);
+                    StreamWriter5.WriteLine("$e_0=\\frac{{M}}{{N}}=\\frac{{{0,12:F2}\\times10^6}}{{{1,9:F0} }}={2,6:F1}mm$\\\\[9pt]", XM2, 1000 * ZL, e_);
                 }
                 else
                 {
                     // With KDZ non-zero, the moment is scaled by FSD from DEFGRA before the
                     // eccentricity is taken.
                     e_ = 1000 * FSD * XM2 / ZL;
-                    StreamWriter5.WriteLine("$e_0=\\frac{{\\gamma_{{Ra}}M}}{{N}}=\\frac{{{0,6:F4}\\times{1,12:F2}\\times10^6}}{{{2,9:F0}}}={3,6:F1}mm$\\\\[9pt]", FSD, XM2, 1000 * ZL, e_);
+                    StreamWriter5.WriteLine("$e_0=\\frac{{\\gamma_{{Ra}}M}}{{N}}=\\frac{{{0,6:F4}\\times{1,12:F2}\\times10^6}}{{{2,9:F0} }}={3,6:F1}mm$\\\\[9pt]", FSD, XM2, 1000 * ZL, e_);
                 }
                 j = IB * IH;
                 StreamWriter7.WriteLine(" Ac={0,9:F0} mm^2; N={1,10:F2} kN", j, ZL);
@@ -224,7 +224,7 @@ namespace RalreLor
                                     // This is the force balance in N divided by fpy, giving the
                                     // plate area in mm².
                                     asp = (1000 * ZL - fy0 * AS0 + Gjxs * fc0 * IB * x + fy0 * ASB) / fpy;
-                                    StreamWriter5.WriteLine("\\indent$=\\frac{{{0,10:F0}-{1,4:F0}\\times{2,7:F1}+{3,4:F2}\\times{4,5:F1}\\times{5,4}\\times{6,7:F1}+{7,4:F0}\\times{8,7:F1}}}{{{9,7:F0}}}={10,7:F1}mm^2$\\\\[9pt]",
+                                    StreamWriter5.WriteLine("\\indent$=\\frac{{{0,10:F0}-{1,4:F0}\\times{2,7:F1}+{3,4:F2}\\times{4,5:F1}\\times{5,4}\\times{6,7:F1}+{7,4:F0}\\times{8,7:F1} }}{{{9,7:F0} }}={10,7:F1}mm^2$\\\\[9pt]",
                                         1000 * ZL, fy0, AS0, Gjxs, fc0, IB, x, fy0, ASB, fpy, asp);
                                 }
                                 else
@@ -232,7 +232,7 @@ namespace RalreLor
                                     StreamWriter7.WriteLine(" Asp=(N-Fy0×As0+α1×fc0×b×x+f'y0×A's0)/(γRa×fsp)");
                                     StreamWriter5.WriteLine("$A_{sp}=\\frac{N-f_{y0}A_{s0}+\\alpha_1f_{c0}bx+f'_{y0}A'_{s0}}{\\gamma_{Ra}f_{sp}}$\\\\[9pt]");
                                     asp = (1000 * ZL - fy0 * AS0 + Gjxs * fc0 * IB * x + fy0 * ASB) / (FSD * fpy);
-                                    StreamWriter5.WriteLine("\\indent$=\\frac{{{0,10:F0}-{1,4:F0}\\times{2,7:F1}+{3,4:F2}\\times{4,5:F1}\\times{5,4}\\times{6,7:F1}+{7,4:F0}\\times{8,7:F1}}}{{{9,6:F4}\\times{10,7:F0}}}={11,7:F1}mm^2$\\\\[9pt]",
+                                    StreamWriter5.WriteLine("\\indent$=\\frac{{{0,10:F0}-{1,4:F0}\\times{2,7:F1}+{3,4:F2}\\times{4,5:F1}\\times{5,4}\\times{6,7:F1}+{7,4:F0}\\times{8,7:F1} }}{{{9,6:F4}\\times{10,7:F0} }}={11,7:F1}mm^2$\\\\[9pt]",
                                         1000 * ZL, fy0, AS0, Gjxs, fc0, IB, x, fy0, ASB, FSD, fpy, asp);
                                 }
                             }

@@ -148,7 +148,7 @@ namespace RalreLor
 
                     RWJ = ASB / (0.25 * PI * IH * IH);                 //求配筋率
                     HSwObj2.WriteLine(" ρs=A's/(0.25πD^2)={0,7:F1}/(0.25×3.1416×{1,4}^2)={2,6:F4}", ASB, IH, RWJ);
-                    HSwObj.WriteLine("$\\rho_s=\\frac{{A'_s}}{{0.25\\pi D^2}}=\\frac{{{0,7:F1}}}{{0.25\\pi \\times{1,4}^2}}={2,6:F4}$\\\\[9pt]", ASB, IH, RWJ);
+                    HSwObj.WriteLine("$\\rho_s=\\frac{{A'_s}}{{0.25\\pi D^2}}=\\frac{{{0,7:F1} }}{{0.25\\pi \\times{1,4}^2}}={2,6:F4}$\\\\[9pt]", ASB, IH, RWJ);
                     RK = 0.95;
                     HSwObj.WriteLine("$k_c=0.95$\\\\[9pt]");
                     HSwObj2.WriteLine(" kc=0.95");
@@ -161,7 +161,7 @@ namespace RalreLor
 
                     RWJ = ASB / (IB * IH);                 //求配筋率
                     HSwObj2.WriteLine(" ρs=A's/(b×h)={0,7:F1}/({1,4}×{2,4})={3,6:F4}", ASB, IB, IH, RWJ);
-                    HSwObj.WriteLine("$\\rho_s=\\frac{{A'_s}}{{bh}}=\\frac{{{0,7:F1}}}{{{1,5}\\times{2,5}}}={3,6:F4}$\\\\[9pt]", ASB, IB, IH, RWJ);
+                    HSwObj.WriteLine("$\\rho_s=\\frac{{A'_s}}{{bh}}=\\frac{{{0,7:F1} }}{{{1,5}\\times{2,5}}}={3,6:F4}$\\\\[9pt]", ASB, IB, IH, RWJ);
                     RK = 1.0 - (Math.Pow(IB - 2.0 * IRS, 2.0) + Math.Pow(IH - 2.0 * IRS, 2.0)) / (3.0 * ACORB * (1.0 - RWJ));
                     HSwObj2.WriteLine(" kc=1-[(b-2r)^2+(h-2r)^2]/[3Acor×(1-ρs)]");
                     HSwObj2.WriteLine(" =1-[({0,4}-2×{1,2})^2+({2,4}-2×{3,2})^2]/[3×{4,11:F0}×(1-{5,6:F4})]={6,5:F3}", IB, IRS, IH, IRS, ACORB, RWJ, RK);
@@ -172,13 +172,13 @@ namespace RalreLor
                 if (IB == 0)
                 {
                     RHOF = 4.0 * NH * TF / IH;                          //求纤维复合材体积比
-                    HSwObj.WriteLine("$\\rho_f=\\frac{{4n_ft_f}}{{D}}=\\frac{{4\\times{0,2}\\times{1,5:F3}}}{{{2,4}}}={3,6:F3}\\%$\\\\[9pt]", NH, TF, IH, 100.0 * RHOF);
+                    HSwObj.WriteLine("$\\rho_f=\\frac{{4n_ft_f}}{{D}}=\\frac{{4\\times{0,2}\\times{1,5:F3} }}{{{2,4}}}={3,6:F3}\\%$\\\\[9pt]", NH, TF, IH, 100.0 * RHOF);
                     HSwObj2.WriteLine(" ρf=4n_f×t_f/D=4×{0,2}×{1,5:F3}/{2,4}={3,6:F3}%", NH, TF, IH, 100.0 * RHOF);
                 }
                 else
                 {
                     RHOF = 2.0 * NH * TF * (IB + IH) / ACORB;          //求纤维复合材体积比
-                    HSwObj.WriteLine("$\\rho_f=\\frac{{2n_ft_f(b+h)}}{{A_{{cor}}}}=\\frac{{2\\times{0,2}\\times{1,5:F3}\\times({2,3}+{3,3})}}{{{4,11:F0}}}={5,6:F3}\\%$\\\\[9pt]", NH, TF, IB, IH, ACORB, 100.0 * RHOF);
+                    HSwObj.WriteLine("$\\rho_f=\\frac{{2n_ft_f(b+h)}}{{A_{{cor}}}}=\\frac{{2\\times{0,2}\\times{1,5:F3}\\times({2,3}+{3,3})}}{{{4,11:F0} }}={5,6:F3}\\%$\\\\[9pt]", NH, TF, IB, IH, ACORB, 100.0 * RHOF);
                     HSwObj2.WriteLine(" ρf=2nf×tf(b+h)/Acor=2×{0,2}×{1,5:F3}×({2,4}+{3,4})/{4,11:F0}={5,6:F3}%", NH, TF, IB, IH, ACORB, 100.0 * RHOF);
                 }
                 SIGL = 0.5 * GA0 * RK * RHOF * IEF * EPS;                   //求有效约束应力

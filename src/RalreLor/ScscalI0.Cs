@@ -41,7 +41,7 @@ namespace RalreLor
             string STR12 = "各块面积$A_i={0,9:F6},{1,9:F6},{2,9:F6},{3,9:F6}m^2\\ A_0={4,9:F5}m^2$\\\\[9pt]";
             string STR12199 = " Ci={0,9}{1,9}{2,9}{3,9}mm; Y={4,6:F1}mm";
             string STR21 = "$y_0=\\frac{A_1c_1+A_2c_2+A_3c_3+A_4c_4}{A_0}$\\\\[9pt]";
-            string STR1221 = "$=\\frac{{{0,9:F5}\\times{1,7:F1}+{2,9:F5}\\times{3,7:F1}+{4,9:F5}\\times{5,4}+{6,9:F5}\\times{7,4}}}{{{8,10:F5}}}={9,6:F1}mm$\\\\[9pt]";
+            string STR1221 = "$=\\frac{{{0,9:F5}\\times{1,7:F1}+{2,9:F5}\\times{3,7:F1}+{4,9:F5}\\times{5,4}+{6,9:F5}\\times{7,4}}}{{{8,10:F5} }}={9,6:F1}mm$\\\\[9pt]";
             string STR21993 = "$I_1={0,9:F7};\\ I_2={1,9:F7}m^4$\\\\[9pt]";
             string STR219931 = " Yi={0,9:F4},{1,9:F4},{2,9:F4},{3,9:F4}m";
             string STR219941 = " AiYi^2={0,9:F6}{1,9:F6}{2,9:F6}{3,9:F6}";

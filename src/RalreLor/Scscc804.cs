@@ -233,7 +233,7 @@ namespace RalreLor
             // After strengthening, slenderness uses the diameter 2R instead of the shorter side.
             FA = (double)LH0 / (2.0 * RT);
             f3.WriteLine(" 加固后长细比lo/d={0,7:F2}", FA);
-            f.WriteLine("加固后柱长细比$\\frac{{l_0}}{{2R}}=\\frac{{{0,6}}}{{2\\times{1,6:F1}}}={2,6:F1}$", LH0, RT, FA);
+            f.WriteLine("加固后柱长细比$\\frac{{l_0}}{{2R}}=\\frac{{{0,6}}}{{2\\times{1,6:F1} }}={2,6:F1}$", LH0, RT, FA);
             if (FA <= 12.0)
             {
                 f.WriteLine("$\\leq 12$,\\ 可以考虑横向网筋的约束作用\\\\[9pt]");
@@ -242,7 +242,7 @@ namespace RalreLor
                 // FYB2, the value FASGJ returns for the stirrup diameter code, is reported as
                 // A_s1. ISH must be nonzero.
                 FYHK = 2.0 * FYB2 / ((double)ISH * RT);
-                f.WriteLine("$\\rho_t=\\frac{{2A_{{s1}}}}{{S_hR}}=\\frac{{2\\times{0,8:F1}}}{{{1,3}\\times{2,7:F1}}}={3,6:F4}$\\\\[9pt]", FYB2, ISH, RT, FYHK);
+                f.WriteLine("$\\rho_t=\\frac{{2A_{{s1}}}}{{S_hR}}=\\frac{{2\\times{0,8:F1} }}{{{1,3}\\times{2,7:F1} }}={3,6:F4}$\\\\[9pt]", FYB2, ISH, RT, FYHK);
                 // ψ0 is 2.0 up to C50 and 1.7 from C80, linear between; C65 gives
                 // 2.0−0.3·15/30=1.85.
                 if (IC0 <= 50)
@@ -259,7 +259,7 @@ namespace RalreLor
                 }
                 f.WriteLine("$\\sigma_r=\\frac{1}{2(b+h)}K_e\\psi_0f_{yh}b\\rho_t$\\\\[9pt]");
                 FRK = 0.5 * FX * FYK * FYH * (double)ICCC * FYHK / (double)(IB + IH);
-                f.WriteLine("\\indent$=\\frac{{{0,5:F2}\\times{1,3:F1}\\times{2,4:F0}\\times{3,4}\\times{4,6:F4}}}{{2({5,4}+{6,4})}}={7,5:F2}N/mm^2$\\\\[9pt]", FX, FYK, FYH, ICCC, FYHK, IB, IH, FRK);
+                f.WriteLine("\\indent$=\\frac{{{0,5:F2}\\times{1,3:F1}\\times{2,4:F0}\\times{3,4}\\times{4,6:F4} }}{{2({5,4}+{6,4})}}={7,5:F2}N/mm^2$\\\\[9pt]", FX, FYK, FYH, ICCC, FYHK, IB, IH, FRK);
                 FN30 = 4.0 * RK * FRK * (double)IB * (double)IH;
                 f.WriteLine("$N_3=4\\mu\\sigma_rA=4\\times{0,5:F3}\\times{1,5:F2}\\times{2,4}\\times{3,4}={4,9:F2}kN$\\\\[9pt]", RK, FRK, IB, IH, FN30 / 1000.0);
 

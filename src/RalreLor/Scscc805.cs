@@ -353,7 +353,7 @@ namespace RalreLor
                   
 
 
-                    SteelNewdata.WriteLine((@"$\zeta_c=\frac{{0.5f_cA_c}}{{N}}=\frac{{0.5\times{0,6:F3}\times{1,12}}}{{{2,12:F0}}}={3,10:F3}$"),
+                    SteelNewdata.WriteLine((@"$\zeta_c=\frac{{0.5f_cA_c}}{{N}}=\frac{{0.5\times{0,6:F3}\times{1,12}}}{{{2,12:F0} }}={3,10:F3}$"),
                         ALQFC, IB * IH, 1000.0 * ZL, ZC);
 
                     if (ZC > 1)
@@ -416,7 +416,7 @@ namespace RalreLor
                     // Here A is N in newtons and FCC is α1·fc·b. μ, the mesh yield strength and h0
                     // form the divisor.
                     AS = (1000.0 * ZL * EAP - A * LH0L + A * A / (2.0 * FCC) - ALS0) / (MIU * XIB * LH0L);
-                    SteelNewdata.WriteLine((@"$=\frac{{{0,12:F0}\times{1,9:F1}-{2,12:F0}\times{3,4}+\frac{{{4,12:F0}^2}}{{2\times{5,9:F0}}}-{6,12:F0}}}{{{7,5:F2}\times{8,6:F0}\times{9,4}}}={10,9:F1}mm^2$"+@"\\[9pt]")
+                    SteelNewdata.WriteLine((@"$=\frac{{{0,12:F0}\times{1,9:F1}-{2,12:F0}\times{3,4}+\frac{{{4,12:F0}^2}}{{2\times{5,9:F0} }}-{6,12:F0} }}{{{7,5:F2}\times{8,6:F0}\times{9,4}}}={10,9:F1}mm^2$"+@"\\[9pt]")
                         ,1000.0*ZL,EAP,A,IH-IA,A,FCC,ALS0,MIU,XIB,IH -IA,AS);
                     SteelStreamWriter1.WriteLine(" 大偏心受压Ase={0,9:F1}mm^2,横向网筋按构造配", AS);
 
@@ -446,7 +446,7 @@ namespace RalreLor
                     // negative whenever β1 > ξb.
                     A1 = 1000.0 * ZL + (BETA1 / (BETA1 - XI01) - 1.0) * XIC * AS0;
                     SteelNewdata.WriteLine(@"$A_1=N+(\frac{\beta_1}{\beta_1-\xi_b}-1)f_yA_s$"+@"\\[9pt]");
-                    SteelNewdata.WriteLine(@"$={0,13:F0}+(\frac{{{1,4:F2}}}{{{2,4:F2}-{3,5:F3}}}-1)\times{4,5:F0}\times{5,7:F1}={6,12:F0}N$"+@"\\[9pt]"
+                    SteelNewdata.WriteLine(@"$={0,13:F0}+(\frac{{{1,4:F2} }}{{{2,4:F2}-{3,5:F3} }}-1)\times{4,5:F0}\times{5,7:F1}={6,12:F0}N$"+@"\\[9pt]"
                         ,1000.0*ZL
                         ,BETA1,BETA1
                         ,XI01
@@ -454,7 +454,7 @@ namespace RalreLor
                         );
 
                     A2 = -XIC * AS0 / ((BETA1 - XI01) * LH0L);
-                    SteelNewdata.WriteLine((@"$A_2=\frac{{-f_yA_s}}{{(\beta_1-\xi_b)h_0}}=\frac{{-{0,5:F0}\times{1,7:F1}}}{{({2,4:F2}-{3,5:F3})\times{4,4}}}={5,12:F1}N/mm$"+@"\\[9pt]")
+                    SteelNewdata.WriteLine((@"$A_2=\frac{{-f_yA_s}}{{(\beta_1-\xi_b)h_0}}=\frac{{-{0,5:F0}\times{1,7:F1} }}{{({2,4:F2}-{3,5:F3})\times{4,4}}}={5,12:F1}N/mm$"+@"\\[9pt]")
                         ,XIC,AS0,BETA1,XI01
                         ,IH-IA,A2
                         );
@@ -470,7 +470,7 @@ namespace RalreLor
                     SteelNewdata.WriteLine((@"$={0,5:F0}\times{1,7:F1}\times({2,4}-{3,3})-{4,13:F0}\times{5,7:F1}={6,13:F0}N\bullet mm$"+@"\\[9pt]")
                         , XIC, AS0, IH - IA, IA, 1000.0 * ZL, EAP, ALS0);
                    
-                    SteelNewdata.WriteLine((@"由$x=\frac{{A}}{{Bf_{{cc}}}}=2(h_0+\frac{{C}}{{A}})=2\times({0,4}+\frac{{{1,13:F0}}}{{{2,12:F0}{3,9:F1}x}})$求解$x$"+@"\\[9pt]")
+                    SteelNewdata.WriteLine((@"由$x=\frac{{A}}{{Bf_{{cc}}}}=2(h_0+\frac{{C}}{{A}})=2\times({0,4}+\frac{{{1,13:F0} }}{{{2,12:F0}{3,9:F1}x}})$求解$x$"+@"\\[9pt]")
                         ,IH-IA,ALS0,A1,A2);
 
                     // The equation x = 2(h0 + C/(A1+A2·x)) rearranges to x² + CC1·x + CC2 = 0,
@@ -485,7 +485,7 @@ namespace RalreLor
                     B5 = -CC1 / 2.0 - Math.Sqrt(CC1 * CC1 - 4.0 * CC2) / 2.0;
 
 
-                    SteelNewdata.WriteLine((@"$x=\frac{{-b}}{{2}}-\frac{{\sqrt{{b^2-4c}}}}{{2}}=\frac{{{0,8:F1}}}{{2}}-\frac{{{1,8:F1}}}{{2}}={2,7:F1}mm$"+@"\\[9pt]")
+                    SteelNewdata.WriteLine((@"$x=\frac{{-b}}{{2}}-\frac{{\sqrt{{b^2-4c}}}}{{2}}=\frac{{{0,8:F1} }}{{2}}-\frac{{{1,8:F1} }}{{2}}={2,7:F1}mm$"+@"\\[9pt]")
                         ,-CC1,Math.Sqrt(CC1*CC1-4.0*CC2),B5);
 
                     SteelStreamWriter1.WriteLine(" x=(-b-√{{b^2-4c}})/2={0,7:F1}mm", B5);
@@ -494,7 +494,7 @@ namespace RalreLor
 
                     SteelNewdata.WriteLine(@"按照CECS242-2016公式(5.5.3-2)得"+@"\\[9pt]");
 
-                    SteelNewdata.WriteLine(@"有效约束率$K_e=\frac{{A_e}}{{A_c}}=\frac{{{0,9:F0}}}{{{1,9:F0}}}={2,6:F3}$"+@"\\[9pt]"
+                    SteelNewdata.WriteLine(@"有效约束率$K_e=\frac{{A_e}}{{A_c}}=\frac{{{0,9:F0} }}{{{1,9:F0} }}={2,6:F3}$"+@"\\[9pt]"
                     ,AE,AC,PQA);
                     SteelNewdata.WriteLine(@"按照CECS242-2016公式(5.5.4-1)得"+@"\\[9pt]");
 
@@ -503,7 +503,7 @@ namespace RalreLor
                         +@"\\[9pt]");
                     // B51C51 now holds Ke·γ·fyh/h, the factor multiplying As1/sh in σr.
                     B51C51 = PQA * GAMMAR * XIB / IH;
-                    SteelNewdata.WriteLine((@"\indent$=\frac{{{0,6:F3}\times{1,3:F1}\times{2,4:F0}}}{{{3,4}}}\frac{{A_{{s1}}}}{{s_h}}={4,7:F3}\frac{{A_{{s1}}}}{{s_h}}N/mm^2$"
+                    SteelNewdata.WriteLine((@"\indent$=\frac{{{0,6:F3}\times{1,3:F1}\times{2,4:F0} }}{{{3,4}}}\frac{{A_{{s1}}}}{{s_h}}={4,7:F3}\frac{{A_{{s1}}}}{{s_h}}N/mm^2$"
                         + @"\\[9pt]"), PQA, GAMMAR, XIB, IH, B51C51);
                     SteelStreamWriter1.WriteLine(" σr={0,7:F3}As1/sh", B51C51);
                     SteelNewdata.WriteLine(@"计算考虑约束效应的混凝土强度设计值"+@"\\[9pt]");
@@ -533,7 +533,7 @@ namespace RalreLor
                         RHSV = (FCC - ALQFC) / (4.0 * B51C51 * MIU);
                         SteelStreamWriter1.WriteLine(" As1/sh=(Fcc-Fc)/({0,7:F3}×4μ)=({1,9:F2}-{2,5:F2})/({3,6:F3}×4×{4,4:F2})={5,6:F3}mm^2/mm",
                             B51C51, FCC, ALQFC, B51C51, MIU, RHSV);
-                        SteelNewdata.WriteLine((@"$\frac{{A_{{s1}}}}{{s_h}}=\frac{{f_{{cc}}-f_c}}{{{0,7:F3}\times4\mu}}=\frac{{{1,9:F2}-{2,5:F2}}}{{{3,6:F3}\times4\times{4,4:F2}}}={5,6:F3}mm^2/mm$"+@"\\[9pt]"),
+                        SteelNewdata.WriteLine((@"$\frac{{A_{{s1}}}}{{s_h}}=\frac{{f_{{cc}}-f_c}}{{{0,7:F3}\times4\mu}}=\frac{{{1,9:F2}-{2,5:F2} }}{{{3,6:F3}\times4\times{4,4:F2} }}={5,6:F3}mm^2/mm$"+@"\\[9pt]"),
                             B51C51,FCC,ALQFC,B51C51,MIU,RHSV
                             );
 

@@ -209,17 +209,17 @@ namespace RalreLor
                 AFC1, IB, IRS, IH, IRS, DG);
             //径向有效约束率
             KE = DG / AFC1;
-            wText4.WriteLine("径向有效约束率$K_e=\\frac{{A_e}}{{A_c}}=\\frac{{{0,9:F0}}}{{{1,9:F0}}}={2,5:F2}$\\\\[9pt]", DG, AFC1, KE);
+            wText4.WriteLine("径向有效约束率$K_e=\\frac{{A_e}}{{A_c}}=\\frac{{{0,9:F0} }}{{{1,9:F0} }}={2,5:F2}$\\\\[9pt]", DG, AFC1, KE);
             // ISH·IB·IH is multiplied in int before the double division. A zero in any of them
             // gives an infinite ρt.
             PDDD = 2.0 * FT * (IB + IH) / (ISH * IB * IH);
-            wText4.WriteLine("$\\rho_t=\\frac{{2A_{{s1}}}}{{S_hbh}}(b+h)=\\frac{{2\\times{0,6:F1}}}{{{1,3}\\times{2,4}\\times{3,4}}}({4,4}+{5,4})={6,6:F4}$\\\\[9pt]", FT, ISH, IB, IH, IB, IH, PDDD);
+            wText4.WriteLine("$\\rho_t=\\frac{{2A_{{s1}}}}{{S_hbh}}(b+h)=\\frac{{2\\times{0,6:F1} }}{{{1,3}\\times{2,4}\\times{3,4}}}({4,4}+{5,4})={6,6:F4}$\\\\[9pt]", FT, ISH, IB, IH, IB, IH, PDDD);
             wText4.WriteLine("$\\sigma_r=\\frac{1}{2(b+h)}K_e\\psi_0f_{yh}b\\rho_t$\\\\[9pt]");
             // EAB is reused here. It held β up to this point, now holds σr, and later holds ξ. BH
             // is reused the same way: it holds N1k, then e0b, then Nu. Keep each read between the
             // matching assignments.
             EAB = 0.5 * KE * PDDD2 * YSE * IB * PDDD / (IB + IH);
-            wText4.WriteLine("\\indent$=\\frac{{{0,5:F2}\\times{1,3:F1}\\times{2,4:F0}\\times{3,4}\\times{4,6:F4}}}{{2({5,4}+{6,4})}}={7,5:F3}N/mm^2$\\\\[9pt]", KE, PDDD2, YSE, IB, PDDD, IB, IH, EAB);
+            wText4.WriteLine("\\indent$=\\frac{{{0,5:F2}\\times{1,3:F1}\\times{2,4:F0}\\times{3,4}\\times{4,6:F4} }}{{2({5,4}+{6,4})}}={7,5:F3}N/mm^2$\\\\[9pt]", KE, PDDD2, YSE, IB, PDDD, IB, IH, EAB);
             FCC = YK + 4.0 * U1 * EAB;
             wText4.WriteLine("$f_{{cc}}=f_c+4\\mu\\sigma_r={0,4:F1}+4\\times{1,5:F3}\\times{2,5:F3}={3,5:F2}N/mm^2$\\\\[9pt]", YK, U1, EAB, FCC);
 
@@ -251,12 +251,12 @@ namespace RalreLor
                 wText4.WriteLine("$M_1/M_2\\ leq 0.9$\\\\[9pt]");
                 if (LD / C1 <= 34.0 - 12.0 * XM1DM2)
                 {
-                    wText4.WriteLine("且$\\frac{{l_c}}{{i}}=\\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}\\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应\\\\[9pt]", LD, C1, LD / C1, 34.0 - 12.0 * XM1DM2);
+                    wText4.WriteLine("且$\\frac{{l_c}}{{i}}=\\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}\\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应\\\\[9pt]", LD, C1, LD / C1, 34.0 - 12.0 * XM1DM2);
                     EI = 0;
                 }
                 else
                 {
-                    wText4.WriteLine("但$\\frac{{l_c}}{{i}}=\\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$考虑自身挠曲二阶效应\\\\[9pt]", LD, C1, LD / C1, 34.0 - 12.0 * XM1DM2);
+                    wText4.WriteLine("但$\\frac{{l_c}}{{i}}=\\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$考虑自身挠曲二阶效应\\\\[9pt]", LD, C1, LD / C1, 34.0 - 12.0 * XM1DM2);
                     EI = 1;
                 }
             }
@@ -269,7 +269,7 @@ namespace RalreLor
             if (KZY == 1)
             {
                 ZC = 0.2 + 2.7 * (E0 + YB) / H0H;
-                wText4.WriteLine("$\\zeta_c=0.2+2.7\\frac{{e_0+e_a}}{{h_0}}=0.2+2.7\\times\\frac{{{0,6:F1}+{1,6:F1}}}{{{2,4}}}={3,7:F3}$", E0, YB, IH - IA, ZC);
+                wText4.WriteLine("$\\zeta_c=0.2+2.7\\frac{{e_0+e_a}}{{h_0}}=0.2+2.7\\times\\frac{{{0,6:F1}+{1,6:F1} }}{{{2,4}}}={3,7:F3}$", E0, YB, IH - IA, ZC);
                 // ζc is capped at 1.0. The uncapped value is still written to the summary.
                 if (ZC > 1.0)
                 {
@@ -328,7 +328,7 @@ namespace RalreLor
                 wText4.WriteLine("$B=e\\alpha_1f_{{cc}}bh_0+\\frac{{e(f_yA_s+\\mu f_{{ye}}A_{{se}})}}{{0.8-\\xi_b}}-\\alpha_1f_{{cc}}bh^2_0={0,7:F1}\\times{1,4:F2}\\times{2,5:F2}\\times{3,4}\\times{4,4}$\\\\[9pt]", E1, K0, FCC, IB, IH - IA);
                 // The (0.8 − XI) denominator requires ξb ≠ 0.8.
                 ZK2 = E1 * K0 * FCC * IB * H0H + E1 * (YSI * AS0 + U1 * YSE * ASE) / (0.8 - XI) - K0 * FCC * IB * H0H * H0H;
-                wText4.WriteLine("$+\\frac{{{0,7:F1}\\times({1,4:F0}\\times{2,7:F1}+{3,5:F3}\\times{4,4:F0}\\times{5,7:F1})}}{{0.8-{6,5:F3}}}-{7,4:F2}\\times{8,5:F2}\\times{9,4}\\times{10,4}^2$\\\\[9pt]",
+                wText4.WriteLine("$+\\frac{{{0,7:F1}\\times({1,4:F0}\\times{2,7:F1}+{3,5:F3}\\times{4,4:F0}\\times{5,7:F1})}}{{0.8-{6,5:F3} }}-{7,4:F2}\\times{8,5:F2}\\times{9,4}\\times{10,4}^2$\\\\[9pt]",
                     E1, YSI, AS0, U1, YSE, ASE, XI, K0, FCC, IB, IH - IA);
                 wText4.WriteLine("$={0,12:F0}N\\bullet mm$\\\\[9pt]", ZK2);
 
@@ -336,7 +336,7 @@ namespace RalreLor
                 // = 0.518 the first factor becomes E1·0.518/(−0.282).
                 wText4.WriteLine("$C=\\frac{e\\xi_b}{\\xi_b-0.8}(f_yA_s+\\mu f_{ye}A_{se})-f_yA_s(h_0-a')-\\mu f_{ye}A_{se}h_0$\\\\[9pt]");
                 FS = (E1 + 0.8 * E1 / (XI - 0.8)) * (YSI * AS0 + U1 * YSE * ASE) - YSI * AS0 * (H0H - IA) - U1 * YSE * ASE * H0H;
-                wText4.WriteLine("$=\\frac{{{0,7:F1}\\times{1,5:F3}}}{{{2,5:F3}-0.8}}({3,4:F0}\\times{4,7:F1}+{5,5:F3}\\times{6,4:F0}\\times{7,7:F1})$\\\\[9pt]", E1, XI, XI, YSI, AS0, U1, YSE, ASE);
+                wText4.WriteLine("$=\\frac{{{0,7:F1}\\times{1,5:F3} }}{{{2,5:F3}-0.8}}({3,4:F0}\\times{4,7:F1}+{5,5:F3}\\times{6,4:F0}\\times{7,7:F1})$\\\\[9pt]", E1, XI, XI, YSI, AS0, U1, YSE, ASE);
                 wText4.WriteLine("$-{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})-{4,5:F3}\\times{5,4:F0}\\times{6,7:F1}\\times{7,4}={8,18:F0}N\\bullet mm$\\\\[9pt]", YSI, AS0, IH - IA, IA, U1, YSE, ASE, IH - IA, FS);
             }
             // Math.Sqrt of a negative discriminant returns NaN, and that NaN carries through to Nu

@@ -278,7 +278,7 @@ namespace RalreLor
             // of 270, bq = 7830150 / 1615654350 ≈ 0.004846, printed as 0.485 %. A zero JSS, DS or
             // n gives infinity or NaN, because this is double division and does not throw.
             bq = vs * e * GS * 300 / (JSS * DS * n);
-            sw1.WriteLine("$={0,4:F2}\\times\\frac{{{1,9:F1}\\times{2,9:F1}}}{{{3,3}\\times{4,12:F0}}}\\times\\frac{{300}}{{{5,4:F0}}}={6,8:F4}\\%$\\\\[9pt]",vs,e,GS,JSS,DS,n,100*bq);
+            sw1.WriteLine("$={0,4:F2}\\times\\frac{{{1,9:F1}\\times{2,9:F1} }}{{{3,3}\\times{4,12:F0} }}\\times\\frac{{300}}{{{5,4:F0} }}={6,8:F4}\\%$\\\\[9pt]",vs,e,GS,JSS,DS,n,100*bq);
             sw1.WriteLine("据GB50011-2010第6.3.9-3条\\\\[9pt]");
             double rov;
             // Only 80 % of the existing stirrup ratio is counted. Continuing the 400×500 example,

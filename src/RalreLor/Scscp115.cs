@@ -176,7 +176,7 @@ namespace RalreLor
                 DO.WriteLine("高强钢丝绳对混凝土柱侧向约束力\\\\[9pt]");
                 // IH is used as D for both section shapes.
                 RVE = 2.0 * FR * A1 / (IH * ISR);
-                DO.WriteLine("$f_l=\\frac{{2f_rA_r}}{{Ds_r}}=\\frac{{2\\times{0,6:F1}\\times{1,6:F2}}}{{{2,5}\\times{3,3}}}={4,12:F3}N/mm^2$\\\\[9pt]",
+                DO.WriteLine("$f_l=\\frac{{2f_rA_r}}{{Ds_r}}=\\frac{{2\\times{0,6:F1}\\times{1,6:F2} }}{{{2,5}\\times{3,3}}}={4,12:F3}N/mm^2$\\\\[9pt]",
                     FR, A1, IH, ISR, RVE);
                 if (IB == 0)
                 {
@@ -296,13 +296,13 @@ namespace RalreLor
                 if (FC0 <= 16.7)
                 {
                     LJ = PVE * ASS / 16.7;
-                    DO.WriteLine("$\\lambda_v=\\rho_v\\frac{{f_{{yv,0}}}}{{f_{{c0}}}}={0,8:F5}\\times\\frac{{{1,4:F0}}}{{{2,4:F1}}}={3,7:F3}$\\\\[9pt]",
+                    DO.WriteLine("$\\lambda_v=\\rho_v\\frac{{f_{{yv,0}}}}{{f_{{c0}}}}={0,8:F5}\\times\\frac{{{1,4:F0} }}{{{2,4:F1} }}={3,7:F3}$\\\\[9pt]",
                         PVE, ASS, 16.7, LJ);
                 } //--此公式来自GB50367-2006对于取ak=1的情况
                 else
                 {
                     LJ = PVE * ASS / FC0;
-                    DO.WriteLine("$\\lambda_v=\\rho_v\\frac{{f_{{yv,0}}}}{{f_{{c0}}}}={0,8:F5}\\times\\frac{{{1,4:F0}}}{{{2,4:F1}}}={3,7:F3}$\\\\[9pt]",
+                    DO.WriteLine("$\\lambda_v=\\rho_v\\frac{{f_{{yv,0}}}}{{f_{{c0}}}}={0,8:F5}\\times\\frac{{{1,4:F0} }}{{{2,4:F1} }}={3,7:F3}$\\\\[9pt]",
                         PVE, ASS, FC0, LJ);
                 }
                 DO.WriteLine("6、钢丝绳构成的环向围束作为附加箍筋得到的体积配箍率增量\\\\[9pt]");
@@ -322,7 +322,7 @@ namespace RalreLor
                 // the stirrup-ratio increment from the rope. CN is k_s (1.0 round, 0.5
                 // rectangular) and 0.4 is the ψ_e factor shown in the report.
                 RVE = CN * KR * A1 * FREP * 0.4 * FR / (ISR * A0 * ASS);
-                DO.WriteLine("$\\rho_{{v,r}}=k_sk_r\\frac{{A_ru_r}}{{s_rA}}\\bullet \\frac{{\\psi_ef_r}}{{f_{{yv,0}}}}={0,3:F1}\\times{1,5:F3}\\times\\frac{{{2,6:F2}\\times{3,9:F0}}}{{{4,3}\\times{5,12:F0}}}\\bullet \\frac{{0.4\\times{6,6:F1}}}{{{7,4:F0}}}={8,9:F5}\\%$\\\\[9pt]",
+                DO.WriteLine("$\\rho_{{v,r}}=k_sk_r\\frac{{A_ru_r}}{{s_rA}}\\bullet \\frac{{\\psi_ef_r}}{{f_{{yv,0}}}}={0,3:F1}\\times{1,5:F3}\\times\\frac{{{2,6:F2}\\times{3,9:F0} }}{{{4,3}\\times{5,12:F0} }}\\bullet \\frac{{0.4\\times{6,6:F1} }}{{{7,4:F0} }}={8,9:F5}\\%$\\\\[9pt]",
                     CN, KR, A1, FREP, ISR, A0, FR, ASS, 100.0 * RVE);
                 DO.WriteLine("7、加固后柱的体积配箍率\\\\[9pt]");
                 DO.WriteLine("据JGJ/T325-2014第4.4.7条\\\\[9pt]");
@@ -336,13 +336,13 @@ namespace RalreLor
                 if (FC0 <= 16.7)
                 {
                     LJ = RHO * ASS / 16.7;
-                    DO.WriteLine("$\\lambda_v=\\rho_v\\frac{{f_{{yv,0}}}}{{f_{{c0}}}}={0,8:F5}\\times\\frac{{{1,4:F0}}}{{{2,4:F1}}}={3,7:F3}$\\\\[9pt]",
+                    DO.WriteLine("$\\lambda_v=\\rho_v\\frac{{f_{{yv,0}}}}{{f_{{c0}}}}={0,8:F5}\\times\\frac{{{1,4:F0} }}{{{2,4:F1} }}={3,7:F3}$\\\\[9pt]",
                         RHO, ASS, 16.7, LJ);
                 }
                 else
                 {
                     LJ = RHO * ASS / FC0;
-                    DO.WriteLine("$\\lambda_v=\\rho_v\\frac{{f_{{yv,0}}}}{{f_{{c0}}}}={0,8:F5}\\times\\frac{{{1,4:F0}}}{{{2,4:F1}}}={3,7:F3}$\\\\[9pt]",
+                    DO.WriteLine("$\\lambda_v=\\rho_v\\frac{{f_{{yv,0}}}}{{f_{{c0}}}}={0,8:F5}\\times\\frac{{{1,4:F0} }}{{{2,4:F1} }}={3,7:F3}$\\\\[9pt]",
                         RHO, ASS, FC0, LJ);
                 }
                 // Reached only when slenderness passes. It becomes the result summary stored at
@@ -377,7 +377,7 @@ namespace RalreLor
             System.IO.FileStream FStream = new System.IO.FileStream("temp9.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
             //建立StreamWriter的实例DO，编码方式为GBK
             System.IO.StreamWriter DO = new System.IO.StreamWriter(FStream, System.Text.Encoding.GetEncoding("GB2312"));
-            DO.WriteLine("外圈筋的配箍率$\\rho_{{vo}}=\\frac{{4A_{{ss1}}}}{{d_{{cor}}s}}=\\frac{{4\\times{0,6:F2}}}{{{1,4}\\times{2,3}}}={3,8:F5}$\\\\[9pt]",
+            DO.WriteLine("外圈筋的配箍率$\\rho_{{vo}}=\\frac{{4A_{{ss1}}}}{{d_{{cor}}s}}=\\frac{{4\\times{0,6:F2} }}{{{1,4}\\times{2,3}}}={3,8:F5}$\\\\[9pt]",
                 DG * DG * PI / 4.0, IH - 2 * IA, JS, RVO);
             WC0 = WJJ * WJJ * PI / 4.0;
             //--对箍13,23型计算

@@ -131,7 +131,7 @@ namespace RalreLor
 			// 0.00335.
 			double RF = 2 * NF * TF * (IB + IH) / ARB;
 			outM.WriteLine(@" ρ_f=2n_f×t_f×(b+h)/A_{{cor}}={0,9:F5}%", RF * 100);
-			InputT.WriteLine(@"$\rho_f=\frac{{2n_ft_f(b+h)}}{{A_{{cor}}}}=\frac{{2\times{0,2}\times{1,5:F3}\times({2,4}+{3,4})}}{{{4,11:F0}}}={5,9:F5}\%$\\[9pt]"
+			InputT.WriteLine(@"$\rho_f=\frac{{2n_ft_f(b+h)}}{{A_{{cor}}}}=\frac{{2\times{0,2}\times{1,5:F3}\times({2,4}+{3,4})}}{{{4,11:F0} }}={5,9:F5}\%$\\[9pt]"
 				, NF, TF, IB, IH, ARB, RF * 100);
 			double RSE = (SF - 100 * RI);
 			double RC;
@@ -156,7 +156,7 @@ namespace RalreLor
 			// ρ_v,f is a fraction like RI, so the two can be added directly into RV. EFF from
 			// WRITEFB2 is the f_f used here. A zero SF or FSD gives infinity.
 			RSE = RC * RF * IBFB * EFF / (SF * FSD);
-			InputT.WriteLine(@"$\rho_{{v,f}}=k_c\rho_f\frac{{b_ff_f}}{{s_ff_{{sv}}}}={0,5:F2}\times{1,12:F7}\times\frac{{{2,3}\times{3,7:F0}}}{{{4,7:F1}\times{5,4:F0}}}={6,12:F7}$\\[9pt]"
+			InputT.WriteLine(@"$\rho_{{v,f}}=k_c\rho_f\frac{{b_ff_f}}{{s_ff_{{sv}}}}={0,5:F2}\times{1,12:F7}\times\frac{{{2,3}\times{3,7:F0} }}{{{4,7:F1}\times{5,4:F0} }}={6,12:F7}$\\[9pt]"
 				, RC, RF, IBFB, EFF, SF, FSD, RSE);
 			InputT.WriteLine(@"总折算体积含箍率\\[9pt]");
 			double RV = RI + RSE;
@@ -567,7 +567,7 @@ namespace RalreLor
 			NU = ZL / AN - 1000 * XM * YS[1] / YSSQ;
 			outM.WriteLine(" N/n-My_1/Σy_i^2={0,9:F2}/{1,3}-1000×{2,9:F2}×{3,7:F1}/{4,9:F0}={5,9:F2}"
 				, ZL, AN, XM, YS[1], YSSQ, NU);
-			InputT.WriteLine(@"$N/n-My_1/\Sigma y^2_i=\frac{{{0,9:F2}}}{{{1,3}}}-\frac{{{2,9:F2}\times10^3\times{3,7:F1}}}{{{4,9:F0}}}={5,9:F2}$\\[9pt]",
+			InputT.WriteLine(@"$N/n-My_1/\Sigma y^2_i=\frac{{{0,9:F2} }}{{{1,3}}}-\frac{{{2,9:F2}\times10^3\times{3,7:F1} }}{{{4,9:F0} }}={5,9:F2}$\\[9pt]",
 				ZL, AN, XM, YS[1], YSSQ, NU);
 			//
 			if (NU < 0)
@@ -605,7 +605,7 @@ namespace RalreLor
 				SMAX = ZL / AN + 1000 * XM * YS[1] / YSSQ;
 				outM.WriteLine(@" Nh=N/n+(My_1/Σy_i^2)={0,9:F2}/{1,3}+1000×{2,9:F2}×{3,7:F1}/{4,9:F1}={5,9:F2}kN",
 					ZL, AN, XM, YS[1], YSSQ, SMAX);
-				InputT.WriteLine(@"$N_h=N/n+(My_1/\Sigma y^2_i)=\frac{{{0,9:F2}}}{{{1,3}}}+\frac{{{2,9:F2}\times10^3\times{3,7:F1}}}{{{4,9:F1}}}={5,9:F2}kN$\\[9pt]",
+				InputT.WriteLine(@"$N_h=N/n+(My_1/\Sigma y^2_i)=\frac{{{0,9:F2} }}{{{1,3}}}+\frac{{{2,9:F2}\times10^3\times{3,7:F1} }}{{{4,9:F1} }}={5,9:F2}kN$\\[9pt]",
 					ZL, AN, XM, YS[1], YSSQ, SMAX);
 			}
 			outM.WriteLine(" 单锚栓最大拉力Nh={0,9:F2}kN", SMAX);
@@ -849,13 +849,13 @@ namespace RalreLor
 				STX = 1000 * TT * SX[0, NH - 1] / (STXSM + STYSM);
 				outM.WriteLine(@" V^T_{{si,x}}=Ty_i/(Σx_i^2+Σy_i^2)={0,9:F2}×({1,7:F1})/({2,9:F0}+{3,9:F0})={4,9:F2}kN"
 					, TT, SX[0, NH - 1], STXSM, STYSM, STX);
-				InputT.WriteLine(@"$V^T_{{si,x}}=\frac{{Ty_i}}{{\Sigma x^2_i+\Sigma y^2_i}}=\frac{{{0,9:F2}\times({1,7:F1})}}{{{2,9:F0}+{3,9:F0}}}={4,9:F2}kN$\\[9pt]",
+				InputT.WriteLine(@"$V^T_{{si,x}}=\frac{{Ty_i}}{{\Sigma x^2_i+\Sigma y^2_i}}=\frac{{{0,9:F2}\times({1,7:F1})}}{{{2,9:F0}+{3,9:F0} }}={4,9:F2}kN$\\[9pt]",
 					TT, SX[0, NH - 1], STXSM, STYSM, STX);
 
 				STY = 1000 * TT * SY[0, NH - 1] / (STXSM + STYSM);
 				outM.WriteLine(@" V^T_{{si,y}}=Tx_i/(Σx_i^2+Σy_i^2)={0,9:F2}×({1,7:F1})/({2,9:F0}+{3,9:F0})={4,9:F2}kN"
 					, TT, SY[0, NH - 1], STXSM, STYSM, STY);
-				InputT.WriteLine(@"$V^T_{{si,y}}=\frac{{Tx_i}}{{\Sigma x^2_i+\Sigma y^2_i}}=\frac{{{0,9:F2}\times({1,7:F1})}}{{{2,9:F0}+{3,9:F0}}}={4,9:F2}kN$\\[9pt]",
+				InputT.WriteLine(@"$V^T_{{si,y}}=\frac{{Tx_i}}{{\Sigma x^2_i+\Sigma y^2_i}}=\frac{{{0,9:F2}\times({1,7:F1})}}{{{2,9:F0}+{3,9:F0} }}={4,9:F2}kN$\\[9pt]",
 					TT, SY[0, NH - 1], STXSM, STYSM, STY);
 
 				outM.WriteLine(@" 根据GB50367-2013式(F.2.4),外边缘右下角部一个锚栓承受的组合剪力设计值");

@@ -264,7 +264,7 @@ namespace RalreLor
 				// sf = tf·u·wf·Ef·εfe/(Ac·ρv,f·fyv) − wf, where FC is Ef. A smaller shortfall
 				// gives a wider spacing.
 				HV2=fyv;HV22=TF*PERIM2*JWF*FC*SF/(AC*0.01*TFE5*HV2)-JWF;
-				SW1.WriteLine(@"$s_f=\frac{{t_fuw_f}}{{A_c\rho_{{v,f}}}}\bullet \frac{{E_f\epsilon_{{fe}}}}{{f_{{yv}}}}-w_f=\frac{{{0,6:F3}\times{1,7:F1}\times{2,3}}}{{{3,9:F0}\times{4,8:F5}}}\bullet \frac{{{5,9:F0}\times{6,6:F4}}}{{{7,4:F0}}}-{8,4}={9,6:F1}mm$\\[9pt]",TF,PERIM2,JWF,AC,0.01*TFE5,FC,SF,HV2,JWF,HV22);
+				SW1.WriteLine(@"$s_f=\frac{{t_fuw_f}}{{A_c\rho_{{v,f}}}}\bullet \frac{{E_f\epsilon_{{fe}}}}{{f_{{yv}}}}-w_f=\frac{{{0,6:F3}\times{1,7:F1}\times{2,3}}}{{{3,9:F0}\times{4,8:F5} }}\bullet \frac{{{5,9:F0}\times{6,6:F4} }}{{{7,4:F0} }}-{8,4}={9,6:F1}mm$\\[9pt]",TF,PERIM2,JWF,AC,0.01*TFE5,FC,SF,HV2,JWF,HV22);
 				SW.WriteLine(@" sf=Tf×u×Wf×Ef×εfe/(Ac×ρf×Fyv)-Wf={0,7:F1}mm",HV22);
 				GGG=string.Format("纤维条带净间距sf≤{0,7:F1}mm",HV22);
 			}

@@ -60,7 +60,7 @@ namespace RalreLor
             TXTSW.WriteLine($" 柱净高Hn＝{LH0,6}mm; λy＝0.5Hn/h0={DLAMY,7:F2}");
             // This math line is left open on purpose. The branch below closes it with "<1", ">3"
             // or nothing, so the two writes must stay in this order.
-            TEXSW.WriteLine($"$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{LH0,6}}}{{2\\times{H0,6:F1}}}={DLAMY,6:F2}");
+            TEXSW.WriteLine($"$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{LH0,6}}}{{2\\times{H0,6:F1} }}={DLAMY,6:F2}");
             double M1;
 
             // λ is clamped to 1..3, so the divisor λ+1 is 2 or 4 at the ends. For example, ft =
@@ -102,7 +102,7 @@ namespace RalreLor
                 // AS is zero here, so the printed axial term is handled separately by the -0.2
                 // line.
                 AS = 0.0F;
-                TEXSW.WriteLine($"\\indent$=\\frac{{1.75}}{{{M1,4:F2}+1}}\\times{FT,4:F2}\\times{BC,6:F1}\\times{H0,6:F1}+{FYV,4:F0}\\times\\frac{{{JZS* Rcmjpj1.FASGJ(IDG),7:F1}}}{{{JS,4}}}\\times{H0,6:F1}-0.2\\times{ -FMIN,12:F0}$\\\\[9pt]");
+                TEXSW.WriteLine($"\\indent$=\\frac{{1.75}}{{{M1,4:F2}+1}}\\times{FT,4:F2}\\times{BC,6:F1}\\times{H0,6:F1}+{FYV,4:F0}\\times\\frac{{{JZS* Rcmjpj1.FASGJ(IDG),7:F1} }}{{{JS,4}}}\\times{H0,6:F1}-0.2\\times{ -FMIN,12:F0}$\\\\[9pt]");
             }
             else
             {
@@ -120,7 +120,7 @@ namespace RalreLor
                     AS = A2;
                 }
                 
-                TEXSW.WriteLine($"\\indent$=\\frac{{1.75}}{{{M1,4:F2}+1}}\\times{FT,4:F2}\\times{BC,6:F1}\\times{H0,6:F1}+{FYV,4:F0}\\times\\frac{{{JZS* Rcmjpj1.FASGJ(IDG),7:F1}}}{{{JS,4}}}\\times{H0,6:F1}+0.07\\times{AS,12:F0}$\\\\[9pt]");
+                TEXSW.WriteLine($"\\indent$=\\frac{{1.75}}{{{M1,4:F2}+1}}\\times{FT,4:F2}\\times{BC,6:F1}\\times{H0,6:F1}+{FYV,4:F0}\\times\\frac{{{JZS* Rcmjpj1.FASGJ(IDG),7:F1} }}{{{JS,4}}}\\times{H0,6:F1}+0.07\\times{AS,12:F0}$\\\\[9pt]");
             }
 
             // JS is the divisor. A JS of 0 yields infinity rather than an exception, because the
@@ -165,7 +165,7 @@ namespace RalreLor
             // The DLAMY passed in is replaced here by Hn/(2h0), so the caller's value has no
             // effect. For example, Hn = 2700 and h0 = 360 give 3.75, which is later treated as 3.
             DLAMY =(float)LH0/(2* H0);
-            TEXSW.WriteLine($"$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{LH0,6}}}{{2\\times{H0,6:F1}}}={DLAMY,6:F2}$\\\\[9pt]");
+            TEXSW.WriteLine($"$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{LH0,6}}}{{2\\times{H0,6:F1} }}={DLAMY,6:F2}$\\\\[9pt]");
             double B;
             // A λ of exactly 2 takes 0.15.
             if ( DLAMY > 2.0F)
@@ -188,7 +188,7 @@ namespace RalreLor
             TXTSW.WriteLine($" 2、确定加固前柱的受剪承载力");
             TEXSW.WriteLine("2、确定加固前柱的受剪承载力\\\\[9pt]");
 
-            TEXSW.WriteLine($"$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{LH0,6}}}{{2\\times{H0,6:F1}}}={DLAMY,6:F2}");
+            TEXSW.WriteLine($"$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{LH0,6}}}{{2\\times{H0,6:F1} }}={DLAMY,6:F2}");
             double M1;
 
             if (DLAMY < 1.0F)
@@ -243,7 +243,7 @@ namespace RalreLor
             // The 0.85 divides the whole sum, not each term.
             VU = (VC1 + VN1) / 0.85;
 
-            TEXSW.WriteLine($"\\indent$=\\frac{{1}}{{0.85}}[\\frac{{1.05}}{{{M1,4:F2}+1}}\\times{FT,4:F2}\\times{BC,6:F1}\\times{H0,6:F1}+{FYV,4:F0}\\times\\frac{{{JZS* Rcmjpj1.FASGJ(IDG),7:F1}}}{{{JS,4}}}\\times{H0,6:F1}+0.056\\times{AS,12:F0}]$\\\\[9pt]");
+            TEXSW.WriteLine($"\\indent$=\\frac{{1}}{{0.85}}[\\frac{{1.05}}{{{M1,4:F2}+1}}\\times{FT,4:F2}\\times{BC,6:F1}\\times{H0,6:F1}+{FYV,4:F0}\\times\\frac{{{JZS* Rcmjpj1.FASGJ(IDG),7:F1} }}{{{JS,4}}}\\times{H0,6:F1}+0.056\\times{AS,12:F0}]$\\\\[9pt]");
             TEXSW.WriteLine($"\\indent$={VU / 1000,9:F2}kN$\\\\[9pt]");
 
 
@@ -280,7 +280,7 @@ namespace RalreLor
             TEXSW.WriteLine($"$A=\\pi D_1^2/4=3.1416\\times{ID1,4}\\times{ID1,4}/4={A,9:F0}mm^2$\\\\[9pt]");
             TXTSW.WriteLine($" 1、计算地震下柱斜截面受剪尺寸限制条件");
             TEXSW.WriteLine("1、计算地震下柱斜截面受剪尺寸限制条件\\\\[9pt]");
-            TEXSW.WriteLine($"$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{LH0,6}}}{{2\\times{H0,6:F1}}}={DLAMY,6:F2}$\\\\[9pt]");
+            TEXSW.WriteLine($"$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{LH0,6}}}{{2\\times{H0,6:F1} }}={DLAMY,6:F2}$\\\\[9pt]");
             // The factor here stays at 0.2 whatever λ is.
             VSIZE = 0.2 * BETAC * VY / GARA;//(式5)
             TXTSW.WriteLine($" [Vy]=0.2Fc×b×h0/γRa=0.2×{FCA,4:F1}×{BC,5:F0}×{H0,5:F0}/{GARA,7:F4}={VSIZE,12:F1}N");
@@ -290,7 +290,7 @@ namespace RalreLor
             TXTSW.WriteLine($" 2、确定加固前柱的受剪承载力");
             TEXSW.WriteLine("2、确定加固前柱的受剪承载力\\\\[9pt]");
 
-            TEXSW.WriteLine($"$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{LH0,6}}}{{2\\times{H0,6:F1}}}={DLAMY,6:F2}");
+            TEXSW.WriteLine($"$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{LH0,6}}}{{2\\times{H0,6:F1} }}={DLAMY,6:F2}");
             double M1;
             // λ is clamped to 1.4..3, so the divisor λ+1.5 is 2.9 or 4.5 at the ends. For example,
             // λ = 2 gives VC = 0.16 × VY / 3.5.
@@ -346,7 +346,7 @@ namespace RalreLor
             VN1 = FYV * LZ * H0 / JS;
             VC1 = V2;
             VU = (VC1 + VN1) / GARA;
-            TEXSW.WriteLine($"\\indent$=\\frac{{1}}{{{GARA,6:F4}}}[\\frac{{0.16}}{{{M1,4:F2}+1.5}}\\times{FCA,4:F1}\\times{BC,6:F1}\\times{H0,6:F1}+{FYV,4:F0}\\times\\frac{{{JZS * Rcmjpj1.FASGJ(IDG),7:F1}}}{{{JS,4}}}\\times{H0,6:F1}+0.056\\times{AS,12:F0}]$\\\\[9pt]");
+            TEXSW.WriteLine($"\\indent$=\\frac{{1}}{{{GARA,6:F4} }}[\\frac{{0.16}}{{{M1,4:F2}+1.5}}\\times{FCA,4:F1}\\times{BC,6:F1}\\times{H0,6:F1}+{FYV,4:F0}\\times\\frac{{{JZS * Rcmjpj1.FASGJ(IDG),7:F1} }}{{{JS,4}}}\\times{H0,6:F1}+0.056\\times{AS,12:F0}]$\\\\[9pt]");
             TEXSW.WriteLine($"\\indent$={VU / 1000,9:F2}kN$\\\\[9pt]");
 
             if (FMIN < 0)

@@ -182,7 +182,7 @@ namespace RalreLor
 				XI=((XAS-0.8)*1000*ZL-XAS*ISS*AS)/((XAS-0.8)*FCUK*CMES*(AAS-IA)-ISS*AS);
 				SW.WriteLine("$\\xi=\\frac{(\\xi_{bk}-0.8)N-\\xi_{bk}f_{yk}A_s}{(\\xi_{bk}-0.8)f_{cmk}bh_0-f_{yk}A_s}$\\\\[9pt]"
 					);	
-				SW.WriteLine("$=\\frac{{({0,4:F2}-0.8)\\times{1,9:F0}-{2,4:F2}\\times{3,4}\\times{4,8:F1}}}{{({5,4:F2}-0.8)\\times{6,4:F1}\\times{7,4}\\times{8,4}-{9,4}\\times{10,8:F1}}}={11,5:F3}$\\\\[9pt]"
+				SW.WriteLine("$=\\frac{{({0,4:F2}-0.8)\\times{1,9:F0}-{2,4:F2}\\times{3,4}\\times{4,8:F1} }}{{({5,4:F2}-0.8)\\times{6,4:F1}\\times{7,4}\\times{8,4}-{9,4}\\times{10,8:F1} }}={11,5:F3}$\\\\[9pt]"
 					,XAS,1000*ZL,XAS,ISS,AS,XAS,FCUK,CMES,(AAS-IA),ISS,AS,XI);	
 				SW1.WriteLine(" Mcy=Fyk×As(h0-a's)+ξ(1-0.5ξ)Fcmk×b×h^2-N(h/2-a's)");	
 				SW.WriteLine("$M_{cy}=f_{yk}A_s(h_0-a'_s)+\\xi(1-0.5\\xi)f_{cmk}bh^2_0-N(0.5h-a'_s)$\\\\[9pt]");	
@@ -198,7 +198,7 @@ namespace RalreLor
 			//计算Vcy1
 			shru=2*MY/LH0;
 			SW1.WriteLine(" Vcy1=2Mcy/Hn=2×{0,12:F0}/{1,5}={2,9:F1}kN",MY,LH0,0.001*shru);	
-			SW.WriteLine("$V_{{cy1}}=\\frac{{M^U_{{cy}}+M^L_{{cy}}}}{{H_n}}=\\frac{{2\\times{0,12:F0}}}{{{1,5}}}={2,9:F1}kN$\\\\[9pt]"
+			SW.WriteLine("$V_{{cy1}}=\\frac{{M^U_{{cy}}+M^L_{{cy}}}}{{H_n}}=\\frac{{2\\times{0,12:F0} }}{{{1,5}}}={2,9:F1}kN$\\\\[9pt]"
 				,MY,LH0,0.001*shru);	
             /////////////////////////
             SW1.WriteLine(" 2、按偏压柱斜截面核算柱受剪承载力");
@@ -243,7 +243,7 @@ namespace RalreLor
 			// Stirrup term fyvk·Asv·h0/s, in N. A spacing of 0 gives infinity.
 			xxx=JSS*FCUKZ*ZAS/JS;
 			shru2=shru1+xxx+ttt;
-			SW.WriteLine("\\indent$=\\frac{{0.16}}{{{0,4:F2}+1.5}}\\times{1,4:F1}\\times{2,4}\\times{3,4}+{4,4}\\times\\frac{{{5,7:F1}}}{{{6,4}}}\\times{7,4}+0.056\\times{8,12:F0}$\\\\[9pt]"
+			SW.WriteLine("\\indent$=\\frac{{0.16}}{{{0,4:F2}+1.5}}\\times{1,4:F1}\\times{2,4}\\times{3,4}+{4,4}\\times\\frac{{{5,7:F1} }}{{{6,4}}}\\times{7,4}+0.056\\times{8,12:F0}$\\\\[9pt]"
 				,bae, FCK, IB, IH-IA, JSS, JZS * Rcmjpj1.FASGJ(IDG), JS, IH-IA, ppp1);
 			SW.WriteLine("\\indent$={0,9:F2}+{1,9:F2}+{2,9:F2}={3,9:F2}kN$\\\\[9pt]"
 				,shru1/1000,xxx/1000,ttt/1000,shru2/1000);

@@ -118,13 +118,13 @@ namespace RalreLor
             // 0.68. IDG serves as the mesh bar diameter here.
             e = a + (EM * ((IH + 0.5 * IDG) * s / abc3 + 0.68 * x) / ES);
             strw1.WriteLine(
-                "$={0,7:F1}+\\frac{{{1,9:F0}}}{{{2,9:F0}}}(\\frac{{{3,4}+0.5\\times{4,2}}}{{{5,4}}}\\times{6,7:F1}+0.68\\times{7,7:F1})$\\\\[9pt]",
+                "$={0,7:F1}+\\frac{{{1,9:F0} }}{{{2,9:F0} }}(\\frac{{{3,4}+0.5\\times{4,2}}}{{{5,4}}}\\times{6,7:F1}+0.68\\times{7,7:F1})$\\\\[9pt]",
                 a, EM, ES, IH, IDG, IH - IA, s, x);
             strw1.WriteLine("$={0,7:F1}mm^2$\\\\[9pt]", e);
 
             abc = e / (0.5 * a3 * (IH + IT));
             strw1.WriteLine(
-                "$\\rho_{{te}}=\\frac{{A_{{s0}}}}{{0.5(b+2t)(h+t)}}=\\frac{{{0,7:F1}}}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F4}$\\\\[9pt]",
+                "$\\rho_{{te}}=\\frac{{A_{{s0}}}}{{0.5(b+2t)(h+t)}}=\\frac{{{0,7:F1} }}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F4}$\\\\[9pt]",
                 e, IB + 2 * IT, IH + IT, abc);
             strw.WriteLine(" ρte=A_{{s0}}/[0.5(b+2t)×(h+t)]={0,7:F1}/[0.5×{1,4}×{2,4}]={3,7:F4}",
                 e, IB + 2 * IT, IH + IT, abc);
@@ -140,7 +140,7 @@ namespace RalreLor
             // bar area a.
             abc2 = XM * 1e6 / (0.87 * abc3 * e);
             strw1.WriteLine(
-                "$\\sigma_{{sq}}=\\frac{{M}}{{0.87h_0A_s}}=\\frac{{{0,8:F2}\\times10^6}}{{0.87\\times{1,4}\\times{2,7:F1}}}={3,5:F1}N/mm^2$\\\\[9pt]",
+                "$\\sigma_{{sq}}=\\frac{{M}}{{0.87h_0A_s}}=\\frac{{{0,8:F2}\\times10^6}}{{0.87\\times{1,4}\\times{2,7:F1} }}={3,5:F1}N/mm^2$\\\\[9pt]",
                 XM, IH - IA, e, abc2);
             strw.WriteLine(" σ_sq=M/(0.87h0×As)={0,8:F2}×10^6/(0.87×{1,4}×{2,7:F1})={3,5:F1}N/mm^2",
                 XM, IH - IA, e, abc2);
@@ -157,7 +157,7 @@ namespace RalreLor
             {
                 jso1 = 1.1 - 0.65 * jso / (abc * abc2);
                 strw1.WriteLine(
-                    "$\\psi=1.1-0.65\\frac{{f_{{tk}}}}{{\\rho_{{te}}\\sigma_{{sq}}}}=1.1-0.65\\times\\frac{{{0,4:F2}}}{{{1,6:F4}\\times{2,5:F1}}}={3,9:F4}$\\\\[9pt]",
+                    "$\\psi=1.1-0.65\\frac{{f_{{tk}}}}{{\\rho_{{te}}\\sigma_{{sq}}}}=1.1-0.65\\times\\frac{{{0,4:F2} }}{{{1,6:F4}\\times{2,5:F1} }}={3,9:F4}$\\\\[9pt]",
                     jso, abc, abc2, jso1);
                 strw.WriteLine(" ψ=1.1-0.65Ftk/(ρte×σsq)=1.1-0.65×{0,4:F2}/({1,6:F4}×{2,5:F1})={3,9:F4}",
                     jso, abc, abc2, jso1);
@@ -186,7 +186,7 @@ namespace RalreLor
             // α_cr is fixed at 1.9. σ in N/mm² over E_s, with lengths in mm, gives w in mm.
             w = 1.9 * jso1 * abc2 * (1.9 * abc1 + 0.05 * t / abc) / ES;
             strw1.WriteLine(
-                "\\indent$=1.9\\times{0,5:F3}\\times\\frac{{{1,5:F1}}}{{{2,9:F0}}}(1.9\\times{3,2}+\\frac{{0.05\\times{4,5:F2}}}{{{5,6:F4}}})={6,6:F4}mm$\\\\[9pt]",
+                "\\indent$=1.9\\times{0,5:F3}\\times\\frac{{{1,5:F1} }}{{{2,9:F0} }}(1.9\\times{3,2}+\\frac{{0.05\\times{4,5:F2} }}{{{5,6:F4} }})={6,6:F4}mm$\\\\[9pt]",
                 jso1, abc2, ES, IC, t, abc, w);
             strw.WriteLine(" Mq={0,7:F2}kN·m;Wmax=1.9ψσsq(1.9Cs+0.05d_eq/ρte)/Es={1,9:F4}mm", XM, w);
             str = string.Format("Deq={0,6:F2}mm, Wmax={1,9:F4}mm", t, w);

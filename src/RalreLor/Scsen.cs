@@ -116,7 +116,7 @@ namespace RalreLor
         E01 = XM2 * 1.0E+03 / ZL;
         //无论是大偏心受拉构件还是小偏心受拉构件，其遮计算和正
         //截面承载力只计算公式均相同
-        sw.WriteLine("$e_0=\\frac{{M}}{{N}}=\\frac{{{0,12:F2}\\times10^3}}{{{1,6:F1}}}={2,7:F1}mm$\\\\[9pt]", XM2, ZL, E01);
+        sw.WriteLine("$e_0=\\frac{{M}}{{N}}=\\frac{{{0,12:F2}\\times10^3}}{{{1,6:F1} }}={2,7:F1}mm$\\\\[9pt]", XM2, ZL, E01);
         // Small eccentricity applies when e0 <= h/2 - a. With h=500 and a=40, the limit is 210 mm.
         if (E01 <= 0.5 * ZH - E)
         {//3if开始
@@ -134,16 +134,16 @@ namespace RalreLor
           {
             //抗震设计情况
             P1T = YTL * ASBAR * (ZH - ZA - E) / (STA * X1);
-            sw.WriteLine("$N_u=\\frac{{f_yA'_s(h_0-a_s)}}{{\\gamma_{{Ra}}e}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,6:F4}\\times{5,7:F1}}}={6,8:F2}kN$\\\\[9pt]", YTL, ASBAR, IH - IA, IA, STA, X1, P1T / 1000.0);
+            sw.WriteLine("$N_u=\\frac{{f_yA'_s(h_0-a_s)}}{{\\gamma_{{Ra}}e}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,6:F4}\\times{5,7:F1} }}={6,8:F2}kN$\\\\[9pt]", YTL, ASBAR, IH - IA, IA, STA, X1, P1T / 1000.0);
             P1 = YTL * AS * (ZH - ZA - E) / (STA * X2);
-            sw.WriteLine("$N_{{u1}}=\\frac{{f_yA_s(h_0-a_s)}}{{\\gamma_{{Ra}}e'}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,6:F4}\\times{5,7:F1}}}={6,8:F2}kN$\\\\[9pt]", YTL, AS, IH - IA, IA, STA, X2, P1 / 1000.0);
+            sw.WriteLine("$N_{{u1}}=\\frac{{f_yA_s(h_0-a_s)}}{{\\gamma_{{Ra}}e'}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,6:F4}\\times{5,7:F1} }}={6,8:F2}kN$\\\\[9pt]", YTL, AS, IH - IA, IA, STA, X2, P1 / 1000.0);
           }
           else
           {
             P1T = YTL * ASBAR * (ZH - ZA - E) / X1;
-            sw.WriteLine("$N_u=\\frac{{f_yA'_s(h_0-a_s)}}{{e}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,7:F1}}}={5,8:F2}kN$\\\\[9pt]", YTL, ASBAR, IH - IA, IA, X1, P1T / 1000.0);
+            sw.WriteLine("$N_u=\\frac{{f_yA'_s(h_0-a_s)}}{{e}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,8:F2}kN$\\\\[9pt]", YTL, ASBAR, IH - IA, IA, X1, P1T / 1000.0);
             P1 = YTL * AS * (ZH - ZA - E) / X2;
-            sw.WriteLine("$N_{{u1}}=\\frac{{f_yA_s(h_0-a_s)}}{{e'}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,7:F1}}}={5,8:F2}kN$\\\\[9pt]", YTL, AS, IH - IA, IA, X2, P1 / 1000.0);
+            sw.WriteLine("$N_{{u1}}=\\frac{{f_yA_s(h_0-a_s)}}{{e'}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,8:F2}kN$\\\\[9pt]", YTL, AS, IH - IA, IA, X2, P1 / 1000.0);
           }//子if语句：NU3 Else 结束
           //同正截面抗压承载力计算公式
           sw1.WriteLine(" Nu={0,9:F1} Nu1={1,9:F1}N, 取小者", P1T, P1);
@@ -173,7 +173,7 @@ namespace RalreLor
           Xa = 1.0 + YC / NBC
              - System.Math.Sqrt(System.Math.Pow((1.0 + YC / NBC), 2.0)
              - 2.0 * (YTL * AS * YC - QQ * ASBAR * YT) / (FCM * ZB * NBC * NBC));
-          sw.WriteLine("\\indent$=(1+\\frac{{{0,7:F1}}}{{{1,4}}})-\\sqrt{{(1+\\frac{{{2,7:F1}}}{{{3,4}}})^2-\\frac{{2({4,4:F0}\\times{5,7:F1}\\times{6,7:F1}-{7,4:F0}\\times{8,7:F1}\\times{9,7:F1})}}{{{10,4:F1}\\times{11,4}\\times{12,4}^2}}}}$\\\\[9pt]", YC, IH - IA, YC, IH - IA, YTL, AS, YC, QQ, ASBAR, YT, FCM, IB, IH - IA);
+          sw.WriteLine("\\indent$=(1+\\frac{{{0,7:F1} }}{{{1,4}}})-\\sqrt{{(1+\\frac{{{2,7:F1} }}{{{3,4}}})^2-\\frac{{2({4,4:F0}\\times{5,7:F1}\\times{6,7:F1}-{7,4:F0}\\times{8,7:F1}\\times{9,7:F1})}}{{{10,4:F1}\\times{11,4}\\times{12,4}^2}}}}$\\\\[9pt]", YC, IH - IA, YC, IH - IA, YTL, AS, YC, QQ, ASBAR, YT, FCM, IB, IH - IA);
           sw.WriteLine("\\indent$={0,7:F3}", Xa);
           sw1.WriteLine(" e0={0,6:F1} mm; e={1,6:F1} mm; e'={2,6:F1} mm,ξ={3,5:F3}", E01, YC, YT, Xa);
           // If the square-root argument is negative, Xa is NaN. Every comparison below is then
@@ -188,12 +188,12 @@ namespace RalreLor
             if (KDZ == 1)
             {
               P1 = YTL * AS * (ZH - ZA - E) / (STA * YT);
-              sw.WriteLine("$N_u=\\frac{{f_yA_s(h_0-a'_s)}}{{\\gamma_{{Ra}}e'}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,6:F4}\\times{5,7:F1}}}={6,8:F2}kN$\\\\[9pt]", YTL, AS, IH - IA, IA, STA, YT, P1 / 1000.0);
+              sw.WriteLine("$N_u=\\frac{{f_yA_s(h_0-a'_s)}}{{\\gamma_{{Ra}}e'}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,6:F4}\\times{5,7:F1} }}={6,8:F2}kN$\\\\[9pt]", YTL, AS, IH - IA, IA, STA, YT, P1 / 1000.0);
             }
             else
             {
               P1 = YTL * AS * (ZH - ZA - E) / YT;
-              sw.WriteLine("$N_u=\\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,7:F1}}}={5,8:F2}kN$\\\\[9pt]", YTL, AS, IH - IA, IA, YT, P1 / 1000.0);
+              sw.WriteLine("$N_u=\\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,8:F2}kN$\\\\[9pt]", YTL, AS, IH - IA, IA, YT, P1 / 1000.0);
             }//子if NU5结束
           }
           else if (2.0 * E / NBC <= Xa && Xa <= XIB)

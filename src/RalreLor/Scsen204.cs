@@ -166,13 +166,13 @@ internal class Scsen204
                     if (LH0 / EP19 <= 34 - 12 * XM1DM2)
                     {
                         m_streamWriterb.WriteLine(
-                            @"且$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应" +
+                            @"且$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应" +
                             @"\\[9pt]", new object[] { LH0, EP19, LH0 / EP19, 34 - 12 * XM1DM2 });
                     }
                     else
                     {
                         m_streamWriterb.WriteLine(
-                            @"但$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$须考虑自身挠曲二阶效应" +
+                            @"但$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$须考虑自身挠曲二阶效应" +
                             @"\\[9pt]", new object[] { LH0, EP19, LH0 / EP19, 34 - 12 * XM1DM2 });
                     }
                 }
@@ -203,7 +203,7 @@ internal class Scsen204
                 // 1.0.
                 var TXEP17 = 0.2 + 2.7 * EP18 / XK0;
                 m_streamWriterb.WriteLine(
-                    @"$\zeta_c=0.2+2.7\frac{{e_i}}{{h_0}}=0.2+2.7\times\frac{{{0,9:F1}}}{{{1,4}}}={2,7:F3}$",
+                    @"$\zeta_c=0.2+2.7\frac{{e_i}}{{h_0}}=0.2+2.7\times\frac{{{0,9:F1} }}{{{1,4}}}={2,7:F3}$",
                     EP18, TCH - IA, TXEP17);
                 if (TXEP17 > 1.0)
                 {
@@ -312,7 +312,7 @@ internal class Scsen204
                         // From here on, ZL holds the capacity in N, not the applied load.
                         ZL = DIS * AS * (XK0 - IA) / EP;
                         m_streamWriterb.WriteLine(
-                            @"$N_u=\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\frac{{{0,4:F0}\times{1,9:F1}\times({2,4}-{3,3})}}{{{4,7:F1}}}={5,12:F2}kN$" +
+                            @"$N_u=\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\frac{{{0,4:F0}\times{1,9:F1}\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,12:F2}kN$" +
                             @"\\[9pt]", DIS, AS, TCH - IA, IA, EP, ZL / 1000f);
                         m_streamWritera1.WriteLine(" Nu={0,12:F2}kN", ZL / 1000d);
                         TXTNMINGJ = string.Format("x={0,7:F1}mm, Nu={1,12:F2}kN", SGS1, ZL / 1000d);
@@ -422,13 +422,13 @@ internal class Scsen204
             if (LH0 / EP19 <= 34 - 12 * XM1DM2)
             {
                 m_streamWriterb.WriteLine(
-                    @"且$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应" +
+                    @"且$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应" +
                     @"\\[9pt]", new object[] { LH0, EP19, LH0 / EP19, 34 - 12 * XM1DM2 });
             }
             else
             {
                 m_streamWriterb.WriteLine(
-                    @"但$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$须考虑自身挠曲二阶效应" +
+                    @"但$\frac{{l_c}}{{i}}=\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$须考虑自身挠曲二阶效应" +
                     @"\\[9pt]", new object[] { LH0, EP19, LH0 / EP19, 34 - 12 * XM1DM2 });
             }
         }
@@ -458,7 +458,7 @@ internal class Scsen204
 
         double YgEP17 = 0.2 + 2.7 * EP18 / XK0;
         m_streamWriterb.WriteLine(
-            @"$\zeta_c=0.2+2.7\frac{{e_i}}{{h_0}}=0.2+2.7\times\frac{{{0,9:F1}}}{{{1,4}}}={2,7:F3}$", EP18,
+            @"$\zeta_c=0.2+2.7\frac{{e_i}}{{h_0}}=0.2+2.7\times\frac{{{0,9:F1} }}{{{1,4}}}={2,7:F3}$", EP18,
             TCH - IA, YgEP17);
         if (YgEP17 > 1.0)
         {
@@ -549,7 +549,7 @@ internal class Scsen204
                 m_streamWriterb.WriteLine(@"$x\leq2a'_s$,\ 大偏心受压" + @"\\[9pt]");
                 ZL = DIS * AS * (XK0 - IA) / EP;
                 m_streamWriterb.WriteLine(
-                    @"$N_u=\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\frac{{{0,4:F0}\times{1,9:F1}\times({2,4}-{3,3})}}{{{4,7:F1}}}={5,12:F2}kN$" +
+                    @"$N_u=\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\frac{{{0,4:F0}\times{1,9:F1}\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,12:F2}kN$" +
                     @"\\[9pt]", DIS, AS, TCH - IA, IA, EP, ZL / 1000f);
                 m_streamWritera1.WriteLine(" Nu={0,12:F2}kN", ZL / 1000d);
                 TXTNMINGJ = string.Format("x={0,7:F1}mm, Nu={1,12:F2}kN", X, ZL / 1000d);
@@ -587,13 +587,13 @@ internal class Scsen204
                 // √(B² − 2C).
                 B = (1.0 - DIS * AS / ((FF1 - BATE1) * ALFA1 * BIS * TCB * TCH)) * E - XK0;
                 m_streamWriterb.WriteLine(
-                    @"\indent$=(1-\frac{{1}}{{{0,5:F3}-{1,4:F2}}}\frac{{{2,4:F0}\times{3,9:F1}}}{{{4,4:F2}\times{5,4:F1}\times{6,4}\times{7,4}}}){8,6:F1}-{9,4}={10,6:F1}$" +
+                    @"\indent$=(1-\frac{{1}}{{{0,5:F3}-{1,4:F2} }}\frac{{{2,4:F0}\times{3,9:F1} }}{{{4,4:F2}\times{5,4:F1}\times{6,4}\times{7,4}}}){8,6:F1}-{9,4}={10,6:F1}$" +
                     @"\\[9pt]", FF1, BATE1, DIS, AS, ALFA1, BIS, IB, IH, E, IH - IA, B);
                 m_streamWriterb.WriteLine(
                     @"$C=\frac{1}{\alpha_1f_cb}(\frac{\beta_1}{\xi_b-\beta_1}f_yA_se+f'_yA'_se')$" + @"\\[9pt]");
                 C = (BATE1 * DIS * AS * E / (FF1 - BATE1) + DIS * ASB * EP) / (ALFA1 * BIS * TCB);
                 m_streamWriterb.WriteLine(
-                    @"\indent$=\frac{{{0,4:F0}}}{{{1,4:F2}\times{2,4:F1}\times{3,4}}}(\frac{{{4,4:F2}}}{{{5,5:F3}-{6,4:F2}}}{7,9:F1}\times{8,6:F1}+{9,9:F1}\times{10,6:F1})={11,9:F0}$" +
+                    @"\indent$=\frac{{{0,4:F0} }}{{{1,4:F2}\times{2,4:F1}\times{3,4}}}(\frac{{{4,4:F2} }}{{{5,5:F3}-{6,4:F2} }}{7,9:F1}\times{8,6:F1}+{9,9:F1}\times{10,6:F1})={11,9:F0}$" +
                     @"\\[9pt]", DIS, ALFA1, BIS, IB, BATE1, FF1, BATE1, AS, E, ASB, EP, C);
                 X = -B + Math.Sqrt(B * B - 2.0 * C);
                 m_streamWriterb.WriteLine(
@@ -608,7 +608,7 @@ internal class Scsen204
                     // held within ±fy.
                     EP19 = DIS * (XSI - BATE1) / (FF1 - BATE1);
                     m_streamWriterb.WriteLine(
-                        @"$\sigma_s=f_y\frac{{\xi-\beta_1}}{{\xi_b-\beta_1}}={0,4:F0}\times\frac{{{1,5:F3}-{2,4:F2}}}{{{3,5:F3}-{4,4:F2}}}={5,5:F1}MPa$" +
+                        @"$\sigma_s=f_y\frac{{\xi-\beta_1}}{{\xi_b-\beta_1}}={0,4:F0}\times\frac{{{1,5:F3}-{2,4:F2} }}{{{3,5:F3}-{4,4:F2} }}={5,5:F1}MPa$" +
                         @"\\[9pt]", DIS, XSI, BATE1, FF1, BATE1, EP19);
                     if (EP19 > DIS) EP19 = DIS;
                     if (EP19 < -DIS)

@@ -124,12 +124,12 @@ namespace RalreLor
                 sw.WriteLine("$M_1/M_2 \\leq 0.9$\\\\[9pt]");
                 if ((LH0 / I <= 34 - 12 * XM1DM2))
                 {
-                    sw.WriteLine("且$\\frac{{l_c}}{{i}}=\\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}\\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应\\\\[9pt]",
+                    sw.WriteLine("且$\\frac{{l_c}}{{i}}=\\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}\\leq 34-12(M_1/M_2)={3,6:F2}$不考虑自身挠曲二阶效应\\\\[9pt]",
                     LH0, I, (double) LH0 / I, 34 - 12 * XM1DM2);
                 }
                 else
                 {
-                    sw.WriteLine("但$\\frac{{l_c}}{{i}}=\\frac{{{0,7}}}{{{1,7:F2}}}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$须考虑自身挠曲二阶效应\\\\[9pt]",
+                    sw.WriteLine("但$\\frac{{l_c}}{{i}}=\\frac{{{0,7}}}{{{1,7:F2} }}={2,6:F2}>34-12(M_1/M_2)={3,6:F2}$须考虑自身挠曲二阶效应\\\\[9pt]",
                     LH0, I, (double) LH0 / I, 34 - 12 * XM1DM2);
                 }
             }
@@ -172,14 +172,14 @@ namespace RalreLor
                 {
                     // **** 计算受压区高度
                     XD = H0 * (1000 * ZL - GS * ASB - 0.8 * GS * AS / (ES - 0.8)) / (FCM * C * H0 - GS * AS / (ES - 0.8));
-                    sw.WriteLine("\\indent$=(\\frac{{{0,12:F1}-{1,4:F0}\\times{2,7:F1}-\\frac{{0.8}}{{{3,5:F3}-0.8}}\\times{4,4:F0}\\times{5,7:F1}}}{{{6,4:F1}\\times{7,4}\\times{8,4}-\\frac{{1}}{{{9,5:F3}-0.8}}\\times{10,4:F0}\\times{11,7:F1}}})\\times{12,4}={13,7:F1}$mm\\\\[9pt]",
+                    sw.WriteLine("\\indent$=(\\frac{{{0,12:F1}-{1,4:F0}\\times{2,7:F1}-\\frac{{0.8}}{{{3,5:F3}-0.8}}\\times{4,4:F0}\\times{5,7:F1} }}{{{6,4:F1}\\times{7,4}\\times{8,4}-\\frac{{1}}{{{9,5:F3}-0.8}}\\times{10,4:F0}\\times{11,7:F1} }})\\times{12,4}={13,7:F1}$mm\\\\[9pt]",
                                                1000 * ZL, GS, ASB, ES, GS, AS, FCM, IB, IH - IA, ES, GS, AS, IH - IA, XD);
                 }
                 else
                 {
                     // **** 计算受压区高度
                     XD = H0 * (1000 * ZL * MU - GS * ASB - 0.8 * GS * AS / (ES - 0.8)) / (FCM * C * H0 - GS * AS / (ES - 0.8));
-                    sw.WriteLine("\\indent$=(\\frac{{{0,6:F4}\\times{1,12:F1}-{2,4:F0}\\times{3,7:F1}-\\frac{{0.8}}{{{4,5:F3}-0.8}}\\times{5,4:F0}\\times{6,7:F1}}}{{{7,4:F1}\\times{8,4}\\times{9,4}-\\frac{{1}}{{{10,5:F3}-0.8}}\\times{11,4:F0}\\times{12,7:F1}}})\\times{13,4}={14,7:F1}$mm\\\\[9pt]",
+                    sw.WriteLine("\\indent$=(\\frac{{{0,6:F4}\\times{1,12:F1}-{2,4:F0}\\times{3,7:F1}-\\frac{{0.8}}{{{4,5:F3}-0.8}}\\times{5,4:F0}\\times{6,7:F1} }}{{{7,4:F1}\\times{8,4}\\times{9,4}-\\frac{{1}}{{{10,5:F3}-0.8}}\\times{11,4:F0}\\times{12,7:F1} }})\\times{13,4}={14,7:F1}$mm\\\\[9pt]",
                                                MU, 1000 * ZL, GS, ASB, ES, GS, AS, FCM, IB, IH - IA, ES, GS, AS, IH - IA, XD);
                 }
 
@@ -196,7 +196,7 @@ namespace RalreLor
                     ZN = ZW / ZZ;
                     // **** 计算偏心距
                     sw.WriteLine(
-                        "\\indent$=\\frac{{{0,4:F1}\\times{1,4}\\times{2,7:F1}\\times({3,4}-0.5\\times{4,7:F1})+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,3})}}{{{9,9:F0}}}$\\\\[9pt]",
+                        "\\indent$=\\frac{{{0,4:F1}\\times{1,4}\\times{2,7:F1}\\times({3,4}-0.5\\times{4,7:F1})+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,3})}}{{{9,9:F0} }}$\\\\[9pt]",
                         FCM, IB, XD, IH - IA, XD, GS, ASB, IH - IA, IA, 1000 * ZL);
                     sw.WriteLine("\\indent$={0,10:F1}mm$\\\\[9pt]", ZN);
                     // \eta e_i = e - h/2 + a. For example, e = 400, h = 500 and a = 40 gives 190
@@ -212,7 +212,7 @@ namespace RalreLor
                     ZN = ZW / ZZ;
                     // **** 计算偏心距
                     sw.WriteLine(
-                        "\\indent$=\\frac{{{0,4:F1}\\times{1,4}\\times{2,7:F1}\\times({3,4}-0.5\\times{4,7:F1})+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,3})}}{{{9,6:F4}\\times{10,9:F0}}}$\\\\[9pt]",
+                        "\\indent$=\\frac{{{0,4:F1}\\times{1,4}\\times{2,7:F1}\\times({3,4}-0.5\\times{4,7:F1})+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,3})}}{{{9,6:F4}\\times{10,9:F0} }}$\\\\[9pt]",
                         FCM, IB, XD, IH - IA, XD, GS, ASB, IH - IA, IA, MU, 1000 * ZL);
                     sw.WriteLine("\\indent$={0,10:F1}mm$\\\\[9pt]", ZN);
 
@@ -317,7 +317,7 @@ namespace RalreLor
                         ZN = ZW / ZZ;
                         // **** 计算偏心距
                         sw.WriteLine(
-                            "\\indent$=\\frac{{{0,4:F1}\\times{1,4}\\times{2,6:F1}\\times({3,4}-0.5\\times{4,6:F1})+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,3})}}{{{9,9:F0}}}$\\\\[9pt]",
+                            "\\indent$=\\frac{{{0,4:F1}\\times{1,4}\\times{2,6:F1}\\times({3,4}-0.5\\times{4,6:F1})+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,3})}}{{{9,9:F0} }}$\\\\[9pt]",
                             FCM, IB, XD, IH - IA, XD, GS, ASB, IH - IA, IA, 1000 * ZL * MU);
                         sw.WriteLine("\\indent$={0,10:F1}mm$\\\\[9pt]", ZN);
                         ZD = ZN - 0.5 * IH + IA;
@@ -339,7 +339,7 @@ namespace RalreLor
                             sw.WriteLine("$e'=\\frac{f_yA_s(h_0-a'_s)}{\\gamma_{Ra}N}=\\frac{");
                         }
 
-                        sw.WriteLine("{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,9:F0}}}={5,10:F1}mm$\\\\[9pt]",
+                        sw.WriteLine("{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})}}{{{4,9:F0} }}={5,10:F1}mm$\\\\[9pt]",
                             GS, AS, IH - IA, IA, 1000 * ZL * MU, S);
 
                         ZD = S + 0.5 * IH - A;
@@ -457,7 +457,7 @@ namespace RalreLor
             X0d = IH - IA;
             // ζ1 = 0.5 fc b h / N, capped at 1 below.
             B = 0.5 * FC * IB * IH / (1000 * ZL);
-            sw.WriteLine("$\\zeta_1=\\frac{{0.5f_cbh}}{{N}}=\\frac{{0.5\\times{0,4:F1}\\times{1,4}\\times{2,4}}}{{{3,12:F0}}}={4,9:F3}$\\\\[9pt]",
+            sw.WriteLine("$\\zeta_1=\\frac{{0.5f_cbh}}{{N}}=\\frac{{0.5\\times{0,4:F1}\\times{1,4}\\times{2,4}}}{{{3,12:F0} }}={4,9:F3}$\\\\[9pt]",
                              FC, IB, IH, 1000 * ZL, B);
             if ((B > 1))
             {

@@ -208,7 +208,7 @@ namespace RalreLor
             // 按混凝土规范8.2.2规定，可取θ=2.0，并按荷载效应的准永久组合计算
             //按本规范附录C.2.2
             SITAC = 1.6 + 0.4 * (1 - RHOT / PRO);
-            MyxtWriter2.WriteLine("$\\theta=1.6+0.4(1-\\frac{{\\rho'}}{{\\rho}})=1.6+0.4(1-\\frac{{{0,6:F4}}}{{{1,6:F4}}})={2,5:F3}$\\\\[9pt]", RHOT, PRO, SITAC);
+            MyxtWriter2.WriteLine("$\\theta=1.6+0.4(1-\\frac{{\\rho'}}{{\\rho}})=1.6+0.4(1-\\frac{{{0,6:F4} }}{{{1,6:F4} }})={2,5:F3}$\\\\[9pt]", RHOT, PRO, SITAC);
             MyWriter1.WriteLine(" ρ'/ρ={0,6:F3} θ={1,5:F3}", RHOT / PRO, SITAC);
             //LH0==原简支梁的长度
 
@@ -237,7 +237,7 @@ namespace RalreLor
             // Wire area is converted to equivalent steel by Erw/Es0. For example, 1000 + 64×0.6 =
             // 1038.4 mm².
             AS = AS0 + ASV * ERW / (ES0);
-            MyxtWriter2.WriteLine("$A_s=A_{{s0}}+\\frac{{E_{{rw}}}}{{E_{{s0}}}}A_{{rw}}={0,7:F1}+\\frac{{{1,9:F0}}}{{{2,9:F0}}}\\times{3,7:F1}={4,7:F1}mm^2$\\\\[9pt]", AS0, ERW, ES0, ASV, AS);
+            MyxtWriter2.WriteLine("$A_s=A_{{s0}}+\\frac{{E_{{rw}}}}{{E_{{s0}}}}A_{{rw}}={0,7:F1}+\\frac{{{1,9:F0} }}{{{2,9:F0} }}\\times{3,7:F1}={4,7:F1}mm^2$\\\\[9pt]", AS0, ERW, ES0, ASV, AS);
 
 
             // Distance from the new bottom face to the centroid of the tension forces, weighted by
@@ -252,12 +252,12 @@ namespace RalreLor
             MyxtWriter2.WriteLine("加固截面有效高度$h_0={0,8:F1}mm$\\\\[9pt]", AH);
             PRO = AS / (IB * AH);
 
-            MyxtWriter2.WriteLine("$\\rho=\\frac{{A_{{s}}}}{{bh_0}}=\\frac{{{0,7:F1}}}{{{1,4}\\times{2,6:F1}}}={3,7:F4}$\\\\[9pt]", AS, IB, AH, PRO);
+            MyxtWriter2.WriteLine("$\\rho=\\frac{{A_{{s}}}}{{bh_0}}=\\frac{{{0,7:F1} }}{{{1,4}\\times{2,6:F1} }}={3,7:F4}$\\\\[9pt]", AS, IB, AH, PRO);
 
             // Denominator is half of the enlarged section, b(h+t)/2. Values below 0.01 are raised
             // to 0.01.
             RHOT = AS / (0.5 * IB * (IH + IT));
-            MyxtWriter2.WriteLine("$\\rho_{{te}}=\\frac{{A_s}}{{0.5b(h_1+t)}}=\\frac{{{0,7:F1}}}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F4}$\\\\[9pt]", AS, IB, IH + IT, RHOT);
+            MyxtWriter2.WriteLine("$\\rho_{{te}}=\\frac{{A_s}}{{0.5b(h_1+t)}}=\\frac{{{0,7:F1} }}{{0.5\\times{1,4}\\times{2,4}}}={3,7:F4}$\\\\[9pt]", AS, IB, IH + IT, RHOT);
             MyWriter1.WriteLine(" ρte=As/[0.5b(h+t)]={0,7:F1}/[0.5×{1,4}×{2,4}]={3,7:F4}", AS, IB, IH + IT, RHOT);
             if (RHOT < 0.01)
             {
@@ -268,14 +268,14 @@ namespace RalreLor
 
             // Mq ×1e6 converts kN·m to N·mm.
             SMUSQ = XMQ * 1e6 / (0.87 * AH * AS);
-            MyxtWriter2.WriteLine("$\\sigma_{{sq}}=\\frac{{M_q}}{{0.87h_{{0}}A_{{s}}}}=\\frac{{{0,8:F2}\\times10^6}}{{0.87\\times{1,6:F1}\\times{2,7:F1}}}={3,5:F1}N/mm^2$\\\\[9pt]",
+            MyxtWriter2.WriteLine("$\\sigma_{{sq}}=\\frac{{M_q}}{{0.87h_{{0}}A_{{s}}}}=\\frac{{{0,8:F2}\\times10^6}}{{0.87\\times{1,6:F1}\\times{2,7:F1} }}={3,5:F1}N/mm^2$\\\\[9pt]",
                                         XMQ, AH, AS, SMUSQ);
             MyWriter1.WriteLine(" σsq=Mq/(0.87h0×As)={0,8:F2}×10^6/(0.87×{1,6:F1}×{2,7:F1})={3,5:F1}N/mm^2", XMQ, AH, AS, SMUSQ);
 
             // ψ is clamped to [0.2, 1.0]. A zero σsq drives ψ to negative infinity, which then
             // lands on 0.2.
             PSI = 1.1 - 0.65 * FTK / (RHOT * SMUSQ);
-            MyxtWriter2.WriteLine("$\\psi=1.1-0.65\\frac{{f_{{tk}}}}{{\\rho_{{te}}\\sigma_{{sq}}}}=1.1-0.65\\times\\frac{{{0,4:F2}}}{{{1,6:F4}\\times{2,5:F1}}}={3,9:F4}$\\\\[9pt]",
+            MyxtWriter2.WriteLine("$\\psi=1.1-0.65\\frac{{f_{{tk}}}}{{\\rho_{{te}}\\sigma_{{sq}}}}=1.1-0.65\\times\\frac{{{0,4:F2} }}{{{1,6:F4}\\times{2,5:F1} }}={3,9:F4}$\\\\[9pt]",
                                         FTK, RHOT, SMUSQ, PSI);
             MyWriter1.WriteLine(" ψ=1.1-0.65Ftk/(ρte×σsq)=1.1-0.65×{0,4:F2}/({1,6:F4}×{2,5:F1})={3,9:F4}",
                                     FTK, RHOT, SMUSQ, PSI);
@@ -312,7 +312,7 @@ namespace RalreLor
                 {
                     // The cast avoids integer division of the int widths.
                     F_ = IHF * (double)(IBF - IB) / (IB * AH);
-                    MyxtWriter2.WriteLine("$\\gamma'_f=\\frac{{h'_f(b'_f-b)}}{{bh_0}}=\\frac{{{0,4}\\times({1,4}-{2,4})}}{{{3,4}\\times{4,6:F1}}}={5,5:F3}$\\\\[9pt]",
+                    MyxtWriter2.WriteLine("$\\gamma'_f=\\frac{{h'_f(b'_f-b)}}{{bh_0}}=\\frac{{{0,4}\\times({1,4}-{2,4})}}{{{3,4}\\times{4,6:F1} }}={5,5:F3}$\\\\[9pt]",
                                                 IHF, IBF, IB, IB, AH, F_);
                 }
                 MyWriter1.WriteLine(" 有受压翼缘截面γ'f={0,7:F3}", F_);
@@ -326,12 +326,12 @@ namespace RalreLor
             MyWriter1.WriteLine(" 短期刚度分母={0,11:F4}", 1.15 * PSI + 0.2 + 6 * ITLT * PRO);
             MyWriter1.WriteLine(" 短期刚度Bs={0,11:E4}N·mm^2", BS);
             MyxtWriter2.WriteLine("加固后短期刚度$B_s=\\frac{E_{s0}A_sh^2_0}{1.15\\psi+0.2+\\frac{6\\alpha\\rho}{1+3.5\\gamma'_f}}$\\\\[9pt]");
-            MyxtWriter2.WriteLine("$B_s=\\frac{{{0,7:F0}\\times{1,6:F1}\\times{2,6:F1}^2}}{{1.15\\times{3,5:F3}+0.2+\\frac{{6\\times{4,4:F2}\\times{5,6:F4}}}{{1+3.5\\times{6,5:F3}}}}}={7,12:F3}\\times10^{{12}}N\\bullet mm^2$\\\\[9pt]",
+            MyxtWriter2.WriteLine("$B_s=\\frac{{{0,7:F0}\\times{1,6:F1}\\times{2,6:F1}^2}}{{1.15\\times{3,5:F3}+0.2+\\frac{{6\\times{4,4:F2}\\times{5,6:F4} }}{{1+3.5\\times{6,5:F3} }}}}={7,12:F3}\\times10^{{12}}N\\bullet mm^2$\\\\[9pt]",
                                             ES0, AS, AH, PSI, ITLT, PRO, F_, BS / 1e12);
             // 按混凝土规范8.2.2规定，可取θ=2.0，并按荷载效应的准永久组合计算
             //按本规范附录C.2.2
             SITAC = 1.6 + 0.4 * (1 - RHOT / PRO);
-            MyxtWriter2.WriteLine("$\\theta=1.6+0.4(1-\\frac{{\\rho'}}{{\\rho}})=1.6+0.4(1-\\frac{{{0,6:F4}}}{{{1,6:F4}}})={2,5:F3}$\\\\[9pt]", RHOT, PRO, SITAC);
+            MyxtWriter2.WriteLine("$\\theta=1.6+0.4(1-\\frac{{\\rho'}}{{\\rho}})=1.6+0.4(1-\\frac{{{0,6:F4} }}{{{1,6:F4} }})={2,5:F3}$\\\\[9pt]", RHOT, PRO, SITAC);
             MyWriter1.WriteLine(" ρ'/ρ={0,6:F3} θ={1,5:F3}", RHOT / PRO, SITAC);
             BL = BS / SITAC;
             MyxtWriter2.WriteLine("长期刚度$B_l=B_s/\\theta={0,11:F3}\\times10^{{12}}N\\bullet mm^2$\\\\[9pt]", BL / 1e12);

@@ -232,7 +232,7 @@ namespace RalreLor
                 // in mm²/mm is not clamped and comes out zero or negative when the other terms
                 // already cover γRa·Vj.
                 double ASVS1 = (1000.0 * RA * VJ - IE * VN - AV2 - 0.5 * VJ1) / (0.5 * FYV1 * (HB - IA - IAB));
-                s9.WriteLine(@"$=\frac{{{0,6:F4}\times{1,9:F0}-{2,5:F3}\times{3,11:F0}-{4,11:F0}-0.5\times{5,11:F0}}}{{0.5\times{6,4:F0}\times({7,4}-{8,3})}}$\\[9pt]", RA, 1000.0 * VJ, IE, VN, AV2, VJ1, FYV1, HB - IA, IAB);
+                s9.WriteLine(@"$=\frac{{{0,6:F4}\times{1,9:F0}-{2,5:F3}\times{3,11:F0}-{4,11:F0}-0.5\times{5,11:F0} }}{{0.5\times{6,4:F0}\times({7,4}-{8,3})}}$\\[9pt]", RA, 1000.0 * VJ, IE, VN, AV2, VJ1, FYV1, HB - IA, IAB);
                 s9.WriteLine(@"$={0,9:F3}mm^2/mm$\\[9pt]", ASVS1);
                 s8.WriteLine(@" Asv1/s1=(γRa×Vj-ψc×Vj0-0.55×ηj×Ft1×A1)/[Fyv1×(h0-a')]={0,7:F3}mm", ASVS1);
                 TXT = string.Format(@"[Vj]={0,9:F2}kN, Asv1/s1={1,7:F3}mm", 0.001 * VSIZE, ASVS1);
@@ -250,7 +250,7 @@ namespace RalreLor
                 // VJ, given in kN, is overwritten here with the computed capacity in N. Every
                 // later use scales it by 0.001.
                 VJ = (IE * VN + AV2 + 0.5 * VJ1 + 0.5 * AV3) / RA;
-                s9.WriteLine(@"$V_{{j}}=\frac{{1}}{{{0,6:F4}}}[{1,5:F3}\times{2,11:F0}+{3,11:F0}+0.5\times{4,11:F0}+0.5\times{5,11:F0}]$\\[9pt]", RA, IE, VN, AV2, VJ1, AV3);
+                s9.WriteLine(@"$V_{{j}}=\frac{{1}}{{{0,6:F4} }}[{1,5:F3}\times{2,11:F0}+{3,11:F0}+0.5\times{4,11:F0}+0.5\times{5,11:F0}]$\\[9pt]", RA, IE, VN, AV2, VJ1, AV3);
                 s9.WriteLine(@"$={0,9:F2}kN$\\[9pt]", 0.001 * VJ);
                 s8.WriteLine(@" Vj=[ψc×Vj0+0.55ηj×Ft1×A1+Asv1×Fyv1×(h0-a')/s1]/γRa={0,9:F2}kN", 0.001 * VJ);
                 TXT = string.Format(@"[Vj]={0,9:F2}kN, Vj={1,9:F2}kN", 0.001 * VSIZE, 0.001 * VJ);
@@ -346,7 +346,7 @@ namespace RalreLor
             }
             BJC = LB; double HCJC = HB; double BPJC = HCJC - IA;
             _N = ZL * 1000.0;
-            s9.WriteLine(@"上柱底轴压比$n=\frac{{N}}{{f_cA_c}}=\frac{{{0,9:F2}\times10^3}}{{{1,5:F2}\times{2,9:F0}}}={3,5:F2}$\\[9pt]", ZL, FCA, AC, 1000.0 * ZL / (FCA * AC));
+            s9.WriteLine(@"上柱底轴压比$n=\frac{{N}}{{f_cA_c}}=\frac{{{0,9:F2}\times10^3}}{{{1,5:F2}\times{2,9:F0} }}={3,5:F2}$\\[9pt]", ZL, FCA, AC, 1000.0 * ZL / (FCA * AC));
             // The ratio above is printed before this cap. Compression beyond 0.5 fc bc hc is cut
             // to that value.
             if (_N > (0.5 * FCA * TBJC * THJC))
@@ -375,7 +375,7 @@ namespace RalreLor
                     s9.WriteLine(@"$V_{cs}=\frac{1}{\gamma_{Ra}}(0.1\eta_j f_cb_jh_j+0.1\eta_j N\frac{b_j}{b_c}+f_{yv}A_{svj}\frac{h_{b0}-a'_s}{s})$\\[9pt]");
                     VCS = (0.1 * ETA * FCA * IBJ * THJC + 0.1 * ETA * _N * IBJ / TBJC + FYV * ASVJ * (BPJC - IAB) / JS) / GARA;
                     s8.WriteLine(" Vcs=[0.1ηj×Ft×Bj×Hj+0.1ηj×N×Bj/Bc+Fyv×Asvj×(Hb0-a')/s]/γRa={0,9:F2}kN", 0.001 * VCS);
-                    s9.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4}}}(0.1\times{1,4:F2}\times{2,5:F2}\times{3,5}\times{4,6:F0}+0.1\times{5,4:F2}\times{6,9:F0}\times\frac{{{7,5}}}{{{8,5}}})$\\[9pt]", GARA, ETA, FCA, IBJ, THJC, ETA, _N, IBJ, IB);
+                    s9.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4} }}(0.1\times{1,4:F2}\times{2,5:F2}\times{3,5}\times{4,6:F0}+0.1\times{5,4:F2}\times{6,9:F0}\times\frac{{{7,5}}}{{{8,5}}})$\\[9pt]", GARA, ETA, FCA, IBJ, THJC, ETA, _N, IBJ, IB);
                 }
                 else //GB50010
                 {
@@ -383,10 +383,10 @@ namespace RalreLor
                     s9.WriteLine(@"$V_{cs}=\frac{1}{\gamma_{Ra}}(1.1\eta_j f_tb_jh_j+0.05\eta N\frac{b_j}{b_c}+f_{yv}A_{svj}\frac{h_{b0}-a'_s}{s})$\\[9pt]");
                     VCS = (1.1 * ETA * FT * IBJ * THJC + 0.05 * ETA * _N * IBJ / TBJC + FYV * ASVJ * (BPJC - IAB) / JS) / GARA;
                     s8.WriteLine(" Vcs=[1.1ηj×Ft×Bj×Hj+0.05ηj×N×Bj/Bc+Fyv×Asvj×(Hb0-a')/s]/γRa={0,9:F2}kN", 0.001 * VCS);
-                    s9.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4}}}(1.1\times{1,4:F2}\times{2,4:F2}\times{3,5}\times{4,6:F0}+0.05\times{5,4:F2}\times{6,9:F0}\times\frac{{{7,5}}}{{{8,5}}})$\\[9pt]", GARA, ETA, FT, IBJ, THJC, ETA, _N, IBJ, IB);
+                    s9.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4} }}(1.1\times{1,4:F2}\times{2,4:F2}\times{3,5}\times{4,6:F0}+0.05\times{5,4:F2}\times{6,9:F0}\times\frac{{{7,5}}}{{{8,5}}})$\\[9pt]", GARA, ETA, FT, IBJ, THJC, ETA, _N, IBJ, IB);
                 }
                 TXT = string.Format(@"Vcs=[Vc+Vn+Fyv×Asvj×(hb0-a')/(sγRa)]={0,9:F2}kN",0.001*VCS);
-                s9.WriteLine(@"\indent$+{0,4:F0}\times{1,6:F1}\times\frac{{{2,4}-{3,3}}}{{{4,3}\times{5,7:F4}}}={6,7:F2}kN$\\[9pt]", FYV, ASVJ, HB - IA, IAB, JS, GARA, 0.001 * VCS);
+                s9.WriteLine(@"\indent$+{0,4:F0}\times{1,6:F1}\times\frac{{{2,4}-{3,3}}}{{{4,3}\times{5,7:F4} }}={6,7:F2}kN$\\[9pt]", FYV, ASVJ, HB - IA, IAB, JS, GARA, 0.001 * VCS);
                 StaticParameter.TXT = TXT;
             }
             else if (KG == 3)
@@ -540,7 +540,7 @@ namespace RalreLor
                 s9.WriteLine(@"再由$V_w=0.8f_{yw}A_wsin\theta/\gamma_{Ra}$\ 得,\\[9pt]");
                 s9.WriteLine(@"$A_w=\frac{\gamma_{Ra}(V_j-V_{ju0})}{0.8f_{yw}sin\theta}$");
                 AW = R * (1000.0 * VJ - VJ8) / (0.8 * FTV * TBJC);
-                s9.WriteLine(@"$=\frac{{{0,6:F4}\times({1,9:F0}-{2,9:F0})}}{{0.8\times{3,5:F0}\times{4,5:F3}}}={5,7:F2}mm^2$\\[9pt]", R, 1000.0 * VJ, VJ8, FTV, TBJC, AW);
+                s9.WriteLine(@"$=\frac{{{0,6:F4}\times({1,9:F0}-{2,9:F0})}}{{0.8\times{3,5:F0}\times{4,5:F3} }}={5,7:F2}mm^2$\\[9pt]", R, 1000.0 * VJ, VJ8, FTV, TBJC, AW);
                 s9.WriteLine(@"节点核心区需斜穿X钢绞线(双侧总的)截面积：$A_w={0,7:F2}mm^2$\\[9pt]", AW);
                 s8.WriteLine(@" 节点核心区需斜穿X钢绞线截面积：Aw={0,7:F2}mm^2", AW);
                 TXT = string.Format(@"节点核心区需斜穿X钢绞线面积：Aw={0,7:F2}mm^2", AW);

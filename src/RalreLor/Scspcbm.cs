@@ -336,7 +336,7 @@ namespace RalreLor
                 // μ=0.25 and θ=0.0997 give kx + μθ = 0.0324 and σl1 ≈ 44.5 MPa.
                 SIGMAL1 = SIGMA1 * (1.0 - Math.Exp(-CK * L1 / 1000.0 - CMU * THE));
                 sw.WriteLine(
-                    "$\\sigma_{{l1}}=\\sigma_{{con}}(1-e^{{-kx-\\mu \\theta}})={0,7:F1}\\times(1-e^{{-{1,6:F3}\\times{2,7:F3}-{3,8:F3}\\times{4,8:F5}}})={5,7:F1}MPa$\\\\[9pt]",
+                    "$\\sigma_{{l1}}=\\sigma_{{con}}(1-e^{{-kx-\\mu \\theta}})={0,7:F1}\\times(1-e^{{-{1,6:F3}\\times{2,7:F3}-{3,8:F3}\\times{4,8:F5} }})={5,7:F1}MPa$\\\\[9pt]",
                     SIGMA1, CK, L1 / 1000.0, CMU, THE, SIGMAL1);
 
                 sw2.WriteLine(" 摩擦应力损失σl1={0,8:F1}MPa", SIGMAL1);
@@ -389,7 +389,7 @@ namespace RalreLor
                 {
                     XLTD = Math.Sqrt(XLTD);
                     sw.WriteLine(
-                        "$=[\\frac{{{0,3}\\times{1,9:F0}}}{{1000\\times{2,7:F2}}}+{3,7:F3}^2-\\frac{{{4,7:F2}\\times{5,7:F3}^2+2\\times{6,7:F3}\\times{7,7:F3}}}{{{8,7:F2}}}]^\\frac{{1}}{{2}}={9,7:F2}m$\\\\[9pt]",
+                        "$=[\\frac{{{0,3}\\times{1,9:F0} }}{{1000\\times{2,7:F2} }}+{3,7:F3}^2-\\frac{{{4,7:F2}\\times{5,7:F3}^2+2\\times{6,7:F3}\\times{7,7:F3} }}{{{8,7:F2} }}]^\\frac{{1}}{{2}}={9,7:F2}m$\\\\[9pt]",
                         IAA, ES20, I2, 0.001 * L1, I1, 0.001 * L1, SIGMAX, 0.001 * L1, I2, XLTD);
 
                     sw.WriteLine("张拉端处$x=0$：\\\\[9pt]");
@@ -744,7 +744,7 @@ namespace RalreLor
                                 // result is the dead-load bottom-fibre stress in MPa.
                                 SIGMAD = XM1 * 1000000.0 * YY2 / FC;
                                 sw.WriteLine(
-                                    "$\\sigma_{{Gd}}=\\frac{{M_Gy_2}}{{I_0}}=\\frac{{{0,9:F1}\\times10^6\\times{1,8:F1}}}{{{2,9:F1}\\times10^9}}={3,8:F2}MPa$\\\\[9pt]",
+                                    "$\\sigma_{{Gd}}=\\frac{{M_Gy_2}}{{I_0}}=\\frac{{{0,9:F1}\\times10^6\\times{1,8:F1} }}{{{2,9:F1}\\times10^9}}={3,8:F2}MPa$\\\\[9pt]",
                                     XM1, YY2, FC / 1000000000.0, SIGMAD);
                                 if (SIGMAD < SIGST202)
                                 {
@@ -996,20 +996,20 @@ namespace RalreLor
             // fibres above the centroid.
             SIGCP0 = (F / A0) - (Math.Abs(XMPU) * Y01) / RI0;
             sw.WriteLine(
-                "$\\sigma_{{pc}}=\\frac{{N_{{p2}}}}{{A_0}}-\\frac{{M_py_{{01}}}}{{I_0}}=\\frac{{{0,12:F0}}}{{{1,9:F0}}}+\\frac{{{2,9:F1}\\times10^6\\times{3,9:F1}}}{{{4,9:F2}\\times10^9}}={5,8:F1}-{6,8:F1}={7,8:F2}MPa$\\\\[9pt]",
+                "$\\sigma_{{pc}}=\\frac{{N_{{p2}}}}{{A_0}}-\\frac{{M_py_{{01}}}}{{I_0}}=\\frac{{{0,12:F0} }}{{{1,9:F0} }}+\\frac{{{2,9:F1}\\times10^6\\times{3,9:F1} }}{{{4,9:F2}\\times10^9}}={5,8:F1}-{6,8:F1}={7,8:F2}MPa$\\\\[9pt]",
                 F, A0, Math.Abs(XMPU / 1000000.0), Y01, RI0 / 1000000000.0, F / A0, Math.Abs(XMPU) * Y01 / RI0,
                 SIGCP0);
             sw.WriteLine("O-O纤维处：\\\\[9pt]");
             // At the centroid the moment term is zero, so only F/A0 remains.
             SIG0 = (F / A0);
-            sw.WriteLine("$\\sigma_{{pc}}=\\frac{{N_{{p2}}}}{{A_0}}=\\frac{{{0,12:F0}}}{{{1,9:F0}}}={2,8:F1}MPa$\\\\[9pt]",
+            sw.WriteLine("$\\sigma_{{pc}}=\\frac{{N_{{p2}}}}{{A_0}}=\\frac{{{0,12:F0} }}{{{1,9:F0} }}={2,8:F1}MPa$\\\\[9pt]",
                 F, A0, SIG0);
             sw.WriteLine("预加力和荷载标准值组合计算弯矩共同产生的混凝土法向应力：\\\\[9pt]");
             sw.WriteLine("I-I纤维处：\\\\[9pt]");
             // The load moment adds compression at I-I.
             SGST = SIGCP0 + ((XM1 * 1000000.0) * Y01) / RI0;
             sw.WriteLine(
-                "$\\sigma_{{ck}}=\\sigma_{{pc}}+\\frac{{M_ky_{{01}}}}{{I_0}}={0,7:F2}+\\frac{{{1,9:F1}\\times10^6\\times{2,9:F1}}}{{{3,9:F2}\\times10^9}}={4,8:F2}+{5,8:F2}={6,8:F2}MPa$\\\\[9pt]",
+                "$\\sigma_{{ck}}=\\sigma_{{pc}}+\\frac{{M_ky_{{01}}}}{{I_0}}={0,7:F2}+\\frac{{{1,9:F1}\\times10^6\\times{2,9:F1} }}{{{3,9:F2}\\times10^9}}={4,8:F2}+{5,8:F2}={6,8:F2}MPa$\\\\[9pt]",
                 SIGCP0, XM1, Y01, RI0 / 1000000000.0, SIGCP0, (XM1 * 1000000.0) * Y01 / RI0, SGST);
             sw.WriteLine("O-O纤维处：\\\\[9pt]");
             SGSTG = SIG0;
@@ -1020,20 +1020,20 @@ namespace RalreLor
             // compressive one below is never negative.
             SGPC0W = (0.5 * SGST) - Math.Sqrt((0.25 * Math.Pow(SGST, 2.0)) + (SIGMAST * SIGMAST));
             sw.WriteLine(
-                "$\\sigma_{{tp}}=\\frac{{\\sigma_{{cx}}}}{{2}}-\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2}}}{{2}}-\\sqrt{{(\\frac{{{1,6:F2}}}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
+                "$\\sigma_{{tp}}=\\frac{{\\sigma_{{cx}}}}{{2}}-\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2} }}{{2}}-\\sqrt{{(\\frac{{{1,6:F2} }}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
                 SGST, SGST, SIGMAST, SGPC0W);
             SGMDPT = (0.5 * SGST) + Math.Sqrt((0.25 * Math.Pow(SGST, 2.0)) + (SIGMAST * SIGMAST));
             sw.WriteLine(
-                "$\\sigma_{{cp}}=\\frac{{\\sigma_{{cx}}}}{{2}}+\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2}}}{{2}}+\\sqrt{{(\\frac{{{1,6:F2}}}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
+                "$\\sigma_{{cp}}=\\frac{{\\sigma_{{cx}}}}{{2}}+\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2} }}{{2}}+\\sqrt{{(\\frac{{{1,6:F2} }}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
                 SGST, SGST, SIGMAST, SGMDPT);
             sw.WriteLine("O-O纤维处：\\\\[9pt]");
             TT1 = (0.5 * SGSTG) - Math.Sqrt((0.25 * Math.Pow(SGSTG, 2.0)) + (SIGMAST2 * SIGMAST2));
             sw.WriteLine(
-                "$\\sigma_{{tp}}=\\frac{{\\sigma_{{cx}}}}{{2}}-\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2}}}{{2}}-\\sqrt{{(\\frac{{{1,6:F2}}}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
+                "$\\sigma_{{tp}}=\\frac{{\\sigma_{{cx}}}}{{2}}-\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2} }}{{2}}-\\sqrt{{(\\frac{{{1,6:F2} }}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
                 SGSTG, SGSTG, SIGMAST2, TT1);
             TT0 = (0.5 * SGSTG) + Math.Sqrt((0.25 * Math.Pow(SGSTG, 2.0)) + (SIGMAST2 * SIGMAST2));
             sw.WriteLine(
-                "$\\sigma_{{cp}}=\\frac{{\\sigma_{{cx}}}}{{2}}+\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2}}}{{2}}+\\sqrt{{(\\frac{{{1,6:F2}}}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
+                "$\\sigma_{{cp}}=\\frac{{\\sigma_{{cx}}}}{{2}}+\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2} }}{{2}}+\\sqrt{{(\\frac{{{1,6:F2} }}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
                 SGSTG, SGSTG, SIGMAST2, TT0);
             sw.WriteLine("斜截面混凝土主压应力验算：\\\\[9pt]");
             // Only the compressive principals are checked, against 0.6fck.
@@ -1131,13 +1131,13 @@ namespace RalreLor
             sw.WriteLine("I-I纤维处：\\\\[9pt]");
             SIGPC0 = (F / A0) - (Math.Abs(XMPU) * LH0) / RI0;
             sw.WriteLine(
-                "$\\sigma_{{pc}}=\\frac{{N_{{p2}}}}{{A_0}}-\\frac{{M_py_{{01}}}}{{I_0}}=\\frac{{{0,12:F0}}}{{{1,9:F0}}}+\\frac{{{2,9:F1}\\times10^6\\times{3,9:F1}}}{{{4,9:F2}\\times10^9}}={5,8:F1}-{6,8:F1}={7,8:F2}MPa$\\\\[9pt]",
+                "$\\sigma_{{pc}}=\\frac{{N_{{p2}}}}{{A_0}}-\\frac{{M_py_{{01}}}}{{I_0}}=\\frac{{{0,12:F0} }}{{{1,9:F0} }}+\\frac{{{2,9:F1}\\times10^6\\times{3,9:F1} }}{{{4,9:F2}\\times10^9}}={5,8:F1}-{6,8:F1}={7,8:F2}MPa$\\\\[9pt]",
                 F, A0, Math.Abs(XMPU / 1000000.0), LH0, RI0 / 1000000000.0, F / A0, Math.Abs(XMPU) * LH0 / RI0,
                 SIGPC0);
             sw2.WriteLine(" I-I纤维处：σpc=Np2/A0-{{Mp×y01}}/I0={0,8:F2}MPa", SIGPC0);
             sw.WriteLine("O-O纤维处：\\\\[9pt]");
             SIG0 = (F / A0);
-            sw.WriteLine("$\\sigma_{{pc}}=\\frac{{N_{{p2}}}}{{A_0}}=\\frac{{{0,12:F0}}}{{{1,9:F0}}}={2,8:F1}MPa$\\\\[9pt]",
+            sw.WriteLine("$\\sigma_{{pc}}=\\frac{{N_{{p2}}}}{{A_0}}=\\frac{{{0,12:F0} }}{{{1,9:F0} }}={2,8:F1}MPa$\\\\[9pt]",
                 F, A0, SIG0);
             sw2.WriteLine(" O-O纤维处：σpc=Np2/A0={0,8:F1}MPa", SIG0);
             sw2.WriteLine(" 由于无体内预应力弯起钢筋，荷载短期效应组合计算剪力产生的混凝土剪应力：");
@@ -1155,7 +1155,7 @@ namespace RalreLor
             sw.WriteLine("预加力和荷载短期效应组合计算弯矩共同产生的混凝土法向应力：\\\\[9pt]");
             SIGPC0P = SIGPC0 + ((XM1 * 1000000.0) * LH0) / RI0;
             sw.WriteLine(
-                "I-I纤维处：$\\sigma_{{cx}}=\\sigma_{{pc}}+\\frac{{M_sy_{{01}}}}{{I_0}}={0,7:F2}+\\frac{{{1,9:F2}\\times10^6\\times{2,7:F1}}}{{{3,12:F1}\\times10^6}}={4,7:F2}MPa$\\\\[9pt]",
+                "I-I纤维处：$\\sigma_{{cx}}=\\sigma_{{pc}}+\\frac{{M_sy_{{01}}}}{{I_0}}={0,7:F2}+\\frac{{{1,9:F2}\\times10^6\\times{2,7:F1} }}{{{3,12:F1}\\times10^6}}={4,7:F2}MPa$\\\\[9pt]",
                 SIGPC0, XM1, LH0, RI0 / 1000000.0, SIGPC0P);
             sw2.WriteLine(" I-I纤维处：σcx=σpc+Ms×y01/I0={0,7:F2}MPa", SIGPC0P);
             SIGPC0D = SIG0;
@@ -1168,7 +1168,7 @@ namespace RalreLor
             // is the tensile magnitude. Example: σcx=4.0 and τ=1.5 give 2 − 2.5 = −0.5 MPa.
             SIGDP = 0.5 * SIGPC0P - Math.Sqrt((0.25 * Math.Pow(SIGPC0P, 2.0)) + SIGST2 * SIGST2);
             sw.WriteLine(
-                "$\\sigma_{{tp}}=\\frac{{\\sigma_{{cx}}}}{{2}}-\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2}}}{{2}}-\\sqrt{{(\\frac{{{1,6:F2}}}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
+                "$\\sigma_{{tp}}=\\frac{{\\sigma_{{cx}}}}{{2}}-\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2} }}{{2}}-\\sqrt{{(\\frac{{{1,6:F2} }}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
                 SIGPC0P, SIGPC0P, SIGST2, SIGDP);
             sw2.WriteLine(" I-I纤维处：σtp=σcx/2-√{{(σcx/2)^2+τ^2}}={0,6:F2}MPa", SIGDP);
             // E grades the I-I fibre: 2 within 0.65ftk, 1 within 0.75ftk, 0 beyond that. The O-O
@@ -1202,12 +1202,12 @@ namespace RalreLor
             SGMCPT = 0.5 * SIGPC0P + Math.Sqrt((0.25 * Math.Pow(SIGPC0P, 2.0)) + SIGST2 * SIGST2);
             sw2.WriteLine(" σcp=σcx/2+√{{(σcx/2)^2+τ^2}}={0,6:F2}MPa", SGMCPT);
             sw.WriteLine(
-                "$\\sigma_{{cp}}=\\frac{{\\sigma_{{cx}}}}{{2}}+\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2}}}{{2}}+\\sqrt{{(\\frac{{{1,6:F2}}}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
+                "$\\sigma_{{cp}}=\\frac{{\\sigma_{{cx}}}}{{2}}+\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2} }}{{2}}+\\sqrt{{(\\frac{{{1,6:F2} }}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
                 SIGPC0P, SIGPC0P, SIGST2, SGMCPT);
             sw.WriteLine("O-O纤维处：\\\\[9pt]");
             SIGPC0DP = 0.5 * SIGPC0D - Math.Sqrt((0.25 * Math.Pow(SIGPC0D, 2.0)) + SIGST * SIGST);
             sw.WriteLine(
-                "$\\sigma_{{tp}}=\\frac{{\\sigma_{{cx}}}}{{2}}-\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2}}}{{2}}-\\sqrt{{(\\frac{{{1,6:F2}}}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
+                "$\\sigma_{{tp}}=\\frac{{\\sigma_{{cx}}}}{{2}}-\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2} }}{{2}}-\\sqrt{{(\\frac{{{1,6:F2} }}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
                 SIGPC0D, SIGPC0D, SIGST, SIGPC0DP);
             sw2.WriteLine(" O-O纤维处：σtp=σcx/2-√{{(σcx/2)^2+τ^2}}={0,6:F2}MPa", SIGPC0DP);
             // Full prestress needs both fibres within 0.65ftk. A fibre between 0.65 and 0.75ftk
@@ -1279,7 +1279,7 @@ namespace RalreLor
             SGMCPTD = 0.5 * SIGPC0DP + Math.Sqrt((0.25 * Math.Pow(SIGPC0DP, 2.0)) + SIGST * SIGST);
             sw2.WriteLine(" σcp=σcx/2+√{{(σcx/2)^2+τ^2}}={0,6:F2}MPa", SGMCPTD);
             sw.WriteLine(
-                "$\\sigma_{{cp}}=\\frac{{\\sigma_{{cx}}}}{{2}}+\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2}}}{{2}}+\\sqrt{{(\\frac{{{1,6:F2}}}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
+                "$\\sigma_{{cp}}=\\frac{{\\sigma_{{cx}}}}{{2}}+\\sqrt{{(\\frac{{\\sigma_{{cx}}}}{{2}})^2+\\tau^2}}=\\frac{{{0,6:F2} }}{{2}}+\\sqrt{{(\\frac{{{1,6:F2} }}{{2}})^2+{2,6:F2}^2}}={3,6:F2}MPa$\\\\[9pt]",
                 SIGPC0DP, SIGPC0DP, SIGST, SGMCPTD);
             StaticParameter.TXT = TXT;
             sw.WriteLine("\\end{document}");
@@ -1317,7 +1317,7 @@ namespace RalreLor
             SGMKC0P = Math.Abs(FI) * 1000000.0 * Y1 / RI0;
             sw2.WriteLine(" σkc=Mk×y1/I0={0,9:F2}×10^6×{1,9:F1}/{2,9:F1}×10^9={3,8:F2}MPa", FI, Y1, RI0 / 1000000000.0,
                 SGMKC0P);
-            sw.WriteLine("$\\sigma_{{kc}}=\\frac{{M_ky_1}}{{I_0}}=\\frac{{{0,9:F2}\\times10^6\\times{1,9:F1}}}{{{2,9:F1}\\times10^9}}={3,8:F2}MPa$\\\\[9pt]",
+            sw.WriteLine("$\\sigma_{{kc}}=\\frac{{M_ky_1}}{{I_0}}=\\frac{{{0,9:F2}\\times10^6\\times{1,9:F1} }}{{{2,9:F1}\\times10^9}}={3,8:F2}MPa$\\\\[9pt]",
                 FI, Y1, RI0 / 1000000000.0, SGMKC0P);
 
             sw2.WriteLine(" 体外索有效预加力产生的跨中截面梁顶拉应力：");
@@ -1329,7 +1329,7 @@ namespace RalreLor
                 F, A0, Math.Abs(XMPU / 1000000.0), Y1, RI0 / 1000000000.0, F / A0, Math.Abs(XMPU) * Y1 / RI0,
                 SGMPC0T);
             sw.WriteLine(
-                "$\\sigma_{{pt}}=\\frac{{N_{{p2}}}}{{A_0}}-\\frac{{M_py_1}}{{I_0}}=\\frac{{{0,12:F0}}}{{{1,9:F0}}}-\\frac{{{2,9:F1}\\times10^6\\times{3,9:F1}}}{{{4,9:F1}\\times10^9}}={5,8:F1}-{6,8:F1}={7,8:F1}MPa$\\\\[9pt]",
+                "$\\sigma_{{pt}}=\\frac{{N_{{p2}}}}{{A_0}}-\\frac{{M_py_1}}{{I_0}}=\\frac{{{0,12:F0} }}{{{1,9:F0} }}-\\frac{{{2,9:F1}\\times10^6\\times{3,9:F1} }}{{{4,9:F1}\\times10^9}}={5,8:F1}-{6,8:F1}={7,8:F1}MPa$\\\\[9pt]",
                 F, A0, Math.Abs(XMPU / 1000000.0), Y1, RI0 / 1000000000.0, F / A0, Math.Abs(XMPU) * Y1 / RI0,
                 SGMPC0T);
             sw.WriteLine("依据《规程》CJJ/T239第8.2.30条,\\ 受压区混凝土最大压应力应满足的条件。\\\\[9pt]");
@@ -1451,7 +1451,7 @@ namespace RalreLor
 
             sw.WriteLine("开裂截面受压边缘混凝土应力：\\\\[9pt]");
             SGMCC = F * TT1 / F5A;
-            sw.WriteLine("$\\sigma_{{cc}}=\\frac{{N_{{p0}}x}}{{S_0}}=\\frac{{{0,9:F2}\\times10^3\\times{1,9:F1}}}{{{2,12:F0}}}={3,8:F2}MPa$\\\\[9pt]",
+            sw.WriteLine("$\\sigma_{{cc}}=\\frac{{N_{{p0}}x}}{{S_0}}=\\frac{{{0,9:F2}\\times10^3\\times{1,9:F1} }}{{{2,12:F0} }}={3,8:F2}MPa$\\\\[9pt]",
                 F / 1000.0, TT1, F5A, SGMCC);
             sw2.WriteLine(" 开裂截面受压边缘混凝土应力：σcc=Np0×x/S0={0,8:F2}MPa", SGMCC);
             sw.WriteLine("依据《规程》CJJ/T239第8.2.30条,\\ 对于允许开裂构件混凝土最大压应力应满足的条件。\\\\[9pt]");
@@ -1500,7 +1500,7 @@ namespace RalreLor
             // below the centroid.
             SIGPC = F / A0 + Math.Abs(XMPU) * Y2 / RI0;
             sw.WriteLine(
-                "$\\sigma_{{pc}}=\\sigma_{{pc2}}=\\frac{{N_{{p2}}}}{{A_0}}+\\frac{{M_py_2}}{{I_0}}=\\frac{{{0,12:F0}}}{{{1,9:F0}}}+\\frac{{{2,9:F1}\\times10^6\\times{3,9:F1}}}{{{4,9:F1}\\times10^9}}={5,8:F1}+{6,8:F1}={7,8:F1}MPa$\\\\[9pt]",
+                "$\\sigma_{{pc}}=\\sigma_{{pc2}}=\\frac{{N_{{p2}}}}{{A_0}}+\\frac{{M_py_2}}{{I_0}}=\\frac{{{0,12:F0} }}{{{1,9:F0} }}+\\frac{{{2,9:F1}\\times10^6\\times{3,9:F1} }}{{{4,9:F1}\\times10^9}}={5,8:F1}+{6,8:F1}={7,8:F1}MPa$\\\\[9pt]",
                 F, A0, Math.Abs(XMPU / 1000000.0), Y2, RI0 / 1000000000.0, F / A0, Math.Abs(XMPU) * Y2 / RI0,
                 SIGPC);
             sw2.WriteLine(" σpc=σpc2=Np2/A0+Mp×y2/I0={0,12:F0}/{1,9:F0}+{2,9:F1}×10^6×{3,9:F1}/{4,9:F1}×10^9={5,8:F1}MPa",
@@ -1508,7 +1508,7 @@ namespace RalreLor
             sw.WriteLine("体外索预加力产生的跨中截面梁顶拉应力：\\\\[9pt]");
             SIGST0L = F / A0 - Math.Abs(XMPU) * Y1 / RI0;
             sw.WriteLine(
-                "$\\sigma_{{pt}}=\\sigma_{{pt2}}=\\frac{{N_{{p2}}}}{{A_0}}-\\frac{{M_py_1}}{{I_0}}=\\frac{{{0,12:F0}}}{{{1,9:F0}}}-\\frac{{{2,9:F1}\\times10^6\\times{3,9:F1}}}{{{4,9:F1}\\times10^9}}={5,8:F1}-{6,8:F1}={7,8:F1}MPa$\\\\[9pt]",
+                "$\\sigma_{{pt}}=\\sigma_{{pt2}}=\\frac{{N_{{p2}}}}{{A_0}}-\\frac{{M_py_1}}{{I_0}}=\\frac{{{0,12:F0} }}{{{1,9:F0} }}-\\frac{{{2,9:F1}\\times10^6\\times{3,9:F1} }}{{{4,9:F1}\\times10^9}}={5,8:F1}-{6,8:F1}={7,8:F1}MPa$\\\\[9pt]",
                 F, A0, Math.Abs(XMPU / 1000000.0), Y1, RI0 / 1000000000.0, F / A0, Math.Abs(XMPU) * Y1 / RI0,
                 SIGST0L);
 
@@ -1520,7 +1520,7 @@ namespace RalreLor
             sw.WriteLine("荷载短期效应组合下跨中截面梁底拉应力：\\\\[9pt]");
             // Bottom-fibre tension from Ms on the uncracked transformed section, in MPa.
             SIGST = XMS * 1000000.0 * Y2 / RI0;
-            sw.WriteLine("$\\sigma_{{st}}=\\frac{{M_sy_2}}{{I_0}}=\\frac{{{0,9:F1}\\times10^6\\times{1,8:F1}}}{{{2,9:F1}\\times10^9}}={3,8:F1}MPa$\\\\[9pt]",
+            sw.WriteLine("$\\sigma_{{st}}=\\frac{{M_sy_2}}{{I_0}}=\\frac{{{0,9:F1}\\times10^6\\times{1,8:F1} }}{{{2,9:F1}\\times10^9}}={3,8:F1}MPa$\\\\[9pt]",
                 XMS, Y2, RI0 / 1000000000.0, SIGST);
             sw2.WriteLine(" 荷载短期效应组合下跨中梁底拉应力：σst=Ms×y2/I0={0,8:F1}MPa", SIGST);
             sw.WriteLine("按全预应力混凝土整体预制构件考虑：\\\\[9pt]");
@@ -1555,7 +1555,7 @@ namespace RalreLor
             // then exceed h. Example: (330×2000×45 − 1250×1000×100)/(660000 + 1250000) ≈ −49.9 mm.
             A = (FY * AS * IA + SIGPU * AP * -IAP) / (FY * AS + SIGPU * AP);
             sw.WriteLine(
-                "$a=\\frac{{f_{{sd}}A_sa_s+\\sigma_{{pu}}A_{{pe}}a_{{pe}}}}{{f_{{sd}}A_s+\\sigma_{{pu}}A_{{pe}}}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times{2,3}+{3,7:F1}\\times{4,7:F1}\\times({5,3})}}{{{6,4:F0}\\times{7,7:F1}+{8,7:F1}\\times{9,7:F1}}}={10,7:F1}mm$\\\\[9pt]",
+                "$a=\\frac{{f_{{sd}}A_sa_s+\\sigma_{{pu}}A_{{pe}}a_{{pe}}}}{{f_{{sd}}A_s+\\sigma_{{pu}}A_{{pe}}}}=\\frac{{{0,4:F0}\\times{1,7:F1}\\times{2,3}+{3,7:F1}\\times{4,7:F1}\\times({5,3})}}{{{6,4:F0}\\times{7,7:F1}+{8,7:F1}\\times{9,7:F1} }}={10,7:F1}mm$\\\\[9pt]",
                 FY, AS, IA, SIGPU, AP, -IAP, FY, AS, SIGPU, AP, A);
             A2 = IH - A;
             TRAN47 = IH - IA;
@@ -1576,7 +1576,7 @@ namespace RalreLor
                 sw.WriteLine("$x=\\frac{f_{sd}A_s+\\sigma_{pu}A_{pe}-f'_{sd}A'_s}{f_{cd}b'_f}$\\\\[9pt]");
                 C = (FY * AS + SIGPU * AP - FY * ASB) / (FC * IBF);
                 sw.WriteLine(
-                    "$=\\frac{{{0,4:F0}\\times{1,9:F1}+{2,8:F1}\\times{3,9:F1}-{4,4:F0}\\times{5,9:F1}}}{{{6,5:F1}\\times{7,5}}}={8,9:F1}mm$\\\\[9pt]",
+                    "$=\\frac{{{0,4:F0}\\times{1,9:F1}+{2,8:F1}\\times{3,9:F1}-{4,4:F0}\\times{5,9:F1} }}{{{6,5:F1}\\times{7,5}}}={8,9:F1}mm$\\\\[9pt]",
                     FY, AS, SIGPU, AP, FY, ASB, FC, IBF, C);
                 sw.WriteLine("跨中正截面受弯承载力：\\\\[9pt]");
                 // For x < 2a', moments are taken about the compression steel.

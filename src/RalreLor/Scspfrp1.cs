@@ -293,7 +293,7 @@ namespace RalreLor
               X = IH1 * (1.0 - Math.Sqrt(DLT6));
 
               s2.WriteLine(@"$x=h(1-\sqrt{{1-2\times\frac{{F}}{{\alpha_1f_{{c0}}bh^2}}}})$\\[9pt]");
-              s2.WriteLine(@"$={0,4}\times[1-\sqrt{{1-2\times\frac{{{1,12:F2}}}{{{2,4:F2}\times{3,4:F1}\times{4,4}\times{5,4}^2}}}}]={6,8:F1}mm$\\[9pt]", IH, A1, DLT1, DLT8, IB, IH, X);
+              s2.WriteLine(@"$={0,4}\times[1-\sqrt{{1-2\times\frac{{{1,12:F2} }}{{{2,4:F2}\times{3,4:F1}\times{4,4}\times{5,4}^2}}}}]={6,8:F1}mm$\\[9pt]", IH, A1, DLT1, DLT8, IB, IH, X);
 
               s21.WriteLine(" x>h'f, 属于第二类T形截面, 重算x={0,8:F1}mm", X);
             }
@@ -313,7 +313,7 @@ namespace RalreLor
           DLTGE = Rcmbm.CKMAX(ICSTR, ISS); // 采用大偏心压公式计算X是否偏大.是否小于界限相对高度
           // XIB is h0 = h - a, set from the integer inputs.
           XX = XFYD / XIB; // ξ=x/h0
-          s2.WriteLine(@"$\xi=\frac{{x}}{{h_0}}=\frac{{{0,7:F1}}}{{{1,4}}}={2,5:F3}", XFYD, XIB, XX);
+          s2.WriteLine(@"$\xi=\frac{{x}}{{h_0}}=\frac{{{0,7:F1} }}{{{1,4}}}={2,5:F3}", XFYD, XIB, XX);
 
           // The limit is 0.85ξb. For example, ξb = 0.518 gives 0.4403. Exceeding it ends the
           // routine with the failure message.
@@ -376,7 +376,7 @@ namespace RalreLor
               // This is force balance: the concrete block minus the net steel force, divided by
               // the plate strength FF.
               AF = (DLT1 * DLT8 * IB * XFYD - ASSS * (AS - ASB)) / (FF); // 加固量
-              s2.WriteLine(@"\indent$=\frac{{{0,4:F2}\times{1,4:F1}\times{2,4}\times{3,6:F1}-{4,4:F0}\times({5,9:F1}-{6,9:F1})}}{{{7,6:F0}}}={8,8:F1}mm^2$\\[9pt]", DLT1, DLT8, IB, XFYD, ASSS, AS, ASB, FF, AF);
+              s2.WriteLine(@"\indent$=\frac{{{0,4:F2}\times{1,4:F1}\times{2,4}\times{3,6:F1}-{4,4:F0}\times({5,9:F1}-{6,9:F1})}}{{{7,6:F0} }}={8,8:F1}mm^2$\\[9pt]", DLT1, DLT8, IB, XFYD, ASSS, AS, ASB, FF, AF);
 
               s21.WriteLine(" Af=[α1×Fc×b×x-Fy×(As-A's)]/Ff");
               s21.WriteLine(" =[{0,4:F2}×{1,4:F1}×{2,4}×{3,6:F1}-{4,4:F0}×({5,9:F1}-{6,9:F1})]/{7,6:F0}={8,8:F1}mm^2", DLT1, DLT8, IB, XFYD, ASSS, AS, ASB, FF, AF);
@@ -389,7 +389,7 @@ namespace RalreLor
               {
                 s2.WriteLine(@"$A_{f}=\frac{\alpha_1f_{c0}b'_fx-f_{y0}(A_{s0}-A'_{s0})}{f_f}$\\[9pt]");
                 AF = (DLT1 * DLT8 * IBF * XFYD - ASSS * (AS - ASB)) / (FF); // 加固量
-                s2.WriteLine(@"\indent$\frac{{{0,4:F2}\times{1,4:F1}\times{2,4}\times{3,6:F1}-{4,4:F0}\times({5,9:F1}-{6,9:F1})}}{{{7,6:F0}}}={8,9:F1}mm^2$\\[9pt]", DLT1, DLT8, IBF, XFYD, ASSS, AS, ASB, FF, AF);
+                s2.WriteLine(@"\indent$\frac{{{0,4:F2}\times{1,4:F1}\times{2,4}\times{3,6:F1}-{4,4:F0}\times({5,9:F1}-{6,9:F1})}}{{{7,6:F0} }}={8,9:F1}mm^2$\\[9pt]", DLT1, DLT8, IBF, XFYD, ASSS, AS, ASB, FF, AF);
 
                 s21.WriteLine(" Af=[α1Fc×b'f×x-Fy×(As-A's)]/Ff");
                 s21.WriteLine(" =[{0,4:F2}×{1,4:F1}×{2,4}×{3,6:F1}-{4,4:F0}×({5,9:F1}-{6,9:F1})]/{7,6:F0}={8,9:F1}mm^2", DLT1, DLT8, IBF, XFYD, ASSS, AS, ASB, FF, AF);
@@ -404,7 +404,7 @@ namespace RalreLor
                 AF = (DLT1 * DLT8 * (IBF - IB) * IHF +
                   DLT1 * DLT8 * IB * XFYD -
                   ASSS * (AS - ASB)) / (FF); // 加固量
-                s2.WriteLine(@"$=\frac{{{0,4:F2}\times{1,4:F1}\times({2,4}-{3,4})\times{4,3}+{5,4:F2}\times{6,4:F1}\times{7,4}\times{8,6:F1}-{9,4:F0}\times({10,7:F1}-{11,7:F1})}}{{{12,6:F0}}}$\\[9pt]", DLT1, DLT8, IBF, IB, IHF, DLT1, DLT8, IB, XFYD, ASSS, AS, ASB, FF);
+                s2.WriteLine(@"$=\frac{{{0,4:F2}\times{1,4:F1}\times({2,4}-{3,4})\times{4,3}+{5,4:F2}\times{6,4:F1}\times{7,4}\times{8,6:F1}-{9,4:F0}\times({10,7:F1}-{11,7:F1})}}{{{12,6:F0} }}$\\[9pt]", DLT1, DLT8, IBF, IB, IHF, DLT1, DLT8, IB, XFYD, ASSS, AS, ASB, FF);
                 s2.WriteLine(@"$={0,9:F1}mm^2$\\[9pt]", AF);
 
                 s21.WriteLine(" Af=[α1Fc(b'f-b)h'f+α1Fc×b×x-Fy(As-A's)]/Ff");

@@ -177,7 +177,7 @@ namespace RalreLor{
                 sw8To9.WriteLine("加固后截面有效高度：\\\\[9pt]");
                 swFromFil.WriteLine($" h00=h2-[Fsd1×As1×(a_{{s1}}+hc)+0.9Fsd2×As2×a_{{s2}}]/{{Fsd1×As1+αs×Fsd2×As2}}={H00,7:f1}mm");
                 sw8To9.WriteLine("$h_{00}=h_2-\\frac{f_{sd1}A_{s1}(a_{s1}+h_c)+0.9f_{sd2}A_{s2}a_{s2}}{f_{sd1}A_{s1}+\\alpha_sf_{sd2}A_{s2}}$\\\\[9pt]");
-                sw8To9.WriteLine("$={0,4}-\\frac{{{1,5:f0}\\times{2,8:f1}\\times({3,3}+{4,3})+0.9\\times{5,5:f0}\\times{6,8:f1}\\times{7,4}}}{{{8,5:f0}\\times{9,8:f1}+0.9\\times{10,5:f0}\\times{11,8:f1}}}={12,7:f1}mm$\\\\[9pt]", IH2, FY0, AS1, IA1, n, FYB, AS, IA, FY0, AS1, FYB, AS, H00);
+                sw8To9.WriteLine("$={0,4}-\\frac{{{1,5:f0}\\times{2,8:f1}\\times({3,3}+{4,3})+0.9\\times{5,5:f0}\\times{6,8:f1}\\times{7,4}}}{{{8,5:f0}\\times{9,8:f1}+0.9\\times{10,5:f0}\\times{11,8:f1} }}={12,7:f1}mm$\\\\[9pt]", IH2, FY0, AS1, IA1, n, FYB, AS, IA, FY0, AS1, FYB, AS, H00);
 
                 swFromFil.WriteLine($" h02=h2-a_{{s2}}={IH2 - IA,5}mm");
                 sw8To9.WriteLine("$h_{{02}}=h_2-a_{{s2}}={0,5}mm$\\\\[9pt]", IH2 - IA);
@@ -240,7 +240,7 @@ namespace RalreLor{
                 // Example: l0/h2 = 12, ζ1 = ζ2 = 1, h00 = 432.9, e0 = 200, ψη = 1.1 gives (1 +
                 // 144×432.9/1300/200)×1.1 ≈ 1.364.
                 double ETAETA = (1.0 + Math.Pow(ZX, 2) * XIJ1 * XIJ2 * H00 / 1300.0 / E0) * ETAS;
-                sw8To9.WriteLine("$=[1+\\frac{{1}}{{1300\\times{0,7:f1}/{1,7:f1}}}(\\frac{{{2,7}}}{{{3,4}}})^2\\times{4,5:f2}\\times{5,5:f2}]\\times{6,5:f1}={7,5:f3}$\\\\[9pt]", E0, H00, LH0, IH2, XIJ1, XIJ2, ETAS, ETAETA);
+                sw8To9.WriteLine("$=[1+\\frac{{1}}{{1300\\times{0,7:f1}/{1,7:f1} }}(\\frac{{{2,7}}}{{{3,4}}})^2\\times{4,5:f2}\\times{5,5:f2}]\\times{6,5:f1}={7,5:f3}$\\\\[9pt]", E0, H00, LH0, IH2, XIJ1, XIJ2, ETAS, ETAETA);
 
                 swFromFil.WriteLine($" η=[1+1/{{1300e_0/h00}}×(l_0/h2)^2ζ1ζ2]ψ_η={ETAETA,5:f3}");
 
@@ -585,7 +585,7 @@ namespace RalreLor{
             // = 460, x = 200 gives (1.84 − 1)×660 = 554.4, which is clamped to FY (e.g. 330) with
             // KEY = 1.
             SIGS = (0.8 * H0 / X - 1.0) * 660.0;
-            sw8To9.WriteLine("$=(\\frac{{0.8\\times{0,5:f0}}}{{{1,7:f1}}}-1)\\times660={2,8:f1}MPa$", H0, X, SIGS);
+            sw8To9.WriteLine("$=(\\frac{{0.8\\times{0,5:f0} }}{{{1,7:f1} }}-1)\\times660={2,8:f1}MPa$", H0, X, SIGS);
 
             if (SIGS < -FYB)
             {
@@ -609,7 +609,7 @@ namespace RalreLor{
             sw8To9.WriteLine("$\\sigma_{s1}=(\\frac{0.8(h_{01}+h'_c)}{x}-1)E_{s1}\\epsilon_{cu}$\\\\[9pt]");
             // Same rule for the original steel, whose depth in the enlarged section is h01 + n.
             SIGS0 = (0.8f * (IH01 + IHC) / X - 1) * 660;
-            sw8To9.WriteLine("$=(\\frac{{0.8\\times{0,4}}}{{{1,7:f1}}}-1)\\times660={2,8:f1}MPa$", IH01 + IHC, X, SIGS0);
+            sw8To9.WriteLine("$=(\\frac{{0.8\\times{0,4}}}{{{1,7:f1} }}-1)\\times660={2,8:f1}MPa$", IH01 + IHC, X, SIGS0);
 
             if (SIGS0 < -FY0)
             {

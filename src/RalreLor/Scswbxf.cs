@@ -273,8 +273,8 @@ namespace RalreLor
                         BEP = BEP / (ALPHA_AStar_Decimal * IFXG);
                         StreamWriterTemp.WriteLine(" A'a=[N/(0.9φ)-ψsc×Fc0×Ac0-Fy0×As0]/(αa×Fa)={0,9:F1}mm^2",BEP);
                         StreamWriterTex.WriteLine("$A'_s=" + @"\frac{\frac{N}{0.9\varphi}-\psi_{sc}f_{c0}A_{c0}-f'_{y0}A'_{s0}}{\alpha_af'_a}$\\[9pt]");
-                        StreamWriterTex.WriteLine(@"\indent$=\frac{{\frac{{{0,12:F0}}}{{0.9\times{1,9:F4}}}-{2,3:F1}\times{3,4:F1}\times{4,8:F0}-{5,4:F0}\times{6,9:F1}}}{{{7,3:F1}\times{8,4}}}$\\[9pt]", 1000 * ZL, RLW, PSI, FC0, AC0, LD0, AS0, ALPHA_AStar_Decimal, IFXG);
-                        StreamWriterTex.WriteLine(@"\indent$=\frac{{{0,12:F0}-{1,12:F0}-{2,12:F0}}}{{{3,9:F1}}}={4,12:F2}mm^2$\\[9pt]",
+                        StreamWriterTex.WriteLine(@"\indent$=\frac{{\frac{{{0,12:F0} }}{{0.9\times{1,9:F4} }}-{2,3:F1}\times{3,4:F1}\times{4,8:F0}-{5,4:F0}\times{6,9:F1} }}{{{7,3:F1}\times{8,4}}}$\\[9pt]", 1000 * ZL, RLW, PSI, FC0, AC0, LD0, AS0, ALPHA_AStar_Decimal, IFXG);
+                        StreamWriterTex.WriteLine(@"\indent$=\frac{{{0,12:F0}-{1,12:F0}-{2,12:F0} }}{{{3,9:F1} }}={4,12:F2}mm^2$\\[9pt]",
                             1000 * ZL/ (0.9*RLW), PSI * FC0 * AC0, LD0 * AS0, ALPHA_AStar_Decimal * IFXG,  BEP);
                         USASTAR = String.Format("型钢A'a=[N/(0.9φ)-ψscFc0×Ac0-Fy0×As0]/(αaFa)={0,12:F1}mm^2", BEP);
                         strT = (USASTAR);

@@ -153,7 +153,7 @@ namespace RalreLor
             // unclamped value because the seismic section-limit tests below need it.
             XW = XM / (0.001 * b * VIN);
             VU = XW;
-            wr.WriteLine(@"$A_{{sh}}=nA_{{s10}}={0,2}\times{1,6:F1}={2,7:F1}mm^2,\ \lambda=\frac{{M}}{{V_jh_0}}=\frac{{{3,8:F2}}}{{{4,7:F2}\times{5,7:F3}}}={6,9:F2}$\\[9pt]", MZS, Rcmjpj1.FASGJ(IDG), c, XM, VIN, 0.001 * b, VU);
+            wr.WriteLine(@"$A_{{sh}}=nA_{{s10}}={0,2}\times{1,6:F1}={2,7:F1}mm^2,\ \lambda=\frac{{M}}{{V_jh_0}}=\frac{{{3,8:F2} }}{{{4,7:F2}\times{5,7:F3} }}={6,9:F2}$\\[9pt]", MZS, Rcmjpj1.FASGJ(IDG), c, XM, VIN, 0.001 * b, VU);
             // Only VU is clamped, to 1.5–2.2. So every λ−0.5 divisor below lies between 1.0 and
             // 1.7 and can never be zero or negative. The 0.64 above becomes 1.5.
             if (VU < 1.5) VU = 1.5;
@@ -181,8 +181,8 @@ namespace RalreLor
                     // everywhere else. Results are divided by 1000 only when printed or compared
                     // with kN values.
                     GJL2 = (0.5 * FT_0 * IB * b + 0.13 * 1000 * ZL * e / a) / (VU - 0.5) + S01 * c * b / JS;
-                    wr.WriteLine(@"$=\frac{{1}}{{{0,4:F2}-0.5}}(0.5\times{1,4:F2}\times{2,4}\times{3,5}+0.13\times{4,9:F0}\times\frac{{{5,12:F0}}}{{{6,12:F0}}})$\\[9pt]", VU, FT_0, IB, IH - IA, 1000 * ZL, e, a);
-                    wr.WriteLine(@"$+{0,4:F0}\times\frac{{{1,7:F1}}}{{{2,3}}}\times{3,5}={4,9:F2}kN$\\[9pt]", S01, c, JS, IH - IA, GJL2 / 1000);
+                    wr.WriteLine(@"$=\frac{{1}}{{{0,4:F2}-0.5}}(0.5\times{1,4:F2}\times{2,4}\times{3,5}+0.13\times{4,9:F0}\times\frac{{{5,12:F0} }}{{{6,12:F0} }})$\\[9pt]", VU, FT_0, IB, IH - IA, 1000 * ZL, e, a);
+                    wr.WriteLine(@"$+{0,4:F0}\times\frac{{{1,7:F1} }}{{{2,3}}}\times{3,5}={4,9:F2}kN$\\[9pt]", S01, c, JS, IH - IA, GJL2 / 1000);
                 }
                 else
                 {
@@ -191,8 +191,8 @@ namespace RalreLor
                     VU2 = (0.5 * FT_0 * IB * b - 0.13 * 1000 * Math.Abs(ZL) * e / a) / (VU - 0.5);
                     JSZJ = S01 * c * b / JS;
                     GJL2 = (0.5 * FT_0 * IB * b - 0.13 * 1000 * Math.Abs(ZL) * e / a) / (VU - 0.5) + S01 * c * b / JS;
-                    wr.WriteLine(@"$=\frac{{1}}{{{0,4:F2}-0.5}}(0.5\times{1,4:F2}\times{2,4}\times{3,5}-0.13\times{4,9:F0}\times\frac{{{5,12:F0}}}{{{6,12:F0}}})$\\[9pt]", VU, FT_0, IB, IH - IA, Math.Abs(1000 * ZL), e, a);
-                    wr.WriteLine(@"$+{0,4:F0}\times\frac{{{1,7:F1}}}{{{2,3}}}\times{3,5}$\\[9pt]", S01, c, JS, IH - IA);
+                    wr.WriteLine(@"$=\frac{{1}}{{{0,4:F2}-0.5}}(0.5\times{1,4:F2}\times{2,4}\times{3,5}-0.13\times{4,9:F0}\times\frac{{{5,12:F0} }}{{{6,12:F0} }})$\\[9pt]", VU, FT_0, IB, IH - IA, Math.Abs(1000 * ZL), e, a);
+                    wr.WriteLine(@"$+{0,4:F0}\times\frac{{{1,7:F1} }}{{{2,3}}}\times{3,5}$\\[9pt]", S01, c, JS, IH - IA);
                     // Under axial tension the concrete term can turn negative. In that case the
                     // capacity is taken as the bar term alone, so it never drops below the steel
                     // contribution.
@@ -233,8 +233,8 @@ namespace RalreLor
                     wx.WriteLine(" Vu=(1/γRa)[(0.4Ft×bw×hw0+0.1N×Aw/A)/(λ-0.5)+0.8Fyh×Ash×hw0/s]");
                     wr.WriteLine(@"$V_u=\frac{1}{\gamma_{RE}}[\frac{1}{\lambda-0.5}(0.4f_tb_wh_{w0}+0.1N\frac{A_w}{A})+0.8f_{yh}\frac{A_{sh}}{s}h_{w0}]$\\[9pt]");
                     GJL2 = ((0.4 * FT_0 * IB * b + 0.1 * 1000 * ZL * e / a) / (VU - 0.5) + 0.8 * S01 * c * b / JS) / 0.85;
-                    wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[\frac{{1}}{{{0,4:F2}-0.5}}(0.4\times{1,4:F2}\times{2,4}\times{3,4}+0.1\times{4,12:F0}\times\frac{{{5,9:F0}}}{{{6,9:F0}}})$\\[9pt]", VU, FT_0, IB, IH - IA, 1000 * ZL, e, a);
-                    wr.WriteLine(@"\indent$+0.8\times{0,4:F0}\times\frac{{{1,8:F1}}}{{{2,4}}}\times{3,5}]$\\[9pt]", S01, c, JS, IH - IA);
+                    wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[\frac{{1}}{{{0,4:F2}-0.5}}(0.4\times{1,4:F2}\times{2,4}\times{3,4}+0.1\times{4,12:F0}\times\frac{{{5,9:F0} }}{{{6,9:F0} }})$\\[9pt]", VU, FT_0, IB, IH - IA, 1000 * ZL, e, a);
+                    wr.WriteLine(@"\indent$+0.8\times{0,4:F0}\times\frac{{{1,8:F1} }}{{{2,4}}}\times{3,5}]$\\[9pt]", S01, c, JS, IH - IA);
                     wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[{0,9:F1}+{1,9:F1}]={2,9:F2}kN$\\[9pt]", (0.4 * FT_0 * IB * b + 0.1 * 1000 * ZL * e / a) / (VU - 0.5), 0.8 * S01 * c * b / JS, GJL2 / 1000);
                 }
                 else
@@ -244,8 +244,8 @@ namespace RalreLor
                     VU2 = (0.4 * FT_0 * IB * b - 0.1 * 1000 * Math.Abs(ZL) * e / a) / (VU - 0.5);
                     JSZJ = 0.8 * S01 * c * b / JS;
                     GJL2 = ((0.4 * FT_0 * IB * b - 0.1 * 1000 * Math.Abs(ZL) * e / a) / (VU - 0.5) + JSZJ) / 0.85;
-                    wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[\frac{{1}}{{{0,4:F2}-0.5}}(0.4\times{1,4:F2}\times{2,4}\times{3,4}-0.1\times{4,12:F0}\times\frac{{{5,9:F0}}}{{{6,9:F0}}})$\\[9pt]", VU, FT_0, IB, IH - IA, Math.Abs(1000 * ZL), e, a);
-                    wr.WriteLine(@"\indent$+0.8\times{0,4:F0}\times\frac{{{1,8:F1}}}{{{2,4}}}\times{3,5}]$\\[9pt]", S01, c, JS, IH - IA);
+                    wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[\frac{{1}}{{{0,4:F2}-0.5}}(0.4\times{1,4:F2}\times{2,4}\times{3,4}-0.1\times{4,12:F0}\times\frac{{{5,9:F0} }}{{{6,9:F0} }})$\\[9pt]", VU, FT_0, IB, IH - IA, Math.Abs(1000 * ZL), e, a);
+                    wr.WriteLine(@"\indent$+0.8\times{0,4:F0}\times\frac{{{1,8:F1} }}{{{2,4}}}\times{3,5}]$\\[9pt]", S01, c, JS, IH - IA);
                     if (VU2 >= 0)
                     {
                         wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[{0,12:F0}+{1,12:F0}]={2,9:F2}kN$\\[9pt]", VU2, JSZJ, GJL2 / 1000);
@@ -301,8 +301,8 @@ namespace RalreLor
                 N1 = ZL * FC_1 * IT / (FC_0 * IB + FC_1 * IT);
                 wx.WriteLine(" N0=Fc0×Bw×N/(Fc0×Bw+Fc1×B1)={0,9:F2}kN", N0);
                 wx.WriteLine(" N1=Fc1×B1×N/(Fc0×Bw+Fc1×B1)={0,9:F2}kN", N1);
-                wr.WriteLine(@"$N_0=\frac{{f_{{c0}}b_wN}}{{f_{{c0}}b_w+f_{{c1}}b_1}}=\frac{{{0,4:F1}\times{1,4}\times{2,9:F2}}}{{{3,4:F1}\times{4,4}+{5,4:F1}\times{6,4}}}={7,9:F2}kN$\\[9pt]",FC_0,IB, Math.Abs(ZL),FC_0, IB, FC_1, IT,N0);
-                wr.WriteLine(@"$N_1=\frac{{f_{{c1}}b_1N}}{{f_{{c0}}b_w+f_{{c1}}b_1}}=\frac{{{0,4:F1}\times{1,4}\times{2,9:F2}}}{{{3,4:F1}\times{4,4}+{5,4:F1}\times{6,4}}}={7,9:F2}kN$\\[9pt]", FC_1, IT, Math.Abs(ZL), FC_0, IB, FC_1, IT, N1);
+                wr.WriteLine(@"$N_0=\frac{{f_{{c0}}b_wN}}{{f_{{c0}}b_w+f_{{c1}}b_1}}=\frac{{{0,4:F1}\times{1,4}\times{2,9:F2} }}{{{3,4:F1}\times{4,4}+{5,4:F1}\times{6,4}}}={7,9:F2}kN$\\[9pt]",FC_0,IB, Math.Abs(ZL),FC_0, IB, FC_1, IT,N0);
+                wr.WriteLine(@"$N_1=\frac{{f_{{c1}}b_1N}}{{f_{{c0}}b_w+f_{{c1}}b_1}}=\frac{{{0,4:F1}\times{1,4}\times{2,9:F2} }}{{{3,4:F1}\times{4,4}+{5,4:F1}\times{6,4}}}={7,9:F2}kN$\\[9pt]", FC_1, IT, Math.Abs(ZL), FC_0, IB, FC_1, IT, N1);
                 wr.WriteLine(@"$A_{{sh1}}=n_1A_{{s11}}={0,2}\times{1,9:F1}={2,9:F1}mm^2$\\[9pt]", MZ1, Rcmjpj1.FASGJ(IDG1), AS1);
                 wr.WriteLine(@"截面限制条件\\[9pt]");
                 if (KDZ == 0)
@@ -320,16 +320,16 @@ namespace RalreLor
                         wx.WriteLine(" Vu0=(0.5Ft0×bw×hw0+0.13N0×Aw/A)/(λ-0.5)+Fyh×Ash0×hw0/s");
                         wr.WriteLine(@"$V_{u0}=\frac{1}{\lambda-0.5}(0.5f_tb_wh_{w0}+0.13N_0\frac{A_w}{A})+f_{yh}\frac{A_{sh}}{s}h_{w0}$\\[9pt]");
                         LC = (0.5 * FT_0 * IB * b + 0.13 * 1000 * N0 * e / a) / (VU - 0.5) + S01 * c * b / JS;
-                        wr.WriteLine(@"$=\frac{{1}}{{{0,4:F2}-0.5}}(0.5\times{1,4:F2}\times{2,4}\times{3,5}+0.13\times{4,9:F0}\times\frac{{{5,12:F0}}}{{{6,12:F0}}})$\\[9pt]", VU, FT_0, IB, IH - IA, 1000 * N0, e, a);
-                        wr.WriteLine(@"$+{0,4:F0}\times\frac{{{1,7:F1}}}{{{2,3}}}\times{3,5}={4,9:F2}kN$\\[9pt]", S01, c, JS, IH - IA, LC / 1000);
+                        wr.WriteLine(@"$=\frac{{1}}{{{0,4:F2}-0.5}}(0.5\times{1,4:F2}\times{2,4}\times{3,5}+0.13\times{4,9:F0}\times\frac{{{5,12:F0} }}{{{6,12:F0} }})$\\[9pt]", VU, FT_0, IB, IH - IA, 1000 * N0, e, a);
+                        wr.WriteLine(@"$+{0,4:F0}\times\frac{{{1,7:F1} }}{{{2,3}}}\times{3,5}={4,9:F2}kN$\\[9pt]", S01, c, JS, IH - IA, LC / 1000);
                         wx.WriteLine(" Vu1=(0.5αc×Ft0×bw×hw0+0.13N1×Aw/A)/(λ-0.5)+αs×Fyh×Ash0×hw0/s");
                         wr.WriteLine(@"$V_{u1}=\frac{1}{\lambda-0.5}(0.5\alpha_cf_tb_wh_{w0}+0.13N_1\frac{A_w}{A})+\alpha_sf_{yh}\frac{A_{sh}}{s}h_{w0}$\\[9pt]");
                         // The new layer takes 0.7 on its concrete term and 0.9 on its bars, the
                         // α_c and α_s the report prints. It reuses the clamped λ of the original
                         // wall and the strengthened A_w/A.
                         XW = (0.7 * 0.5 * FT_1 * IT * b + 0.13 * 1000 * N1 * e / a) / (VU - 0.5) + 0.9 * S1 * AS1 * b / JS1;
-                        wr.WriteLine(@"$=\frac{{1}}{{{0,4:F2}-0.5}}(0.5\times0.7\times{1,4:F2}\times{2,4}\times{3,5}+0.13\times{4,9:F0}\times\frac{{{5,12:F0}}}{{{6,12:F0}}})$\\[9pt]", VU, FT_1, IT, IH - IA, 1000 * N1, e, a);
-                        wr.WriteLine(@"$+0.9\times{0,4:F0}\times\frac{{{1,7:F1}}}{{{2,3}}}\times{3,5}={4,9:F2}kN$\\[9pt]", S1, AS1, JS1, IH - IA, XW / 1000);
+                        wr.WriteLine(@"$=\frac{{1}}{{{0,4:F2}-0.5}}(0.5\times0.7\times{1,4:F2}\times{2,4}\times{3,5}+0.13\times{4,9:F0}\times\frac{{{5,12:F0} }}{{{6,12:F0} }})$\\[9pt]", VU, FT_1, IT, IH - IA, 1000 * N1, e, a);
+                        wr.WriteLine(@"$+0.9\times{0,4:F0}\times\frac{{{1,7:F1} }}{{{2,3}}}\times{3,5}={4,9:F2}kN$\\[9pt]", S1, AS1, JS1, IH - IA, XW / 1000);
                         GJL2 = LC + XW;
                         wr.WriteLine(@"$V_u=V_{{u0}}+V_{{u1}}={0,9:F2}+{1,9:F2}={2,9:F2}kN$\\[9pt]", LC / 1000, XW / 1000, GJL2 / 1000);
                         wx.WriteLine(" Vu=Vu0+Vu1={0,9:F2}+{1,9:F2}={2,9:F2}kN$\\[9pt]", LC / 1000, XW / 1000, GJL2 / 1000);
@@ -341,8 +341,8 @@ namespace RalreLor
                         VU2 = (0.5 * FT_0 * IB * b - 0.13 * 1000 * Math.Abs(N0) * e / a) / (VU - 0.5);
                         JSZJ = S01 * c * b / JS;
                         LC = (0.5 * FT_0 * IB * b - 0.13 * 1000 * Math.Abs(N0) * e / a) / (VU - 0.5) + S01 * c * b / JS;
-                        wr.WriteLine(@"$=\frac{{1}}{{{0,4:F2}-0.5}}(0.5\times{1,4:F2}\times{2,4}\times{3,5}-0.13\times{4,9:F0}\times\frac{{{5,12:F0}}}{{{6,12:F0}}})$\\[9pt]", VU, FT_0, IB, IH - IA, Math.Abs(1000 * N0), e, a);
-                        wr.WriteLine(@"$+{0,4:F0}\times\frac{{{1,7:F1}}}{{{2,3}}}\times{3,5}$\\[9pt]", S01, c, JS, IH - IA);
+                        wr.WriteLine(@"$=\frac{{1}}{{{0,4:F2}-0.5}}(0.5\times{1,4:F2}\times{2,4}\times{3,5}-0.13\times{4,9:F0}\times\frac{{{5,12:F0} }}{{{6,12:F0} }})$\\[9pt]", VU, FT_0, IB, IH - IA, Math.Abs(1000 * N0), e, a);
+                        wr.WriteLine(@"$+{0,4:F0}\times\frac{{{1,7:F1} }}{{{2,3}}}\times{3,5}$\\[9pt]", S01, c, JS, IH - IA);
                         if (VU2 >= 0)
                         {
                             wr.WriteLine(@"$={0,12:F0}+{1,12:F0}={2,9:F2}kN$\\[9pt]", VU2, JSZJ, LC / 1000);
@@ -355,8 +355,8 @@ namespace RalreLor
                         wx.WriteLine(" Vu1=(0.5αc×Ft0×bw×hw0-0.13N1×Aw/A)/(λ-0.5)+αs×fy0×Ash0×hw0/s");
                         wr.WriteLine(@"$V_{u1}=\frac{1}{\lambda-0.5}(0.5\alpha_cf_tb_wh_{w0}-0.13N_1\frac{A_w}{A})+\alpha_sf_{yh}\frac{A_{sh}}{s}h_{w0}$\\[9pt]");
                         XW = (0.7 * 0.5 * FT_1 * IT * b - 0.13 * 1000 * Math.Abs(N1) * e / a) / (VU- 0.5) + 0.9 * S1 * AS1 * b / JS1;
-                        wr.WriteLine(@"$=\frac{{1}}{{{0,4:F2}-0.5}}(0.5\times0.7\times{1,4:F2}\times{2,4}\times{3,5}-0.13\times{4,9:F0}\times\frac{{{5,12:F0}}}{{{6,12:F0}}})$\\[9pt]", VU, FT_1, IT, IH - IA, 1000 * Math.Abs(N1), e, a);
-                        wr.WriteLine(@"$+0.9\times{0,4:F0}\times\frac{{{1,7:F1}}}{{{2,3}}}\times{3,5}={4,9:F2}kN$\\[9pt]", S1, AS1, JS1, IH - IA, XW / 1000);
+                        wr.WriteLine(@"$=\frac{{1}}{{{0,4:F2}-0.5}}(0.5\times0.7\times{1,4:F2}\times{2,4}\times{3,5}-0.13\times{4,9:F0}\times\frac{{{5,12:F0} }}{{{6,12:F0} }})$\\[9pt]", VU, FT_1, IT, IH - IA, 1000 * Math.Abs(N1), e, a);
+                        wr.WriteLine(@"$+0.9\times{0,4:F0}\times\frac{{{1,7:F1} }}{{{2,3}}}\times{3,5}={4,9:F2}kN$\\[9pt]", S1, AS1, JS1, IH - IA, XW / 1000);
                         GJL2 = LC + XW;
                         wr.WriteLine(@"$V_u=V_{{u0}}+V_{{u1}}={0,9:F2}+{1,9:F2}={2,9:F2}kN$\\[9pt]", LC / 1000, XW / 1000, GJL2 / 1000);
                         wx.WriteLine(" Vu=Vu0+Vu1={0,9:F2}+{1,9:F2}={2,9:F2}kN$\\[9pt]", LC / 1000, XW / 1000, GJL2 / 1000);
@@ -390,14 +390,14 @@ namespace RalreLor
                         wx.WriteLine(" Veu0=(1/γRa)[(0.4Ft×bw×hw0+0.1N0×Aw/A)/(λ-0.5)+0.8Fy×h×Ash×hw0/s]");
                         wr.WriteLine(@"$V_{Eu0}=\frac{1}{\gamma_{Ra}}[\frac{1}{\lambda-0.5}(0.4f_tb_wh_{w0}+0.1N_0\frac{A_w}{A})+0.8f_{yh}\frac{A_{sh}}{s}h_{w0}]$\\[9pt]");
                         GJL2 = ((0.4 * FT_0 * IB * b + 0.1 * 1000 * N0 * e / a) / (VU - 0.5) + 0.8 * S01 * c * b / JS) / 0.85;
-                        wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[\frac{{1}}{{{0,4:F2}-0.5}}(0.4\times{1,4:F2}\times{2,4}\times{3,4}+0.1\times{4,12:F0}\times\frac{{{5,9:F0}}}{{{6,9:F0}}})$\\[9pt]", VU, FT_0, IB, IH - IA, 1000 * N0, e, a);
-                        wr.WriteLine(@"\indent$+0.8\times{0,4:F0}\times\frac{{{1,8:F1}}}{{{2,4}}}\times{3,5}]$\\[9pt]", S01, c, JS, IH - IA);
+                        wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[\frac{{1}}{{{0,4:F2}-0.5}}(0.4\times{1,4:F2}\times{2,4}\times{3,4}+0.1\times{4,12:F0}\times\frac{{{5,9:F0} }}{{{6,9:F0} }})$\\[9pt]", VU, FT_0, IB, IH - IA, 1000 * N0, e, a);
+                        wr.WriteLine(@"\indent$+0.8\times{0,4:F0}\times\frac{{{1,8:F1} }}{{{2,4}}}\times{3,5}]$\\[9pt]", S01, c, JS, IH - IA);
                         wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[{0,9:F1}+{1,9:F1}]={2,9:F2}kN$\\[9pt]", (0.4 * FT_0 * IB * b + 0.1 * 1000 * N0 * e / a) / (VU - 0.5), 0.8 * S01 * c * b / JS, GJL2 / 1000);
                         wx.WriteLine(" Veu1=(1/γRa)[(0.4αc×Ft×bw×hw0+0.1N0×Aw/A)/(λ-0.5)+0.8αs×Fyh1×Ash1×hw0/s]");
                         wr.WriteLine(@"$V_{Eu1}=\frac{1}{\gamma_{Ra}}[\frac{1}{\lambda-0.5}(0.4\alpha_cf_{t1}b_1h_{w0}+0.1N_1\frac{A_w}{A})+0.8\alpha_sf_{yh1}\frac{A_{sh1}}{s1}h_{w0}]$\\[9pt]");
                         XW = ((0.7 *0.4* FT_1 * IT * b + 0.1 * 1000 * N1 * e / a) / (VU - 0.5) + 0.8*0.9 * S1 * AS1 * b / JS1) / XGXS;
-                        wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[\frac{{1}}{{{0,4:F2}-0.5}}(0.4\times0.7\times{1,4:F2}\times{2,4}\times{3,4}+0.1\times{4,12:F0}\times\frac{{{5,9:F0}}}{{{6,9:F0}}})$\\[9pt]", VU, FT_1, IT, IH - IA, 1000 * N1, e, a);
-                        wr.WriteLine(@"\indent$+0.8\times0.9\times{0,4:F0}\times\frac{{{1,8:F1}}}{{{2,4}}}\times{3,5}]$\\[9pt]", S1, AS1, JS1, IH - IA);
+                        wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[\frac{{1}}{{{0,4:F2}-0.5}}(0.4\times0.7\times{1,4:F2}\times{2,4}\times{3,4}+0.1\times{4,12:F0}\times\frac{{{5,9:F0} }}{{{6,9:F0} }})$\\[9pt]", VU, FT_1, IT, IH - IA, 1000 * N1, e, a);
+                        wr.WriteLine(@"\indent$+0.8\times0.9\times{0,4:F0}\times\frac{{{1,8:F1} }}{{{2,4}}}\times{3,5}]$\\[9pt]", S1, AS1, JS1, IH - IA);
                         wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[{0,9:F1}+{1,9:F1}]={2,9:F2}kN$\\[9pt]", (0.28 * FT_1 * IT * b + 0.1 * 1000 * N1 * e / a) / (VU - 0.5), 0.72 * S1 * AS1 * b / JS1, XW / 1000);
                     }
                     else
@@ -407,30 +407,30 @@ namespace RalreLor
                         VU2 = (0.4 * FT_0 * IB * b - 0.1 * 1000 * Math.Abs(N0) * e / a) / (VU - 0.5);
                         JSZJ = 0.8 * S01 * c * b / JS;
                         GJL2 = ((0.4 * FT_0 * IB * b - 0.1 * 1000 * Math.Abs(N0) * e / a) / (VU - 0.5) + JSZJ) / XGXS;
-                        wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[\frac{{1}}{{{0,4:F2}-0.5}}(0.4\times{1,4:F2}\times{2,4}\times{3,4}-0.1\times{4,12:F0}\times\frac{{{5,9:F0}}}{{{6,9:F0}}})$\\[9pt]", VU, FT_0, IB, IH - IA, Math.Abs(1000 * N0), e, a);
-                        wr.WriteLine(@"\indent$+0.8\times{0,4:F0}\times\frac{{{1,8:F1}}}{{{2,4}}}\times{3,5}]$\\[9pt]", S01, c, JS, IH - IA);
+                        wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[\frac{{1}}{{{0,4:F2}-0.5}}(0.4\times{1,4:F2}\times{2,4}\times{3,4}-0.1\times{4,12:F0}\times\frac{{{5,9:F0} }}{{{6,9:F0} }})$\\[9pt]", VU, FT_0, IB, IH - IA, Math.Abs(1000 * N0), e, a);
+                        wr.WriteLine(@"\indent$+0.8\times{0,4:F0}\times\frac{{{1,8:F1} }}{{{2,4}}}\times{3,5}]$\\[9pt]", S01, c, JS, IH - IA);
                         if (VU2 >= 0)
                         {
-                            wr.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4}}}[{1,12:F0}+{2,12:F0}]={3,9:F2}kN$\\[9pt]", XGXS, VU2, JSZJ, GJL2 / 1000);
+                            wr.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4} }}[{1,12:F0}+{2,12:F0}]={3,9:F2}kN$\\[9pt]", XGXS, VU2, JSZJ, GJL2 / 1000);
                         }
                         else
                         {
                             GJL2 = JSZJ / XGXS;
-                            wr.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4}}}[{1,12:F0}+{2,12:F0}]$\ 取\ V_u=\frac{{1}}{{{3,7:F4}}}[{4,12:F0}]={5,9:F2}kN$\\[9pt]", XGXS, VU2, JSZJ, XGXS, JSZJ, GJL2 / 1000);
+                            wr.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4} }}[{1,12:F0}+{2,12:F0}]$\ 取\ V_u=\frac{{1}}{{{3,7:F4} }}[{4,12:F0}]={5,9:F2}kN$\\[9pt]", XGXS, VU2, JSZJ, XGXS, JSZJ, GJL2 / 1000);
                         }
                         wx.WriteLine(" Veu1=(1/γRa)[(0.4Ft0×bw×hw0-0.1N1×Aw/A)/(λ-0.5)+0.8Fy×h×Ash×hw0/s]");
                         wr.WriteLine(@"$V_{Eu1}=\frac{1}{\gamma_{Ra}}[\frac{1}{\lambda-0.5}(0.4\alpha_cf_{t1}b_1h_{w0}-0.1N_1\frac{A_w}{A})+0.8\alpha_sf_{yh1}\frac{A_{sh1}}{s_1}h_{w0}]$\\[9pt]");
                         JSZJ = 0.8*0.9 * S1 * AS1 * b / JS1;
                         XW = ((0.7 * 0.4 * FT_1 * IT * b - 0.1 * 1000 * Math.Abs(N1) * e / a) / (VU - 0.5) + JSZJ) / XGXS;
-                        wr.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4}}}[\frac{{1}}{{{1,4:F2}H-0.5}}(0.4\times0.7\times{2,4:F2}\times{3,4}\times{4,4}-0.1\times{5,12:F0}\times\frac{{{6,9:F0}}}{{{7,9:F0}}})$\\[9pt]", XGXS, VU, FT_1, IT, IH - IA, 1000 * Math.Abs(N1), e, a);
-                        wr.WriteLine(@"\indent$+0.8\times0.9\times{0,4:F0}\times\frac{{{1,8:F1}}}{{{2,4}}}\times{3,5}]$\\[9pt]", S1, AS1, JS1, IH - IA);
+                        wr.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4} }}[\frac{{1}}{{{1,4:F2}H-0.5}}(0.4\times0.7\times{2,4:F2}\times{3,4}\times{4,4}-0.1\times{5,12:F0}\times\frac{{{6,9:F0} }}{{{7,9:F0} }})$\\[9pt]", XGXS, VU, FT_1, IT, IH - IA, 1000 * Math.Abs(N1), e, a);
+                        wr.WriteLine(@"\indent$+0.8\times0.9\times{0,4:F0}\times\frac{{{1,8:F1} }}{{{2,4}}}\times{3,5}]$\\[9pt]", S1, AS1, JS1, IH - IA);
                         if ((0.7 * 0.4 * FT_1 * IT * b - 0.1 * 1000 * Math.Abs(N1) * e / a) / (VU - 0.5) < 0)
                         {
-                            wr.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4}}}[{1,9:F1}+{2,9:F1}]$\ 取\ $V_{{Eu1}}=\frac{{1}}{{{3,7:F4}}}[{4,9:F1}]={5,9:F2}kN$\\[9pt]", XGXS, (0.7 * 0.4 * FT_1 * IT * b - 0.1 * 1000 * Math.Abs(N1) * e / a) / (VU - 0.5), JSZJ, XGXS, JSZJ, XW / 1000);
+                            wr.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4} }}[{1,9:F1}+{2,9:F1}]$\ 取\ $V_{{Eu1}}=\frac{{1}}{{{3,7:F4} }}[{4,9:F1}]={5,9:F2}kN$\\[9pt]", XGXS, (0.7 * 0.4 * FT_1 * IT * b - 0.1 * 1000 * Math.Abs(N1) * e / a) / (VU - 0.5), JSZJ, XGXS, JSZJ, XW / 1000);
                         }
                         else
                         {
-                            wr.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4}}}[{1,9:F1}+{2,9:F1}]={3,9:F2}kN$\\[9pt]", XGXS, (0.7 * 0.4 * FT_1 * IT * b - 0.1 * 1000 * Math.Abs(N1) * e / a) / (VU - 0.5), JSZJ, XW / 1000);
+                            wr.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4} }}[{1,9:F1}+{2,9:F1}]={3,9:F2}kN$\\[9pt]", XGXS, (0.7 * 0.4 * FT_1 * IT * b - 0.1 * 1000 * Math.Abs(N1) * e / a) / (VU - 0.5), JSZJ, XW / 1000);
                         }
                     }
                     // Both seismic branches leave Veu0 in GJL2 and Veu1 in XW. The sum goes back

@@ -142,7 +142,7 @@ namespace RalreLor
             if (KDZ != 0)
             {
                 texWriter.WriteLine(
-                    "抗震设计,\\ $n=\\frac{{N}}{{f_cbh}}=\\frac{{{0,12:F0}}}{{{1,4:F1}\\times{2,4}\\times{3,4}}}={4,5:F2}", 1000.0*ZL, fc,
+                    "抗震设计,\\ $n=\\frac{{N}}{{f_cbh}}=\\frac{{{0,12:F0} }}{{{1,4:F1}\\times{2,4}\\times{3,4}}}={4,5:F2}", 1000.0*ZL, fc,
                     IB, IH, axialRatio);
                 // gammaRe applies only in seismic design (0.75 when n<0.15, otherwise 0.8). It
                 // stays 1.0 otherwise and divides N in e.
@@ -193,7 +193,7 @@ namespace RalreLor
                 compressionDepth = h0*(1000.0*ZL - fy*AS - 0.8*fy*AS/(xiB - 0.8))/
                                    (alpha1*fc*width*h0 - fy*AS/(xiB - 0.8));
                 texWriter.WriteLine(
-                    "\\indent$=(\\frac{{{0,12:F1}-{1,4:F0}\\times{2,7:F1}-\\frac{{0.8}}{{{3,5:F3}-0.8}}\\times{4,4:F0}\\times{5,7:F1}}}{{{6,4:F2}\\times{7,4:F1}\\times{8,4}\\times{9,4}-\\frac{{1}}{{{10,5:F3}-0.8}}\\times{11,4:F0}\\times{12,7:F1}}})\\times{13,4}={14,7:F1}$mm\\\\[9pt]",
+                    "\\indent$=(\\frac{{{0,12:F1}-{1,4:F0}\\times{2,7:F1}-\\frac{{0.8}}{{{3,5:F3}-0.8}}\\times{4,4:F0}\\times{5,7:F1} }}{{{6,4:F2}\\times{7,4:F1}\\times{8,4}\\times{9,4}-\\frac{{1}}{{{10,5:F3}-0.8}}\\times{11,4:F0}\\times{12,7:F1} }})\\times{13,4}={14,7:F1}$mm\\\\[9pt]",
                     1000.0*ZL, fy, AS, xiB, fy, AS, alpha1, fc, IB, (IH - IA), xiB, fy, AS, (IH - IA), compressionDepth);
                 texWriter.WriteLine("③计算偏心距$e_0$\\\\[9pt]");
                 if (KDZ == 0)
@@ -203,7 +203,7 @@ namespace RalreLor
                     // measured from N to those bars.
                     eccentricity = (alpha1*fc*width*compressionDepth*(h0 - 0.5*compressionDepth) + fy*AS*(h0 - IA))/(1000.0*ZL);
                     texWriter.WriteLine(
-                        "\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times({4,4}-0.5\\times{5,7:F1})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,3})}}{{{10,12:F0}}}$\\\\[9pt]",
+                        "\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times({4,4}-0.5\\times{5,7:F1})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,3})}}{{{10,12:F0} }}$\\\\[9pt]",
                         alpha1, fc, IB, compressionDepth, (IH - IA), compressionDepth, fy, AS, (IH - IA), IA, 1000.0*ZL);
                 }
                 else
@@ -211,7 +211,7 @@ namespace RalreLor
                     texWriter.WriteLine("$e=\\frac{\\alpha_1f_cbx(h_0-0.5x)+f'_yA'_s(h_0-a'_s)}{\\gamma_{RE}N}$\\\\[9pt]");
                     eccentricity = (alpha1*fc*width*compressionDepth*(h0 - 0.5*compressionDepth) + fy*AS*(h0 - IA))/(1000.0*ZL*gammaRe);
                     texWriter.WriteLine(
-                        "\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times({4,4}-0.5\\times{5,7:F1})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,3})}}{{{10,4:F2}\\times{11,12:F0}}}$\\\\[9pt]",
+                        "\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times({4,4}-0.5\\times{5,7:F1})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,3})}}{{{10,4:F2}\\times{11,12:F0} }}$\\\\[9pt]",
                         alpha1, fc, IB, compressionDepth, (IH - IA), compressionDepth, fy, AS, (IH - IA), IA, gammaRe, 1000.0*ZL);
                 }
 
@@ -324,7 +324,7 @@ namespace RalreLor
                     // Dimensionless: Ef (MPa) times tf (mm), divided by fck (MPa) times R (mm).
                     betaJ = ef*TF/(fck*radius);
                     texWriter.WriteLine(
-                        " 约束刚度参数：$\\beta_j=\\frac{{E_ft_f}}{{f_{{ck}}R}}=\\frac{{{0,9:F0}\\times{1,5:F3}}}{{{2,5:F1}\\times{3,5:F0}}}={4,9:F3}$\\\\[9pt]",
+                        " 约束刚度参数：$\\beta_j=\\frac{{E_ft_f}}{{f_{{ck}}R}}=\\frac{{{0,9:F0}\\times{1,5:F3} }}{{{2,5:F1}\\times{3,5:F0} }}={4,9:F3}$\\\\[9pt]",
                         ef, TF, fck, radius, betaJ);
                     summaryWriter.WriteLine(" 约束刚度参数：βj=Ef×Tf/(Fck×R)={0,9:F0}×{1,5:F3}/({2,5:F1}×{3,5:F0})={4,9:F3}", ef, TF,
                                   fck, radius, betaJ);
@@ -337,13 +337,13 @@ namespace RalreLor
                         if (JHJ == 1.0)
                         {
                             strainRu = strainRuk/1.4;
-                            texWriter.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6}}}{{1.4\\times1.0}}={1,9:F6}$\\\\[9pt]", strainRuk,
+                            texWriter.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6} }}{{1.4\\times1.0}}={1,9:F6}$\\\\[9pt]", strainRuk,
                                 strainRu);
                         }
                         else if (JHJ == 2.0)
                         {
                             strainRu = strainRuk/1.75;
-                            texWriter.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6}}}{{1.4\\times1.25}}={1,9:F6}$\\\\[9pt]", strainRuk, strainRu);
+                            texWriter.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6} }}{{1.4\\times1.25}}={1,9:F6}$\\\\[9pt]", strainRuk, strainRu);
                         }
                     }
                     else if (JXW >= 5 && JXW <= 6)
@@ -351,14 +351,14 @@ namespace RalreLor
                         if (JHJ == 1.0)
                         {
                             strainRu = strainRuk/1.54;
-                            texWriter.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6}}}{{1.4\\times1.1}}={1,9:F6}$\\\\[9pt]", strainRuk,
+                            texWriter.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6} }}{{1.4\\times1.1}}={1,9:F6}$\\\\[9pt]", strainRuk,
                                 strainRu);
                         }
                         else if (JHJ == 2.0)
                         {
                             // This is the floating-point product of 1.4*1.4.
                             strainRu = strainRuk/1.9599999999999997;
-                            texWriter.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6}}}{{1.4\\times1.4}}={1,9:F6}$\\\\[9pt]", strainRuk,
+                            texWriter.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6} }}{{1.4\\times1.4}}={1,9:F6}$\\\\[9pt]", strainRuk,
                                 strainRu);
                         }
                     }
@@ -377,7 +377,7 @@ namespace RalreLor
                     {
                         ksSigma = (1.25*IRS/shortSide + IRS/longSide + 0.33)*Math.Pow(shortSide/longSide, 0.4);
                         texWriter.WriteLine(
-                            "$k_{{s\\sigma }}=(1.25\\frac{{r_c}}{{b}}+\\frac{{r_c}}{{h}}+0.33)(\\frac{{b}}{{h}})^{{0.4}}=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0}}}+\\frac{{{2,3}}}{{{3,5:F0}}}+0.33)(\\frac{{{4,5:F0}}}{{{5,5:F0}}})^{{0.4}}={6,7:F3}$\\\\[9pt]",
+                            "$k_{{s\\sigma }}=(1.25\\frac{{r_c}}{{b}}+\\frac{{r_c}}{{h}}+0.33)(\\frac{{b}}{{h}})^{{0.4}}=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0} }}+\\frac{{{2,3}}}{{{3,5:F0} }}+0.33)(\\frac{{{4,5:F0} }}{{{5,5:F0} }})^{{0.4}}={6,7:F3}$\\\\[9pt]",
                             IRS, shortSide, IRS, longSide, shortSide, longSide, ksSigma);
                     }
                     else
@@ -386,7 +386,7 @@ namespace RalreLor
                             "$k_{s\\sigma }=(1.25\\frac{r_c}{b}+\\frac{r_c}{h}+0.33)(\\frac{b}{h})^{0.4}(1+2.5r^{0.5}_{cs})$\\\\[9pt]");
                         ksSigma = (1.25*IRS/shortSide + IRS/longSide + 0.33)*Math.Pow(shortSide/longSide, 0.4)*(1.0 + 2.5*Math.Sqrt(0.05));
                         texWriter.WriteLine(
-                            "$=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0}}}+\\frac{{{2,3}}}{{{3,5:F0}}}+0.33)(\\frac{{{4,5:F0}}}{{{5,5:F0}}})^{{0.4}}(1+2.5\\sqrt{{0.05}})={6,7:F3}$\\\\[9pt]",
+                            "$=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0} }}+\\frac{{{2,3}}}{{{3,5:F0} }}+0.33)(\\frac{{{4,5:F0} }}{{{5,5:F0} }})^{{0.4}}(1+2.5\\sqrt{{0.05}})={6,7:F3}$\\\\[9pt]",
                             IRS, shortSide, IRS, longSide, shortSide, longSide, ksSigma);
                     }
 
@@ -398,7 +398,7 @@ namespace RalreLor
                     fcc = fc + 3.5*ef*TF*(ksSigma - 6.5/betaJ)*strainRu/radius;
                     texWriter.WriteLine("$f_{cc}=f_c+3.5\\frac{E_ft_f}{R}(k_{s\\sigma }-\\frac{6.5}{\\beta_j})\\epsilon_{ru}$\\\\[9pt]");
                     texWriter.WriteLine(
-                        "$f_{{cc}}={0,4:F1}+3.5\\times\\frac{{{1,9:F0}\\times{2,6:F3}}}{{{3,5:F0}}}\\times({4,6:F3}-\\frac{{6.5}}{{{5,6:F3}}})\\times{6,9:F6}={7,7:F2}MPa$\\\\[9pt]",
+                        "$f_{{cc}}={0,4:F1}+3.5\\times\\frac{{{1,9:F0}\\times{2,6:F3} }}{{{3,5:F0} }}\\times({4,6:F3}-\\frac{{6.5}}{{{5,6:F3} }})\\times{6,9:F6}={7,7:F2}MPa$\\\\[9pt]",
                         fc, ef, TF, radius, ksSigma, betaJ, strainRu, fcc);
                     summaryWriter.WriteLine(
                         " Fcc={0,4:F1}+3.5×{1,9:F0}×{2,6:F3}×({3,6:F3}-6.5/{4,6:F3})×{5,9:F6}/{6,5:F0}={7,7:F2}MPa", fc,
@@ -422,7 +422,7 @@ namespace RalreLor
                     {
                         ksEpsilon = (1.25*IRS/shortSide + IRS/longSide + 0.33)*Math.Pow(longSide/shortSide, 0.5);
                         texWriter.WriteLine(
-                            "$k_{{s\\epsilon }}=(1.25\\frac{{r_c}}{{b}}+\\frac{{r_c}}{{h}}+0.33)(\\frac{{h}}{{b}})^{{0.5}}=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0}}}+\\frac{{{2,3}}}{{{3,5:F0}}}+0.33)(\\frac{{{4,5:F0}}}{{{5,5:F0}}})^{{0.5}}={6,7:F3}$\\\\[9pt]",
+                            "$k_{{s\\epsilon }}=(1.25\\frac{{r_c}}{{b}}+\\frac{{r_c}}{{h}}+0.33)(\\frac{{h}}{{b}})^{{0.5}}=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0} }}+\\frac{{{2,3}}}{{{3,5:F0} }}+0.33)(\\frac{{{4,5:F0} }}{{{5,5:F0} }})^{{0.5}}={6,7:F3}$\\\\[9pt]",
                             IRS, shortSide, IRS, longSide, longSide, shortSide, ksEpsilon);
                     }
                     else
@@ -431,7 +431,7 @@ namespace RalreLor
                             "$k_{s\\epsilon }=(1.25\\frac{r_c}{b}+\\frac{r_c}{h}+0.33)(\\frac{h}{b})^{0.5}(1+1.5r^{0.03}_{cs})$\\\\[9pt]");
                         ksEpsilon = (1.25*IRS/shortSide + IRS/longSide + 0.33)*Math.Pow(longSide/shortSide, 0.5)*(1.0 + 1.5*Math.Pow(0.05, 0.03));
                         texWriter.WriteLine(
-                            "$=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0}}}+\\frac{{{2,3}}}{{{3,5:F0}}}+0.33)(\\frac{{{4,5:F0}}}{{{5,5:F0}}})^{{0.5}}(1+1.5\\times0.05^{{0.03}})={6,7:F3}$\\\\[9pt]",
+                            "$=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0} }}+\\frac{{{2,3}}}{{{3,5:F0} }}+0.33)(\\frac{{{4,5:F0} }}{{{5,5:F0} }})^{{0.5}}(1+1.5\\times0.05^{{0.03}})={6,7:F3}$\\\\[9pt]",
                             IRS, shortSide, IRS, longSide, shortSide, longSide, ksEpsilon);
                     }
 
@@ -453,7 +453,7 @@ namespace RalreLor
                     // Example: fy=360, Es=200000, strainCcu=0.004 gives 0.9/(1+0.45), about 0.621.
                     xiBConfined = 0.9/(1.0 + fy/(es*strainCcu));
                     texWriter.WriteLine(
-                        "$\\xi_b=\\frac{{\\beta_1}}{{1.0+\\frac{{f_y}}{{E_s\\epsilon_{{cc,u}}}}}}=\\frac{{0.9}}{{1.0+\\frac{{{0,5:F0}}}{{{1,9:F0}\\times{2,7:F5}}}}}={3,6:F3}$\\\\[9pt]",
+                        "$\\xi_b=\\frac{{\\beta_1}}{{1.0+\\frac{{f_y}}{{E_s\\epsilon_{{cc,u}}}}}}=\\frac{{0.9}}{{1.0+\\frac{{{0,5:F0} }}{{{1,9:F0}\\times{2,7:F5} }}}}={3,6:F3}$\\\\[9pt]",
                         fy, es, strainCcu, xiBConfined);
                     texWriter.WriteLine("④计算截面受压区高度\\\\[9pt]");
                     texWriter.WriteLine("$x=(\\frac{N-f'_yA'_s-\\frac{\\beta_1}{\\xi_b-\\beta_1}f_yA_s}");
@@ -463,7 +463,7 @@ namespace RalreLor
                     compressionDepth = h0*(1000.0*ZL - fy*AS - beta1*fy*AS/(xiBConfined - beta1))/
                                        (alpha1*fcc*width*h0 - fy*AS/(xiBConfined - beta1));
                     texWriter.WriteLine(
-                        "\\indent$=(\\frac{{{0,12:F1}-{1,4:F0}\\times{2,7:F1}-\\frac{{0.9}}{{{3,5:F3}-0.9}}\\times{4,4:F0}\\times{5,7:F1}}}{{{6,5:F3}\\times{7,5:F2}\\times{8,4}\\times{9,4}-\\frac{{1}}{{{10,5:F3}-0.9}}\\times{11,4:F0}\\times{12,7:F1}}})\\times{13,4}={14,7:F1}$mm\\\\[9pt]",
+                        "\\indent$=(\\frac{{{0,12:F1}-{1,4:F0}\\times{2,7:F1}-\\frac{{0.9}}{{{3,5:F3}-0.9}}\\times{4,4:F0}\\times{5,7:F1} }}{{{6,5:F3}\\times{7,5:F2}\\times{8,4}\\times{9,4}-\\frac{{1}}{{{10,5:F3}-0.9}}\\times{11,4:F0}\\times{12,7:F1} }})\\times{13,4}={14,7:F1}$mm\\\\[9pt]",
                         1000.0*ZL, fy, AS, xiBConfined, fy, AS, alpha1, fcc, IB, (IH - IA), xiBConfined, fy, AS, (IH - IA), compressionDepth);
                     texWriter.WriteLine("⑤计算偏心距$e_0$\\\\[9pt]");
                     if (KDZ == 0)
@@ -471,7 +471,7 @@ namespace RalreLor
                         texWriter.WriteLine("$e=\\frac{\\alpha_1f_{cc}bx(h_0-0.5x)+f'_yA'_s(h_0-a'_s)}{N}$\\\\[9pt]");
                         eccentricity = (alpha1*fcc*width*compressionDepth*(h0 - 0.5*compressionDepth) + fy*AS*(h0 - IA))/(1000.0*ZL);
                         texWriter.WriteLine(
-                            "\\indent$=\\frac{{{0,5:F3}\\times{1,6:F2}\\times{2,4}\\times{3,7:F1}\\times({4,4}-0.5\\times{5,7:F1})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,3})}}{{{10,12:F0}}}={11,7:F1}mm$\\\\[9pt]",
+                            "\\indent$=\\frac{{{0,5:F3}\\times{1,6:F2}\\times{2,4}\\times{3,7:F1}\\times({4,4}-0.5\\times{5,7:F1})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,3})}}{{{10,12:F0} }}={11,7:F1}mm$\\\\[9pt]",
                             alpha1, fcc, IB, compressionDepth, (IH - IA), compressionDepth, fy, AS, (IH - IA), IA, 1000.0*ZL, eccentricity);
                     }
                     else
@@ -479,7 +479,7 @@ namespace RalreLor
                         texWriter.WriteLine("$e=\\frac{\\alpha_1f_{cc}bx(h_0-0.5x)+f'_yA'_s(h_0-a'_s)}{\\gamma_{RE}N}$\\\\[9pt]");
                         eccentricity = (alpha1*fcc*width*compressionDepth*(h0 - 0.5*compressionDepth) + fy*AS*(h0 - IA))/(1000.0*ZL*gammaRe);
                         texWriter.WriteLine(
-                            "\\indent$=\\frac{{{0,5:F3}\\times{1,6:F2}\\times{2,4}\\times{3,7:F1}\\times({4,4}-0.5\\times{5,7:F1})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,3})}}{{{10,4:F2}\\times{11,12:F0}}}={12,7:F1}mm$\\\\[9pt]",
+                            "\\indent$=\\frac{{{0,5:F3}\\times{1,6:F2}\\times{2,4}\\times{3,7:F1}\\times({4,4}-0.5\\times{5,7:F1})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,3})}}{{{10,4:F2}\\times{11,12:F0} }}={12,7:F1}mm$\\\\[9pt]",
                             alpha1, fcc, IB, compressionDepth, (IH - IA), compressionDepth, fy, AS, (IH - IA), IA, gammaRe, 1000.0*ZL,
                             eccentricity);
                     }

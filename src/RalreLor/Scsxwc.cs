@@ -169,7 +169,7 @@ internal class Scsxwc
         var LL0_H = LH0 * 1.0 / IH;
         // ζc is capped at 1.0. Example: 0.5·14.3·125664/1e6 = 0.898.
         var ZETAC = 0.5 * FCD * A / (1000.0 * NN);
-        ssn.WriteLine(@"$\zeta_c=\frac{{0.5f_cA_c}}{{N}}=\frac{{0.5\times{0,6:F3}\times{1,12:F0}}}{{{2,12:F0}}}={3,10:F3}$"
+        ssn.WriteLine(@"$\zeta_c=\frac{{0.5f_cA_c}}{{N}}=\frac{{0.5\times{0,6:F3}\times{1,12:F0} }}{{{2,12:F0} }}={3,10:F3}$"
              , FCD, A, 1000.0 * NN, ZETAC);
 
         if (ZETAC > 1.0)
@@ -273,7 +273,7 @@ internal class Scsxwc
                 // Example: Ef=2.3e5, tf=0.167, fck=20.1, R=200 gives βj ≈ 9.56.
                 var telta_j = Ef * TF / (FCK * HC);
                 ssn.WriteLine(
-                    @" 约束刚度参数：$\beta_j=\frac{{E_ft_f}}{{f_{{ck}}R}}=\frac{{{0,9:F0}\times{1,5:F3}}}{{{2,5:F1}\times{3,5:F0}}}={4,9:F3}$\\[9pt]"
+                    @" 约束刚度参数：$\beta_j=\frac{{E_ft_f}}{{f_{{ck}}R}}=\frac{{{0,9:F0}\times{1,5:F3} }}{{{2,5:F1}\times{3,5:F0} }}={4,9:F3}$\\[9pt]"
                     , Ef, TF, FCK, HC, telta_j);
                 ss.WriteLine(" 约束刚度参数：βj=Ef×Tf/(Fck×R)={0,9:F0}×{1,5:F3}/({2,5:F1}×{3,5:F0})={4,9:F3}",
                     Ef, TF, FCK, HC, telta_j);
@@ -287,14 +287,14 @@ internal class Scsxwc
                     {
                         EPSILONU = ddd / (1.4 * 1.0);
                         ssn.WriteLine(
-                            @"$\epsilon_{{ru}}=\frac{{\epsilon_{{ru,k}}}}{{\gamma_f \gamma_e}}=\frac{{{0,9:F6}}}{{1.4\times1.0}}={1,9:F6}$\\[9pt]"
+                            @"$\epsilon_{{ru}}=\frac{{\epsilon_{{ru,k}}}}{{\gamma_f \gamma_e}}=\frac{{{0,9:F6} }}{{1.4\times1.0}}={1,9:F6}$\\[9pt]"
                             , ddd, EPSILONU);
                     }
                     else
                     {
                         EPSILONU = ddd / (1.4 * 1.25);
                         ssn.WriteLine(
-                            @"$\epsilon_{{ru}}=\frac{{\epsilon_{{ru,k}}}}{{\gamma_f \gamma_e}}=\frac{{{0,9:F6}}}{{1.4\times1.25}}={1,9:F6}$\\[9pt]"
+                            @"$\epsilon_{{ru}}=\frac{{\epsilon_{{ru,k}}}}{{\gamma_f \gamma_e}}=\frac{{{0,9:F6} }}{{1.4\times1.25}}={1,9:F6}$\\[9pt]"
                             , ddd, EPSILONU);
                     }
                 }
@@ -304,14 +304,14 @@ internal class Scsxwc
                     {
                         EPSILONU = ddd / (1.4 * 1.1);
                         ssn.WriteLine(
-                            @"$\epsilon_{{ru}}=\frac{{\epsilon_{{ru,k}}}}{{\gamma_f \gamma_e}}=\frac{{{0,9:F6}}}{{1.4\times1.1}}={1,9:F6}$\\[9pt]"
+                            @"$\epsilon_{{ru}}=\frac{{\epsilon_{{ru,k}}}}{{\gamma_f \gamma_e}}=\frac{{{0,9:F6} }}{{1.4\times1.1}}={1,9:F6}$\\[9pt]"
                             , ddd, EPSILONU);
                     }
                     else
                     {
                         EPSILONU = ddd / (1.4 * 1.4);
                         ssn.WriteLine(
-                            @"$\epsilon_{{ru}}=\frac{{\epsilon_{{ru,k}}}}{{\gamma_f \gamma_e}}=\frac{{{0,9:F6}}}{{1.4\times1.4}}={1,9:F6}$\\[9pt]"
+                            @"$\epsilon_{{ru}}=\frac{{\epsilon_{{ru,k}}}}{{\gamma_f \gamma_e}}=\frac{{{0,9:F6} }}{{1.4\times1.4}}={1,9:F6}$\\[9pt]"
                             , ddd, EPSILONU);
                     }
                 }
@@ -325,7 +325,7 @@ internal class Scsxwc
                 ssn.WriteLine(
                     @"$f_{cc}=f_c+3.5\frac{E_ft_f}{R}(k_{s\sigma }-\frac{6.5}{\beta_j})\epsilon_{ru}$\\[9pt]");
                 ssn.WriteLine(
-                    @"$f_{{cc}}={0,4:F1}+3.5\times\frac{{{1,9:F0}\times{2,6:F3}}}{{{3,5:F0}}}({4,6:F3}-\frac{{6.5}}{{{5,6:F3}}})\times{6,9:F6}={7,7:F2}MPa$\\[9pt]"
+                    @"$f_{{cc}}={0,4:F1}+3.5\times\frac{{{1,9:F0}\times{2,6:F3} }}{{{3,5:F0} }}({4,6:F3}-\frac{{6.5}}{{{5,6:F3} }})\times{6,9:F6}={7,7:F2}MPa$\\[9pt]"
                     , FCD, Ef, TF, HC, KSIGM, telta_j, EPSILONU, FCC);
                 ss.WriteLine(
                     " Fcc={0,4:F1}+3.5×{1,9:F0}×{2,6:F3}×({3,6:F3}-6.5/{4,6:F3})×{5,9:F6}/{6,5:F0}={7,7:F2}MPa",
@@ -411,7 +411,7 @@ internal class Scsxwc
                     var E0_H = E1 + E2;
                     ETA = 1.0 + (1.25 * ECCU + 0.0017) * HO * DL0_H * DL0_H * ZETAC * TIT / (8.3 * E0_H);
                     ssn.WriteLine(
-                        @"$\eta=1+\frac{{1.25\epsilon_{{ccu}}+0.0017}}{{8.3e_i}}h_0(\frac{{l_0}}{{h}})^2\zeta_1\zeta_2=1+\frac{{1.25\times{0,9:F6}+0.0017}}{{8.3\times{1,7:F1}}}\times{2,5}\times(\frac{{{3,7}}}{{{4,6}}})^2\times{5,6:F3}\times{6,6:F3}={7,6:F3}$\\[9pt]"
+                        @"$\eta=1+\frac{{1.25\epsilon_{{ccu}}+0.0017}}{{8.3e_i}}h_0(\frac{{l_0}}{{h}})^2\zeta_1\zeta_2=1+\frac{{1.25\times{0,9:F6}+0.0017}}{{8.3\times{1,7:F1} }}\times{2,5}\times(\frac{{{3,7}}}{{{4,6}}})^2\times{5,6:F3}\times{6,6:F3}={7,6:F3}$\\[9pt]"
                         , ECCU, E0_H, (IH - IA), LH0, IH, ZETAC, TIT, ETA);
                     ss.WriteLine(
                         " η=1+{{1.25×εccu+0.0017}}/{{8.3ei}}×H0×(L0/h)^2×ζ1×ζ2={0,6:F3}",

@@ -148,7 +148,7 @@ namespace RalreLor
 
             TEX1.WriteLine("②计算静载下柱受剪承载力\\\\[9pt]");
             ssw.WriteLine(" N/(FcA)={0,6:F3}", NFC);
-            TEX1.WriteLine("$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{0,7:F0}}}{{2\\times{1,4}}}={2,6:F2}", FI, IH - IA, ypl);
+            TEX1.WriteLine("$\\lambda=\\frac{{H_n}}{{2h_0}}=\\frac{{{0,7:F0} }}{{2\\times{1,4}}}={2,6:F2}", FI, IH - IA, ypl);
 
             // λ is clamped to the range 1 to 3. rr keeps the clamped value for the report.
             if (ypl < 1)
@@ -195,7 +195,7 @@ namespace RalreLor
 				www = File.Open("text8.tex", FileMode.Append, FileAccess.Write);
 				ssw = new StreamWriter(www);
 				TEX1.WriteLine(
-					"\\indent$=\\frac{{0.20}}{{{0,4:F2}+1.5}}\\times{1,4:F1}\\times{2,4}\\times{3,4}+1.25\\times{4,4:F0}\\times\\frac{{{5,7:F1}}}{{{6,4}}}\\times{7,4}-0.2\\times{8,12:F0}$\\\\[9pt]",
+					"\\indent$=\\frac{{0.20}}{{{0,4:F2}+1.5}}\\times{1,4:F1}\\times{2,4}\\times{3,4}+1.25\\times{4,4:F0}\\times\\frac{{{5,7:F1} }}{{{6,4}}}\\times{7,4}-0.2\\times{8,12:F0}$\\\\[9pt]",
 					rr, fc, IB, IH - IA, n, JZS * Rcmjpj1.FASGJ(IDG), JS, IH - IA, -NN);
 
 				tzd2 = 0;
@@ -221,7 +221,7 @@ namespace RalreLor
 				www = File.Open("text8.tex", FileMode.Append, FileAccess.Write);
 				ssw = new StreamWriter(www);
 				TEX1.WriteLine(
-					"\\indent$=\\frac{{0.20}}{{{0,4:F2}+1.5}}\\times{1,4:F1}\\times{2,4}\\times{3,4}+1.25\\times{4,4:F0}\\times\\frac{{{5,7:F1}}}{{{6,4}}}\\times{7,4}+0.07\\times{8,12:F0}$\\\\[9pt]",
+					"\\indent$=\\frac{{0.20}}{{{0,4:F2}+1.5}}\\times{1,4:F1}\\times{2,4}\\times{3,4}+1.25\\times{4,4:F0}\\times\\frac{{{5,7:F1} }}{{{6,4}}}\\times{7,4}+0.07\\times{8,12:F0}$\\\\[9pt]",
 					rr, fc, IB, IH - IA, n, JZS * Rcmjpj1.FASGJ(IDG), JS, IH - IA, tzd2);
 			}
 
@@ -325,7 +325,7 @@ namespace RalreLor
             // The whole sum is divided by γRa. With class B, 100kN becomes 117.6kN.
             Vcal = (V + Vw)/ZRA;
             ssw.Close();
-            TEX1.WriteLine("\\indent$=\\frac{{1}}{{{0,7:F4}}}[\\frac{{0.16}}{{{1,4:F2}+1.5}}\\times{2,4:F1}\\times{3,4}\\times{4,4}+{5,4:F0}\\times\\frac{{{6,7:F1}}}{{{7,4}}}\\times{8,4}+0.056\\times{9,12:F0}]$\\\\[9pt]",
+            TEX1.WriteLine("\\indent$=\\frac{{1}}{{{0,7:F4} }}[\\frac{{0.16}}{{{1,4:F2}+1.5}}\\times{2,4:F1}\\times{3,4}\\times{4,4}+{5,4:F0}\\times\\frac{{{6,7:F1} }}{{{7,4}}}\\times{8,4}+0.056\\times{9,12:F0}]$\\\\[9pt]",
                 ZRA, rr, fc, IB, IH - IA, n, JZS * Rcmjpj1.FASGJ(IDG), JS, IH - IA, tzd2);
             www = File.Open("text8.tex", FileMode.Append, FileAccess.Write);
             ssw = new StreamWriter(www);

@@ -154,7 +154,7 @@ namespace RalreLor
                 // Uses the standard strength FC, not the design value FCD. Example:
                 // 210000×0.167/(20.1×360.6) ≈ 4.84.
                 BBJ = EF * TF / (FC * BBB);
-                fl1.WriteLine(" 约束刚度参数：$\\beta_j=\\frac{{E_ft_f}}{{f_{{ck}}R}}=\\frac{{{0,9:F0}\\times{1,5:F3}}}{{{2,5:F1}\\times{3,5:F0}}}={4,9:F3}$\\\\[9pt]", EF, TF, FC, BBB, BBJ);
+                fl1.WriteLine(" 约束刚度参数：$\\beta_j=\\frac{{E_ft_f}}{{f_{{ck}}R}}=\\frac{{{0,9:F0}\\times{1,5:F3} }}{{{2,5:F1}\\times{3,5:F0} }}={4,9:F3}$\\\\[9pt]", EF, TF, FC, BBB, BBJ);
                 fa1.WriteLine(" 约束刚度参数：βj=Ef×Tf/(Fck×R)={0,9:F0}×{1,5:F3}/({2,5:F1}×{3,5:F0})={4,9:F3}", EF, TF, FC, BBB, BBJ);
 
                 fl1.WriteLine("约束混凝土柱中纤维布环向极限应变设计值$\\epsilon_{ru}$\\\\[9pt]");
@@ -166,12 +166,12 @@ namespace RalreLor
                         // 1.4×1.1 for glass fibre. If JHJ is neither 1 nor 2, EPSF stays 0, so FCC
                         // equals FCD and the no-effect branch runs.
                         EPSF = LB / 1.4;
-                        fl1.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6}}}{{1.4\\times1.0}}={1,9:F6}$\\\\[9pt]", LB, EPSF);
+                        fl1.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6} }}{{1.4\\times1.0}}={1,9:F6}$\\\\[9pt]", LB, EPSF);
                     }
                     else if (JHJ == 2)
                     {
                         EPSF = LB / 1.75;
-                        fl1.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6}}}{{1.4\\times1.25}}={1,9:F6}$\\\\[9pt]", LB, EPSF);
+                        fl1.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6} }}{{1.4\\times1.25}}={1,9:F6}$\\\\[9pt]", LB, EPSF);
                     }
                 }
                 else if (JXW >= 5 && JXW <= 6)
@@ -179,12 +179,12 @@ namespace RalreLor
                     if (JHJ == 1)
                     {
                         EPSF = LB / 1.54;
-                        fl1.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6}}}{{1.4\\times1.1}}={1,9:F6}$\\\\[9pt]", LB, EPSF);
+                        fl1.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6} }}{{1.4\\times1.1}}={1,9:F6}$\\\\[9pt]", LB, EPSF);
                     }
                     else if (JHJ == 2)
                     {
                         EPSF = LB / (1.4 * 1.4);
-                        fl1.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6}}}{{1.4\\times1.4}}={1,9:F6}$\\\\[9pt]", LB, EPSF);
+                        fl1.WriteLine("$\\epsilon_{{ru}}=\\frac{{\\epsilon_{{ru,k}}}}{{\\gamma_f \\gamma_e}}=\\frac{{{0,9:F6} }}{{1.4\\times1.4}}={1,9:F6}$\\\\[9pt]", LB, EPSF);
                     }
                 }
                 if (IB == 0)
@@ -204,14 +204,14 @@ namespace RalreLor
                     fl1.WriteLine("应力截面形状系数：\\\\[9pt]");
                     // The factor (1+2.5√0.05) is fixed at about 1.559.
                     X = (1.25 * IRS / IM + IRS / IL + 0.33) * Math.Pow(IM / IL, 0.4) * (1 + 2.5 * Math.Sqrt(0.05));
-                    fl1.WriteLine("$k_{{s\\sigma }}=(1.25\\frac{{r_c}}{{b}}+\\frac{{r_c}}{{h}}+0.33)(\\frac{{b}}{{h}})^{{0.4}}(1+2.5r^{{0.5}}_{{cs}})=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0}}}+\\frac{{{2,3}}}{{{3,5:F0}}}+0.33)(\\frac{{{4,5:F0}}}{{{5,5:F0}}})^{{0.4}}(1+2.5\\sqrt{{0.05}})={6,7:F3}$\\\\[9pt]", IRS, IM, IRS, IL, IM, IL, X);
+                    fl1.WriteLine("$k_{{s\\sigma }}=(1.25\\frac{{r_c}}{{b}}+\\frac{{r_c}}{{h}}+0.33)(\\frac{{b}}{{h}})^{{0.4}}(1+2.5r^{{0.5}}_{{cs}})=(1.25\\times\\frac{{{0,3}}}{{{1,5:F0} }}+\\frac{{{2,3}}}{{{3,5:F0} }}+0.33)(\\frac{{{4,5:F0} }}{{{5,5:F0} }})^{{0.4}}(1+2.5\\sqrt{{0.05}})={6,7:F3}$\\\\[9pt]", IRS, IM, IRS, IL, IM, IL, X);
                     fa1.WriteLine(" 应力截面形状系数：Ksσ={0,7:F3}", X);
                 }
                 fl1.WriteLine("复材约束混凝土的轴心抗压强度设计值\\\\[9pt]");
                 fa1.WriteLine(" 复材约束混凝土的轴心抗压强度设计值");
                 double FCC = FCD + 3.5 * EF * TF * (X - 6.5 / BBJ) * EPSF / BBB;
                 fl1.WriteLine("$f_{{cc}}=f_c+3.5\\frac{{E_ft_f}}{{R}}(k_{{s\\sigma }}-\\frac{{6.5}}{{\\beta_j}})\\epsilon_{{ru}}$\\\\[9pt]");
-                fl1.WriteLine("$f_{{cc}}={0,4:F1}+3.5\\times\\frac{{{1,9:F0}\\times{2,6:F3}}}{{{3,5:F0}}}({4,6:F3}-\\frac{{6.5}}{{{5,6:F3}}})\\times{6,9:F6}={7,7:F2}MPa$\\\\[9pt]", FCD, EF, TF, BBB, X, BBJ, EPSF, FCC);
+                fl1.WriteLine("$f_{{cc}}={0,4:F1}+3.5\\times\\frac{{{1,9:F0}\\times{2,6:F3} }}{{{3,5:F0} }}({4,6:F3}-\\frac{{6.5}}{{{5,6:F3} }})\\times{6,9:F6}={7,7:F2}MPa$\\\\[9pt]", FCD, EF, TF, BBB, X, BBJ, EPSF, FCC);
                 fa1.WriteLine(" Fcc={0,4:F1}+3.5×{1,9:F0}×{2,6:F3}×({3,6:F3}-6.5/{4,6:F3})×{5,9:F6}/{6,5:F0}={7,7:F2}MPa", FCD, EF, TF, X, BBJ, EPSF, BBB, FCC);
                 // Confined strength is capped at 1.75 fc. Example: fc=14.3 gives a cap of 25.03
                 // N/mm².
@@ -262,8 +262,8 @@ namespace RalreLor
                     // rectangle it comes from CALAC.
                     AXZYB1 = 1000 * ZL / (FCC * AA);
 
-                    fl1.WriteLine("柱加固前轴压比$n_0=\\frac{{N}}{{f_cA_0}}=\\frac{{{0,9:F2}\\times10^3}}{{{1,5:F2}\\times{2,9:F0}}}={3,5:F2}$\\\\[9pt]", ZL, FCD, A, 1000 * ZL / (FCD * A));
-                    fl1.WriteLine("柱加固后轴压比$n=\\frac{{N}}{{f_{{cc}}A_c}}=\\frac{{{0,9:F2}\\times10^3}}{{{1,5:F2}\\times{2,9:F0}}}={3,5:F2}$\\\\[9pt]", ZL, FCC, AA, 1000 * ZL / (FCC * AA));
+                    fl1.WriteLine("柱加固前轴压比$n_0=\\frac{{N}}{{f_cA_0}}=\\frac{{{0,9:F2}\\times10^3}}{{{1,5:F2}\\times{2,9:F0} }}={3,5:F2}$\\\\[9pt]", ZL, FCD, A, 1000 * ZL / (FCD * A));
+                    fl1.WriteLine("柱加固后轴压比$n=\\frac{{N}}{{f_{{cc}}A_c}}=\\frac{{{0,9:F2}\\times10^3}}{{{1,5:F2}\\times{2,9:F0} }}={3,5:F2}$\\\\[9pt]", ZL, FCC, AA, 1000 * ZL / (FCC * AA));
                     fa1.WriteLine(" 轴压比：加固前n0={0,6:F3},加固后n={1,6:F3}", AXZYB0, AXZYB1);
 
                     TXT = string.Format("轴压比：加固前n0={0,6:F3},加固后n={1,6:F3}", AXZYB0, AXZYB1);

@@ -93,12 +93,12 @@ namespace RalreLor
                     if (L <= 214000.0)
                     {
                         C= 1.0 - L / 428000.0;
-                        sw1.WriteLine("$n_fE_ft_f\\le 214000,\\ \\kappa_{{m1}}=1-\\frac{{{0,9:F0}}}{{428000}}={1,6:F3}$\\\\[9pt]", L, C);
+                        sw1.WriteLine("$n_fE_ft_f\\le 214000,\\ \\kappa_{{m1}}=1-\\frac{{{0,9:F0} }}{{428000}}={1,6:F3}$\\\\[9pt]", L, C);
                     }
                     else
                     {
                         C = 107000.0 / L;
-                        sw1.WriteLine("$n_fE_ft_f> 214000,\\ \\kappa_{{m1}}=\\frac{{107000}}{{{0,9:F0}}}={1,6:F3}$\\\\[9pt]", L, C);
+                        sw1.WriteLine("$n_fE_ft_f> 214000,\\ \\kappa_{{m1}}=\\frac{{107000}}{{{0,9:F0} }}={1,6:F3}$\\\\[9pt]", L, C);
                     }
 
                     // Both writers are closed again around GETRM2 and reopened afterwards, in the
@@ -122,7 +122,7 @@ namespace RalreLor
                     // H is reused: here it holds εfu, and later it is overwritten with Af in mm².
                     H = FFB / EF; 
                     sw3.WriteLine(" εfu=Ffb/Ef={0,7:F0}/{1,9:F0}={2,8:F4}", FFB, EF, H);
-                    sw1.WriteLine("纤维带极限拉应变$\\epsilon_{{fu}}=\\frac{{{0,7:F0}}}{{{1,9:F0}}}={2,6:F3}$\\\\[9pt]", FFB, EF, H);
+                    sw1.WriteLine("纤维带极限拉应变$\\epsilon_{{fu}}=\\frac{{{0,7:F0} }}{{{1,9:F0} }}={2,6:F3}$\\\\[9pt]", FFB, EF, H);
                     I = B * H;
                     sw3.WriteLine(" εf=Km×εfu={0,7:F3}×{1,7:F3}={2,8:F6}", B, H, I);
                     sw1.WriteLine("$\\epsilon_f=\\kappa_m\\epsilon_{{fu}}={0,7:F3}\\times{1,7:F3}={2,8:F6}$\\\\[9pt]", B, H, I);
@@ -142,8 +142,8 @@ namespace RalreLor
                     // (N3), not I. Example: [εf] = 0.007 and ε1 = 0.0005 give 0.00264 / 0.0108 ≈
                     // 0.244.
                     J = 0.00264 / (0.0033 + N3 + TF1);
-                    sw3.WriteLine(" ξfb={{0.8×εcu}}/{{εcu+[εf]+ε1}}={{0.8×0.0033}}/{{0.0033+{0,8:F5}+{1,8:F5}}}={2,6:F3}", I, TF1, J);
-                    sw1.WriteLine("$\\xi_{{fb}}=\\frac{{0.8\\epsilon_{{cu}}}}{{\\epsilon_{{cu}}+[\\epsilon_f]+\\epsilon_1}}=\\frac{{0.8\\times0.0033}}{{0.0033+{0,8:F5}+{1,8:F5}}}={2,6:F3}$\\\\[9pt]", N3, TF1, J);
+                    sw3.WriteLine(" ξfb={{0.8×εcu}}/{{εcu+[εf]+ε1}}={{0.8×0.0033}}/{{0.0033+{0,8:F5}+{1,8:F5} }}={2,6:F3}", I, TF1, J);
+                    sw1.WriteLine("$\\xi_{{fb}}=\\frac{{0.8\\epsilon_{{cu}}}}{{\\epsilon_{{cu}}+[\\epsilon_f]+\\epsilon_1}}=\\frac{{0.8\\times0.0033}}{{0.0033+{0,8:F5}+{1,8:F5} }}={2,6:F3}$\\\\[9pt]", N3, TF1, J);
                     // K = ξfb·h is the depth that separates the compatibility case from the
                     // capped-strain cases.
                     K = J * IH;
@@ -276,7 +276,7 @@ namespace RalreLor
                                 // In this range the strip strain follows from strain compatibility
                                 // with the actual x: εf = 0.8εcu·h/x − ε1 − εcu.
                                 I = 0.00264 * IH / B - TF1 - 0.0033;
-                                sw1.WriteLine("$\\epsilon_f=\\frac{{0.8\\epsilon_{{cu}}h}}{{x}}-\\epsilon_1-\\epsilon_{{cu}}=\\frac{{0.8\\times0.0033\\times{0,4}}}{{{1,8:F1}}}-{2,8:F5}-0.0033={3,8:F5}$\\\\[9pt]", IH, B, TF1, I);
+                                sw1.WriteLine("$\\epsilon_f=\\frac{{0.8\\epsilon_{{cu}}h}}{{x}}-\\epsilon_1-\\epsilon_{{cu}}=\\frac{{0.8\\times0.0033\\times{0,4}}}{{{1,8:F1} }}-{2,8:F5}-0.0033={3,8:F5}$\\\\[9pt]", IH, B, TF1, I);
                                 sw3.WriteLine(" εf={{0.8×εcu×h}}/x-ε1-εcu={{0.8×0.0033×{0,4}}}/{1,8:F1}-{2,8:F5}-0.0033={3,8:F5}", IH, B, TF1, I);
                                 sw1.WriteLine("将$\\epsilon_f$代入CJJ/T239-2016式(7.2.3-2)可得纤维带面积\\\\[9pt]");
                                 if (!(IBF > IB))
@@ -286,7 +286,7 @@ namespace RalreLor
                                     // steel.
                                     H = (M * IB * B + R * (ASB - AS)) / (EF * I);
                                     sw1.WriteLine("$A_f=\\frac{f_{cd}bx+f'_{sd}A'_s-f_{sd}A_s}{E_f\\epsilon_f}$\\\\[9pt]");
-                                    sw1.WriteLine("$=\\frac{{{0,4:F1}\\times{1,4}\\times{2,8:F1}+{3,4:F0}\\times{4,8:F1}-{5,4:F0}\\times{6,8:F1}}}{{{7,9:F0}\\times{8,8:F5}}}={9,8:F1}mm^2$\\\\[9pt]", M, IB, B, R, ASB, R, AS, EF, I, H);
+                                    sw1.WriteLine("$=\\frac{{{0,4:F1}\\times{1,4}\\times{2,8:F1}+{3,4:F0}\\times{4,8:F1}-{5,4:F0}\\times{6,8:F1} }}{{{7,9:F0}\\times{8,8:F5} }}={9,8:F1}mm^2$\\\\[9pt]", M, IB, B, R, ASB, R, AS, EF, I, H);
                                     sw3.WriteLine(" Af={{Fcd×b×x+F'sd×A's-Fsd×As}}/{{Ef×εf}}={0,8:F1}mm^2", H);
                                 }
                                 else
@@ -295,13 +295,13 @@ namespace RalreLor
                                     // − b)h'f.
                                     H = (M * IB * B + M * (IBF - IB) * IHF + R * (ASB - AS)) / (EF * I);
                                     sw1.WriteLine("$A_f=\\frac{f_{cd}bx+f_{cd}(b'_f-b)h'_f+f'_{sd}A'_s-f_{sd}A_s}{E_f\\epsilon_f}$\\\\[9pt]");
-                                    sw1.WriteLine("$=\\frac{{{0,4:F1}\\times{1,4}\\times{2,8:F1}+{3,4:F1}\\times({4,4}-{5,3})\\times{6,3}+{7,4:F0}\\times{8,8:F1}-{9,4:F0}\\times{10,8:F1}}}{{{11,9:F0}\\times{12,8:F5}}}={13,8:F1}mm^2$\\\\[9pt]", M, IB, B, M, IBF, IB, IHF, R, ASB, R, AS, EF, I,H);
+                                    sw1.WriteLine("$=\\frac{{{0,4:F1}\\times{1,4}\\times{2,8:F1}+{3,4:F1}\\times({4,4}-{5,3})\\times{6,3}+{7,4:F0}\\times{8,8:F1}-{9,4:F0}\\times{10,8:F1} }}{{{11,9:F0}\\times{12,8:F5} }}={13,8:F1}mm^2$\\\\[9pt]", M, IB, B, M, IBF, IB, IHF, R, ASB, R, AS, EF, I,H);
                                     sw3.WriteLine(" Af={{Fcd×b×x+Fcd×(b'f-b)×h'f+F'sd×A's-Fsd×As}}/{{Ef×εf}}={0,8:F1}mm^2", H);
                                 }
                                 // Af/tf is the width needed for a single layer. Example: 300 mm² /
                                 // 0.167 mm ≈ 1796 mm.
                                 sw3.WriteLine(" 需粘贴的单层纤维带宽度为：Af/tf={0,8:F1}/{1,8:F3}={2,9:F1}mm", H, TF, (H / TF));
-                                sw1.WriteLine("需粘贴的单层纤维带宽度为：$\\frac{{{0,8:F1}}}{{{1,8:F3}}}={2,9:F1}mm$\\\\[9pt]", H, TF, (H / TF));
+                                sw1.WriteLine("需粘贴的单层纤维带宽度为：$\\frac{{{0,8:F1} }}{{{1,8:F3} }}={2,9:F1}mm$\\\\[9pt]", H, TF, (H / TF));
                                 TXT = string.Format("x={0,7:F1}mm,Af={1,8:F1}mm^2,需单层纤维带宽度Bf={2,9:F1}mm", B, H, (H / TF));
                             }
                             else if (B >= 2 * IAB && B <= K)
@@ -322,7 +322,7 @@ namespace RalreLor
                                 sw1.WriteLine("$A_f=\\frac{\\gamma_0M-f_{sd}A_s(h_0-\\xi_{fb}h/2)}{E_f\\epsilon_fh(1-\\xi_{fb}/2)}$\\\\[9pt]");
                                 sw1.WriteLine("$=\\frac{{{0,9:F2}\\times10^6-{1,4:F0}\\times{2,8:F1}\\times({3,7:F1}-{4,6:F1}/2)}}{{{5,9:F0}\\times{6,9:F5}\\times{7,4}\\times(1-{8,8:F3}/2)}}={9,8:F1}mm^2$\\\\[9pt]", XM2, R, AS, S, K, EF, I, IH, J, H);
                                 sw3.WriteLine(" 需粘贴的单层纤维带宽度为：Af/tf={0,8:F1}/{1,8:F3}={2,9:F1}mm", H, TF, (H / TF));
-                                sw1.WriteLine("需粘贴的单层纤维带宽度为：$\\frac{{{0,8:F1}}}{{{1,8:F3}}}={2,9:F1}mm$\\\\[9pt]", H, TF, (H / TF));
+                                sw1.WriteLine("需粘贴的单层纤维带宽度为：$\\frac{{{0,8:F1} }}{{{1,8:F3} }}={2,9:F1}mm$\\\\[9pt]", H, TF, (H / TF));
                                 TXT = string.Format("x={0,7:F1}mm,Af={1,8:F1}mm^2,需单层纤维带宽度Bf={2,9:F1}mm", B, H, (H / TF));
                             }
                             else if (B < 2 * IAB)
@@ -343,7 +343,7 @@ namespace RalreLor
                                 sw1.WriteLine("$A_f=\\frac{\\gamma_0M-f_{sd}A_s(h_0-a'_s)}{E_f\\epsilon_f(h-a'_s)}$\\\\[9pt]");
                                 sw1.WriteLine("$=\\frac{{{0,9:F2}\\times10^6-{1,4:F0}\\times{2,8:F1}\\times({3,7:F1}-{4,3})}}{{{5,9:F0}\\times{6,9:F5}\\times({7,4}-{8,3})}}={9,8:F1}mm^2$\\\\[9pt]", XM2, R, AS, S, IAB, EF, I, IH, IAB, H);
                                 sw3.WriteLine(" 需粘贴的单层纤维带宽度为：Af/tf={0,8:F1}/{1,8:F3}={2,9:F1}mm", H, TF, (H / TF));
-                                sw1.WriteLine("需粘贴的单层纤维带宽度为：$\\frac{{{0,8:F1}}}{{{1,8:F3}}}={2,9:F1}mm$\\\\[9pt]", H, TF, (H / TF));
+                                sw1.WriteLine("需粘贴的单层纤维带宽度为：$\\frac{{{0,8:F1} }}{{{1,8:F3} }}={2,9:F1}mm$\\\\[9pt]", H, TF, (H / TF));
                                 TXT = string.Format("x={0,7:F1}mm,Af={1,8:F1}mm^2,需单层纤维带宽度Bf={2,9:F1}mm", B, H, (H / TF));
                             }
                             else if (B <= K)
@@ -367,7 +367,7 @@ namespace RalreLor
                                 sw1.WriteLine("$=\\frac{{{0,4:F1}\\times{1,12:F2}\\times10^6-{2,4:F0}\\times{3,7:F1}\\times({4,4}-{5,8:F1}/2)}}{{{6,9:F0}\\times{7,9:F6}\\times{8,4}\\times(1-{9,6:F3}/2)}}={10,8:F2}mm^2$\\\\[9pt]", G0, XM2, R, AS, IH - IA, K, EF, I, IH, J, H);
                                 sw3.WriteLine(" Af={{γ0×Md-Fsd×As×(h0-ξfb×h/2)}}/{{Ef×εf×h×(1-ξfb/2)}}={0,8:F2}mm^2", H);
                                 sw3.WriteLine(" 需粘贴的单层纤维布宽度为：{0,8:F1}/{1,8:F3}={2,9:F1}mm", H, TF, (H / TF));
-                                sw1.WriteLine("需粘贴的单层纤维布宽度为：$\\frac{{{0,8:F1}}}{{{1,8:F3}}}={2,9:F1}mm$\\\\[9pt]", H, TF, (H / TF));
+                                sw1.WriteLine("需粘贴的单层纤维布宽度为：$\\frac{{{0,8:F1} }}{{{1,8:F3} }}={2,9:F1}mm$\\\\[9pt]", H, TF, (H / TF));
                                 TXT = string.Format("x={0,7:F1}mm,Af={1,8:F1}mm^2,需单层纤维带宽度Bf={2,9:F1}mm", B, H, (H / TF));
                             }
                         }
@@ -440,7 +440,7 @@ namespace RalreLor
                         // This is the positive root of x² + 2A1·x − B1 = 0, so x1 ≥ 0 whenever B1
                         // ≥ 0.
                         X1 = Math.Sqrt(A * A + B) - A;
-                        sw1.WriteLine("$x_1=\\sqrt{{A^2_1+B_1}}-A_1=\\sqrt{{{0,9:F1}^2+{1,12:F1}}}-{2,9:F1}={3,7:F1}mm$\\\\[9pt]", A, B, A, X1);
+                        sw1.WriteLine("$x_1=\\sqrt{{A^2_1+B_1}}-A_1=\\sqrt{{{0,9:F1}^2+{1,12:F1} }}-{2,9:F1}={3,7:F1}mm$\\\\[9pt]", A, B, A, X1);
                         sw3.WriteLine(" x1=√{{A1^2+B1}}-A1={0,8:F1}mm", X1);
                         if (X1 >= IHF)
                         {
@@ -490,7 +490,7 @@ namespace RalreLor
                     var B = (2.0 * ALFES * (AS * H0 + ASB * IAB)) / IB;
                     sw1.WriteLine("$=2\\times{0,5:F3}\\times({1,8:F1}\\times{2,7:F1}+{3,8:F1}\\times{4,4})/{5,4}={6,11:F2}mm^2$\\\\[9pt]", ALFES, AS, H0, ASB, IAB, IB, B);
                     X1 = Math.Sqrt(A * A + B) - A;
-                    sw1.WriteLine("$x_1=\\sqrt{{{0,7:F2}^2+{1,12:F2}}}-{2,7:F2}={3,8:F1}mm$\\\\[9pt]", A, B, A, X1);
+                    sw1.WriteLine("$x_1=\\sqrt{{{0,7:F2}^2+{1,12:F2} }}-{2,7:F2}={3,8:F1}mm$\\\\[9pt]", A, B, A, X1);
                     sw3.WriteLine(" x1=√{{A1^2+B1}}-A1={0,8:F1}mm", X1);
                     sw3.Close();
                     sw1.Close();

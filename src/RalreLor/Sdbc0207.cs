@@ -165,7 +165,7 @@ namespace RalreLor
             // give e0 = 300 mm. Nd2 = 0 gives an infinite or NaN eccentricity from double
             // division, not an exception.
             OMUU = 1000 * XM2 / ZD2;                     //偏心距
-            SW.WriteLine(@"偏心距$e_0=\frac{{M_{{d2}}}}{{N_{{d2}}}}=\frac{{{0,7:F2}\times10^3}}{{{1,9:F2}}}={2,8:F1}mm$\\[9pt]", XM2, ZD2, OMUU);
+            SW.WriteLine(@"偏心距$e_0=\frac{{M_{{d2}}}}{{N_{{d2}}}}=\frac{{{0,7:F2}\times10^3}}{{{1,9:F2} }}={2,8:F1}mm$\\[9pt]", XM2, ZD2, OMUU);
             SW1.WriteLine(" 偏心距e0=Md2/Nd2{0,7:F2}×10^3/{1,9:F2}={2,8:F1}mm", XM2, ZD2, OMUU);
 
             SW.WriteLine(@"判断大小偏心受拉\\[9pt]");
@@ -318,12 +318,12 @@ namespace RalreLor
             // with the plate centroid at −Tt/2 outside the face. With At = 1000, at = 40, Tt = 10
             // and Atp = 2000, it is 1000×45/3000 − 5 = 10 mm. A zero total area gives NaN.
             TZ = AT * (IAT + 0.5 * ITT) / (AT + OL) - 0.5 * ITT;
-            SW.WriteLine(@"$a_{{tt}}=\frac{{A_t(a_t+T_t/2)+A_{{tp}}0}}{{A_t+A_{{tp}}}}-T_t/2=\frac{{{0,9:F1}\times({1,3}+{2,2}/2)+{3,9:F0}\times0}}{{{4,9:F1}+{5,9:F0}}}-{6,2}/2={7,9:F1}mm$\\[9pt]", AT, IAT, ITT, OL, AT, OL, ITT, TZ);
+            SW.WriteLine(@"$a_{{tt}}=\frac{{A_t(a_t+T_t/2)+A_{{tp}}0}}{{A_t+A_{{tp}}}}-T_t/2=\frac{{{0,9:F1}\times({1,3}+{2,2}/2)+{3,9:F0}\times0}}{{{4,9:F1}+{5,9:F0} }}-{6,2}/2={7,9:F1}mm$\\[9pt]", AT, IAT, ITT, OL, AT, OL, ITT, TZ);
             SW1.WriteLine(" At和Atp的合力至构件截面混凝土上边缘距离a_{{tt}}={0,9:F1}mm", TZ);
 
             SW.WriteLine(@"$A_b$和$A_{bp}$的合力至构件截面混凝土下边缘距离$a_{bb}$\\[9pt]");
             DZ1 = AB * (IAB + 0.5 * ITB) / (AB + ASET) - 0.5 * ITB;
-            SW.WriteLine(@"$a_{{bb}}=\frac{{A_b(a_b+T_b/2)+A_{{bp}}0}}{{A_b+A_{{bp}}}}-T_b/2=\frac{{{0,9:F1}\times({1,3}+{2,2}/2)+{3,9:F0}\times0}}{{{4,9:F1}+{5,9:F0}}}-{6,2}/2={7,9:F1}mm$\\[9pt]", AB, IAB, ITB, ASET, AB, ASET, ITB, DZ1);
+            SW.WriteLine(@"$a_{{bb}}=\frac{{A_b(a_b+T_b/2)+A_{{bp}}0}}{{A_b+A_{{bp}}}}-T_b/2=\frac{{{0,9:F1}\times({1,3}+{2,2}/2)+{3,9:F0}\times0}}{{{4,9:F1}+{5,9:F0} }}-{6,2}/2={7,9:F1}mm$\\[9pt]", AB, IAB, ITB, ASET, AB, ASET, ITB, DZ1);
             SW1.WriteLine(" Ab和Abp的合力至构件截面混凝土下边缘距离a_{{bb}}={0,9:F1}mm", DZ1);
 
             // The section is reclassified with a_bb, the combined bar-plus-plate centroid. A
@@ -344,7 +344,7 @@ namespace RalreLor
                 // The cracked neutral axis comes from bx²/2 = αEs·Ab(h0 − x), i.e. x² + 2A1x − B1
                 // = 0; this is its positive root.
                 X1 = Math.Sqrt(A1 * A1 + B1) - A1;
-                SW.WriteLine(@"$x_1=\sqrt{{A^2_1+B_1}}-A_1=\sqrt{{{0,7:F1}^2+{1,12:F1}}}-{2,7:F1}={3,7:F1}mm$\\[9pt]", A1, B1, A1, X1);
+                SW.WriteLine(@"$x_1=\sqrt{{A^2_1+B_1}}-A_1=\sqrt{{{0,7:F1}^2+{1,12:F1} }}-{2,7:F1}={3,7:F1}mm$\\[9pt]", A1, B1, A1, X1);
                 SW1.WriteLine(" 开裂截面受压区混凝土高度x1={0,7:F1}mm", X1);
 
                 SW.WriteLine(@"计算开裂截面惯性矩\\[9pt]");
@@ -356,14 +356,14 @@ namespace RalreLor
 
                 SW.WriteLine(@"3、受拉边钢板应力计算\\[9pt]");
                 OZD2 = 1000 * XM1 / ZD1;         //计算开裂截面SS的偏心距
-                SW.WriteLine(@"新旧材料有效结合前偏心距$e_0=\frac{{M_{{d1}}}}{{N_{{d1}}}}=\frac{{{0,7:F2}\times10^3}}{{{1,9:F2}}}={2,8:F1}mm$\\[9pt]", XM1, ZD1, OZD2);
+                SW.WriteLine(@"新旧材料有效结合前偏心距$e_0=\frac{{M_{{d1}}}}{{N_{{d1}}}}=\frac{{{0,7:F2}\times10^3}}{{{1,9:F2} }}={2,8:F1}mm$\\[9pt]", XM1, ZD1, OZD2);
                 SW.WriteLine(@"截面混凝土边缘压应变\\[9pt]");
                 // This is the first-stage extreme-fibre concrete strain on the cracked section:
                 // Nd1 in N, times e01, times x1, over Ec·Icr.
                 EC1 = ZD1 * 1000 * OZD2 * X1 / (I1 * TET);
-                SW.WriteLine(@"$\epsilon_{{c1}}=\frac{{N_{{d1}}e_0x_1}}{{E_cI_{{cr}}}}=\frac{{{0,9:F0}\times{1,7:F1}\times{2,7:F1}}}{{{3,9:F0}\times{4,7:F2}\times10^9}}={5,9:F6}$\\[9pt]",
+                SW.WriteLine(@"$\epsilon_{{c1}}=\frac{{N_{{d1}}e_0x_1}}{{E_cI_{{cr}}}}=\frac{{{0,9:F0}\times{1,7:F1}\times{2,7:F1} }}{{{3,9:F0}\times{4,7:F2}\times10^9}}={5,9:F6}$\\[9pt]",
                                                 ZD1 * 1000, OZD2, X1, TET, I1 / 1000000000, EC1);
-                SW1.WriteLine(" εc1={{Nd1×e0×x1}}/{{Ec×Icr}}={{{0,9:F0}×{1,7:F1}×{2,7:F1}}}/{{{3,9:F0}×{4,7:F2}×10^9}}={5,9:F6}",
+                SW1.WriteLine(" εc1={{Nd1×e0×x1}}/{{Ec×Icr}}={{{0,9:F0}×{1,7:F1}×{2,7:F1} }}/{{{3,9:F0}×{4,7:F2}×10^9}}={5,9:F6}",
                                                 ZD1 * 1000, OZD2, X1, TET, I1 / 1000000000, EC1);
                 SW.WriteLine(@"对$\gamma_0N_d$取矩得\\[9pt]");
                 SW.WriteLine(@"$f_{sd}A_be_s+E_{sp}\epsilon_{pb}A_{pb}(e_s-a_b)=f_{sd}b(e'_s-x/2)+f'_{sd}A_te'_s+f'_{sp}A'_{pt}(e'_s+a_t)$\\[9pt]");
@@ -373,7 +373,7 @@ namespace RalreLor
                 SW.WriteLine(@"${0,4:F0}\times{1,9:F1}\times{2,9:F1}+{3,9:F0}\epsilon_{{pb}}{4,9:F0}\times({5,9:F1}-{6,3})$\\[9pt]",
                                                     FSD, AB, ET, ESP, ASET, ET, IAB);
                 SW.WriteLine(@"$={0,4:F1}\times{1,4}x\times({2,9:F1}-x/2)+{3,4:F0}\times{4,9:F1}\times{5,9:F1}+{6,4:F0}\times{7,9:F0}\times({8,9:F1}-{9,3})$\\[9pt]", TCD, IB, EB, FSD, AT, EB, FSP, OL, EB, IAT);
-                SW.WriteLine(@"$\epsilon_{{pb}}=\frac{{0.0033\times({0,4:F2}\times{1,4}-x)}}{{x}}-\frac{{{2,9:F6}\times({3,4}-{4,9:F1})}}{{{5,9:F1}}}$\\[9pt]",
+                SW.WriteLine(@"$\epsilon_{{pb}}=\frac{{0.0033\times({0,4:F2}\times{1,4}-x)}}{{x}}-\frac{{{2,9:F6}\times({3,4}-{4,9:F1})}}{{{5,9:F1} }}$\\[9pt]",
                                                 BL, IH, EC1, IH, X1, X1);
                 SW1.WriteLine(" 两方程联立，得到x的三次方程，其系数为：A,B,C,D");
                 SW.WriteLine(@"两方程联立，得到$x$的三次方程，其系数为：\\[9pt]");
@@ -401,7 +401,7 @@ namespace RalreLor
 
                 SW1.WriteLine(" ε={{0.0033×({0,4:F2}×{1,4}-{2,9:F1})}}/{3,9:F1}-{{{4,9:F6}×({5,4}-{6,9:F1})}}/{7,9:F1}={8,9:F6}",
                         BL, IH, X0, X0, EC1, IH, X1, X1, QT);
-                SW.WriteLine(@"$\epsilon_{{pb}}=\frac{{0.0033\times({0,4:F2}\times{1,4}-{2,9:F1})}}{{{3,9:F1}}}-\frac{{{4,9:F6}\times({5,4}-{6,9:F1})}}{{{7,9:F1}}}={8,9:F6}$\\[9pt]",
+                SW.WriteLine(@"$\epsilon_{{pb}}=\frac{{0.0033\times({0,4:F2}\times{1,4}-{2,9:F1})}}{{{3,9:F1} }}-\frac{{{4,9:F6}\times({5,4}-{6,9:F1})}}{{{7,9:F1} }}={8,9:F6}$\\[9pt]",
                             BL, IH, X0, X0, EC1, IH, X1, X1, QT);
                 S0 = ESP * QT;
                 SW1.WriteLine(" σpb=Esp×εpb={0,9:F0}×{1,9:F6}={2,9:F1}MPa", ESP, QT, S0);
@@ -453,7 +453,7 @@ namespace RalreLor
                 DY0 = IH - IAT - IAB;
                 SW.WriteLine(@"$h_s=h-a_b-a_t={0,4}-{1,3}-{2,3}={3,7:F1}mm$\\[9pt]", IH, IAB, IAT, DY0);
                 OZD2 = 1000 * XM1 / ZD1;         //计算开裂截面SS的偏心距
-                SW.WriteLine(@"$e_{{01}}=\frac{{M_{{d1}}}}{{N_{{d1}}}}=\frac{{{0,7:F2}\times10^3}}{{{1,9:F2}}}={2,8:F1}mm$\\[9pt]", XM1, ZD1, OZD2);
+                SW.WriteLine(@"$e_{{01}}=\frac{{M_{{d1}}}}{{N_{{d1}}}}=\frac{{{0,7:F2}\times10^3}}{{{1,9:F2} }}={2,8:F1}mm$\\[9pt]", XM1, ZD1, OZD2);
                 DEA = OZD2 + IH / 2 - IAT;        //小偏心受拉构件纵向力的偏心距
                FJ = IH / 2 - IAB - OZD2;
                 // α1 = eb1/et1 splits the first-stage force between the two bar layers. With e01 =
@@ -462,41 +462,41 @@ namespace RalreLor
 
                 SW.WriteLine(@"$e_{{t1}}=e_{{01}}+h/2-a_t={0,8:F1}+{1,4}/2-{2,3}={3,8:F1}mm$\\[9pt]", OZD2, IH, IAT, DEA);
                 SW.WriteLine(@"$e_{{b1}}=h/2-a_b-e_{{01}}={0,4}/2-{1,3}-{2,8:F1}={3,8:F1}mm$\\[9pt]", IH, IAB, OZD2, FJ);
-                SW.WriteLine(@"$\alpha_1=\frac{{e_{{b1}}}}{{e_{{t1}}}}=\frac{{{0,8:F1}}}{{{1,8:F1}}}={2,6:F3}$\\[9pt]", FJ, DEA, XB0);
-                SW.WriteLine(@"$e_{{02}}=\frac{{M_{{d2}}}}{{N_{{d2}}}}=\frac{{{0,7:F2}\times10^3}}{{{1,9:F2}}}={2,8:F1}mm$\\[9pt]", XM2, ZD2, OMUU);
+                SW.WriteLine(@"$\alpha_1=\frac{{e_{{b1}}}}{{e_{{t1}}}}=\frac{{{0,8:F1} }}{{{1,8:F1} }}={2,6:F3}$\\[9pt]", FJ, DEA, XB0);
+                SW.WriteLine(@"$e_{{02}}=\frac{{M_{{d2}}}}{{N_{{d2}}}}=\frac{{{0,7:F2}\times10^3}}{{{1,9:F2} }}={2,8:F1}mm$\\[9pt]", XM2, ZD2, OMUU);
                 DER = OMUU + IH / 2 - TZ;             //e't'
                 AX = IH / 2 - DZ1 - OMUU;            //eb'
                 AX0 = AX / DER;
                 SW.WriteLine(@"$e_{{t2}}=e_{{02}}+h/2-a_{{tt}}={0,8:F1}+{1,4}/2-{2,7:F1}={3,8:F1}mm$\\[9pt]", OMUU, IH, TZ, DER);
                 SW.WriteLine(@"$e_{{b2}}=h/2-a_{{bb}}-e_{{02}}={0,4}/2-{1,7:F1}-{2,8:F1}={3,8:F1}mm$\\[9pt]", IH, DZ1, OMUU, AX);
-                SW.WriteLine(@"$\alpha_2=\frac{{e_{{b2}}}}{{e_{{t2}}}}=\frac{{{0,8:F1}}}{{{1,8:F1}}}={2,6:F3}$\\[9pt]", AX, DER, AX0);
+                SW.WriteLine(@"$\alpha_2=\frac{{e_{{b2}}}}{{e_{{t2}}}}=\frac{{{0,8:F1} }}{{{1,8:F1} }}={2,6:F3}$\\[9pt]", AX, DER, AX0);
 
                 // Here XX holds ψ = Esp/Es, while in the large-eccentric branch it holds αEs =
                 // Es/Ec. The two branches never both run.
                 XX = ESP / ES;                    //计算钢筋与钢板弹模之比
-                SW.WriteLine(@"$\psi=\frac{{E_{{sp}}}}{{E_{{s}}}}=\frac{{{0,9:F0}}}{{{1,9:F0}}}={2,8:F3}$\\[9pt]", ESP, ES, XX);
+                SW.WriteLine(@"$\psi=\frac{{E_{{sp}}}}{{E_{{s}}}}=\frac{{{0,9:F0} }}{{{1,9:F0} }}={2,8:F3}$\\[9pt]", ESP, ES, XX);
                 BE = IAB / DY0;
                 BE0 = IAT / DY0;
-                SW.WriteLine(@"$\beta_b=\frac{{a_{{b}}}}{{h_{{s}}}}=\frac{{{0,4}}}{{{1,5:F0}}}={2,8:F3},\ \beta_t=\frac{{a_{{t}}}}{{h_{{s}}}}=\frac{{{3,4}}}{{{4,5:F0}}}={5,8:F3}$\\[9pt]", IAB, DY0, BE, IAT, DY0, BE0);
+                SW.WriteLine(@"$\beta_b=\frac{{a_{{b}}}}{{h_{{s}}}}=\frac{{{0,4}}}{{{1,5:F0} }}={2,8:F3},\ \beta_t=\frac{{a_{{t}}}}{{h_{{s}}}}=\frac{{{3,4}}}{{{4,5:F0} }}={5,8:F3}$\\[9pt]", IAB, DY0, BE, IAT, DY0, BE0);
                 // All area ratios use At as the base, so At = 0 gives infinite or NaN ratios.
                 XL = AB / AT;
                 OX = OL / AT;
                 ONP = ASET / AT;
-                SW.WriteLine(@"$\zeta=\frac{{A_{{b}}}}{{A_{{t}}}}=\frac{{{0,9:F1}}}{{{1,9:F1}}}={2,8:F3},\ \zeta_t=\frac{{A_{{tp}}}}{{A_{{t}}}}=\frac{{{3,9:F1}}}{{{4,9:F1}}}={5,8:F3},\ \zeta_b=\frac{{A_{{bp}}}}{{A_{{t}}}}=\frac{{{6,9:F1}}}{{{7,9:F1}}}={8,8:F3}$\\[9pt]", AB, AT, XL, OL, AT, OX, ASET, AT, ONP);
+                SW.WriteLine(@"$\zeta=\frac{{A_{{b}}}}{{A_{{t}}}}=\frac{{{0,9:F1} }}{{{1,9:F1} }}={2,8:F3},\ \zeta_t=\frac{{A_{{tp}}}}{{A_{{t}}}}=\frac{{{3,9:F1} }}{{{4,9:F1} }}={5,8:F3},\ \zeta_b=\frac{{A_{{bp}}}}{{A_{{t}}}}=\frac{{{6,9:F1} }}{{{7,9:F1} }}={8,8:F3}$\\[9pt]", AB, AT, XL, OL, AT, OX, ASET, AT, ONP);
                 SW.WriteLine(@"3、截面承载力计算\\[9pt]");
                 // These are the first-stage bar strains, before the plates act. The bottom layer
                 // takes 1/(1+α1) of Nd1 and the top layer α1/(1+α1), with Nd1 converted from kN to
                 // N.
                 ONE = 1000 * ZD1 / ((1 + XB0) * ES * AB);
-                SW.WriteLine(@"$\epsilon_{{b1}}=\frac{{1}}{{1+\alpha_1}}\frac{{N_{{d1}}}}{{E_{{s}}A_b}}=\frac{{1}}{{1+{0,6:F3}}}\times\frac{{{1,9:F0}}}{{{2,9:F0}\times{3,8:F1}}}={4,9:F6}$\\[9pt]",
+                SW.WriteLine(@"$\epsilon_{{b1}}=\frac{{1}}{{1+\alpha_1}}\frac{{N_{{d1}}}}{{E_{{s}}A_b}}=\frac{{1}}{{1+{0,6:F3} }}\times\frac{{{1,9:F0} }}{{{2,9:F0}\times{3,8:F1} }}={4,9:F6}$\\[9pt]",
                                                  XB0, 1000 * ZD1, ES, AB, ONE);
                 ONM1 = XB0 * 1000 * ZD1 / ((1 + XB0) * ES * AT);
-                SW.WriteLine(@"$\epsilon_{{t1}}=\frac{{\alpha_1}}{{1+\alpha_1}}\frac{{N_{{d1}}}}{{E_{{s}}A_b}}=\frac{{{0,6:F3}}}{{1+{1,6:F3}}}\times\frac{{{2,9:F0}}}{{{3,9:F0}\times{4,8:F1}}}={5,9:F6}$\\[9pt]",
+                SW.WriteLine(@"$\epsilon_{{t1}}=\frac{{\alpha_1}}{{1+\alpha_1}}\frac{{N_{{d1}}}}{{E_{{s}}A_b}}=\frac{{{0,6:F3} }}{{1+{1,6:F3} }}\times\frac{{{2,9:F0} }}{{{3,9:F0}\times{4,8:F1} }}={5,9:F6}$\\[9pt]",
                                                  XB0, XB0, 1000 * ZD1, ES, AT, ONM1);
                 // This is the strain the bottom bars can still take before reaching f_sd, used as
                 // the strain increment after strengthening.
                 ONP1 = FSD / ES - ONE;
-                SW.WriteLine(@"$\epsilon_{{b2}}=\frac{{f_{{sd}}}}{{E_{{s}}}}-\epsilon_{{b1}}=\frac{{{0,4:F0}}}{{{1,9:F0}}}-{2,9:F6}={3,9:F6}$\\[9pt]", FSD, ES, ONE, ONP1);
+                SW.WriteLine(@"$\epsilon_{{b2}}=\frac{{f_{{sd}}}}{{E_{{s}}}}-\epsilon_{{b1}}=\frac{{{0,4:F0} }}{{{1,9:F0} }}-{2,9:F6}={3,9:F6}$\\[9pt]", FSD, ES, ONE, ONP1);
                 SW.WriteLine(@"$\epsilon_{t2}=\frac{\alpha_2\zeta f_{sd}/E_{s}-\epsilon_{t1}+\psi [\zeta_b(\beta_b+\alpha_2+\alpha_2\beta_b)(1+\beta_b)+\zeta_t(1+\beta_t+\alpha_2\beta_t)\beta_t]\epsilon_{b2}}{1+\psi [\zeta_b(\beta_b+\alpha_2+\alpha_2\beta_b)\beta_b+\zeta_t(1+\beta_t+\alpha_2\beta_t)(1+\beta_t)]}$\\[9pt]");
 
                 MUU = ONP * (BE + AX0 + AX0 * BE);
@@ -507,9 +507,9 @@ namespace RalreLor
                 // a depth. Keep this order if lines are moved.
                 ONP = (AX0 * XL * FSD / ES + XX * (MUU * (1 + BE) + OX * (1 + BE0 + AX0 * BE0) * BE0) * ONP1 - ONM1) / (1 + XX * (MUU * BE + OX * (1 + BE0 + AX0 * BE0) * (1 + BE0)));
                 SW.WriteLine(@"\begin{small}");
-                SW.WriteLine(@"$\epsilon_{{t2}}=\frac{{{0,6:F3}\times{1,6:F3}\times{2,4:F0}/{3,9:F0}-{4,9:F6}}}{{1+{5,6:F3}\times[{6,6:F3}\times{7,6:F3}+{8,6:F3}\times(1+{9,6:F3}+{10,6:F3}\times{11,6:F3})\times(1+{12,6:F3})]}}$\\[9pt]",
+                SW.WriteLine(@"$\epsilon_{{t2}}=\frac{{{0,6:F3}\times{1,6:F3}\times{2,4:F0}/{3,9:F0}-{4,9:F6} }}{{1+{5,6:F3}\times[{6,6:F3}\times{7,6:F3}+{8,6:F3}\times(1+{9,6:F3}+{10,6:F3}\times{11,6:F3})\times(1+{12,6:F3})]}}$\\[9pt]",
                                                     AX0, XL, FSD, ES, ONM1, XX, MUU, BE, OX, BE0, AX0, BE0, BE0);
-                SW.WriteLine(@"$+\frac{{{0,6:F3}\times[{1,6:F3}\times(1+{2,6:F3})+{3,6:F3}\times(1+{4,6:F3}+{5,6:F3}\times{6,6:F3})\times{7,6:F3}]\times{8,9:F6}}}{{1+{9,6:F3}\times[{10,6:F3}\times{11,6:F3}+{12,6:F3}\times(1+{13,6:F3}+{14,6:F3}\times{15,6:F3})\times(1+{16,6:F3})]}}$\\[9pt]",
+                SW.WriteLine(@"$+\frac{{{0,6:F3}\times[{1,6:F3}\times(1+{2,6:F3})+{3,6:F3}\times(1+{4,6:F3}+{5,6:F3}\times{6,6:F3})\times{7,6:F3}]\times{8,9:F6} }}{{1+{9,6:F3}\times[{10,6:F3}\times{11,6:F3}+{12,6:F3}\times(1+{13,6:F3}+{14,6:F3}\times{15,6:F3})\times(1+{16,6:F3})]}}$\\[9pt]",
                                                    XX, MUU, BE, OX, BE0, AX0, BE0, BE0, ONP1, XX, MUU, BE, OX, BE0, AX0, BE0, BE0);
                 SW.WriteLine(@"\end{small}");
                 SW.WriteLine(@"$={0,9:F6}$\\[9pt]", ONP);

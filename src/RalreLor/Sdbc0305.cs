@@ -99,7 +99,7 @@ namespace RalreLor
             //原构件偏心距e0
             double E0 = 1000.0 * XM2 / ZD2;
             m1.WriteLine(" e0=M2/N2={0,8:F2}×10^6/{1,9:F0}={2,6:F1}mm", XM2, (1000d * ZD2), E0);
-            sw.WriteLine("$e_0=\\frac{{M_2}}{{N_2}}=\\frac{{{0,8:F2}\\times10^6}}{{{1,9:F0}}}={2,6:F1}mm$\\\\[9pt]", XM2, (1000d * ZD2), E0);
+            sw.WriteLine("$e_0=\\frac{{M_2}}{{N_2}}=\\frac{{{0,8:F2}\\times10^6}}{{{1,9:F0} }}={2,6:F1}mm$\\\\[9pt]", XM2, (1000d * ZD2), E0);
             //求偏心矩增大系数ηs
             //（1）偏心矩增大系数计算
             sw.WriteLine("①偏心距增大系数计算\\\\[9pt]");
@@ -137,7 +137,7 @@ namespace RalreLor
             // Example: l0/h=12, zeta1=zeta2=1, h0=460, e0=200 gives 1 + 144 × 460 / 260000 =
             // 1.255.
             double ETHA = 1.0 + Math.Pow(FAII, 2.0) * ZETA1 * ZETA * (double)h0 / (1300.0 * E0);
-            sw.WriteLine("$=1+\\frac{{1}}{{1300\\times{0,7:F1}/{1,7:F1}}}(\\frac{{{2,7}}}{{{3,4}}})^2\\times{4,5:F2}\\times{5,5:F2}={6,5:F3}$\\\\[9pt]", E0, h0, LH0, IH, ZETA1, ZETA, ETHA);
+            sw.WriteLine("$=1+\\frac{{1}}{{1300\\times{0,7:F1}/{1,7:F1} }}(\\frac{{{2,7}}}{{{3,4}}})^2\\times{4,5:F2}\\times{5,5:F2}={6,5:F3}$\\\\[9pt]", E0, h0, LH0, IH, ZETA1, ZETA, ETHA);
             m1.WriteLine(" η=1+1/{{1300×e0/h0}}×(l0/h)^2×ζ1×ζ2={0,5:F3}", ETHA);
             //（2）初步判定偏心受压类型
             sw.WriteLine("②大小偏心初步判定\\\\[9pt]");
@@ -198,7 +198,7 @@ namespace RalreLor
                         m1.WriteLine(" x<2a's取x=2a's={0,3}mm", IAB + IAB);
                         sw.WriteLine("$x<2a'_s$取$x=2a'_s={0,3}mm$\\\\[9pt]", IAB + IAB);
                         double M2 = FY0 * AS * ((double)(h0 - IAB)) / es1;
-                        sw.WriteLine("$N_u=\\frac{{f_{{sd}}A_s(h_0-a'_s)}}{{e'_s}}=\\frac{{{0,4:F0}\\times{1,8:F1}\\times({2,4}-{3,3})}}{{{4,8:F1}}}={5,12:F0}N$\\\\[9pt]", FY0, AS, h0, IAB, es1, M2);
+                        sw.WriteLine("$N_u=\\frac{{f_{{sd}}A_s(h_0-a'_s)}}{{e'_s}}=\\frac{{{0,4:F0}\\times{1,8:F1}\\times({2,4}-{3,3})}}{{{4,8:F1} }}={5,12:F0}N$\\\\[9pt]", FY0, AS, h0, IAB, es1, M2);
                         NDX2 = M2;
                     }
                     else
@@ -251,7 +251,7 @@ namespace RalreLor
             sw.WriteLine("$y'=\\frac{0.5bh^2+(\\alpha_{Es}-1)[A'_sa'_s+A_s(h-a_s)]}{A_0}$\\\\[9pt]");
             // y' is measured from the more compressed edge to the transformed centroid.
             double Y0 = (0.5 * (double)IB * (double)IH * (double)IH + (alpha - 1.0) * (ASB * IAB + AS * (double)(IH - IA))) / A0;
-            sw.WriteLine("$=\\frac{{0.5\\times{0,4}\\times{1,4}^2+({2,5:F3}-1)\\times[{3,8:F1}\\times{4,4}+{5,8:F1}\\times({6,4}-{7,3})]}}{{{8,12:F0}}}={9,8:F1}mm$\\\\[9pt]", IB, IH, alpha, ASB, IAB, AS, IH, IA, A0, Y0);
+            sw.WriteLine("$=\\frac{{0.5\\times{0,4}\\times{1,4}^2+({2,5:F3}-1)\\times[{3,8:F1}\\times{4,4}+{5,8:F1}\\times({6,4}-{7,3})]}}{{{8,12:F0} }}={9,8:F1}mm$\\\\[9pt]", IB, IH, alpha, ASB, IAB, AS, IH, IA, A0, Y0);
             m1.WriteLine(" y'={{0.5×b×h^2+(αEs-1)×[A's×a's+As×(h-as)]}}/A0={0,8:F1}mm", Y0);
             sw.WriteLine("构件截面受压较小边(或受拉边)至换算截面重心轴的距离\\\\[9pt]");
             double Y1 = (double)IH - Y0;
@@ -264,13 +264,13 @@ namespace RalreLor
             sw.WriteLine("截面核心距\\\\[9pt]");
             // Core distance: if eta·e0 stays within it, the section is taken as uncracked.
             double t = I0 / (A0 * Y0);
-            sw.WriteLine("$a=\\frac{{I_0}}{{A_0y'}}=\\frac{{{0,7:F2}\\times10^9}}{{{1,12:F0}\\times{2,7:F1}}}={3,8:F1}mm$\\\\[9pt]", I0 / 1000000000.0, A0, Y0, t);
+            sw.WriteLine("$a=\\frac{{I_0}}{{A_0y'}}=\\frac{{{0,7:F2}\\times10^9}}{{{1,12:F0}\\times{2,7:F1} }}={3,8:F1}mm$\\\\[9pt]", I0 / 1000000000.0, A0, Y0, t);
             m1.WriteLine(" 截面核心距a=I0/{{A0×y'}}={0,8:F1}mm", t);
             sw.WriteLine("轴向力作用点至混凝土截面重心轴的距离\\\\[9pt]");
             // This is the first-stage eccentricity in mm. ZD1 must be nonzero.
             double EN1 = XM1 * 1000.0 / ZD1;
             m1.WriteLine(" e=Md1/Nd1={0,7:F2}×10^3/{1,9:F2}={2,8:F1}mm", XM1, ZD1, EN1);
-            sw.WriteLine("$e=\\frac{{M_{{d1}}}}{{N_{{d1}}}}=\\frac{{{0,7:F2}\\times10^3}}{{{1,9:F2}}}={2,8:F1}mm$\\\\[9pt]", XM1, ZD1, EN1);
+            sw.WriteLine("$e=\\frac{{M_{{d1}}}}{{N_{{d1}}}}=\\frac{{{0,7:F2}\\times10^3}}{{{1,9:F2} }}={2,8:F1}mm$\\\\[9pt]", XM1, ZD1, EN1);
             sw.WriteLine("轴向力作用点至换算截面重心轴的距离\\\\[9pt]");
             // E0 is reused here. From this point it is measured to the transformed centroid, not
             // to the geometric centre.
@@ -333,7 +333,7 @@ namespace RalreLor
                 sw.WriteLine("开裂截面换算截面重心轴至截面受压边缘的距离\\\\[9pt]");
                 sw.WriteLine("$y'=\\frac{0.5bx^2_1+\\alpha_{Es}A'_sa'_s+(\\alpha_{Es}-1)A_sh_0}{A_{01}}$\\\\[9pt]");
                 double Y2 = (0.5 * (double)IB * x1 * x1 + alpha * ASB * IA + (alpha - 1.0) * AS * (double)(IH - IA)) / A02;
-                sw.WriteLine("$=\\frac{{0.5\\times{0,4}\\times{1,7:F1}^2+{2,5:F3}\\times{3,8:F1}\\times{4,4}+\\times({5,5:F3}-1)\\times{6,8:F1}\\times{7,4}}}{{{8,12:F0}}}={9,8:F1}mm$\\\\[9pt]", IB, x1, alpha, ASB, IA, alpha, AS, IH - IA, A02, Y2);
+                sw.WriteLine("$=\\frac{{0.5\\times{0,4}\\times{1,7:F1}^2+{2,5:F3}\\times{3,8:F1}\\times{4,4}+\\times({5,5:F3}-1)\\times{6,8:F1}\\times{7,4}}}{{{8,12:F0} }}={9,8:F1}mm$\\\\[9pt]", IB, x1, alpha, ASB, IA, alpha, AS, IH - IA, A02, Y2);
                 sw.WriteLine("开裂截面换算截面重心轴至受拉边缘的距离\\\\[9pt]");
                 double Y4 = (double)IH - Y2;
                 sw.WriteLine("$y=h-y'={0,4}-{1,8:F1}={2,8:F1}mm$\\\\[9pt]", IH, Y2, Y4);
@@ -352,7 +352,7 @@ namespace RalreLor
                 // ZD1 × 1000 converts kN to N, so the result is in MPa. The sign convention makes
                 // compression negative.
                 double FCONC = -1000.0 * ZD1 / A02 - 1000.0 * ETHA * ZD1 * E0 * Y2 / I01;
-                sw.WriteLine("$=-\\frac{{{0,12:F0}}}{{{1,9:F0}}}-{2,5:F3}\\times\\frac{{{3,12:F0}\\times{4,8:F1}\\times{5,8:F1}}}{{{6,7:F2}\\times10^9}}={7,7:F2}MPa$\\\\[9pt]", 1000.0 * ZD1, A02, ETHA, 1000.0 * ZD1, E0, Y2, I01 / 1000000000.0, FCONC);
+                sw.WriteLine("$=-\\frac{{{0,12:F0} }}{{{1,9:F0} }}-{2,5:F3}\\times\\frac{{{3,12:F0}\\times{4,8:F1}\\times{5,8:F1} }}{{{6,7:F2}\\times10^9}}={7,7:F2}MPa$\\\\[9pt]", 1000.0 * ZD1, A02, ETHA, 1000.0 * ZD1, E0, Y2, I01 / 1000000000.0, FCONC);
                 sw.WriteLine("原截面受压边缘混凝土压应变\\\\[9pt]");
                 double EPSC1 = FCONC / ec;
                 m1.WriteLine(" εc1=σc1/Ec={0,9:F2}/{1,9:F0}={2,9:F6}", FCONC, ec, EPSC1);
@@ -363,7 +363,7 @@ namespace RalreLor
                 // is compressive. Example: h=500, x1=200, eps_c1=-0.0004 gives 300/200 × 0.0004 =
                 // 0.0006. x1 must be nonzero.
                 double EPSp1 = (-1.0) * ((double)IH - x1) * EPSC1 / x1;
-                sw.WriteLine("$\\epsilon_{{p1}}=-\\frac{{h-x_1}}{{x_1}}\\epsilon_{{c1}}=-\\frac{{{0,4}-{1,9:F1}}}{{{2,9:F1}}}\\times({3,9:F6})={4,9:F6}$\\\\[9pt]", IH, x1, x1, EPSC1, EPSp1);
+                sw.WriteLine("$\\epsilon_{{p1}}=-\\frac{{h-x_1}}{{x_1}}\\epsilon_{{c1}}=-\\frac{{{0,4}-{1,9:F1} }}{{{2,9:F1} }}\\times({3,9:F6})={4,9:F6}$\\\\[9pt]", IH, x1, x1, EPSC1, EPSp1);
                 m1.WriteLine(" εp1=-εc1×{{h-x1}}/x1=-({0,9:F6})×({1,4}-{2,9:F1})/{3,9:F1}={4,9:F6}", EPSC1, IH, x1, x1, EPSp1);
                 sw.WriteLine("3)加固后承载力验算\\\\[9pt]");
                 // Example: 2 layers × 300 mm × 0.167 mm = 100.2 mm².
@@ -380,12 +380,12 @@ namespace RalreLor
                     // The two branches meet at nfEftf = 214000, where both give 0.5. Example: 2 ×
                     // 230000 × 0.167 = 76820, so km1 = 1 - 76820/428000 = 0.821.
                     km1 = 1.0 - x2 / 428000.0;
-                    sw.WriteLine("$n_fE_ft_f\\leq 214000,\\ k_{{m1}}=1-\\frac{{{0,9:F0}}}{{428000}}={1,5:F3}$\\\\[9pt]", x2, km1);
+                    sw.WriteLine("$n_fE_ft_f\\leq 214000,\\ k_{{m1}}=1-\\frac{{{0,9:F0} }}{{428000}}={1,5:F3}$\\\\[9pt]", x2, km1);
                 }
                 else
                 {
                     km1 = 1.0 - 107000.0 / x2;
-                    sw.WriteLine("$n_fE_ft_f>214000,\\ k_{{m1}}=1-\\frac{{107000}}{{{0,9:F0}}}={1,5:F3}$\\\\[9pt]", x2, km1);
+                    sw.WriteLine("$n_fE_ft_f>214000,\\ k_{{m1}}=1-\\frac{{107000}}{{{0,9:F0} }}={1,5:F3}$\\\\[9pt]", x2, km1);
                 }
                 double km21 = km1;
                 m1.Close();
@@ -402,7 +402,7 @@ namespace RalreLor
                 m1.WriteLine(" 纤维带强度折减因子取Km1, Km2较小值, 即Km={0,7:F3}", km21);
                 sw.WriteLine("纤维带强度折减因子取$\\kappa_{{m1}},\\ \\kappa_{{m2}}$较小值,\\ 即$\\kappa_m={0,7:F3}$\\\\[9pt]", km21);
                 double EPSfu = FFB / EF;
-                sw.WriteLine("$\\epsilon_{{fu}}=\\frac{{{0,7:F0}}}{{{1,9:F0}}}={2,8:F4}$\\\\[9pt]", FFB, EF, EPSfu);
+                sw.WriteLine("$\\epsilon_{{fu}}=\\frac{{{0,7:F0} }}{{{1,9:F0} }}={2,8:F4}$\\\\[9pt]", FFB, EF, EPSfu);
                 double EPSf = km21 * EPSfu;
                 sw.WriteLine("$[\\epsilon_f]=\\kappa_m\\epsilon_{{fu}}={0,7:F3}\\times{1,7:F4}={2,8:F6}$\\\\[9pt]", km21, EPSfu, EPSf);
 
@@ -449,7 +449,7 @@ namespace RalreLor
                 m1 = new StreamWriter(fs1);
                 // This is the fibre strain at the solved depth XJC. XJC must be nonzero.
                 double EPSf2 = 0.0033 * (xib * (double)IH - XJC) / XJC - EPSp1;
-                sw.WriteLine("$\\epsilon_{{f}}=\\frac{{\\beta h-x}}{{x}}\\epsilon_{{cu}}-\\epsilon_{{p1}}=\\frac{{{0,5:F2}\\times{1,4}-{2,8:F1}}}{{{3,8:F1}}}\\times0.0033-{4,8:F5}={5,8:F5}$\\\\[9pt]", xib, IH, XJC, XJC, EPSp1, EPSf2);
+                sw.WriteLine("$\\epsilon_{{f}}=\\frac{{\\beta h-x}}{{x}}\\epsilon_{{cu}}-\\epsilon_{{p1}}=\\frac{{{0,5:F2}\\times{1,4}-{2,8:F1} }}{{{3,8:F1} }}\\times0.0033-{4,8:F5}={5,8:F5}$\\\\[9pt]", xib, IH, XJC, XJC, EPSp1, EPSf2);
                 double sigmaf = 0.0;
                 // Fibre stress is limited to Ef × 0.007.
                 if (EPSf2 <= 0.007)

@@ -105,7 +105,7 @@ public class Sdbc304 {
         // 0.7854 is 0.25×3.1416, so this ratio matches the area formula printed just above.
         Y8 = ASB / (0.7854 * IH * IH);
         sw.WriteLine(" ρs=A's/(0.25πD^2)={0,7:F1}/(0.25×3.1416×{1,4}^2)={2,6:F4}", ASB, IH, Y8);
-        sw1.WriteLine("$\\rho_s=\\frac{{A'_s}}{{0.25\\pi D^2}}=\\frac{{{0,7:F1}}}{{0.25\\pi \\times{1,4}^2}}={2,6:F4}$\\\\[9pt]", ASB, IH, Y8);
+        sw1.WriteLine("$\\rho_s=\\frac{{A'_s}}{{0.25\\pi D^2}}=\\frac{{{0,7:F1} }}{{0.25\\pi \\times{1,4}^2}}={2,6:F4}$\\\\[9pt]", ASB, IH, Y8);
         Y1 = 0.95;
         sw1.WriteLine("有效约束系数：$k_c=0.95$\\\\[9pt]");
         sw.WriteLine(" kc=0.95");
@@ -118,7 +118,7 @@ public class Sdbc304 {
             sw.WriteLine(" A_cor=bh-(4-π)r^2={0,3}×{1,3}-(4-π)×{2,3}^2={3,11:F0}mm^2", IB,  IH,  IRS,  A1);
             Y8 = ASB / (IB * IH);
             sw.WriteLine(" ρs=A's/(bh)={0,7:F1}/({1,4}×{2,4})={3,6:F4}", ASB, IB,  IH,  Y8);
-            sw1.WriteLine("$\\rho_s=\\frac{{A'_s}}{{bh}}=\\frac{{{0,7:F1}}}{{{1,4}\\times{2,4}}}={3,6:F4}$\\\\[9pt]", ASB, IB,  IH,  Y8);
+            sw1.WriteLine("$\\rho_s=\\frac{{A'_s}}{{bh}}=\\frac{{{0,7:F1} }}{{{1,4}\\times{2,4}}}={3,6:F4}$\\\\[9pt]", ASB, IB,  IH,  Y8);
             // Confinement factor for a rectangle: larger flat sides lower it, and a bigger corner
             // radius raises it toward 1.
             Y1 = 1-(Math.Pow((IB-2* IRS), 2)+ Math.Pow((IH-2* IRS), 2))/(3* A1* (1-Y8));
@@ -133,12 +133,12 @@ public class Sdbc304 {
         // Fibre volume ratio for a circle, e.g. nf=2, tf=0.167, D=600 gives 4×2×0.167/600≈0.00223,
         // printed as 0.223%.
         P1 = 4 * NH * TF / IH;
-        sw1.WriteLine("$\\rho_f=\\frac{{4n_ft_f}}{{D}}=\\frac{{4\\times{0,2}\\times{1,5:F3}}}{{{2,4}}}={3,6:F3}\\%$\\\\[9pt]", NH, TF, IH, 100 * P1);
+        sw1.WriteLine("$\\rho_f=\\frac{{4n_ft_f}}{{D}}=\\frac{{4\\times{0,2}\\times{1,5:F3} }}{{{2,4}}}={3,6:F3}\\%$\\\\[9pt]", NH, TF, IH, 100 * P1);
         sw.WriteLine(" ρf=4n_f×t_f/D=4×{0,2}×{1,5:F3}/{2,4}={3,6:F3}%)", NH, TF, IH, 100 * P1);
     } else {
         // Rectangular ratio uses the full perimeter 2(b+h) over the reduced area Acor.
         P1 = 2 * NH * TF * (IB + IH) / A1;
-        sw1.WriteLine("$\\rho_f=\\frac{{2n_ft_f(b+h)}}{{A_{{cor}}}}=\\frac{{2\\times{0,2}\\times{1,5:F3}\\times({2,3}+{3,3})}}{{{4,11:F0}}}={5,6:F3}\\%$\\\\[9pt]", NH, TF, IB, IH, A1, 100 * P1);
+        sw1.WriteLine("$\\rho_f=\\frac{{2n_ft_f(b+h)}}{{A_{{cor}}}}=\\frac{{2\\times{0,2}\\times{1,5:F3}\\times({2,3}+{3,3})}}{{{4,11:F0} }}={5,6:F3}\\%$\\\\[9pt]", NH, TF, IB, IH, A1, 100 * P1);
         sw.WriteLine(" ρf=2n_f×t_f(b+h)/Acor=2×{0,2}×{1,5:F3}×({2,4}+{3,4})/{4,11:F0}={5,6:F3}%", NH, TF, IB, IH, A1, 100 * P1);
 
     }

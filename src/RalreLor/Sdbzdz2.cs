@@ -164,7 +164,7 @@ namespace RalreLor
             {
                 tp1.WriteLine("由CJJ/T239-2016式(5.2.3-1)\\\\[9pt]");
                 uab = (fs1 * AS1 - fs1b * AS1B) / (fcc * IB);
-                tp1.WriteLine(@"$x=\frac{{f_{{sd1}}A_{{s1}}-f'_{{sd1}}A'_{{s1}}}}{{f_{{cc}}b}}=\frac{{{0,4:F0}\times{1,7:F1}-{2,4:F0}\times{3,7:F1}}}{{{4,4:F1}\times{5,4}}}={6,7:F1}mm$\\[9pt]",
+                tp1.WriteLine(@"$x=\frac{{f_{{sd1}}A_{{s1}}-f'_{{sd1}}A'_{{s1}}}}{{f_{{cc}}b}}=\frac{{{0,4:F0}\times{1,7:F1}-{2,4:F0}\times{3,7:F1} }}{{{4,4:F1}\times{5,4}}}={6,7:F1}mm$\\[9pt]",
                                 fs1, AS1, fs1b, AS1B, fcc, IB, uab);
                 tp2.WriteLine(" x=(Fsd1×As1-F'sd1×A's1)/(Fcd×b)={0,7:F1}mm", uab);
                 if (uab <= uaa * af)
@@ -179,7 +179,7 @@ namespace RalreLor
                         tp1.WriteLine(@"且$x< 2a'_{{s1}}=2\times{0,3}={1,4}mm$\\[9pt]", IA2B, 2 * IA2B);
                         tp1.WriteLine("由CJJ/T239-2016式(5.2.3-5)重求$x$\\\\[9pt]");
                         uab = (fs1 * AS1) / (fcc * n);
-                        tp1.WriteLine(@"$x=\frac{{f_{{sd1}}A_{{s1}}}}{{f_{{cc}}b}}=\frac{{{0,4:F0}\times{1,7:F1}}}{{{2,4:F1}\times{3,4}}}={4,7:F1}mm$\\[9pt]",
+                        tp1.WriteLine(@"$x=\frac{{f_{{sd1}}A_{{s1}}}}{{f_{{cc}}b}}=\frac{{{0,4:F0}\times{1,7:F1} }}{{{2,4:F1}\times{3,4}}}={4,7:F1}mm$\\[9pt]",
                                         fs1, AS1, fcc, IB, uab);
                         tp2.WriteLine(" x=(Fsd1×As1)/(Fcd×b)={0,7:F1}mm", uab);
                         // uac is in N·mm. Dividing by 10^6 gives kN·m, e.g. 1.5e9 N·mm prints as
@@ -217,7 +217,7 @@ namespace RalreLor
                 tp1.WriteLine("由CJJ/T239-2016式(5.2.3-1)\\\\[9pt]");
                 // New compression steel enters with a factor of 0.9 on its design strength.
                 uab = (fs1 * AS1 - fs1b * AS1B - fs2b * AS2B * 0.9) / (fcc * IBF);
-                tp1.WriteLine(@"$x=\frac{{f_{{sd1}}A_{{s1}}-f'_{{sd1}}A'_{{s1}}-\alpha_sf'_{{sd2}}A'_{{s2}}}}{{f_{{cc}}b'_f}}=\frac{{{0,4:F0}\times{1,7:F1}-{2,4:F0}\times{3,7:F1}-0.9\times{4,4:F0}\times{5,7:F1}}}{{{6,5:F2}\times{7,5}}}={8,7:F1}mm$\\[9pt]",
+                tp1.WriteLine(@"$x=\frac{{f_{{sd1}}A_{{s1}}-f'_{{sd1}}A'_{{s1}}-\alpha_sf'_{{sd2}}A'_{{s2}}}}{{f_{{cc}}b'_f}}=\frac{{{0,4:F0}\times{1,7:F1}-{2,4:F0}\times{3,7:F1}-0.9\times{4,4:F0}\times{5,7:F1} }}{{{6,5:F2}\times{7,5}}}={8,7:F1}mm$\\[9pt]",
                                 fs1, AS1, fs1b, AS1B, fs2b, AS2B, fcc, IBF, uab);
                 tp2.WriteLine(" x=(Fsd1×As1-F'sd1×A's1)/(Fcc×B'f)={0,7:F1}mm", uab);
                 // When x lies within the strengthened flange depth, the flange width b'f carries
@@ -277,7 +277,7 @@ namespace RalreLor
                             // The original compression steel is left out of the recomputed x.
                             uab = (fs1 * AS1 - 0.9 * fs2b * AS2B) / (fcc * IBF);
                             tp2.WriteLine(" x=(Fsd1×As1-0.9*F'sd2×A's2)/(Fcc×B'f)={0,7:F1}mm", uab);
-                            tp1.WriteLine(@"$x=\frac{{f_{{sd1}}A_{{s1}}-\alpha_sf'_{{sd2}}A'_{{s2}}}}{{f_{{cc}}b'_f}}=\frac{{{0,4:F0}\times{1,7:F1}-0.9\times{2,4:F0}\times{3,7:F1}}}{{{4,5:F2}\times{5,5}}}={6,7:F1}mm$\\[9pt]",
+                            tp1.WriteLine(@"$x=\frac{{f_{{sd1}}A_{{s1}}-\alpha_sf'_{{sd2}}A'_{{s2}}}}{{f_{{cc}}b'_f}}=\frac{{{0,4:F0}\times{1,7:F1}-0.9\times{2,4:F0}\times{3,7:F1} }}{{{4,5:F2}\times{5,5}}}={6,7:F1}mm$\\[9pt]",
                                             fs1, AS1, fs2b, AS2B, fcc, IBF, uab);
                             if (uab < 2 * IA2B)
                             {

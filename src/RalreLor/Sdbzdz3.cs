@@ -159,7 +159,7 @@ namespace RalreLor
                         
                         X = (hor0 * AS1 + 0.9 * hor1 * AS2 - hor0 * AS1B - 0.9 * hor1 * AS2B) / (xdpfcc * B);//化简后无瑕疵。
 
-                        FSW9.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,7:F1}+0.9\\times{2,4:F0}\\times{3,7:F1}-{4,4:F0}\\times{5,7:F1}-0.9\\times{6,4:F0}\\times{7,7:F1}}}{{{8,5:F2}\\times{9,4}}}$\\\\[9pt]",
+                        FSW9.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,7:F1}+0.9\\times{2,4:F0}\\times{3,7:F1}-{4,4:F0}\\times{5,7:F1}-0.9\\times{6,4:F0}\\times{7,7:F1} }}{{{8,5:F2}\\times{9,4}}}$\\\\[9pt]",
                             hor0, AS1, hor1, AS2, hor0, AS1B, hor1, AS2B, xdpfcc, IB);
                         FSW9.WriteLine("\\indent$={0,7:F1}mm$\\\\[9pt]",X);
                 FSW8.WriteLine(" x=(Fsd1×As1+αs×Fsd2×As2-F'sd1×A's1-αs×F'sd2×A's2)/(Fcc×b)={0,7:F1}mm", X);
@@ -197,7 +197,7 @@ namespace RalreLor
                                 FSW9.WriteLine("且$2a'_{s2}\\leq x< 2(a'_{s1}+h'_c),\\ $由CJJ/T239-2016式(5.2.3-5)重求$x$\\\\[9pt]");
                                 FSW9.WriteLine("$x=\\frac{f_{sd1}A_{s1}+\\alpha_sf_{sd2}A_{s2}-\\alpha_sf'_{sd2}A'_{s2}}{f_{cc}b}$\\\\[9pt]");
                                 X = (hor0 * AS1 + 0.9 * hor1 * AS2 - 0.9 * hor1 * AS2B) / (xdpfcc * B);
-                                FSW9.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,7:F1}+0.9\\times{2,4:F0}\\times{3,7:F1}-0.9\\times{4,4:F0}\\times{5,7:F1}}}{{{6,5:F2}\\times{7,4}}}={8,7:F1}mm$\\\\[9pt]",
+                                FSW9.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,7:F1}+0.9\\times{2,4:F0}\\times{3,7:F1}-0.9\\times{4,4:F0}\\times{5,7:F1} }}{{{6,5:F2}\\times{7,4}}}={8,7:F1}mm$\\\\[9pt]",
                                     hor0, AS1, hor1, AS2, hor1, AS2B, xdpfcc, IB, X);
                         FSW8.WriteLine(" x=(Fsd1×As1+αs×Fsd2×As2-αs×F'sd2×A's2)/(Fcc×b)={0,7:F1}mm", X);
                                 FSW9.WriteLine("由CJJ/T239-2016式(5.2.3-6)求$\\gamma_0M_d$\\\\[9pt]");
@@ -256,7 +256,7 @@ namespace RalreLor
                         X = (hor0*AS1+0.9*hor1*AS2-hor0*AS1B-0.9*hor1*AS2B)/(xdpfcc*BF);//化简后无瑕疵。
                 FSW8.WriteLine(" x=[Fsd1×As1+αs×Fsd2×As2-F'sd1×A's1-αs×F'sd2×A's2]/(Fcd×b'f)={0,7:F1}mm", X);
                         FSW9.WriteLine("$x=\\frac{f_{sd1}A_{s1}+\\alpha_sf_{sd2}A_{s2}-f'_{sd1}A'_{s1}-\\alpha_sf'_{sd2}A'_{s2}}{f_{cc}b'_f}$\\\\[9pt]");
-                        FSW9.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,9:F1}+0.9\\times{2,4:F0}\\times{3,9:F1}-{4,4:F0}\\times{5,9:F1}-0.9\\times{6,4:F0}\\times{7,9:F1}}}{{{8,5:F2}\\times{9,4}}}$\\\\[9pt]",
+                        FSW9.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,9:F1}+0.9\\times{2,4:F0}\\times{3,9:F1}-{4,4:F0}\\times{5,9:F1}-0.9\\times{6,4:F0}\\times{7,9:F1} }}{{{8,5:F2}\\times{9,4}}}$\\\\[9pt]",
                             hor0, AS1, hor1, AS2, hor0, AS1B, hor1, AS2B, xdpfcc, IBF);
                         FSW9.WriteLine("\\indent$={0,6:F1}mm$\\\\[9pt]",X);
                         if (X > jif50)
@@ -270,7 +270,7 @@ namespace RalreLor
                     FSW8.WriteLine(" x=[Fsd1×As1+αs×Fsd2×As2-F'sd1×A's1-F'sd2×A's2-Fcc×(b'f-b)×h'f2]/(Fcc×b)={0,7:F1}mm", X);
                             FSW9.WriteLine("$x=\\frac{f_{sd1}A_{s1}+\\alpha_sf_{sd2}A_{s2}-f'_{sd1}A'_{s1}-\\alpha_sf'_{sd2}A'_{s2}-f_{cc}(b'_f-b)h'_{f2}}{f_{cc}b}$\\\\[9pt]");
 
-                            FSW9.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,7:F1}+0.9\\times{2,4:F0}\\times{3,7:F1}}}{{{4,5:F2}\\times{5,4}}}$\\\\[9pt]",
+                            FSW9.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,7:F1}+0.9\\times{2,4:F0}\\times{3,7:F1} }}{{{4,5:F2}\\times{5,4}}}$\\\\[9pt]",
                                 hor0, AS1, hor1, AS2, xdpfcc, IB);
                             FSW9.WriteLine("\\indent$-\\frac{{{0,4:F0}\\times{1,7:F1}+0.9\\times{2,4:F0}\\times{3,7:F1}+{4,5:F2}\\times({5,6}-{6,4})\\times{7,3}}}{{{8,5:F2}\\times{9,4}}}$\\\\[9pt]",
                                 hor0, AS1B, hor1, AS2B, xdpfcc, BF, IB, jif50, xdpfcc, IB);
@@ -304,7 +304,7 @@ namespace RalreLor
                             X = (hor0 * AS1 + 0.9 * hor1 * AS2 - 0.9 * hor1 * AS2B) / (xdpfcc * BF);
                             FSW8.WriteLine(" x=(f_{{sd1}}A_{{s1}}+αsf_{{sd2}}A_{{s2}}-αsf'_{{sd2}}A'_{{s2}})/(Fcc×b'f)={0,7:F1}mm", X);
                             FSW9.WriteLine("$x=\\frac{f_{sd1}A_{s1}+\\alpha_sf_{sd2}A_{s2}-\\alpha_sf'_{sd2}A'_{s2}}{f_{cc}b'_f}$\\\\[9pt]");
-                            FSW9.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,7:F1}+0.9\\times{2,4:F0}\\times{3,7:F1}-0.9\\times{4,4:F0}\\times{5,7:F1}}}{{{6,5:F2}\\times{7,6}}}={8,7:F1}mm$\\\\[9pt]",
+                            FSW9.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,7:F1}+0.9\\times{2,4:F0}\\times{3,7:F1}-0.9\\times{4,4:F0}\\times{5,7:F1} }}{{{6,5:F2}\\times{7,6}}}={8,7:F1}mm$\\\\[9pt]",
                                 hor0, AS1, hor1, AS2, hor1, AS2B, xdpfcc, BF, X);
                             if (X <= jif50)
                             {

@@ -283,7 +283,7 @@ namespace RalreLor
                         // Forces are in N and widths in mm, so x is in mm.
                         PXX = (PY * AP + FYD * AS - FYD * ASB) / (AHOF * PYED * IB);
                         sw.WriteLine("$x=\\frac{\\sigma_{con}A_p+f_{y0}A_{s0}-f'_{y0}A'_{s0}}{\\alpha_1f_{c0}b}$\\\\[9pt]");
-                        sw.WriteLine("$=\\frac{{{0,6:F1}\\times{1,7:F1}+{2,4:F0}\\times{3,7:F1}-{4,4:F0}\\times{5,7:F1}}}{{{6,4:F2}\\times{7,4:F1}\\times{8,4}}}={9,7:F1}mm$\\\\[9pt]",
+                        sw.WriteLine("$=\\frac{{{0,6:F1}\\times{1,7:F1}+{2,4:F0}\\times{3,7:F1}-{4,4:F0}\\times{5,7:F1} }}{{{6,4:F2}\\times{7,4:F1}\\times{8,4}}}={9,7:F1}mm$\\\\[9pt]",
                             PY, AP, FYD, AS, FYD, ASB, AHOF, PYED, IB, PXX);
                         if (ASB >= 0.01 && PXX <= 2.0 * IAB)
                         {
@@ -321,7 +321,7 @@ namespace RalreLor
                     {
                         PXX = (PY * AP + FYD * AS - FYD * ASB) / (AHOF * PYED * IBF);
                         sw.WriteLine("$x=\\frac{\\sigma_{con}A_p+f_{y0}A_{s0}-f'_{y0}A'_{s0}}{\\alpha_1f_{c0}b'_f}$\\\\[9pt]");
-                        sw.WriteLine("$=\\frac{{{0,6:F1}\\times{1,7:F1}+{2,4:F0}\\times{3,7:F1}-{4,4:F0}\\times{5,7:F1}}}{{{6,4:F2}\\times{7,4:F1}\\times{8,4}}}={9,7:F1}mm$\\\\[9pt]",
+                        sw.WriteLine("$=\\frac{{{0,6:F1}\\times{1,7:F1}+{2,4:F0}\\times{3,7:F1}-{4,4:F0}\\times{5,7:F1} }}{{{6,4:F2}\\times{7,4:F1}\\times{8,4}}}={9,7:F1}mm$\\\\[9pt]",
                           PY, AP, FYD, AS, FYD, ASB, AHOF, PYED, IBF, PXX);
                         if (ASB > 0.01 && PXX < 2.0 * IAB)
                         {
@@ -494,10 +494,10 @@ namespace RalreLor
                 // These comparisons are strict. A load of exactly 0.005 matches none of the four
                 // branches, so MU keeps the 0 set above. The increment calls earlier test with >=
                 // 0.005, so an increment computed at exactly 0.005 is not added here.
-                if (XMQ > 0.005 && PLD < 0.005) { MU = PY1 + 1000.0 * PP / AP; sw2.WriteLine( " σp+△Nq/Ap={0,6:F1}+{1,12:F1}/{2,7:F1}={3,7:F1}N/mm^2", PY1, 1000.0 * PP, AP, MU); sw.WriteLine("$\\sigma_p+\\frac{{\\Delta N_q}}{{A_p}}={0,6:F1}+\\frac{{{1,12:F1}}}{{{2,7:F1}}}={3,7:F1}N/mm^2$\\\\[9pt]", PY1, 1000.0 * PP, AP, MU); }
-                else if (XMQ < 0.005 && PLD > 0.005) { MU = PY1 + 1000.0 * PN / AP; sw2.WriteLine( " σp+△Np/Ap={0,6:F1}+{1,19:F1}/{2,7:F1}={3,19:F1}N/mm^2", PY1, 1000.0 * PN, AP, MU); sw.WriteLine("$\\sigma_p+\\frac{{\\Delta N_p}}{{A_p}}={0,6:F1}+\\frac{{{1,19:F1}}}{{{2,7:F1}}}={3,19:F1}N/mm^2$\\\\[9pt]", PY1, 1000.0 * PN, AP, MU); }
-                else if(XMQ > 0.005 && PLD > 0.005) { MU = PY1 + 1000.0 * PP / AP + 1000.0 * PN / AP; sw2.WriteLine( " σp+△Nq/Ap+△Np/Ap={0,6:F1}+{1,12:F1}/{2,7:F1}+{3,7:F1}/{4,7:F1}={5,7:F1}N/mm^2", PY1, 1000.0 * PP, AP, 1000.0 * PN, AP, MU); sw.WriteLine("$\\sigma_p+\\frac{{\\Delta N_q}}{{A_p}}+\\frac{{\\Delta N_p}}{{A_p}}={0,6:F1}+\\frac{{{1,12:F1}}}{{{2,7:F1}}}+\\frac{{{3,12:F1}}}{{{4,7:F1}}}={5,7:F1}N/mm^2$\\\\[9pt]", PY1, 1000.0 * PP, AP, 1000.0 * PN, AP, MU); }
-                else if(XMQ < 0.005 && PLD < 0.005) { MU = PY1; sw2.WriteLine( " σp+△Np/Ap={0,6:F1}+0/{1,7:F1}={2,7:F1}N/mm^2", PY1, AP, MU); sw.WriteLine("$\\sigma_p+\\frac{{\\Delta N_p}}{{A_p}}={0,6:F1}+\\frac{{0}}{{{1,7:F1}}}={2,7:F1}N/mm^2$\\\\[9pt]", PY1, AP, MU); }
+                if (XMQ > 0.005 && PLD < 0.005) { MU = PY1 + 1000.0 * PP / AP; sw2.WriteLine( " σp+△Nq/Ap={0,6:F1}+{1,12:F1}/{2,7:F1}={3,7:F1}N/mm^2", PY1, 1000.0 * PP, AP, MU); sw.WriteLine("$\\sigma_p+\\frac{{\\Delta N_q}}{{A_p}}={0,6:F1}+\\frac{{{1,12:F1} }}{{{2,7:F1} }}={3,7:F1}N/mm^2$\\\\[9pt]", PY1, 1000.0 * PP, AP, MU); }
+                else if (XMQ < 0.005 && PLD > 0.005) { MU = PY1 + 1000.0 * PN / AP; sw2.WriteLine( " σp+△Np/Ap={0,6:F1}+{1,19:F1}/{2,7:F1}={3,19:F1}N/mm^2", PY1, 1000.0 * PN, AP, MU); sw.WriteLine("$\\sigma_p+\\frac{{\\Delta N_p}}{{A_p}}={0,6:F1}+\\frac{{{1,19:F1} }}{{{2,7:F1} }}={3,19:F1}N/mm^2$\\\\[9pt]", PY1, 1000.0 * PN, AP, MU); }
+                else if(XMQ > 0.005 && PLD > 0.005) { MU = PY1 + 1000.0 * PP / AP + 1000.0 * PN / AP; sw2.WriteLine( " σp+△Nq/Ap+△Np/Ap={0,6:F1}+{1,12:F1}/{2,7:F1}+{3,7:F1}/{4,7:F1}={5,7:F1}N/mm^2", PY1, 1000.0 * PP, AP, 1000.0 * PN, AP, MU); sw.WriteLine("$\\sigma_p+\\frac{{\\Delta N_q}}{{A_p}}+\\frac{{\\Delta N_p}}{{A_p}}={0,6:F1}+\\frac{{{1,12:F1} }}{{{2,7:F1} }}+\\frac{{{3,12:F1} }}{{{4,7:F1} }}={5,7:F1}N/mm^2$\\\\[9pt]", PY1, 1000.0 * PP, AP, 1000.0 * PN, AP, MU); }
+                else if(XMQ < 0.005 && PLD < 0.005) { MU = PY1; sw2.WriteLine( " σp+△Np/Ap={0,6:F1}+0/{1,7:F1}={2,7:F1}N/mm^2", PY1, AP, MU); sw.WriteLine("$\\sigma_p+\\frac{{\\Delta N_p}}{{A_p}}={0,6:F1}+\\frac{{0}}{{{1,7:F1} }}={2,7:F1}N/mm^2$\\\\[9pt]", PY1, AP, MU); }
 
                 // σp plus the load increment must not exceed σcon; failing this stops the check.
                 if (MU <= PY) { sw.WriteLine("$\\sigma_p+\\frac{{\\Delta N_q}}{{A_p}}\\leq \\sigma_{{con}}={0,6:F1}N/mm^2$满足要求\\\\[9pt]", PY); sw2.WriteLine( "  σp+△Nq/Ap≤σcon"); }
@@ -536,14 +536,14 @@ namespace RalreLor
                         // first-type T, 2 second-type T.
                         M = 0;
                         PXX = (Q + FYD * AS - FYD * ASB) / (AHOF * PYED * IB);
-                        sw.WriteLine("$x=\\frac{{N+f_yA_s-f'_yA'_s}}{{\\alpha_1f_cb}}=\\frac{{{0,9:F0}+{1,4:F0}\\times{2,7:F1}-{3,4:F0}\\times{4,7:F1}}}{{{5,4:F2}\\times{6,4:F1}\\times{7,4}}}={8,7:F1}mm$\\\\[9pt]",
+                        sw.WriteLine("$x=\\frac{{N+f_yA_s-f'_yA'_s}}{{\\alpha_1f_cb}}=\\frac{{{0,9:F0}+{1,4:F0}\\times{2,7:F1}-{3,4:F0}\\times{4,7:F1} }}{{{5,4:F2}\\times{6,4:F1}\\times{7,4}}}={8,7:F1}mm$\\\\[9pt]",
                            Q, FYD, AS, FYD, ASB, AHOF, PYED, IB, PXX);
                     }
                     else
                     {
                         M = 1;
                         PXX = (Q + FYD * AS - FYD * ASB) / (AHOF * PYED * IBF);
-                        sw.WriteLine("$x=\\frac{{N+f_yA_s-f'_yA'_s}}{{\\alpha_1f_cb'_f}}=\\frac{{{0,9:F0}+{1,4:F0}\\times{2,7:F1}-{3,4:F0}\\times{4,7:F1}}}{{{5,4:F2}\\times{6,4:F1}\\times{7,4}}}={8,7:F1}mm$\\\\[9pt]",
+                        sw.WriteLine("$x=\\frac{{N+f_yA_s-f'_yA'_s}}{{\\alpha_1f_cb'_f}}=\\frac{{{0,9:F0}+{1,4:F0}\\times{2,7:F1}-{3,4:F0}\\times{4,7:F1} }}{{{5,4:F2}\\times{6,4:F1}\\times{7,4}}}={8,7:F1}mm$\\\\[9pt]",
                             Q, FYD, AS, FYD, ASB, AHOF, PYED, IBF, PXX);
                         if (PXX > IHF)
                         {
@@ -572,7 +572,7 @@ namespace RalreLor
                     sw.WriteLine("纵向力作用点至受拉钢筋中心距离\\\\[5pt]");
                     // e0 = Mp/N, in mm. From here PPP is reused as e and AMU1 as N·e in N·mm;
                     // neither earlier meaning is read again.
-                    PFX = 1e6 * AMU1 / Q; sw.WriteLine("$e_0=\\frac{{M_p}}{{N}}=\\frac{{{0,12:F3}\\times10^6}}{{{1,9:F0}}}={2,12:F1}mm,\\ e_a=0$\\\\[9pt]", AMU1, Q, PFX);
+                    PFX = 1e6 * AMU1 / Q; sw.WriteLine("$e_0=\\frac{{M_p}}{{N}}=\\frac{{{0,12:F3}\\times10^6}}{{{1,9:F0} }}={2,12:F1}mm,\\ e_a=0$\\\\[9pt]", AMU1, Q, PFX);
                     PPP = PFX + IH / 2 - IA; sw.WriteLine("$e=e_0+h/2-a={0,12:F1}+{1,4}/2-{2,3}={3,12:F1}mm$\\\\[9pt]", PFX, IH, IA, PPP);
                     sw.WriteLine("验算正截面承载力：\\\\[5pt]");
                     AMU1 = Q * PPP; sw.WriteLine("$Ne={0,12:F0}\\times{1,12:F1}={2,12:F2}\\times10^6N\\bullet m$\\\\[9pt]", Q, PPP, AMU1 / 1e6);
@@ -647,7 +647,7 @@ namespace RalreLor
                     PP = 5.0 * XM0 * 1e-3 * LH0 * LH0 / (24.0 * YONGY0);
                     sw.WriteLine("加固前简支梁在原荷载标准值作用下跨中挠度($B_1=0.5E_cI_0$)\\\\[9pt]");
                     sw2.WriteLine( " 加固前简支梁在原荷载标准值作用下跨中挠度(B1=0.5E_cI_0),f1={0,6:F2}mm", PP);
-                    sw.WriteLine("$f_1=\\frac{{5M_0l^2}}{{48B_1}}=\\frac{{5\\times{0,9:F2}\\times{1,5}^2}}{{48\\times0.5\\times{2,15:F1}}}={3,6:F2}mm$\\\\[9pt]",
+                    sw.WriteLine("$f_1=\\frac{{5M_0l^2}}{{48B_1}}=\\frac{{5\\times{0,9:F2}\\times{1,5}^2}}{{48\\times0.5\\times{2,15:F1} }}={3,6:F2}mm$\\\\[9pt]",
                         XM0, LH0, YONGY0, PP);
                 }
                 else
@@ -657,7 +657,7 @@ namespace RalreLor
                     PP = 5.0 * XM0 * 1e-3 * LH0 * LH0 / (48.0 * 0.35 * YONGY0);
                     sw.WriteLine("加固前简支梁在原荷载标准值作用下跨中挠度($B_1=0.35E_cI_0$)\\\\[9pt]");
                     sw2.WriteLine( " 加固前简支梁在原荷载标准值作用下跨中挠度(B1=0.35E_cI_0),f1={0,6:F2}mm", PP);
-                    sw.WriteLine("$f_1=\\frac{{5M_0l^2}}{{48B_1}}=\\frac{{5\\times{0,9:F2}\\times{1,5}^2}}{{48\\times0.35\\times{2,15:F1}}}={3,6:F2}mm$\\\\[9pt]",
+                    sw.WriteLine("$f_1=\\frac{{5M_0l^2}}{{48B_1}}=\\frac{{5\\times{0,9:F2}\\times{1,5}^2}}{{48\\times0.35\\times{2,15:F1} }}={3,6:F2}mm$\\\\[9pt]",
                         XM0, LH0, YONGY0, PP);
                 }
                 if (KS == 1)
@@ -720,7 +720,7 @@ namespace RalreLor
                 {
                     sw.WriteLine("新增集中荷载标准值作用对梁产生的弯矩\\\\[5pt]");
                     // This is Pl/(4 × 1.5). ΔP=20 kN over l0=6000 gives 20×6/6 = 20 kN·m.
-                    AMU1 = PLD * LH0 * 1e-3 / 6.0; sw.WriteLine("$M_{{k2}}=\\frac{{\\Delta Pl}}{{4\\gamma_Q}}=\\frac{{{0,7:F2}\\times{1,5:F2}}}{{4\\times 1.5}}={2,9:F2}kN\\bullet m$\\\\[9pt]", PLD, 1e-3 * LH0, AMU1);
+                    AMU1 = PLD * LH0 * 1e-3 / 6.0; sw.WriteLine("$M_{{k2}}=\\frac{{\\Delta Pl}}{{4\\gamma_Q}}=\\frac{{{0,7:F2}\\times{1,5:F2} }}{{4\\times 1.5}}={2,9:F2}kN\\bullet m$\\\\[9pt]", PLD, 1e-3 * LH0, AMU1);
                     sw.WriteLine("加固结束后，在新增集中荷载作用下梁产生的挠度($B_2=B_p$)\\\\[9pt]");
                     // 9e9 is 12 × 0.75 × 1e9, for M·l²/(12B2).
                     YP2 = AMU1 * 1e6 * LH0 * LH0 / (9e9 * YONGY0); sw.WriteLine("$f_2=\\frac{{M_{{k2}}l^2}}{{12B_2}}=\\frac{{{0,7:F2}\\times10^6\\times{1,5}^2}}{{12\\times0.75\\times{2,15:F1}\\times10^9}}={3,6:F2}mm$\\\\[9pt]", AMU1, LH0, YONGY0, YP2);
@@ -729,7 +729,7 @@ namespace RalreLor
                 else if (XMQ >= 0.001 && PLD >= 0.01)
                 {
                     sw.WriteLine("新增均布和集中荷载作用对梁产生的弯矩\\\\[5pt]");
-                    AMU1 = XMQ * LH0 * LH0 * 1e-6 / 12.0 + PLD * LH0 * 1e-3 / 6.0; sw.WriteLine("$M_{{k2}}=\\frac{{\\Delta ql^2}}{{\\gamma_Q8}}+\\frac{{\\Delta Pl}}{{\\gamma_Q4}}=\\frac{{{0,7:F2}\\times{1,5:F2}^2}}{{1.5\\times 8}}+\\frac{{{2,7:F2}\\times{3,5:F2}}}{{1.5\\times 4}}={4,9:F2}kN\\bullet m$\\\\[9pt]", XMQ, 1e-3 * LH0, PLD, 1e-3 * LH0, AMU1);
+                    AMU1 = XMQ * LH0 * LH0 * 1e-6 / 12.0 + PLD * LH0 * 1e-3 / 6.0; sw.WriteLine("$M_{{k2}}=\\frac{{\\Delta ql^2}}{{\\gamma_Q8}}+\\frac{{\\Delta Pl}}{{\\gamma_Q4}}=\\frac{{{0,7:F2}\\times{1,5:F2}^2}}{{1.5\\times 8}}+\\frac{{{2,7:F2}\\times{3,5:F2} }}{{1.5\\times 4}}={4,9:F2}kN\\bullet m$\\\\[9pt]", XMQ, 1e-3 * LH0, PLD, 1e-3 * LH0, AMU1);
                     sw.WriteLine("加固结束后，在新增均布和集中荷载作用下梁产生的挠度($B_2=B_p$)\\\\[9pt]");
                     AMU1 = XMQ * LH0 * LH0 * 1e-6 / 8.0; XMP = PLD * LH0 * 1e-3 / 4.0; YP2 = 5.0 * AMU1 * 1e6 * LH0 * LH0 / (36e9 * YONGY0) + XMP * 1e6 * LH0 * LH0 / (9e9 * YONGY0);
                     sw.WriteLine("$f_2=\\frac{5M_{k2q}l^2}{48B_2}+\\frac{M_{k2P}l^2}{12B_2}$\\\\[9pt]");

@@ -187,7 +187,7 @@ namespace RalreLor
             // H1·0.001 turns mm into m, so Δ1p comes out in m. Positive ω2 and H1 give a negative
             // Δ1p and therefore a positive ΔNp.
             deltp = -omega2 * H1 / ECI0 * 0.001;
-            sw.WriteLine("$\\Delta_{{1p}}=\\frac{{-\\omega_2e_p}}{{E_cI_0}}=\\frac{{-{0,12:F1}\\times{1,6:F3}}}{{{2,12:F1}}}={3,17:F4}\\times10^{{-3}}m$\\\\[9pt]",
+            sw.WriteLine("$\\Delta_{{1p}}=\\frac{{-\\omega_2e_p}}{{E_cI_0}}=\\frac{{-{0,12:F1}\\times{1,6:F3} }}{{{2,12:F1} }}={3,17:F4}\\times10^{{-3}}m$\\\\[9pt]",
                         omega2, (H1 * 0.001), ECI0, deltp * 1000);
             // This call has no format arguments, so the braces print literally. If arguments are
             // added, every LaTeX brace must be doubled as in the other lines.
@@ -197,7 +197,7 @@ namespace RalreLor
             // axial flexibility, each scaled by 10⁶ when converting mm, MPa and mm² to m and kN.
             // The 1000.0 and 0.001 in the last term combine to L2·10⁶/(EP·AP).
             deltap1 = 0.001 * H1 * H1 * L2 / ECI0 + L2 / (EC * A0) + L2 * 1000.0 / (EP * 0.001 * AP);
-            sw.WriteLine("$=\\frac{{{0,6:F3}^2\\times{1,5:F2}}}{{{2,12:F1}}}+\\frac{{{3,5:F2}}}{{{4,12:F0}\\times10^3\\times{5,9:F6}}}+\\frac{{{6,5:F2}}}{{{7,12:F0}\\times10^3\\times{8,9:F6}}}$\\\\[9pt]",
+            sw.WriteLine("$=\\frac{{{0,6:F3}^2\\times{1,5:F2} }}{{{2,12:F1} }}+\\frac{{{3,5:F2} }}{{{4,12:F0}\\times10^3\\times{5,9:F6} }}+\\frac{{{6,5:F2} }}{{{7,12:F0}\\times10^3\\times{8,9:F6} }}$\\\\[9pt]",
                         H1 * 0.001, L2 * 0.001, ECI0,
                         L2 * 0.001, EC, A0,
                         L2 * 0.001, EP, AP / 1000000.0);
@@ -247,14 +247,14 @@ namespace RalreLor
             // Math.Cos works in radians, so ALF must be in radians. The report prints ALF as
             // given.
             deltp = -omega2 * (H1 / 1000) * Math.Cos(ALF) / ECI0;
-            sw.WriteLine("自由项\\ $\\Delta_{{1p}}=\\frac{{-\\omega_2e_p}}{{E_cI_0}}cos\\alpha=\\frac{{-{0,9:F2}\\times{1,6:F3}}}{{{2,12:F1}}}cos({3,6:F3})={4,17:F4}\\times10^{{-3}}m$\\\\[9pt]",
+            sw.WriteLine("自由项\\ $\\Delta_{{1p}}=\\frac{{-\\omega_2e_p}}{{E_cI_0}}cos\\alpha=\\frac{{-{0,9:F2}\\times{1,6:F3} }}{{{2,12:F1} }}cos({3,6:F3})={4,17:F4}\\times10^{{-3}}m$\\\\[9pt]",
                        omega2, (H1 / 1000), ECI0, ALF, (deltp * 1000));
 
             sw.WriteLine("$\\delta_{11}=\\frac{e^2_plcos^2\\alpha}{E_cI_0}+\\frac{lcos^2\\alpha}{E_cA_0}+\\frac{lcos^2\\alpha}{E_pA_p}$\\\\[9pt]");
             // Uses the same units as DELTAP, with L2 replaced by LH0 and the sum scaled by cos² α.
             // ALF=0 gives DELTAP's δ11 with L2=LH0.
             deltap1 = (0.001 * H1 * H1 * LH0 / ECI0 + LH0 / (EC * A0) + LH0 * 1000.0 / (EP * 0.001 * AP)) * Math.Cos(ALF) * Math.Cos(ALF);
-            sw.WriteLine("$=\\frac{{{0,6:F3}^2\\times{1,5:F2}cos^2({2,6:F3})}}{{{3,12:F1}}}+\\frac{{{4,5:F2}cos^2({5,6:F3})}}{{{6,12:F0}\\times10^3\\times{7,9:F6}}}+\\frac{{{8,5:F2}cos^2({9,6:F3})}}{{{10,12:F0}\\times10^3\\times{11,9:F6}}}$\\\\[9pt]",
+            sw.WriteLine("$=\\frac{{{0,6:F3}^2\\times{1,5:F2}cos^2({2,6:F3})}}{{{3,12:F1} }}+\\frac{{{4,5:F2}cos^2({5,6:F3})}}{{{6,12:F0}\\times10^3\\times{7,9:F6} }}+\\frac{{{8,5:F2}cos^2({9,6:F3})}}{{{10,12:F0}\\times10^3\\times{11,9:F6} }}$\\\\[9pt]",
                         H1 / 1000, (LH0 / 1000.0), ALF, ECI0,
                         (LH0 / 1000.0), ALF, EC, A0,
                         (LH0 / 1000.0), ALF, EP, (AP / (1000000.0)));
@@ -316,13 +316,13 @@ namespace RalreLor
             }
 
             deltp = -omega2 * H1 / ECI0 * 0.001;
-            sw.WriteLine("$\\Delta_{{1p}}=\\frac{{-\\omega_2e_p}}{{E_cI_0}}=\\frac{{-{0,12:F1}\\times{1,6:F3}}}{{{2,12:F1}}}={3,17:F4}\\times10^{{-3}}m$\\\\[9pt]",
+            sw.WriteLine("$\\Delta_{{1p}}=\\frac{{-\\omega_2e_p}}{{E_cI_0}}=\\frac{{-{0,12:F1}\\times{1,6:F3} }}{{{2,12:F1} }}={3,17:F4}\\times10^{{-3}}m$\\\\[9pt]",
                         omega2, (H1 * 0.001), ECI0, deltp * 1000);
             sw.WriteLine("$\\delta_{11}=\\frac{e^2_pl_2}{E_cI_0}+\\frac{l_2}{E_cA_0}+\\frac{l_2}{E_pA_p}$\\\\[9pt]");
 
             // δ11 uses L2 while ω2 uses LH0, so the two lengths need not match.
             deltap1 = 0.001 * H1 * H1 * L2 / ECI0 + L2 / (EC * A0) + L2 * 1000.0 / (EP * 0.001 * AP);
-            sw.WriteLine("$=\\frac{{{0,6:F3}^2\\times{1,5:F2}}}{{{2,12:F1}}}+\\frac{{{3,5:F2}}}{{{4,12:F0}\\times10^3\\times{5,9:F6}}}+\\frac{{{6,5:F2}}}{{{7,12:F0}\\times10^3\\times{8,9:F6}}}$\\\\[9pt]",
+            sw.WriteLine("$=\\frac{{{0,6:F3}^2\\times{1,5:F2} }}{{{2,12:F1} }}+\\frac{{{3,5:F2} }}{{{4,12:F0}\\times10^3\\times{5,9:F6} }}+\\frac{{{6,5:F2} }}{{{7,12:F0}\\times10^3\\times{8,9:F6} }}$\\\\[9pt]",
                         H1 * 0.001, L2 * 0.001, ECI0,
                         L2 * 0.001, EC, A0,
                         L2 * 0.001, EP, AP / 1000000.0);
@@ -365,12 +365,12 @@ namespace RalreLor
             sw.WriteLine("\\omega_2=5\\Delta ql^3/96=5\\times{0,7:F2}\\times{1,9:F2}^3/96={2,9:F2}kN\\bullet m^2$\\\\[5pt]",
                         XMQ, (LH0 / 1000.0), omega2);
             deltp = -omega2 * (H1 / 1000) * Math.Cos(ALF) / ECI0;
-            sw.WriteLine("自由项\\ $\\Delta_{{1p}}=\\frac{{-\\omega_2e_p}}{{E_cI_0}}cos\\alpha=\\frac{{-{0,9:F2}\\times{1,6:F3}}}{{{2,12:F1}}}cos({3,6:F3})={4,17:F4}\\times10^{{-3}}m$\\\\[9pt]",
+            sw.WriteLine("自由项\\ $\\Delta_{{1p}}=\\frac{{-\\omega_2e_p}}{{E_cI_0}}cos\\alpha=\\frac{{-{0,9:F2}\\times{1,6:F3} }}{{{2,12:F1} }}cos({3,6:F3})={4,17:F4}\\times10^{{-3}}m$\\\\[9pt]",
                        omega2, (H1 / 1000), ECI0, ALF, (deltp * 1000));
             sw.WriteLine("预应力筋为跨中单支点，主变位系数为：\\\\[5pt]");
             sw.WriteLine("$\\delta_{11}=\\frac{e^2_plcos^2\\alpha}{E_cI_0}+\\frac{lcos^2\\alpha}{E_cA_0}+\\frac{lcos^2\\alpha}{E_pA_p}$\\\\[9pt]");
             deltap1 = (0.001 * H1 * H1 * LH0 / ECI0 + LH0 / (EC * A0) + LH0 * 1000.0 / (EP * 0.001 * AP)) * Math.Cos(ALF) * Math.Cos(ALF);
-            sw.WriteLine("$=\\frac{{{0,6:F3}^2\\times{1,5:F2}cos^2({2,6:F3})}}{{{3,12:F1}}}+\\frac{{{4,5:F2}cos^2({5,6:F3})}}{{{6,12:F0}\\times10^3\\times{7,9:F6}}}+\\frac{{{8,5:F2}cos^2({9,6:F3})}}{{{10,12:F0}\\times10^3\\times{11,9:F6}}}$\\\\[9pt]",
+            sw.WriteLine("$=\\frac{{{0,6:F3}^2\\times{1,5:F2}cos^2({2,6:F3})}}{{{3,12:F1} }}+\\frac{{{4,5:F2}cos^2({5,6:F3})}}{{{6,12:F0}\\times10^3\\times{7,9:F6} }}+\\frac{{{8,5:F2}cos^2({9,6:F3})}}{{{10,12:F0}\\times10^3\\times{11,9:F6} }}$\\\\[9pt]",
                         H1 / 1000, (LH0 / 1000.0), ALF, ECI0,
                         (LH0 / 1000.0), ALF, EC, A0,
                         (LH0 / 1000.0), ALF, EP, (AP / (1000000.0)));

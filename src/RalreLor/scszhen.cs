@@ -229,7 +229,7 @@ namespace RalreLor
                     // by 1000 for kN.
                     double PU = FY * AS * (HCH - IA) / ESED;
                     
-                    swstex.WriteLine("$N_u=\\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\\frac{{{0,4:F0}\\times{1,9:F1}\\times({2,4}-{3,3})}}{{{4,7:F1}}}={5,12:F2}kN$\\\\[9pt]", FY, AS, IH - IA, IA, (double)ESED, PU / 1000.0);
+                    swstex.WriteLine("$N_u=\\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\\frac{{{0,4:F0}\\times{1,9:F1}\\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,12:F2}kN$\\\\[9pt]", FY, AS, IH - IA, IA, (double)ESED, PU / 1000.0);
 
                     swstexzh.WriteLine(" Nu={0,12:F2}kN", PU / 1000.0);
                     slineb = string.Format("x={0,7:F1}mm, Nu={1,12:F2}kN", ES2, PU / 1000.0);
@@ -271,13 +271,13 @@ namespace RalreLor
 
                         ES = (1.0 - (FY * AS / ((CMAX3 - CMAX1) * ALPHA1 * FCD0 * B * H))) * ES22 - HCH;
 
-                        swstex.WriteLine("\\indent$=(1-\\frac{{1}}{{{0,5:F3}-{1,4:F2}}}\\frac{{{2,4:F0}\\times{3,9:F1}}}{{{4,4:F2}\\times{5,4:F1}H\\times{6,4}\\times{7,4}}}){8,6:F1}-{9,4}={10,6:F1}$\\\\[9pt]",
+                        swstex.WriteLine("\\indent$=(1-\\frac{{1}}{{{0,5:F3}-{1,4:F2} }}\\frac{{{2,4:F0}\\times{3,9:F1} }}{{{4,4:F2}\\times{5,4:F1}H\\times{6,4}\\times{7,4}}}){8,6:F1}-{9,4}={10,6:F1}$\\\\[9pt]",
                              CMAX2, ALPHA2, FY, AS, ALPHA1, FCD0, B, H, ES22, IH - IA, (double)ES);
                         swstex.WriteLine("$C=\\frac{1}{\\alpha_1f_{c0}b}(\\frac{\\beta_1}{\\xi_b-\\beta_1}f_yA_se+f'_yA'_se')$\\\\[9pt]");
 
                         CC = (CMAX1 * FY * AS * ES22 / (CMAX2 - ALPHA2) + FY * ASB * ESED) / (ALPHA1 * FCD0 * B);
 
-                        swstex.WriteLine("\\indent$=\\frac{{{0,4:F0}}}{{{1,4:F2}\\times{2,4:F1}\\times{3,4}}}(\\frac{{{4,4:F2}}}{{{5,5:F3}-{6,4:F2}}}{7,9:F1}\\times{8,6:F1}+{9,9:F1}\\times{10,6:F1})={11,9:F0}$\\\\[9pt]",
+                        swstex.WriteLine("\\indent$=\\frac{{{0,4:F0} }}{{{1,4:F2}\\times{2,4:F1}\\times{3,4}}}(\\frac{{{4,4:F2} }}{{{5,5:F3}-{6,4:F2} }}{7,9:F1}\\times{8,6:F1}+{9,9:F1}\\times{10,6:F1})={11,9:F0}$\\\\[9pt]",
                              FY, ALPHA1, FCD0, B, ALPHA2, CMAX2, CMAX1, AS, ES22, ASB, ESED, (double)CC);
 
                         // The equation here is 0.5x² + Bx + C = 0, so the quadratic formula
@@ -300,7 +300,7 @@ namespace RalreLor
 
                             double PU = (ALPHA1 * FCD0 * B * ES2a * (HCH - 0.5 * ES2a) + FY * ASB * (HCH - IA)) / ES22;
 
-                            swstex.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,6:F1}\\times({4,4}-0.5\\times{5,6:F1})+{6,4:F0}\\times{7,9:F1}\\times({8,4}-{9,3})}}{{{10,7:F1}}}$\\\\[9pt]",
+                            swstex.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,6:F1}\\times({4,4}-0.5\\times{5,6:F1})+{6,4:F0}\\times{7,9:F1}\\times({8,4}-{9,3})}}{{{10,7:F1} }}$\\\\[9pt]",
                                  ALPHA1, FCD0, B, ES2a, IH - IA, ES2a, FY, ASB, IH - IA, IA, ES22);
                             swstex.WriteLine("\\indent$={0,8:F2}kN$\\\\[9pt]", (double)(PU / 1000.0));
 

@@ -22,6 +22,8 @@ public class BuildTests
                 var x = double.Parse(solved.Groups[1].Value);
                 Assert.True(x > 40 && x < 600, "x=" + x);
                 Assert.Contains("求解三次方程结束x=", brief);
+                // A number formatted just before "}}" must print as a number, not as its format.
+                Assert.DoesNotMatch(@"[\s{(]F[0-9]\}", report);
                 depths.Add(solved.Groups[1].Value);
             });
         Assert.NotEqual(depths[0], depths[1]);
