@@ -1,10 +1,9 @@
-using EmcOnlineTool;
 using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using RalreLor.Properties;
+using RALLAREN.Properties;
 
 namespace RalreLor
 {
@@ -20,9 +19,9 @@ namespace RalreLor
         {
              // This relative path, like folderpath.txt below, resolves against the current working
              // directory, not necessarily the executable's folder.
-             if (File.Exists("RALLARENAutoUpateInfo.xml"))
+             if (System.IO.File.Exists("RALLARENAutoUpateInfo.xml"))
             {
-                File.Delete("RALLARENAutoUpateInfo.xml");
+                System.IO.File.Delete("RALLARENAutoUpateInfo.xml");
             }
             CheckUpdater();
             // Overrides the designer size on every load.
@@ -45,13 +44,13 @@ namespace RalreLor
             while (true)
             {
 
-                if (File.Exists(path))
+                if (System.IO.File.Exists(path))
                 {
 
                     // Trim strips the line break that WriteLine adds, and a backslash is appended.
                     // For example, a file holding "E:\proj" plus a newline is checked as
                     // "E:\proj\".
-                    if (!Directory.Exists(File.ReadAllText(path).Trim() + "\\"))
+                    if (!Directory.Exists(System.IO.File.ReadAllText(path).Trim() + "\\"))
                     {
                         var folderBrowserDialog1 = new FolderBrowserDialog();
                         folderBrowserDialog1.Description = "请选择工程文件保存路径";
@@ -75,7 +74,7 @@ namespace RalreLor
                     }
                     // PATHL is re-read from the file rather than taken from the dialog, so every
                     // branch derives it the same way: trimmed text plus a trailing backslash.
-                    StaticParameter.PATHL = File.ReadAllText(path).Trim() + "\\";
+                    StaticParameter.PATHL = System.IO.File.ReadAllText(path).Trim() + "\\";
                 }
                 else
                 {
@@ -94,7 +93,7 @@ namespace RalreLor
                         // back, giving "D:\sdbproj\".
                         sw.WriteLine("{0}", "D:\\sdbproj");
                         sw.Close();
-                        StaticParameter.PATHL = File.ReadAllText(path).Trim() + "\\";
+                        StaticParameter.PATHL = System.IO.File.ReadAllText(path).Trim() + "\\";
                     }
                     else
                     {
@@ -113,7 +112,7 @@ namespace RalreLor
                         var sw = new StreamWriter(fs);
                         sw.WriteLine("{0}", folderBrowserDialog1.SelectedPath);
                         sw.Close();
-                        StaticParameter.PATHL = File.ReadAllText(path).Trim() + "\\";
+                        StaticParameter.PATHL = System.IO.File.ReadAllText(path).Trim() + "\\";
                     }
                 }
                 // Re-checks the final path, because the stored folder may still be missing.
@@ -126,6 +125,43 @@ namespace RalreLor
             toolStripStatusLabel1.Text = "工程路径   " + StaticParameter.PATHL;
 
             Exit.Click += ExitClick;
+
+            #region 删除报告
+
+            // Several items get this second handler on the same Click event. Handlers run in the
+            // order they were attached, so Delete_OUT_Click runs before each item's own handler
+            // below opens its dialog. The set differs from the one below: ID_1101 to ID_1211,
+            // ID_4091 and ID_4101 get only this handler, while ID_2081, ID_3081 to ID_3111,
+            // ID_6061 and ID_6071 get only their own.
+            ID_1011.Click += Delete_OUT_Click; ID_1021.Click += Delete_OUT_Click; ID_1031.Click += Delete_OUT_Click; ID_1041.Click += Delete_OUT_Click;
+            ID_1051.Click += Delete_OUT_Click; ID_1061.Click += Delete_OUT_Click; ID_1071.Click += Delete_OUT_Click; ID_1081.Click += Delete_OUT_Click;
+            ID_1091.Click += Delete_OUT_Click; ID_1101.Click += Delete_OUT_Click; ID_1111.Click += Delete_OUT_Click; ID_1121.Click += Delete_OUT_Click;
+            ID_1131.Click += Delete_OUT_Click; ID_1141.Click += Delete_OUT_Click; ID_1151.Click += Delete_OUT_Click; ID_1161.Click += Delete_OUT_Click;
+            ID_1171.Click += Delete_OUT_Click; ID_1181.Click += Delete_OUT_Click; ID_1191.Click += Delete_OUT_Click; ID_1201.Click += Delete_OUT_Click;
+            ID_1211.Click += Delete_OUT_Click; ID_2011.Click += Delete_OUT_Click; ID_2021.Click += Delete_OUT_Click; ID_2031.Click += Delete_OUT_Click;
+            ID_2041.Click += Delete_OUT_Click; ID_2051.Click += Delete_OUT_Click; ID_2061.Click += Delete_OUT_Click; ID_2071.Click += Delete_OUT_Click;
+            ID_3011.Click += Delete_OUT_Click; ID_3021.Click += Delete_OUT_Click; ID_3031.Click += Delete_OUT_Click; ID_3041.Click += Delete_OUT_Click;
+            ID_3051.Click += Delete_OUT_Click; ID_3061.Click += Delete_OUT_Click; ID_3071.Click += Delete_OUT_Click; ID_4011.Click += Delete_OUT_Click;
+            ID_4021.Click += Delete_OUT_Click; ID_4031.Click += Delete_OUT_Click; ID_4041.Click += Delete_OUT_Click; ID_4051.Click += Delete_OUT_Click;
+            ID_4061.Click += Delete_OUT_Click; ID_4071.Click += Delete_OUT_Click; ID_4081.Click += Delete_OUT_Click; ID_4091.Click += Delete_OUT_Click;
+            ID_4101.Click += Delete_OUT_Click; ID_4111.Click += Delete_OUT_Click; ID_4121.Click += Delete_OUT_Click; ID_4131.Click += Delete_OUT_Click;
+            ID_4141.Click += Delete_OUT_Click; ID_4151.Click += Delete_OUT_Click; ID_4161.Click += Delete_OUT_Click; ID_5011.Click += Delete_OUT_Click;
+            ID_5021.Click += Delete_OUT_Click; ID_5031.Click += Delete_OUT_Click; ID_5041.Click += Delete_OUT_Click; ID_5051.Click += Delete_OUT_Click;
+            ID_5061.Click += Delete_OUT_Click; ID_5071.Click += Delete_OUT_Click; ID_5081.Click += Delete_OUT_Click; ID_5091.Click += Delete_OUT_Click;
+            ID_5101.Click += Delete_OUT_Click; ID_5111.Click += Delete_OUT_Click; ID_5121.Click += Delete_OUT_Click; ID_5131.Click += Delete_OUT_Click;
+            ID_5141.Click += Delete_OUT_Click; ID_5151.Click += Delete_OUT_Click; ID_5161.Click += Delete_OUT_Click; ID_5171.Click += Delete_OUT_Click;
+            ID_5181.Click += Delete_OUT_Click; ID_5191.Click += Delete_OUT_Click; ID_5201.Click += Delete_OUT_Click; ID_5211.Click += Delete_OUT_Click;
+            ID_6011.Click += Delete_OUT_Click; ID_6021.Click += Delete_OUT_Click; ID_6031.Click += Delete_OUT_Click; ID_6041.Click += Delete_OUT_Click;
+            ID_6051.Click += Delete_OUT_Click; ID_7011.Click += Delete_OUT_Click; ID_8011.Click += Delete_OUT_Click; ID_8021.Click += Delete_OUT_Click;
+            ID_8031.Click += Delete_OUT_Click; ID_8041.Click += Delete_OUT_Click; ID_8051.Click += Delete_OUT_Click; ID_8061.Click += Delete_OUT_Click;
+            ID_8071.Click += Delete_OUT_Click; ID_8081.Click += Delete_OUT_Click; ID_8091.Click += Delete_OUT_Click; ID_9011.Click += Delete_OUT_Click;
+            ID_9021.Click += Delete_OUT_Click; ID_9031.Click += Delete_OUT_Click; ID_9041.Click += Delete_OUT_Click; ID_9051.Click += Delete_OUT_Click;
+            ID_a11.Click += Delete_OUT_Click; ID_a21.Click += Delete_OUT_Click; ID_a31.Click += Delete_OUT_Click; ID_a41.Click += Delete_OUT_Click;
+            ID_a51.Click += Delete_OUT_Click; ID_a61.Click += Delete_OUT_Click; ID_a71.Click += Delete_OUT_Click; ID_b11.Click += Delete_OUT_Click;
+            ID_b21.Click += Delete_OUT_Click; ID_b31.Click += Delete_OUT_Click; ID_b41.Click += Delete_OUT_Click; ID_b51.Click += Delete_OUT_Click;
+            ID_c11.Click += Delete_OUT_Click; ID_c21.Click += Delete_OUT_Click; ID_c31.Click += Delete_OUT_Click; ID_c41.Click += Delete_OUT_Click;
+            ID_c51.Click += Delete_OUT_Click; ID_c61.Click += Delete_OUT_Click;
+            #endregion
 
             // Each menu item ending in 1 gets its own handler here.
             ID_1011.Click += ID_1011Click; ID_1021.Click += ID_1021Click; ID_1031.Click += ID_1031Click; ID_1041.Click += ID_1041Click;
@@ -172,42 +208,6 @@ namespace RalreLor
             ID_c11.Click += ID_c11Click; ID_c21.Click += ID_c21Click; ID_c31.Click += ID_c31Click; ID_c41.Click += ID_c41Click;
             ID_c51.Click += ID_c51Click; ID_c61.Click += ID_c61Click;
 
-            #region 删除报告
-
-            // Several items get this second handler on the same Click event. Handlers run in the
-            // order they were attached, so each item's own handler above runs before
-            // Delete_OUT_Click. The set differs from the one above: ID_1101 to ID_1211, ID_4091
-            // and ID_4101 get only this handler, while ID_2081, ID_3081 to ID_3111, ID_6061 and
-            // ID_6071 get only their own.
-            ID_1011.Click += Delete_OUT_Click; ID_1021.Click += Delete_OUT_Click; ID_1031.Click += Delete_OUT_Click; ID_1041.Click += Delete_OUT_Click;
-            ID_1051.Click += Delete_OUT_Click; ID_1061.Click += Delete_OUT_Click; ID_1071.Click += Delete_OUT_Click; ID_1081.Click += Delete_OUT_Click;
-            ID_1091.Click += Delete_OUT_Click; ID_1101.Click += Delete_OUT_Click; ID_1111.Click += Delete_OUT_Click; ID_1121.Click += Delete_OUT_Click;
-            ID_1131.Click += Delete_OUT_Click; ID_1141.Click += Delete_OUT_Click; ID_1151.Click += Delete_OUT_Click; ID_1161.Click += Delete_OUT_Click;
-            ID_1171.Click += Delete_OUT_Click; ID_1181.Click += Delete_OUT_Click; ID_1191.Click += Delete_OUT_Click; ID_1201.Click += Delete_OUT_Click;
-            ID_1211.Click += Delete_OUT_Click; ID_2011.Click += Delete_OUT_Click; ID_2021.Click += Delete_OUT_Click; ID_2031.Click += Delete_OUT_Click;
-            ID_2041.Click += Delete_OUT_Click; ID_2051.Click += Delete_OUT_Click; ID_2061.Click += Delete_OUT_Click; ID_2071.Click += Delete_OUT_Click;
-            ID_3011.Click += Delete_OUT_Click; ID_3021.Click += Delete_OUT_Click; ID_3031.Click += Delete_OUT_Click; ID_3041.Click += Delete_OUT_Click;
-            ID_3051.Click += Delete_OUT_Click; ID_3061.Click += Delete_OUT_Click; ID_3071.Click += Delete_OUT_Click; ID_4011.Click += Delete_OUT_Click;
-            ID_4021.Click += Delete_OUT_Click; ID_4031.Click += Delete_OUT_Click; ID_4041.Click += Delete_OUT_Click; ID_4051.Click += Delete_OUT_Click;
-            ID_4061.Click += Delete_OUT_Click; ID_4071.Click += Delete_OUT_Click; ID_4081.Click += Delete_OUT_Click; ID_4091.Click += Delete_OUT_Click;
-            ID_4101.Click += Delete_OUT_Click; ID_4111.Click += Delete_OUT_Click; ID_4121.Click += Delete_OUT_Click; ID_4131.Click += Delete_OUT_Click;
-            ID_4141.Click += Delete_OUT_Click; ID_4151.Click += Delete_OUT_Click; ID_4161.Click += Delete_OUT_Click; ID_5011.Click += Delete_OUT_Click;
-            ID_5021.Click += Delete_OUT_Click; ID_5031.Click += Delete_OUT_Click; ID_5041.Click += Delete_OUT_Click; ID_5051.Click += Delete_OUT_Click;
-            ID_5061.Click += Delete_OUT_Click; ID_5071.Click += Delete_OUT_Click; ID_5081.Click += Delete_OUT_Click; ID_5091.Click += Delete_OUT_Click;
-            ID_5101.Click += Delete_OUT_Click; ID_5111.Click += Delete_OUT_Click; ID_5121.Click += Delete_OUT_Click; ID_5131.Click += Delete_OUT_Click;
-            ID_5141.Click += Delete_OUT_Click; ID_5151.Click += Delete_OUT_Click; ID_5161.Click += Delete_OUT_Click; ID_5171.Click += Delete_OUT_Click;
-            ID_5181.Click += Delete_OUT_Click; ID_5191.Click += Delete_OUT_Click; ID_5201.Click += Delete_OUT_Click; ID_5211.Click += Delete_OUT_Click;
-            ID_6011.Click += Delete_OUT_Click; ID_6021.Click += Delete_OUT_Click; ID_6031.Click += Delete_OUT_Click; ID_6041.Click += Delete_OUT_Click;
-            ID_6051.Click += Delete_OUT_Click; ID_7011.Click += Delete_OUT_Click; ID_8011.Click += Delete_OUT_Click; ID_8021.Click += Delete_OUT_Click;
-            ID_8031.Click += Delete_OUT_Click; ID_8041.Click += Delete_OUT_Click; ID_8051.Click += Delete_OUT_Click; ID_8061.Click += Delete_OUT_Click;
-            ID_8071.Click += Delete_OUT_Click; ID_8081.Click += Delete_OUT_Click; ID_8091.Click += Delete_OUT_Click; ID_9011.Click += Delete_OUT_Click;
-            ID_9021.Click += Delete_OUT_Click; ID_9031.Click += Delete_OUT_Click; ID_9041.Click += Delete_OUT_Click; ID_9051.Click += Delete_OUT_Click;
-            ID_a11.Click += Delete_OUT_Click; ID_a21.Click += Delete_OUT_Click; ID_a31.Click += Delete_OUT_Click; ID_a41.Click += Delete_OUT_Click;
-            ID_a51.Click += Delete_OUT_Click; ID_a61.Click += Delete_OUT_Click; ID_a71.Click += Delete_OUT_Click; ID_b11.Click += Delete_OUT_Click;
-            ID_b21.Click += Delete_OUT_Click; ID_b31.Click += Delete_OUT_Click; ID_b41.Click += Delete_OUT_Click; ID_b51.Click += Delete_OUT_Click;
-            ID_c11.Click += Delete_OUT_Click; ID_c21.Click += Delete_OUT_Click; ID_c31.Click += Delete_OUT_Click; ID_c41.Click += Delete_OUT_Click;
-            ID_c51.Click += Delete_OUT_Click; ID_c61.Click += Delete_OUT_Click;
-            #endregion
 
             #region 添加Button_Click
             // All these buttons share one handler, which receives the clicked button as sender.

@@ -11,11 +11,22 @@ public partial class MainForm : Form
 {
     void Delete_OUT_Click(object sender, EventArgs e)
     {
-        // KEYID is the code of the last calculation opened from the menu. Only the codes listed
-        // below map to an .OUT name. Any other code, including the four-digit ones set in
-        // Button_Click, leaves p102 empty. The existence check then tests the project folder
-        // itself, which File.Exists reports as false, so nothing is deleted.
-        int p101 = StaticParameter.KEYID;
+        // Runs before the item's own handler opens its dialog, so the brief of the previous
+        // calculation of this job is removed and 查看简报 shows only a brief written since.
+        string p102 = OutName(KeyidOf((ToolStripMenuItem)sender));
+        // PATHL is built with a trailing backslash in changefolder_Click, so plain concatenation
+        // gives the full file path.
+        if (p102 != "" && System.IO.File.Exists(StaticParameter.PATHL + p102))
+        {
+            System.IO.File.Delete(StaticParameter.PATHL + p102);
+        }
+    }
+    /// <summary>
+    /// The name of the brief (.OUT) that the job KEYID writes to the project folder, or "" for a
+    /// code that has none.
+    /// </summary>
+    public static string OutName(int p101)
+    {
         string p102 = "";
         switch (p101)
         {
@@ -113,13 +124,108 @@ public partial class MainForm : Form
                 p102 = "锚栓剪力作用计算.OUT"; break;
             case 607:
                 p102 = "植筋长度及力计算.OUT"; break;
+            case 407:
+                p102 = "粘钢板梁受剪设计.OUT"; break;
+            case 408:
+                p102 = "粘钢板梁受剪复核.OUT"; break;
+            case 411:
+                p102 = "柱斜截面粘钢设计.OUT"; break;
+            case 412:
+                p102 = "柱斜截面粘钢复核.OUT"; break;
+            case 413:
+                p102 = "粘角钢受弯梁复核.OUT"; break;
+            case 414:
+                p102 = "梁侧锚钢受弯设计.OUT"; break;
+            case 415:
+                p102 = "梁侧锚钢受剪复核.OUT"; break;
+            case 416:
+                p102 = "圆孔板粘钢板设计.OUT"; break;
+            case 507:
+                p102 = "粘纤维轴压柱复核.OUT"; break;
+            case 508:
+                p102 = "柱斜截面纤维设计.OUT"; break;
+            case 509:
+                p102 = "柱斜截面纤维复核.OUT"; break;
+            case 510:
+                p102 = "大偏压柱纤维设计.OUT"; break;
+            case 511:
+                p102 = "大偏压柱纤维复核.OUT"; break;
+            case 512:
+                p102 = "大偏拉柱纤维设计.OUT"; break;
+            case 513:
+                p102 = "大偏拉柱纤维复核.OUT"; break;
+            case 514:
+                p102 = "小偏压圆柱粘纤维.OUT"; break;
+            case 515:
+                p102 = "小偏压矩柱粘纤维.OUT"; break;
+            case 516:
+                p102 = "柱延性GB50367.OUT"; break;
+            case 517:
+                p102 = "柱延性GB50608.OUT"; break;
+            case 518:
+                p102 = "PFRP梁正截面设计.OUT"; break;
+            case 519:
+                p102 = "PFRP梁裂缝挠度.OUT"; break;
+            case 520:
+                p102 = "粘纤维圆孔板设计.OUT"; break;
+            case 521:
+                p102 = "粘纤维减柱轴压比.OUT"; break;
+            case 701:
+                p102 = "绕丝法提高柱延性.OUT"; break;
+            case 801:
+                p102 = "HPFL梁正截面加固.OUT"; break;
+            case 802:
+                p102 = "HPFL梁斜截面加固.OUT"; break;
+            case 803:
+                p102 = "HPFL轴压柱加固复核.OUT"; break;
+            case 804:
+                p102 = "HPFL矩形柱成圆柱.OUT"; break;
+            case 805:
+                p102 = "HPFL偏压柱加固设计.OUT"; break;
+            case 806:
+                p102 = "HPFL偏压柱加固复核.OUT"; break;
+            case 807:
+                p102 = "HPFL柱斜截面复核.OUT"; break;
+            case 808:
+                p102 = "HPFL梁裂缝宽度.OUT"; break;
+            case 809:
+                p102 = "HPFL梁挠度计算.OUT"; break;
+            case 901:
+                p102 = "钢绞线网加固节点.OUT"; break;
+            case 902:
+                p102 = "交叉钢绞线加固节点.OUT"; break;
+            case 903:
+                p102 = "外粘型钢加固节点.OUT"; break;
+            case 904:
+                p102 = "增截面节点加固设计.OUT"; break;
+            case 905:
+                p102 = "增截面节点加固复核.OUT"; break;
+            case 1101:
+                p102 = "PSWR梁正截面设计.OUT"; break;
+            case 1102:
+                p102 = "PSWR梁正截面复核.OUT"; break;
+            case 1103:
+                p102 = "PSWR梁斜截面设计.OUT"; break;
+            case 1104:
+                p102 = "PSWR梁斜截面复核.OUT"; break;
+            case 1105:
+                p102 = "PSWR缠绕柱轴压.OUT"; break;
+            case 1201:
+                p102 = "鉴定柱层间受剪.OUT"; break;
+            case 1202:
+                p102 = "鉴定梁受弯受剪.OUT"; break;
+            case 1203:
+                p102 = "鉴定偏压柱复核.OUT"; break;
+            case 1204:
+                p102 = "鉴定偏拉构件复核.OUT"; break;
+            case 1205:
+                p102 = "鉴定柱受剪承载力.OUT"; break;
+            case 1206:
+                p102 = "鉴定节点受剪.OUT"; break;
+            case 1001: case 1002: case 1003: case 1004: case 1005: case 1006: case 1007:
+                p102 = OutName(p101 - 400); break;
         }
-        // PATHL is built with a trailing backslash in changefolder_Click, so plain concatenation
-        // gives the full file path.
-        if (System.IO.File.Exists(StaticParameter.PATHL + p102))
-        {
-            System.IO.File.Delete(StaticParameter.PATHL + p102);
-        }
+        return p102;
     }
     public void convertfile_Click(object sender, EventArgs e)
     {
@@ -150,7 +256,7 @@ public partial class MainForm : Form
 
             // Both temporary files sit in the working directory and are quoted so that paths with
             // spaces stay one argument each. Every run overwrites them.
-            string exepath = "\"" + Environment.CurrentDirectory + "\\textemp.tex\" -o \"" + Environment.CurrentDirectory + "\\docxtemp.docx\"";
+            string exepath = "\"" + System.IO.Path.Combine(Environment.CurrentDirectory, "textemp.tex") + "\" -o \"" + System.IO.Path.Combine(Environment.CurrentDirectory, "docxtemp.docx") + "\"";
             Process p = new Process();
             // With UseShellExecute false, the bare name is looked up on PATH. Start throws if
             // pandoc cannot be found there.
@@ -219,18 +325,22 @@ public partial class MainForm : Form
     //将所有工具集功能设置为四位数，功能码输入给静态类StaticParameter，工具集窗口调用KEYID
     void Button_Click(object sender, EventArgs e)
     {
-        // The fourth character of the item name picks the range. 'a', 'b' or 'c' give 100x, 110x
-        // or 120x, where x is the fifth character, so 'b' followed by '3' gives 1103. Any other
-        // name must hold three digits from the fourth character on, so '305' gives 305. int.Parse
-        // throws on non-digits, and sender must be a ToolStripMenuItem.
-        if ((sender as ToolStripMenuItem).Name.Substring(3, 1) == "a") { StaticParameter.KEYID = int.Parse("100" + (sender as ToolStripMenuItem).Name.Substring(4, 1)); }
-        else if ((sender as ToolStripMenuItem).Name.Substring(3, 1) == "b") { StaticParameter.KEYID = int.Parse("110" + (sender as ToolStripMenuItem).Name.Substring(4, 1)); }
-        else if ((sender as ToolStripMenuItem).Name.Substring(3, 1) == "c") { StaticParameter.KEYID = int.Parse("120" + (sender as ToolStripMenuItem).Name.Substring(4, 1)); }
-        else { StaticParameter.KEYID = int.Parse((sender as ToolStripMenuItem).Name.Substring(3, 3)); }
+        StaticParameter.KEYID = KeyidOf(sender as ToolStripMenuItem);
         // KEYID is set before Form2 is created, so it is already in place for Form2's constructor.
         // ShowDialog is modal, so KEYID cannot change from this form while Form2 is open.
         Form2 newFrom = new Form2();
         newFrom.ShowDialog();
+    }
+    static int KeyidOf(ToolStripMenuItem item)
+    {
+        // The fourth character of the item name picks the range. 'a', 'b' or 'c' give 100x, 110x
+        // or 120x, where x is the fifth character, so 'b' followed by '3' gives 1103. Any other
+        // name must hold three digits from the fourth character on, so '305' gives 305. int.Parse
+        // throws on non-digits.
+        if (item.Name.Substring(3, 1) == "a") { return int.Parse("100" + item.Name.Substring(4, 1)); }
+        else if (item.Name.Substring(3, 1) == "b") { return int.Parse("110" + item.Name.Substring(4, 1)); }
+        else if (item.Name.Substring(3, 1) == "c") { return int.Parse("120" + item.Name.Substring(4, 1)); }
+        else { return int.Parse(item.Name.Substring(3, 3)); }
     }
     void ExitClick(object sender, EventArgs e)
     {
@@ -654,6 +764,10 @@ public partial class MainForm : Form
     }
     void ID_5181Click(object sender, EventArgs e)
     {
+        CALLAREL519 newFrom = new CALLAREL519();
+        StaticParameter.formtitle = "CALLAREL-518P-FRP预应力碳纤维板梁受弯加固设计";
+        StaticParameter.KEYID = 518;
+        newFrom.ShowDialog();
     }
     void ID_5191Click(object sender, EventArgs e)
     {
@@ -810,7 +924,7 @@ public partial class MainForm : Form
     void ID_9021Click(object sender, EventArgs e)
     {
         CALLAREL901 newFrom = new CALLAREL901();
-        StaticParameter.formtitle = "CALLAREL-902 框架节点外粘型钢抗震加固";
+        StaticParameter.formtitle = "CALLAREL-902交叉钢绞线抗震加固空间框架节点";
         StaticParameter.KEYID = 902;
         newFrom.ShowDialog();
     }

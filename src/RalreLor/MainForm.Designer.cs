@@ -12,6 +12,7 @@ namespace RalreLor
             MS = new System.Windows.Forms.MenuStrip();
             File = new System.Windows.Forms.ToolStripMenuItem();
             changefolder = new System.Windows.Forms.ToolStripMenuItem();
+            convertfile = new System.Windows.Forms.ToolStripMenuItem();
             Exit = new System.Windows.Forms.ToolStripMenuItem();
             ID_1A = new System.Windows.Forms.ToolStripMenuItem();
             ID_101 = new System.Windows.Forms.ToolStripMenuItem();
@@ -409,7 +410,7 @@ namespace RalreLor
             // 
             // File
             // 
-            File.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { changefolder, Exit });
+            File.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { changefolder, convertfile, Exit });
             File.Name = "File";
             File.Size = new System.Drawing.Size(50, 21);
             File.Text = "文件F";
@@ -420,6 +421,13 @@ namespace RalreLor
             changefolder.Size = new System.Drawing.Size(196, 22);
             changefolder.Text = "更改工程文件保存目录";
             changefolder.Click += changefolder_Click;
+            // 
+            // convertfile
+            // 
+            convertfile.Name = "convertfile";
+            convertfile.Size = new System.Drawing.Size(196, 22);
+            convertfile.Text = "tex报告转换为Word";
+            convertfile.Click += convertfile_Click;
             // 
             // Exit
             // 

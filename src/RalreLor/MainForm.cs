@@ -723,6 +723,8 @@ namespace RalreLor
 
         private ToolStripMenuItem changefolder;
 
+        private ToolStripMenuItem convertfile;
+
         private Label label2;
 
         private ToolStripMenuItem toolStripMenuItem14;

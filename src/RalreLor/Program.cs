@@ -48,7 +48,6 @@ namespace RalreLor
                 Application.Exit();
 
             }
-            Application.SetHighDpiMode(HighDpiMode.SystemAware);
 
         }
     }

@@ -378,7 +378,7 @@ namespace RalreLor
 
             //把最新计算的输入结果性质作为文件保存下来
             Tommy.TomlTable tomlTabled = new Tommy.TomlTable();
-            // The "CALLAREL" prefix is three characters long. The reload path strips exactly three
+            // The "CALLAREL" prefix is eight characters long. The reload path strips exactly eight
             // before parsing the number.
             tomlTabled["title"] = "CALLAREL" + KEYID.ToString();
             tomlTabled["0"]["filename"] = DateTime.Now.ToString() + "_" + NMGAFILE;
@@ -633,10 +633,10 @@ namespace RalreLor
                         var tomlTable = Tommy.TOML.Parse(txtreader);
                         int j = 0;
 
-                        // The title carries a three-character prefix before the key number. For
+                        // The title carries an eight-character prefix before the key number. For
                         // example, a title of "CALLAREL12" gives 12, which must equal this form's
                         // KEYID.
-                        what_file_is_this = int.Parse(tomlTable["title"].ToString().Substring(3));
+                        what_file_is_this = int.Parse(tomlTable["title"].ToString().Substring(8));
                         if (what_file_is_this == KEYID)
                         {
                             textBox2.Text = "等待计算";

@@ -265,7 +265,7 @@ public class RALLAREN403 : Form
         }
 
 
-        // The title's three-letter prefix is cut off by Substring(3) on reload, so "CALLAREL12" gives
+        // The title's eight-letter prefix is cut off by Substring(8) on reload, so "CALLAREL12" gives
         // KEYID 12. GAM0 is written with "F1" so 1 becomes "1.0", matching the combo text.
         var table = new Tommy.TomlTable
         {
@@ -461,7 +461,7 @@ public class RALLAREN403 : Form
                     var tryTime = 0;
                     // Files computed under another KEYID are rejected, so their fields never reach
                     // this form.
-                    var kEY = int.Parse(((object)table["title"]).ToString().Substring(3));
+                    var kEY = int.Parse(((object)table["title"]).ToString().Substring(8));
                     if (kEY == k)
                     {
                         this.textBox2.Text = "等待计算";
@@ -499,7 +499,7 @@ public class RALLAREN403 : Form
             }
             catch
             {
-                // A missing TOML block, a title too short for Substring(3), or a missing key all
+                // A missing TOML block, a title too short for Substring(8), or a missing key all
                 // end up here.
                 MessageBox.Show(string.Format("只有SDBnet6 1.0.3.0版及之后版本计算的文件可以将输入数据返回窗口"),
                     "文件错误");

@@ -85,7 +85,7 @@ namespace RalreLor
                 this.textBox2.Text = txt;
                 // Create a new TOML file and add a table with some data
                 TomlTable table = new TomlTable();
-                // The title prefix is three letters, so button3_Click's Substring(3) recovers
+                // The title prefix has eight letters, so button3_Click's Substring(8) recovers
                 // keyID.
                 table["title"] = "CALLAREL" + keyID.ToString();
                 // This "time_name" string is also the label shown in the history list.
@@ -123,7 +123,7 @@ namespace RalreLor
             string show = sr9.ReadToEnd();
 
             //备份
-            File.Copy("text8.tex", StaticParameter.PATHL + "增截面柱受剪设计.OUT", true); //复制
+            File.Copy("text8.tex", StaticParameter.PATHL + "新旧混凝土结合剪.OUT", true); //复制
             textBox3.Text = show;
             fs9.Close();
 

@@ -71,9 +71,9 @@ namespace RalreLor
                         // 从TOML文件中读取已保存的构件信息
                         StreamReader reader = File.OpenText("InputTemp.tex");
                         TomlTable table = Tommy.TOML.Parse(reader);
-                        // The title is a three-letter prefix plus the key id. A non-numeric
+                        // The title is an eight-letter prefix plus the key id. A non-numeric
                         // remainder makes int.Parse throw into the catch below.
-                        int keytestposit = int.Parse((table["title"].ToString()).Substring(3));
+                        int keytestposit = int.Parse((table["title"].ToString()).Substring(8));
                         if (keytestposit == keyID)
                         {
                             //清除结果

@@ -99,7 +99,7 @@ namespace RalreLor
                 string arg;
                 // Both paths are absolute and quoted so folders with spaces work. template.docx is
                 // resolved from the inherited working directory and supplies the Word styles.
-                arg = "--reference-doc template.docx -s \"" + Environment.CurrentDirectory + @"\textemp.tex" + "\" " + "-o \"" + Environment.CurrentDirectory + @"\docxtemp.docx" + "\"";
+                arg = "--reference-doc template.docx -s \"" + System.IO.Path.Combine(Environment.CurrentDirectory, "textemp.tex") + "\" " + "-o \"" + System.IO.Path.Combine(Environment.CurrentDirectory, "docxtemp.docx") + "\"";
                 Process p2 = new Process();
                 p2.StartInfo.FileName = "pandoc";
                 p2.StartInfo.Arguments = arg;
