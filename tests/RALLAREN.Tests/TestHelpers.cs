@@ -18,6 +18,9 @@ public static class Ui
     /// <summary>Texts of the message boxes answered since the test began.</summary>
     public static readonly List<string> Messages = new List<string>();
 
+    /// <summary>Timers of the pending When calls; each test ends them.</summary>
+    private static readonly List<System.Windows.Forms.Timer> Waiting = new List<System.Windows.Forms.Timer>();
+
     static Ui()
     {
         Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
@@ -59,6 +62,9 @@ public static class Ui
                 }
                 finally
                 {
+                    foreach (var timer in Waiting)
+                        timer.Dispose();
+                    Waiting.Clear();
                     foreach (var form in Application.OpenForms.Cast<Form>().ToList())
                         form.Dispose();
                     done.Set();
@@ -86,6 +92,45 @@ public static class Ui
             else
                 form.Close();
         }
+    }
+
+    /// <summary>
+    /// Once a form that matches is open (a modal dialog that the code under test shows), runs the
+    /// action on it. Each call has its own timer, so an action may open further modal dialogs.
+    /// </summary>
+    public static void When(Func<Form, bool> match, Action<Form> action)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+            if (form == null)
+                return;
+            timer.Stop();
+            action(form);
+        };
+        Waiting.Add(timer);
+        timer.Start();
+    }
+
+    /// <summary>When a dialog of type T opens, runs the action on it.</summary>
+    public static void When<T>(Action<T> action) where T : Form => When(f => f is T, f => action((T)f));
+
+    /// <summary>
+    /// Answers the next file or folder dialog with the path (for a save dialog, once the file
+    /// named in ready exists) and confirms it.
+    /// </summary>
+    public static void AnswerFileDialog(string path, string ready = null)
+    {
+        When(f => f.GetType().Name == "DialogForm" && (ready == null || File.Exists(ready)), form =>
+        {
+            var tree = All(form).OfType<TreeView>().FirstOrDefault();
+            if (tree != null)
+                ((FolderBrowserDialog)tree.GetType().GetField("parentDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree)).SelectedPath = path;
+            else
+                All(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            All(form).OfType<Button>().First(b => b.Text == "OK" || b.Text == "Open" || b.Text == "Save").PerformClick();
+        });
     }
 
     private static IEnumerable<Control> All(Control parent) =>
