@@ -49,19 +49,22 @@ namespace RalreLor
                 var section = RectangleF.FromLTRB(500 - 0.5f * B1S, 500 - 0.5f * H1S, 500 + 0.5f * B1S, 500 + 0.5f * H1S);
                 image.Mutate(x => x.Fill(bru1, section).Draw(Color.Red, 2, section)
                     .Draw(Color.Blue, 10, RectangleF.FromLTRB(section.Left - 15, section.Top - 15, section.Right + 15, section.Bottom + 15)));
-                // The bars go round the perimeter of the core (the section less the cover) at
-                // equal spacing, starting from a corner.
-                float bc = B1S - 2 * AA, hc = H1S - 2 * AA, perimeter = 2 * (bc + hc);
-                for (var i = 0; i < bars.Length; i++)
-                {
-                    var s = perimeter * i / bars.Length;
-                    PointF p;
-                    if (s < bc) p = new PointF(s, 0);
-                    else if (s < bc + hc) p = new PointF(bc, s - bc);
-                    else if (s < 2 * bc + hc) p = new PointF(2 * bc + hc - s, hc);
-                    else p = new PointF(0, perimeter - s);
-                    bars[i] = new PointF(section.Left + AA + p.X, section.Top + AA + p.Y);
-                }
+                // Four corner bars of the core (the section less the cover), the others shared
+                // between the b and h faces in proportion to their length, evenly spaced.
+                float bc = B1S - 2 * AA, hc = H1S - 2 * AA;
+                var left = Math.Max(NBAR - 4, 0) / 2;
+                var nb = (int)Math.Round(left * bc / (bc + hc));
+                var nh = left - nb;
+                var list = new System.Collections.Generic.List<PointF>();
+                foreach (var (u, v) in new[] { (0f, 0f), (1f, 0f), (0f, 1f), (1f, 1f) })
+                    list.Add(new PointF(u * bc, v * hc));
+                for (var i = 1; i <= nb; i++)
+                    foreach (var v in new[] { 0f, hc })
+                        list.Add(new PointF(bc * i / (nb + 1), v));
+                for (var i = 1; i <= nh; i++)
+                    foreach (var u in new[] { 0f, bc })
+                        list.Add(new PointF(u, hc * i / (nh + 1)));
+                bars = list.Take(Math.Max(NBAR, 0)).Select(p => new PointF(section.Left + AA + p.X, section.Top + AA + p.Y)).ToArray();
                 image.Mutate(x => x.DrawText(Convert.ToString(IB), formfont, Color.Crimson, new PointF(450, 880))
                     .DrawText(Convert.ToString(IH), formfont, Color.Crimson, new PointF(section.Right + 30, 460)));
             }
