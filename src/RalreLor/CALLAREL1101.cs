@@ -1,4 +1,5 @@
 using System.Drawing;
+using static RalreLor.CALLAREL901;
 
 namespace RalreLor;
 
@@ -17,27 +18,12 @@ public class CALLAREL1101 : Form
 
     private void CALLAREL1101_Load(object sender, EventArgs e)
     {
-        Text = StaticParameter.formtitle;
-        var KEYID = StaticParameter.KEYID;
-        this.textBox1.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressFileName);
-        this.textBox1.Leave += new EventHandler(Function2.FileNameTextBox_KeyLeave);
+        Opened(this, textBox1);
         foreach (var box in new[] { textBox4, textBox5, textBox6, textBox7, textBox8, textBox9, textBox13 })
             box.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressInt);
         foreach (var box in new[] { textBox10, textBox11, textBox12 })
             box.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressFloat);
-        // Only the rows of this KEYID are shown, one under the other.
-        var row = 0;
-        foreach (var (label, box, keyids) in rows)
-        {
-            var shown = keyids == null || keyids.Contains(KEYID);
-            label.Visible = box.Visible = shown;
-            if (!shown)
-                continue;
-            label.Location = new Point(10, 14 + row * 30);
-            box.Location = new Point(250, 10 + row * 30);
-            row++;
-        }
-        this.ClientSize = new Size(740, Math.Max(450, 20 + row * 30));
+        ShowRows(this, rows);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -70,51 +56,20 @@ public class CALLAREL1101 : Form
         }
         if (K > 0)
         {
-            Rallaren0.ERRDEALW(KEYID);
-            textBox2.Text = StaticParameter.IDF_STRING1;
+            Function2.Refuse(KEYID, textBox2);
             return;
         }
         SCSFIG.SFIGPC(KEYID, IB, IH, Math.Max(IBF, IB), IHF, IHF, IA, 20, (float)ASB);
-        var image = Image.FromFile("bar1.jpg");
-        pictureBox1.Image = new Bitmap(image);
-        image.Dispose();
+        Function2.ShowPicture(pictureBox1);
         if (KEYID == 1101)
             Scsb1101.SCSB1101(KEYID, name, IA, IAB, IB, IH, IBF, IHF, ICS, ISS, JSS, IH, KZY, AS, ASB, XM2);
         else
             Scsb1102.SCSB1102(KEYID, name, IA, IAB, IB, IH, IBF, IHF, ICS, ISS, JSS, JS, IBD, IBC, KZY, AS, ASB, DG);
-        textBox2.Text = StaticParameter.TXT;
-        textBox3.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + (KEYID == 1101 ? "PSWR梁正截面设计.OUT" : "PSWR梁正截面复核.OUT"), true);
-        if (!File.Exists(StaticParameter.PATHL + StaticParameter.NMGA)
-            || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", StaticParameter.PATHL + StaticParameter.NMGA, true);
-        ConvertToWord.Enabled = true;
-    }
-
-    private void ConvertToWord_Click(object sender, EventArgs e)
-    {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, KEYID == 1101 ? "PSWR梁正截面设计.OUT" : "PSWR梁正截面复核.OUT");
     }
 
     /// <summary>The input rows: label, box and the KEYIDs that use them (null: all).</summary>
     private readonly List<(Label, Control, int[])> rows = new List<(Label, Control, int[])>();
-
-    private void AddInput(string label, Control box, params int[] keyids)
-    {
-        var text = new Label { AutoSize = true, Text = label };
-        box.Size = new Size(110, 23);
-        rows.Add((text, box, keyids.Length == 0 ? null : keyids));
-        Controls.Add(text);
-        Controls.Add(box);
-    }
-
-    private static ComboBox Choices(string name, string selected, params object[] items)
-    {
-        var combo = new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList };
-        combo.Items.AddRange(items);
-        combo.SelectedItem = selected;
-        return combo;
-    }
 
     private void InitializeComponent()
     {
@@ -137,37 +92,28 @@ public class CALLAREL1101 : Form
         this.numericUpDown2 = new NumericUpDown { Name = "numericUpDown2", Minimum = 0, Maximum = 10, Value = 2 };
         this.textBox13 = new TextBox { Name = "textBox13", Text = "40" };
         this.Font = new Font("Microsoft YaHei UI", 10.5F, FontStyle.Regular, GraphicsUnit.Point);
-        AddInput("构件名：", textBox1);
-        AddInput("截面宽度 b (mm)", textBox4);
-        AddInput("截面高度 h (mm)", textBox5);
-        AddInput("受压翼缘宽度 b'f (mm)", textBox6);
-        AddInput("受压翼缘高度 h'f (mm，矩形填0)", textBox7);
-        AddInput("受拉钢筋合力点至近边 a (mm)", textBox8);
-        AddInput("受压钢筋合力点至近边 a' (mm)", textBox9);
-        AddInput("混凝土强度等级", comboBox1);
-        AddInput("钢筋强度等级", comboBox2);
-        AddInput("受拉钢筋面积 As (mm²)", textBox10);
-        AddInput("受压钢筋面积 A's (mm²)", textBox11);
-        AddInput("构件重要性", comboBox4);
-        AddInput("钢丝绳标准强度 frk (MPa)", comboBox3);
-        AddInput("弯矩设计值 M (kN·m)", textBox12, 1101);
-        AddInput("钢丝绳直径 d (mm)", comboBox5, 1102);
-        AddInput("梁底钢丝绳根数", numericUpDown1, 1102);
-        AddInput("梁每侧钢丝绳根数", numericUpDown2, 1102);
-        AddInput("梁侧钢丝绳竖向间距 S (mm)", textBox13, 1102);
+        AddInput(this, rows, "构件名：", textBox1);
+        AddInput(this, rows, "截面宽度 b (mm)", textBox4);
+        AddInput(this, rows, "截面高度 h (mm)", textBox5);
+        AddInput(this, rows, "受压翼缘宽度 b'f (mm)", textBox6);
+        AddInput(this, rows, "受压翼缘高度 h'f (mm，矩形填0)", textBox7);
+        AddInput(this, rows, "受拉钢筋合力点至近边 a (mm)", textBox8);
+        AddInput(this, rows, "受压钢筋合力点至近边 a' (mm)", textBox9);
+        AddInput(this, rows, "混凝土强度等级", comboBox1);
+        AddInput(this, rows, "钢筋强度等级", comboBox2);
+        AddInput(this, rows, "受拉钢筋面积 As (mm²)", textBox10);
+        AddInput(this, rows, "受压钢筋面积 A's (mm²)", textBox11);
+        AddInput(this, rows, "构件重要性", comboBox4);
+        AddInput(this, rows, "钢丝绳标准强度 frk (MPa)", comboBox3);
+        AddInput(this, rows, "弯矩设计值 M (kN·m)", textBox12, 1101);
+        AddInput(this, rows, "钢丝绳直径 d (mm)", comboBox5, 1102);
+        AddInput(this, rows, "梁底钢丝绳根数", numericUpDown1, 1102);
+        AddInput(this, rows, "梁每侧钢丝绳根数", numericUpDown2, 1102);
+        AddInput(this, rows, "梁侧钢丝绳竖向间距 S (mm)", textBox13, 1102);
 
-        this.pictureBox1 = new PictureBox { Name = "pictureBox1", Location = new Point(390, 10), Size = new Size(200, 200), SizeMode = PictureBoxSizeMode.Zoom };
-        this.button1 = new Button { Name = "button1", Location = new Point(610, 10), Size = new Size(110, 32), Text = "计算" };
-        this.button1.Click += new EventHandler(this.button1_Click);
-        this.ConvertToWord = new Button { Name = "ConvertToWord", Location = new Point(610, 52), Size = new Size(110, 32), Text = "转换为Word", Enabled = false };
-        this.ConvertToWord.Click += new EventHandler(this.ConvertToWord_Click);
-        this.textBox2 = new TextBox { Name = "textBox2", Location = new Point(390, 220), Size = new Size(330, 60), Multiline = true, ReadOnly = true, Text = "等待计算" };
-        this.textBox3 = new TextBox { Name = "textBox3", Location = new Point(390, 290), Size = new Size(330, 180), Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
-        this.Controls.AddRange(new Control[] { pictureBox1, button1, ConvertToWord, textBox2, textBox3 });
-        this.ClientSize = new Size(740, 600);
-        this.MaximizeBox = false;
+        AddOutputs(this, button1_Click, PictureBoxSizeMode.Zoom, 180, 600,
+            out pictureBox1, out button1, out ConvertToWord, out textBox2, out textBox3);
         this.Name = "CALLAREL1101";
-        this.StartPosition = FormStartPosition.CenterScreen;
         this.Load += new EventHandler(this.CALLAREL1101_Load);
     }
 

@@ -1,4 +1,5 @@
 using System.Drawing;
+using static RalreLor.CALLAREL901;
 
 namespace RalreLor;
 
@@ -16,27 +17,12 @@ public class CALLAREL1105 : Form
 
     private void CALLAREL1105_Load(object sender, EventArgs e)
     {
-        Text = StaticParameter.formtitle;
-        var KEYID = StaticParameter.KEYID;
-        this.textBox1.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressFileName);
-        this.textBox1.Leave += new EventHandler(Function2.FileNameTextBox_KeyLeave);
+        Opened(this, textBox1);
         foreach (var box in new[] { textBox4, textBox5, textBox6, textBox7, textBox8, textBox9 })
             box.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressInt);
         foreach (var box in new[] { textBox10 })
             box.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressFloat);
-        // Only the rows of this KEYID are shown, one under the other.
-        var row = 0;
-        foreach (var (label, box, keyids) in rows)
-        {
-            var shown = keyids == null || keyids.Contains(KEYID);
-            label.Visible = box.Visible = shown;
-            if (!shown)
-                continue;
-            label.Location = new Point(10, 14 + row * 30);
-            box.Location = new Point(250, 10 + row * 30);
-            row++;
-        }
-        this.ClientSize = new Size(740, Math.Max(450, 20 + row * 30));
+        ShowRows(this, rows);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -65,48 +51,17 @@ public class CALLAREL1105 : Form
         }
         if (K > 0)
         {
-            Rallaren0.ERRDEALW(KEYID);
-            textBox2.Text = StaticParameter.IDF_STRING1;
+            Function2.Refuse(KEYID, textBox2);
             return;
         }
         SCSFIG.SFIG1A(KEYID, IB, IH, IB, IH, NB, NH);
-        var image = Image.FromFile("bar1.jpg");
-        pictureBox1.Image = new Bitmap(image);
-        image.Dispose();
+        Function2.ShowPicture(pictureBox1);
         Scscp115.SCSC1105(name, IA, IB, IH, ICS, ISS, JSS, IGS, IDG, JS, ISR, NB, NH, LH0, AS, DG);
-        textBox2.Text = StaticParameter.TXT;
-        textBox3.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + "PSWR缠绕柱轴压.OUT", true);
-        if (!File.Exists(StaticParameter.PATHL + StaticParameter.NMGA)
-            || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", StaticParameter.PATHL + StaticParameter.NMGA, true);
-        ConvertToWord.Enabled = true;
-    }
-
-    private void ConvertToWord_Click(object sender, EventArgs e)
-    {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "PSWR缠绕柱轴压.OUT");
     }
 
     /// <summary>The input rows: label, box and the KEYIDs that use them (null: all).</summary>
     private readonly List<(Label, Control, int[])> rows = new List<(Label, Control, int[])>();
-
-    private void AddInput(string label, Control box, params int[] keyids)
-    {
-        var text = new Label { AutoSize = true, Text = label };
-        box.Size = new Size(110, 23);
-        rows.Add((text, box, keyids.Length == 0 ? null : keyids));
-        Controls.Add(text);
-        Controls.Add(box);
-    }
-
-    private static ComboBox Choices(string name, string selected, params object[] items)
-    {
-        var combo = new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList };
-        combo.Items.AddRange(items);
-        combo.SelectedItem = selected;
-        return combo;
-    }
 
     private void InitializeComponent()
     {
@@ -127,35 +82,26 @@ public class CALLAREL1105 : Form
         this.textBox8 = new TextBox { Name = "textBox8", Text = "30" };
         this.textBox9 = new TextBox { Name = "textBox9", Text = "2400" };
         this.Font = new Font("Microsoft YaHei UI", 10.5F, FontStyle.Regular, GraphicsUnit.Point);
-        AddInput("构件名：", textBox1);
-        AddInput("截面宽度 b (mm，圆柱填0)", textBox4);
-        AddInput("截面高度 h 或直径 D (mm)", textBox5);
-        AddInput("纵筋保护层厚度 c (mm)", textBox6);
-        AddInput("混凝土强度等级", comboBox1);
-        AddInput("纵筋强度等级", comboBox3);
-        AddInput("纵筋面积 As (mm²)", textBox10);
-        AddInput("箍筋强度等级", comboBox2);
-        AddInput("箍筋直径 (mm)", comboBox6);
-        AddInput("箍筋间距 s (mm)", textBox7);
-        AddInput("b 方向箍筋肢数", numericUpDown1);
-        AddInput("h 方向箍筋肢数", numericUpDown2);
-        AddInput("钢丝绳标准强度 frk (MPa)", comboBox4);
-        AddInput("钢丝绳直径 d (mm)", comboBox5);
-        AddInput("钢丝绳缠绕间距 sr (mm)", textBox8);
-        AddInput("计算长度 l0 (mm)", textBox9);
+        AddInput(this, rows, "构件名：", textBox1);
+        AddInput(this, rows, "截面宽度 b (mm，圆柱填0)", textBox4);
+        AddInput(this, rows, "截面高度 h 或直径 D (mm)", textBox5);
+        AddInput(this, rows, "纵筋保护层厚度 c (mm)", textBox6);
+        AddInput(this, rows, "混凝土强度等级", comboBox1);
+        AddInput(this, rows, "纵筋强度等级", comboBox3);
+        AddInput(this, rows, "纵筋面积 As (mm²)", textBox10);
+        AddInput(this, rows, "箍筋强度等级", comboBox2);
+        AddInput(this, rows, "箍筋直径 (mm)", comboBox6);
+        AddInput(this, rows, "箍筋间距 s (mm)", textBox7);
+        AddInput(this, rows, "b 方向箍筋肢数", numericUpDown1);
+        AddInput(this, rows, "h 方向箍筋肢数", numericUpDown2);
+        AddInput(this, rows, "钢丝绳标准强度 frk (MPa)", comboBox4);
+        AddInput(this, rows, "钢丝绳直径 d (mm)", comboBox5);
+        AddInput(this, rows, "钢丝绳缠绕间距 sr (mm)", textBox8);
+        AddInput(this, rows, "计算长度 l0 (mm)", textBox9);
 
-        this.pictureBox1 = new PictureBox { Name = "pictureBox1", Location = new Point(390, 10), Size = new Size(200, 200), SizeMode = PictureBoxSizeMode.Zoom };
-        this.button1 = new Button { Name = "button1", Location = new Point(610, 10), Size = new Size(110, 32), Text = "计算" };
-        this.button1.Click += new EventHandler(this.button1_Click);
-        this.ConvertToWord = new Button { Name = "ConvertToWord", Location = new Point(610, 52), Size = new Size(110, 32), Text = "转换为Word", Enabled = false };
-        this.ConvertToWord.Click += new EventHandler(this.ConvertToWord_Click);
-        this.textBox2 = new TextBox { Name = "textBox2", Location = new Point(390, 220), Size = new Size(330, 60), Multiline = true, ReadOnly = true, Text = "等待计算" };
-        this.textBox3 = new TextBox { Name = "textBox3", Location = new Point(390, 290), Size = new Size(330, 180), Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
-        this.Controls.AddRange(new Control[] { pictureBox1, button1, ConvertToWord, textBox2, textBox3 });
-        this.ClientSize = new Size(740, 600);
-        this.MaximizeBox = false;
+        AddOutputs(this, button1_Click, PictureBoxSizeMode.Zoom, 180, 600,
+            out pictureBox1, out button1, out ConvertToWord, out textBox2, out textBox3);
         this.Name = "CALLAREL1105";
-        this.StartPosition = FormStartPosition.CenterScreen;
         this.Load += new EventHandler(this.CALLAREL1105_Load);
     }
 

@@ -1,4 +1,5 @@
 using System.Drawing;
+using static RalreLor.CALLAREL901;
 
 namespace RalreLor;
 
@@ -16,9 +17,7 @@ public class CALLAREL1202 : Form
 
     private void CALLAREL1202_Load(object sender, EventArgs e)
     {
-        Text = StaticParameter.formtitle;
-        this.textBox1.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressFileName);
-        this.textBox1.Leave += new EventHandler(Function2.FileNameTextBox_KeyLeave);
+        Opened(this, textBox1);
         foreach (var box in new[] { textBox4, textBox5, textBox6, textBox7, textBox8, textBox9 })
             box.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressInt);
         foreach (var box in new[] { textBox10, textBox11, textBox12, textBox13 })
@@ -57,48 +56,23 @@ public class CALLAREL1202 : Form
         }
         if (K > 0)
         {
-            Rallaren0.ERRDEALW(KEYID);
-            textBox2.Text = StaticParameter.IDF_STRING1;
+            Function2.Refuse(KEYID, textBox2);
             return;
         }
         Bputfig1.BPUTFIG(KEYID, 4, IB, IH);
-        var image = Image.FromFile("bar1.jpg");
-        pictureBox1.Image = new Bitmap(image);
-        image.Dispose();
+        Function2.ShowPicture(pictureBox1);
         Scsc1201.SCSBM122(KEYID, name, IB, IH, IA, IAB, IABB, ICS, ISS, JSS, IDG, JS, JZS, LABC, AS, ASB, ASBB, ASCB);
-        textBox2.Text = StaticParameter.TXT;
-        textBox3.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + "鉴定梁受弯受剪.OUT", true);
-        if (!File.Exists(StaticParameter.PATHL + StaticParameter.NMGA)
-            || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", StaticParameter.PATHL + StaticParameter.NMGA, true);
-        ConvertToWord.Enabled = true;
-    }
-
-    private void ConvertToWord_Click(object sender, EventArgs e)
-    {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
-    }
-
-    /// <summary>Adds a label and its input box on the given row of the input panel.</summary>
-    private Label AddInput(string label, Control box, int row)
-    {
-        var text = new Label { AutoSize = true, Location = new Point(10, 14 + row * 32), Text = label };
-        box.Location = new Point(250, 10 + row * 32);
-        box.Size = new Size(110, 23);
-        Controls.Add(text);
-        Controls.Add(box);
-        return text;
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "鉴定梁受弯受剪.OUT");
     }
 
     private void InitializeComponent()
     {
         this.textBox1 = new TextBox { Name = "textBox1", MaxLength = 12, Text = "KL1" };
-        this.comboBox5 = new ComboBox { Name = "comboBox5", DropDownStyle = ComboBoxStyle.DropDownList };
+        this.comboBox5 = Choices("comboBox5", "A类建筑", "A类建筑", "B类建筑");
         this.textBox4 = new TextBox { Name = "textBox4", Text = "250" };
         this.textBox5 = new TextBox { Name = "textBox5", Text = "600" };
-        this.comboBox1 = new ComboBox { Name = "comboBox1", DropDownStyle = ComboBoxStyle.DropDownList };
-        this.comboBox2 = new ComboBox { Name = "comboBox2", DropDownStyle = ComboBoxStyle.DropDownList };
+        this.comboBox1 = Choices("comboBox1", "C20", "C10", "C13", "C15", "C18", "C20", "C23", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60");
+        this.comboBox2 = Choices("comboBox2", "335", "235", "300", "335", "400");
         this.textBox6 = new TextBox { Name = "textBox6", Text = "40" };
         this.textBox8 = new TextBox { Name = "textBox8", Text = "40" };
         this.textBox9 = new TextBox { Name = "textBox9", Text = "40" };
@@ -106,51 +80,32 @@ public class CALLAREL1202 : Form
         this.textBox13 = new TextBox { Name = "textBox13", Text = "402" };
         this.textBox11 = new TextBox { Name = "textBox11", Text = "942" };
         this.textBox12 = new TextBox { Name = "textBox12", Text = "1520" };
-        this.comboBox3 = new ComboBox { Name = "comboBox3", DropDownStyle = ComboBoxStyle.DropDownList };
-        this.comboBox4 = new ComboBox { Name = "comboBox4", DropDownStyle = ComboBoxStyle.DropDownList };
+        this.comboBox3 = Choices("comboBox3", "235", "235", "300", "335", "400");
+        this.comboBox4 = Choices("comboBox4", "8", "6", "6.5", "8", "10", "12");
         this.textBox7 = new TextBox { Name = "textBox7", Text = "200" };
         this.numericUpDown1 = new NumericUpDown { Name = "numericUpDown1", Minimum = 2, Maximum = 8, Value = 2 };
-        this.comboBox5.Items.AddRange(new object[] { "A类建筑", "B类建筑" });
-        this.comboBox5.SelectedItem = "A类建筑";
-        this.comboBox1.Items.AddRange(new object[] { "C10", "C13", "C15", "C18", "C20", "C23", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60" });
-        this.comboBox1.SelectedItem = "C20";
-        this.comboBox2.Items.AddRange(new object[] { "235", "300", "335", "400" });
-        this.comboBox2.SelectedItem = "335";
-        this.comboBox3.Items.AddRange(new object[] { "235", "300", "335", "400" });
-        this.comboBox3.SelectedItem = "235";
-        this.comboBox4.Items.AddRange(new object[] { "6", "6.5", "8", "10", "12" });
-        this.comboBox4.SelectedItem = "8";
         this.Font = new Font("Microsoft YaHei UI", 10.5F, FontStyle.Regular, GraphicsUnit.Point);
-        AddInput("构件名：", textBox1, 0);
-        AddInput("建筑类别", comboBox5, 1);
-        AddInput("截面宽度 b (mm)", textBox4, 2);
-        AddInput("截面高度 h (mm)", textBox5, 3);
-        AddInput("混凝土强度等级", comboBox1, 4);
-        AddInput("纵筋强度 fy (N/mm²)", comboBox2, 5);
-        AddInput("下部纵筋合力点至近边 a (mm)", textBox6, 6);
-        AddInput("跨中上部纵筋合力点 a' (mm)", textBox8, 7);
-        AddInput("梁端上部纵筋合力点 a' (mm)", textBox9, 8);
-        AddInput("跨中下部正筋 As (mm²)", textBox10, 9);
-        AddInput("跨中上部负筋 A's (mm²)", textBox13, 10);
-        AddInput("梁端下部正筋 As (mm²)", textBox11, 11);
-        AddInput("梁端上部负筋 A's (mm²)", textBox12, 12);
-        AddInput("箍筋强度 fyv (N/mm²)", comboBox3, 13);
-        AddInput("箍筋直径 (mm)", comboBox4, 14);
-        AddInput("箍筋间距 s (mm)", textBox7, 15);
-        AddInput("箍筋肢数", numericUpDown1, 16);
+        AddInputAt(this, "构件名：", textBox1, 0);
+        AddInputAt(this, "建筑类别", comboBox5, 1);
+        AddInputAt(this, "截面宽度 b (mm)", textBox4, 2);
+        AddInputAt(this, "截面高度 h (mm)", textBox5, 3);
+        AddInputAt(this, "混凝土强度等级", comboBox1, 4);
+        AddInputAt(this, "纵筋强度 fy (N/mm²)", comboBox2, 5);
+        AddInputAt(this, "下部纵筋合力点至近边 a (mm)", textBox6, 6);
+        AddInputAt(this, "跨中上部纵筋合力点 a' (mm)", textBox8, 7);
+        AddInputAt(this, "梁端上部纵筋合力点 a' (mm)", textBox9, 8);
+        AddInputAt(this, "跨中下部正筋 As (mm²)", textBox10, 9);
+        AddInputAt(this, "跨中上部负筋 A's (mm²)", textBox13, 10);
+        AddInputAt(this, "梁端下部正筋 As (mm²)", textBox11, 11);
+        AddInputAt(this, "梁端上部负筋 A's (mm²)", textBox12, 12);
+        AddInputAt(this, "箍筋强度 fyv (N/mm²)", comboBox3, 13);
+        AddInputAt(this, "箍筋直径 (mm)", comboBox4, 14);
+        AddInputAt(this, "箍筋间距 s (mm)", textBox7, 15);
+        AddInputAt(this, "箍筋肢数", numericUpDown1, 16);
 
-        this.pictureBox1 = new PictureBox { Name = "pictureBox1", Location = new Point(390, 10), Size = new Size(200, 200), SizeMode = PictureBoxSizeMode.StretchImage };
-        this.button1 = new Button { Name = "button1", Location = new Point(610, 10), Size = new Size(110, 32), Text = "计算" };
-        this.button1.Click += new EventHandler(this.button1_Click);
-        this.ConvertToWord = new Button { Name = "ConvertToWord", Location = new Point(610, 52), Size = new Size(110, 32), Text = "转换为Word", Enabled = false };
-        this.ConvertToWord.Click += new EventHandler(this.ConvertToWord_Click);
-        this.textBox2 = new TextBox { Name = "textBox2", Location = new Point(390, 220), Size = new Size(330, 60), Multiline = true, ReadOnly = true, Text = "等待计算" };
-        this.textBox3 = new TextBox { Name = "textBox3", Location = new Point(390, 290), Size = new Size(330, 140), Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
-        this.Controls.AddRange(new Control[] { pictureBox1, button1, ConvertToWord, textBox2, textBox3 });
-        this.ClientSize = new Size(740, 560);
-        this.MaximizeBox = false;
+        AddOutputs(this, button1_Click, PictureBoxSizeMode.StretchImage, 140, 560,
+            out pictureBox1, out button1, out ConvertToWord, out textBox2, out textBox3);
         this.Name = "CALLAREL1202";
-        this.StartPosition = FormStartPosition.CenterScreen;
         this.Load += new EventHandler(this.CALLAREL1202_Load);
     }
 

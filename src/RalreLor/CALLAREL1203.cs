@@ -1,4 +1,5 @@
 using System.Drawing;
+using static RalreLor.CALLAREL901;
 
 namespace RalreLor;
 
@@ -17,9 +18,7 @@ public class CALLAREL1203 : Form
 
     private void CALLAREL1203_Load(object sender, EventArgs e)
     {
-        Text = StaticParameter.formtitle;
-        this.textBox1.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressFileName);
-        this.textBox1.Leave += new EventHandler(Function2.FileNameTextBox_KeyLeave);
+        Opened(this, textBox1);
         foreach (var box in new[] { textBox4, textBox5, textBox6, textBox7 })
             box.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressInt);
         foreach (var box in new[] { textBox8, textBox10, textBox12, textBox11 })
@@ -30,7 +29,6 @@ public class CALLAREL1203 : Form
         textBox7.Visible = label7.Visible = textBox8.Visible = label8.Visible = compression;
         textBox11.Visible = label11.Visible = !compression;
         label10.Text = compression ? "轴向压力 N (kN)" : "轴向拉力 N (kN)";
-
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -64,95 +62,53 @@ public class CALLAREL1203 : Form
         }
         if (K > 0)
         {
-            Rallaren0.ERRDEALW(KEYID);
-            textBox2.Text = StaticParameter.IDF_STRING1;
+            Function2.Refuse(KEYID, textBox2);
             return;
         }
         Bputfig1.BPUTFIG(KEYID, 8, IB, IH);
-        var image = Image.FromFile("bar1.jpg");
-        pictureBox1.Image = new Bitmap(image);
-        image.Dispose();
+        Function2.ShowPicture(pictureBox1);
         if (KEYID == 1203)
             Scsennm.RCMENM(name, IA, IB, IH, ICS, ISS, KDZ, LABC, AS, ASB, ZL, LH0, XM1DM2);
         else
             Scsen.RCMRSLC(name, IA, IB, IH, ICS, ISS, KDZ, LABC, AS, ASB, XM2, ZL);
-        textBox2.Text = StaticParameter.TXT;
-        textBox3.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + (KEYID == 1203 ? "鉴定偏压柱复核.OUT" : "鉴定偏拉构件复核.OUT"), true);
-        if (!File.Exists(StaticParameter.PATHL + StaticParameter.NMGA)
-            || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", StaticParameter.PATHL + StaticParameter.NMGA, true);
-        ConvertToWord.Enabled = true;
-    }
-
-    private void ConvertToWord_Click(object sender, EventArgs e)
-    {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
-    }
-
-    /// <summary>Adds a label and its input box on the given row of the input panel.</summary>
-    private Label AddInput(string label, Control box, int row)
-    {
-        var text = new Label { AutoSize = true, Location = new Point(10, 14 + row * 32), Text = label };
-        box.Location = new Point(250, 10 + row * 32);
-        box.Size = new Size(110, 23);
-        Controls.Add(text);
-        Controls.Add(box);
-        return text;
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, KEYID == 1203 ? "鉴定偏压柱复核.OUT" : "鉴定偏拉构件复核.OUT");
     }
 
     private void InitializeComponent()
     {
         this.textBox1 = new TextBox { Name = "textBox1", MaxLength = 12, Text = "KZ1" };
-        this.comboBox5 = new ComboBox { Name = "comboBox5", DropDownStyle = ComboBoxStyle.DropDownList };
-        this.comboBox3 = new ComboBox { Name = "comboBox3", DropDownStyle = ComboBoxStyle.DropDownList };
+        this.comboBox5 = Choices("comboBox5", "A类建筑", "A类建筑", "B类建筑");
+        this.comboBox3 = Choices("comboBox3", "抗震", "非抗震", "抗震");
         this.textBox4 = new TextBox { Name = "textBox4", Text = "400" };
         this.textBox5 = new TextBox { Name = "textBox5", Text = "500" };
         this.textBox6 = new TextBox { Name = "textBox6", Text = "40" };
-        this.comboBox1 = new ComboBox { Name = "comboBox1", DropDownStyle = ComboBoxStyle.DropDownList };
-        this.comboBox2 = new ComboBox { Name = "comboBox2", DropDownStyle = ComboBoxStyle.DropDownList };
+        this.comboBox1 = Choices("comboBox1", "C20", "C10", "C13", "C15", "C18", "C20", "C23", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60");
+        this.comboBox2 = Choices("comboBox2", "335", "235", "300", "335", "400", "500");
         this.textBox10 = new TextBox { Name = "textBox10", Text = "1256" };
         this.textBox12 = new TextBox { Name = "textBox12", Text = "1256" };
         this.textBox9 = new TextBox { Name = "textBox9", Text = "800" };
         this.textBox7 = new TextBox { Name = "textBox7", Text = "4000" };
         this.textBox8 = new TextBox { Name = "textBox8", Text = "1.0" };
         this.textBox11 = new TextBox { Name = "textBox11", Text = "60" };
-        this.comboBox5.Items.AddRange(new object[] { "A类建筑", "B类建筑" });
-        this.comboBox5.SelectedItem = "A类建筑";
-        this.comboBox3.Items.AddRange(new object[] { "非抗震", "抗震" });
-        this.comboBox3.SelectedItem = "抗震";
-        this.comboBox1.Items.AddRange(new object[] { "C10", "C13", "C15", "C18", "C20", "C23", "C25", "C30", "C35", "C40", "C45", "C50", "C55", "C60" });
-        this.comboBox1.SelectedItem = "C20";
-        this.comboBox2.Items.AddRange(new object[] { "235", "300", "335", "400", "500" });
-        this.comboBox2.SelectedItem = "335";
         this.Font = new Font("Microsoft YaHei UI", 10.5F, FontStyle.Regular, GraphicsUnit.Point);
-        AddInput("构件名：", textBox1, 0);
-        AddInput("建筑类别", comboBox5, 1);
-        AddInput("验算类型", comboBox3, 2);
-        AddInput("截面宽度 b (mm)", textBox4, 3);
-        AddInput("截面高度 h (mm)", textBox5, 4);
-        AddInput("纵筋合力点至近边 a=a' (mm)", textBox6, 5);
-        AddInput("混凝土强度等级", comboBox1, 6);
-        AddInput("纵筋强度 fy (N/mm²)", comboBox2, 7);
-        AddInput("受拉(较小受压)侧纵筋 As (mm²)", textBox10, 8);
-        AddInput("受压较大(受拉较小)侧 A's (mm²)", textBox12, 9);
-        label10 = AddInput("轴向压力 N (kN)", textBox9, 10);
-        label7 = AddInput("计算长度 l0 (mm)", textBox7, 11);
-        label8 = AddInput("杆端弯矩比 M1/M2", textBox8, 12);
-        label11 = AddInput("弯矩 M (kN·m)", textBox11, 11);
+        AddInputAt(this, "构件名：", textBox1, 0);
+        AddInputAt(this, "建筑类别", comboBox5, 1);
+        AddInputAt(this, "验算类型", comboBox3, 2);
+        AddInputAt(this, "截面宽度 b (mm)", textBox4, 3);
+        AddInputAt(this, "截面高度 h (mm)", textBox5, 4);
+        AddInputAt(this, "纵筋合力点至近边 a=a' (mm)", textBox6, 5);
+        AddInputAt(this, "混凝土强度等级", comboBox1, 6);
+        AddInputAt(this, "纵筋强度 fy (N/mm²)", comboBox2, 7);
+        AddInputAt(this, "受拉(较小受压)侧纵筋 As (mm²)", textBox10, 8);
+        AddInputAt(this, "受压较大(受拉较小)侧 A's (mm²)", textBox12, 9);
+        label10 = AddInputAt(this, "轴向压力 N (kN)", textBox9, 10);
+        label7 = AddInputAt(this, "计算长度 l0 (mm)", textBox7, 11);
+        label8 = AddInputAt(this, "杆端弯矩比 M1/M2", textBox8, 12);
+        label11 = AddInputAt(this, "弯矩 M (kN·m)", textBox11, 11);
 
-        this.pictureBox1 = new PictureBox { Name = "pictureBox1", Location = new Point(390, 10), Size = new Size(200, 200), SizeMode = PictureBoxSizeMode.StretchImage };
-        this.button1 = new Button { Name = "button1", Location = new Point(610, 10), Size = new Size(110, 32), Text = "计算" };
-        this.button1.Click += new EventHandler(this.button1_Click);
-        this.ConvertToWord = new Button { Name = "ConvertToWord", Location = new Point(610, 52), Size = new Size(110, 32), Text = "转换为Word", Enabled = false };
-        this.ConvertToWord.Click += new EventHandler(this.ConvertToWord_Click);
-        this.textBox2 = new TextBox { Name = "textBox2", Location = new Point(390, 220), Size = new Size(330, 60), Multiline = true, ReadOnly = true, Text = "等待计算" };
-        this.textBox3 = new TextBox { Name = "textBox3", Location = new Point(390, 290), Size = new Size(330, 140), Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
-        this.Controls.AddRange(new Control[] { pictureBox1, button1, ConvertToWord, textBox2, textBox3 });
-        this.ClientSize = new Size(740, 450);
-        this.MaximizeBox = false;
+        AddOutputs(this, button1_Click, PictureBoxSizeMode.StretchImage, 140, 450,
+            out pictureBox1, out button1, out ConvertToWord, out textBox2, out textBox3);
         this.Name = "CALLAREL1203";
-        this.StartPosition = FormStartPosition.CenterScreen;
         this.Load += new EventHandler(this.CALLAREL1203_Load);
     }
 

@@ -74,10 +74,10 @@ public class CALLAREL405 : Form
             return;
 
         SCSFIG.SFIGPC(413, ib, ih, ibf, ihf, ihf, ia, 0, (float)asb);
-        ShowPicture(pictureBox1);
+        Function2.ShowPicture(pictureBox1);
 
         Scsb413.SCSB413(keyid, name, ib, ih, ibf, ihf, ia, iab, ics, iss, jss, kdp, kdz, labc, iqh, aS, asb, aspb, xm0);
-        Finish(textBox2, textBox3, ConvertToWord, "粘角钢受弯梁复核.OUT");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "粘角钢受弯梁复核.OUT");
     }
 
     /// <summary>
@@ -154,33 +154,8 @@ public class CALLAREL405 : Form
     {
         if (message == "")
             return false;
-        MessageBox.Show(message, "错误！");
-        Rallaren0.ERRDEALW(keyid);
-        result.Text = StaticParameter.IDF_STRING1;
+        Function2.Refuse(message, keyid, result);
         return true;
-    }
-
-    /// <summary>Shows bar1.jpg through a copy, so the file stays free for the next drawing.</summary>
-    internal static void ShowPicture(PictureBox picture)
-    {
-        var image = Image.FromFile("bar1.jpg");
-        picture.Image = new Bitmap(image);
-        image.Dispose();
-    }
-
-    /// <summary>
-    /// Shows the routine's result line and brief, keeps the brief as PATHL + outName and the report as
-    /// PATHL + NMGA (asking before overwriting it), and enables 转换为Word.
-    /// </summary>
-    internal static void Finish(TextBox result, TextBox brief, Button word, string outName)
-    {
-        result.Text = StaticParameter.TXT;
-        brief.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + outName, true);
-        if (!File.Exists(StaticParameter.PATHL + StaticParameter.NMGA)
-            || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", StaticParameter.PATHL + StaticParameter.NMGA, true);
-        word.Enabled = true;
     }
 
     private void InitializeComponent()

@@ -65,10 +65,10 @@ public class CALLAREL411 : Form
             return;
 
         SCSFIG.SFIGCG(keyid, 4, ib, ih);
-        CALLAREL405.ShowPicture(pictureBox1);
+        Function2.ShowPicture(pictureBox1);
 
         Scsc411.SCSC411(keyid, name, ib, ih, ia, ics, iss, idg, jzs, js, lhn, iqh, itk, iwd, isp, zl, v);
-        CALLAREL405.Finish(textBox2, textBox3, ConvertToWord, (keyid == 412 ? "柱斜截面粘钢复核.OUT" : "柱斜截面粘钢设计.OUT"));
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, (keyid == 412 ? "柱斜截面粘钢复核.OUT" : "柱斜截面粘钢设计.OUT"));
     }
 
     private void InitializeComponent()

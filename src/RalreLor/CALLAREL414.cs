@@ -72,11 +72,11 @@ public class CALLAREL414 : Form
             return;
 
         Sdlg414.BSPFIG(4, ib, ih, japb, jhp, kbs, ktb, kds);
-        CALLAREL405.ShowPicture(pictureBox1);
+        Function2.ShowPicture(pictureBox1);
 
         // IQH, ASPB and XM0 are not used by the routine (no plate grade, no second-stage loading).
         Scsb414.SCSB414(name, ib, ih, ia, iab, ics, iss, jss, idg, js, cover, jtp, jhp, jap, japb, kyp, ktb, kbs, kds, ndb, n, nb, nsb, nyb, 1, aS, asb, 0.0, 0.0);
-        CALLAREL405.Finish(textBox2, textBox3, ConvertToWord, "梁侧锚钢受弯设计.OUT");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "梁侧锚钢受弯设计.OUT");
     }
 
     private void InitializeComponent()

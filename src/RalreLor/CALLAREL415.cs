@@ -71,11 +71,11 @@ public class CALLAREL415 : Form
             return;
 
         Sdlg414.BSPFIG(4, ib, ih, japb, jhp, 0, 0, 0);
-        CALLAREL405.ShowPicture(pictureBox1);
+        Function2.ShowPicture(pictureBox1);
 
         // IQH, LABC and ASPB are not used by the routine (non-seismic, no plate grade).
         Scsbspv.SCSBSPV(name, ib, ih, ia, ib2, lds, ics, iss, jss, idg, js, legs, jtp, jhp, japb, key, kyp, ndb, n, nb, nyb, 1, 3, aS, asb, 0.0);
-        CALLAREL405.Finish(textBox2, textBox3, ConvertToWord, "梁侧锚钢受剪复核.OUT");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "梁侧锚钢受剪复核.OUT");
     }
 
     private void InitializeComponent()

@@ -73,10 +73,10 @@ public class CALLAREL416 : Form
             return;
 
         Scsb416.SFIGBH(416, ih1, ih, ibf, ih2, ia, nk, 0, asb, 0);
-        CALLAREL405.ShowPicture(pictureBox1);
+        Function2.ShowPicture(pictureBox1);
 
         Scsb416.SCSB416(keyid, name, ih1, ih, ibf, ih2, ia, iab, ics, iss, jss, iqh, nk, nf, aS, asb, xm0, xm2, tf);
-        CALLAREL405.Finish(textBox2, textBox3, ConvertToWord, (keyid == 520 ? "粘纤维圆孔板设计.OUT" : "圆孔板粘钢板设计.OUT"));
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, (keyid == 520 ? "粘纤维圆孔板设计.OUT" : "圆孔板粘钢板设计.OUT"));
     }
 
     private void InitializeComponent()

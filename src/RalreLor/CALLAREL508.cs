@@ -81,7 +81,7 @@ public class CALLAREL508 : Form
         Callarel5.Name(this.KEYID, this.textBox1.Text);
         this.pictureBox1.Image = null;
         Scschara.FIGSTRIP(b, h, legs, legs);
-        Callarel5.Picture(this.pictureBox1);
+        Function2.ShowPicture(this.pictureBox1);
         int fc = Rallaren0.GTCOMBCO(this.comboBox1.SelectedItem.ToString());
         int d = Bgpdlgr.GTCOMBGD(this.comboBox2.SelectedItem.ToString());
         int fyv = int.Parse(this.comboBox3.SelectedItem.ToString());
@@ -89,12 +89,12 @@ public class CALLAREL508 : Form
         if (this.KEYID == 508)
         {
             Scscv508.SCSCV508(StaticParameter.NMGJ, b, h, a, fc, fyv, d, s, legs, hn, isf, bf, sf, tf, n, v);
-            Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "柱斜截面纤维设计.OUT");
+            Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "柱斜截面纤维设计.OUT");
         }
         else
         {
             Scscv508.SCSCV509(StaticParameter.NMGJ, b, h, a, fc, fyv, d, s, legs, hn, isf, bf, this.comboBox5.SelectedIndex + 1, sf, tf, n, v);
-            Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "柱斜截面纤维复核.OUT");
+            Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "柱斜截面纤维复核.OUT");
         }
     }
 

@@ -82,7 +82,7 @@ public class CALLAREL510 : Form
         Callarel5.Name(this.KEYID, this.textBox1.Text);
         this.pictureBox1.Image = null;
         SCSFIG.SFIGCG(307, 4, b, h);
-        Callarel5.Picture(this.pictureBox1);
+        Function2.ShowPicture(this.pictureBox1);
         int fc = Rallaren0.GTCOMBCO(this.comboBox1.SelectedItem.ToString());
         int fy = int.Parse(this.comboBox2.SelectedItem.ToString());
         int kzy = this.comboBox4.SelectedIndex == 0 ? 1 : 0;
@@ -97,22 +97,22 @@ public class CALLAREL510 : Form
         if (this.KEYID == 510)
         {
             Sdbc0305D.SDBC0305D(name, a, a1, b, h, fc, fy, kzy, isf, bf, l0, gam0, as0, as1, tf, n1, n2, m1, m2);
-            Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "大偏压柱纤维设计.OUT");
+            Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "大偏压柱纤维设计.OUT");
         }
         else if (this.KEYID == 511)
         {
             Sdbc0305.SDBC0305(name, a, a1, b, h, fc, fy, kzy, isf, bf, l0, nf, gam0, as0, as1, tf, n1, n2, m1, m2);
-            Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "大偏压柱纤维复核.OUT");
+            Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "大偏压柱纤维复核.OUT");
         }
         else if (this.KEYID == 512)
         {
             Sdbc0305D.SDBC0308D(name, a, a1, b, h, fc, fy, kzy, isf, bf, gam0, as0, as1, tf, n1, n2, m1, m2);
-            Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "大偏拉柱纤维设计.OUT");
+            Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "大偏拉柱纤维设计.OUT");
         }
         else
         {
             Sdbc0308.SDBC0308(name, a, a1, b, h, fc, fy, kzy, isf, bf, nf, gam0, as0, as1, tf, n1, n2, m1, m2);
-            Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "大偏拉柱纤维复核.OUT");
+            Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "大偏拉柱纤维复核.OUT");
         }
     }
 

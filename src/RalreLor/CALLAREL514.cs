@@ -66,11 +66,11 @@ public class CALLAREL514 : Form
         Callarel5.Name(this.KEYID, this.textBox1.Text);
         this.pictureBox1.Image = null;
         SCSFIG.DBCIRCLE(d, d, 0);
-        Callarel5.Picture(this.pictureBox1);
+        Function2.ShowPicture(this.pictureBox1);
         Scsxwc.SCSXWC(StaticParameter.NMGJ, a, d, Rallaren0.GTCOMBCO(this.comboBox1.SelectedItem.ToString()), int.Parse(this.comboBox2.SelectedItem.ToString()),
             this.comboBox4.SelectedIndex + 1, Callarel5.Num(this.textBox8), Callarel5.Num(this.textBox9), this.comboBox3.SelectedIndex + 1,
             this.comboBox5.SelectedIndex, l0, Callarel5.Num(this.textBox5), Callarel5.Num(this.textBox10), Callarel5.Num(this.textBox11), n);
-        Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "小偏压圆柱粘纤维.OUT");
+        Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "小偏压圆柱粘纤维.OUT");
     }
 
     private void InitializeComponent()

@@ -69,12 +69,12 @@ public class CALLAREL515 : Form
         Callarel5.Name(this.KEYID, this.textBox1.Text);
         this.pictureBox1.Image = null;
         SCSFIG.SFIG520(515, b, h, rc, jff);
-        Callarel5.Picture(this.pictureBox1);
+        Function2.ShowPicture(this.pictureBox1);
         // XM is not an input: the routine sets it itself.
         Scsxpyr.SCSXPYR(StaticParameter.NMGJ, a, b, h, Rallaren0.GTCOMBCO(this.comboBox1.SelectedItem.ToString()), rc,
             int.Parse(this.comboBox2.SelectedItem.ToString()), jff, this.comboBox4.SelectedIndex + 1.0, this.comboBox3.SelectedIndex + 1,
             this.comboBox5.SelectedIndex, l0, Callarel5.Num(this.textBox9), Callarel5.Num(this.textBox10), 0.0, n);
-        Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "小偏压矩柱粘纤维.OUT");
+        Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "小偏压矩柱粘纤维.OUT");
     }
 
     private void InitializeComponent()

@@ -85,21 +85,21 @@ public class CALLAREL516 : Form
         Callarel5.Name(this.KEYID, this.textBox1.Text);
         this.pictureBox1.Image = null;
         Scschara.FIGSTRIP(b, h, nb, nh);
-        Callarel5.Picture(this.pictureBox1);
+        Function2.ShowPicture(this.pictureBox1);
         int d = Bgpdlgr.GTCOMBGD(this.comboBox1.SelectedItem.ToString());
         int fyv = int.Parse(this.comboBox2.SelectedItem.ToString());
         if (this.KEYID == 516)
         {
             Scscp514.SCSCP512(StaticParameter.NMGA, c, b, bf, d, h, rc, fyv, s, ScsbmF.GTCOMBFB(this.comboBox3.SelectedIndex + 1),
                 (int)this.comboBox4.SelectedItem, nb, nh, Callarel5.Num(this.textBox11), tf);
-            Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "柱延性GB50367.OUT");
+            Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "柱延性GB50367.OUT");
         }
         else
         {
             // NF is not used by the GB50608 routine.
             Scscp515.SCSCP516(StaticParameter.NMGJ, c, b, bf, d, h, rc, fyv, this.comboBox6.SelectedIndex + 1, s, this.comboBox5.SelectedIndex + 1,
                 1, nb, nh, this.comboBox7.SelectedIndex, Callarel5.Num(this.textBox13), tf);
-            Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "柱延性GB50608.OUT");
+            Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "柱延性GB50608.OUT");
         }
     }
 

@@ -103,7 +103,7 @@ public class CALLAREL519 : Form
         Callarel5.Name(this.KEYID, this.textBox1.Text);
         this.pictureBox1.Image = null;
         SCSFIG.SFIGBMT(4, b, h, bf, hf, 0);
-        Callarel5.Picture(this.pictureBox1);
+        Function2.ShowPicture(this.pictureBox1);
         int fc = Rallaren0.GTCOMBCO(this.comboBox1.SelectedItem.ToString());
         int fy = int.Parse(this.comboBox2.SelectedItem.ToString());
         int plate = this.comboBox3.SelectedIndex + 1;
@@ -113,7 +113,7 @@ public class CALLAREL519 : Form
             // NF is not used by the routine.
             Scspfrp1.SCSPFRP1(518, StaticParameter.NMGJ, a, a1, b, h, bf, hf, fc, fy, plate, important, this.comboBox5.SelectedIndex,
                 this.comboBox6.SelectedIndex + 1, 1, Callarel5.Num(this.textBox10), Callarel5.Num(this.textBox11), Callarel5.Num(this.textBox14));
-            Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "PFRP梁正截面设计.OUT");
+            Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "PFRP梁正截面设计.OUT");
         }
         else
         {
@@ -122,7 +122,7 @@ public class CALLAREL519 : Form
                 (int)Callarel5.Num(this.textBox17), (int)Callarel5.Num(this.textBox18), Callarel5.Num(this.textBox10), Callarel5.Num(this.textBox11),
                 Callarel5.Num(this.textBox19), Callarel5.Num(this.textBox20), Callarel5.Num(this.textBox22), Callarel5.Num(this.textBox23),
                 Callarel5.Num(this.textBox24), Callarel5.Num(this.textBox25));
-            Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "PFRP梁裂缝挠度.OUT");
+            Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "PFRP梁裂缝挠度.OUT");
         }
     }
 

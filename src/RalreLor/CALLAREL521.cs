@@ -63,11 +63,11 @@ public class CALLAREL521 : Form
         {
             SCSFIG.SFIG520(521, b, h, rc, 2);
         }
-        Callarel5.Picture(this.pictureBox1);
+        Function2.ShowPicture(this.pictureBox1);
         // ISS and JJG are not used by the routine.
         Scszyb.SCSXWZYB(StaticParameter.NMGJ, b, h, Rallaren0.GTCOMBCO(this.comboBox1.SelectedItem.ToString()), rc, 400,
             this.comboBox3.SelectedIndex + 1, 0, this.comboBox2.SelectedIndex + 1, l0, tf, n);
-        Callarel5.Finish(this.textBox3, this.textBox6, this.ConvertToWord, "粘纤维减柱轴压比.OUT");
+        Function2.ShowResult(this.textBox3, this.textBox6, this.ConvertToWord, "粘纤维减柱轴压比.OUT");
     }
 
     private void InitializeComponent()

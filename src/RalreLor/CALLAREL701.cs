@@ -53,7 +53,7 @@ public class CALLAREL701 : Form
         Start(keyid, textBox1.Text, pictureBox1, () => Scschara.FIGSTRIP(b, h, nb, nh));
         Scschara.SCSCHARA(textBox1.Text, c, b, Bgpdlgr.GTCOMBGD(comboBox1.Text), int.Parse(comboBox3.Text), h, r,
             int.Parse(comboBox2.Text), js, jss, nb, nh);
-        ShowResult(textBox2, textBox3, ConvertToWord, "绕丝法提高柱延性.OUT");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "绕丝法提高柱延性.OUT");
     }
 
     private const int Column = 370, Row = 32, Top = 45;
@@ -190,8 +190,7 @@ public class CALLAREL701 : Form
     {
         if (ok)
             return false;
-        Rallaren0.ERRDEALW(keyid);
-        result.Text = StaticParameter.IDF_STRING1;
+        Function2.Refuse(keyid, result);
         brief.Text = "";
         return true;
     }
@@ -202,31 +201,6 @@ public class CALLAREL701 : Form
     internal static void Start(int keyid, string name, PictureBox picture, Action draw)
     {
         StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
-        picture.Image = null;
-        draw();
-        ShowPicture(picture);
-    }
-
-    /// <summary>Shows bar1.jpg through a copy, so the file stays free for the next drawing.</summary>
-    internal static void ShowPicture(PictureBox picture)
-    {
-        var image = Image.FromFile("bar1.jpg");
-        picture.Image = new Bitmap(image);
-        image.Dispose();
-    }
-
-    /// <summary>
-    /// Shows the routine's result line and brief, copies the brief to PATHL + outName and the
-    /// report temp9.tex to PATHL + NMGA, asking before it replaces an existing report.
-    /// </summary>
-    internal static void ShowResult(TextBox result, TextBox brief, Button word, string outName)
-    {
-        result.Text = StaticParameter.TXT;
-        brief.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + outName, true);
-        var report = StaticParameter.PATHL + StaticParameter.NMGA;
-        if (!File.Exists(report) || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", report, true);
-        word.Enabled = true;
+        Function2.ShowPicture(picture, draw);
     }
 }

@@ -76,6 +76,6 @@ public class CALLAREL803 : Form
             CALLAREL701.Start(keyid, name, pictureBox1, () => SCSFIG.SFIG13(keyid, 4, b, h, h, b));
             Scsdg804.SCSC803(name, b, h, t, c, ic0, icm, is0, iss, jss, idg, r, sh, l0, @as, ase, n0);
         }
-        CALLAREL701.ShowResult(textBox2, textBox3, ConvertToWord, keyid == 804 ? "HPFL矩形柱成圆柱.OUT" : "HPFL轴压柱加固复核.OUT");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, keyid == 804 ? "HPFL矩形柱成圆柱.OUT" : "HPFL轴压柱加固复核.OUT");
     }
 }

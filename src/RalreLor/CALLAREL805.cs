@@ -96,6 +96,6 @@ public class CALLAREL805 : Form
             Scscc805.SCSC805(name, a, b, h, ic0, is0, iss, idg, seismic, second, r, sh, t, labc, l0, as0, n0, m2, double.Parse(textBox14.Text), n);
         else
             Scscc806.SCSC806(name, a, b, h, ic0, is0, iss, idg, second, r, sh, t, l0, as0, double.Parse(textBox16.Text), double.Parse(textBox17.Text), ratio, n0);
-        CALLAREL701.ShowResult(textBox2, textBox3, ConvertToWord, keyid == 805 ? "HPFL偏压柱加固设计.OUT" : "HPFL偏压柱加固复核.OUT");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, keyid == 805 ? "HPFL偏压柱加固设计.OUT" : "HPFL偏压柱加固复核.OUT");
     }
 }

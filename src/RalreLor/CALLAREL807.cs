@@ -67,6 +67,6 @@ public class CALLAREL807 : Form
         Scscv807.SCSCV807(name, b, h, a, Rallaren0.GTCOMBCO(comboBox1.Text), int.Parse(comboBox2.Text), int.Parse(comboBox4.Text),
             Bgpdlgr.GTCOMBGD(comboBox3.Text), Bgpdlgr.GTCOMBGD(comboBox5.Text), js, (int)numericUpDown1.Value, isv,
             Function2.GTCOMBMO(comboBox6.SelectedIndex + 1), t, seismic, labc, hn, double.Parse(textBox11.Text), double.Parse(textBox12.Text), v);
-        CALLAREL701.ShowResult(textBox2, textBox3, ConvertToWord, "HPFL柱斜截面复核.OUT");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "HPFL柱斜截面复核.OUT");
     }
 }

@@ -63,6 +63,6 @@ public class CALLAREL808 : Form
             Rallaren0.GETES(int.Parse(comboBox2.Text)), Rallaren0.GETES(int.Parse(comboBox5.Text)),
             int.Parse(comboBox3.Text), int.Parse(comboBox4.Text), Bgpdlgr.GTCOMBGD(comboBox6.Text), n1, (int)numericUpDown2.Value,
             (int)numericUpDown3.Value, (int)numericUpDown4.Value, checkBox1.Checked ? 1 : 0, mq);
-        CALLAREL701.ShowResult(textBox2, textBox3, ConvertToWord, "HPFL梁裂缝宽度.OUT");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "HPFL梁裂缝宽度.OUT");
     }
 }

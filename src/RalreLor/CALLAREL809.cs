@@ -61,6 +61,6 @@ public class CALLAREL809 : Form
         Scsdg809.SCSBF809(name, b, h, a, ab, t, Rallaren0.GTCOMBCO(comboBox1.Text), int.Parse(comboBox2.Text), int.Parse(comboBox4.Text),
             Function2.GTCOMBMO(comboBox3.SelectedIndex + 1), Bgpdlgr.GTCOMBGD(comboBox5.Text), l0,
             (int)numericUpDown1.Value, (int)numericUpDown2.Value, @as, double.Parse(textBox9.Text), m0, mq);
-        CALLAREL701.ShowResult(textBox2, textBox3, ConvertToWord, "HPFL梁挠度计算.OUT");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "HPFL梁挠度计算.OUT");
     }
 }

@@ -7,7 +7,8 @@ namespace RalreLor;
 /// bonded steel sections (903, CallarelJ902.SCSJ903), enlarged joint design and check (904, 905,
 /// Scsjpj.SCSZDJD1) and the appraisal of the joint shear capacity (1206, Scsjdjd.SCSJDJD). It shows
 /// the inputs of the KEYID it was opened with, the result, the brief report and the joint picture,
-/// and keeps the report under PATHL.
+/// and keeps the report under PATHL. Its static members lay out the wire-rope and appraisal dialogs
+/// (CALLAREL1101 … CALLAREL1205) too.
 /// </summary>
 public class CALLAREL901 : Form
 {
@@ -18,10 +19,8 @@ public class CALLAREL901 : Form
 
     private void CALLAREL901_Load(object sender, EventArgs e)
     {
-        Text = StaticParameter.formtitle;
+        Opened(this, textBox1);
         var KEYID = StaticParameter.KEYID;
-        this.textBox1.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressFileName);
-        this.textBox1.Leave += new EventHandler(Function2.FileNameTextBox_KeyLeave);
         foreach (var box in new[] { textBox4, textBox5, textBox6, textBox7, textBox8, textBox9, textBox10, textBox11, textBox14, textBox15, textBox16, textBox17 })
             box.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressInt);
         this.textBox12.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressFloat);
@@ -34,19 +33,7 @@ public class CALLAREL901 : Form
             comboBox2.SelectedItem = "210";
             rows[11].Item1.Text = "原箍筋强度 fyv (N/mm²)";
         }
-        // Only the rows of this KEYID are shown, one under the other.
-        var row = 0;
-        foreach (var (label, box, keyids) in rows)
-        {
-            var shown = keyids == null || keyids.Contains(KEYID);
-            label.Visible = box.Visible = shown;
-            if (!shown)
-                continue;
-            label.Location = new Point(10, 14 + row * 30);
-            box.Location = new Point(250, 10 + row * 30);
-            row++;
-        }
-        this.ClientSize = new Size(740, Math.Max(450, 20 + row * 30));
+        ShowRows(this, rows);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -95,17 +82,14 @@ public class CALLAREL901 : Form
         }
         if (K > 0)
         {
-            Rallaren0.ERRDEALW(KEYID);
-            textBox2.Text = StaticParameter.IDF_STRING1;
+            Function2.Refuse(KEYID, textBox2);
             return;
         }
         if (KEYID == 904 || KEYID == 905)
             CallarelJfig.FIGJZ(IBC, IHC, IB1, IH1, LB, HB, IEC, KSBM);
         else
             Rcmscs.BPUTFIGJ(KEYID, IBC, IHC, LB, HB, IEC, KSBM, out _, 0f, 0f);
-        var image = Image.FromFile("bar1.jpg");
-        pictureBox1.Image = new Bitmap(image);
-        image.Dispose();
+        Function2.ShowPicture(pictureBox1);
         if (KEYID == 901 || KEYID == 902)
             Scsjpj.CALLAREL901(KEYID, name, IA, IAB, IBC, IHC, LB, HB, IC0, ICS, ISS, JSS, JG, JS, JZS, IEC, KSBM, LS, KBD, LABC, 0, ETA, VJ, ZL);
         else if (KEYID == 903)
@@ -114,8 +98,6 @@ public class CALLAREL901 : Form
             Scsjdjd.SCSJDJD(name, IBC, IHC, LB, HB, IC0, ISS, JG, JS, IEC, IA, IAB, JZS, KSBM, LABC, ETA, ZL, 0);
         else
             Scsjpj.SCSZDJD1(KEYID, name, IA, IAB, IB1, IBC, IH1, IHC, LB, HB, IC0, ICS, ISS, JSS, JG, JS, JG1, JS1, JZS, IEC, KSBM, 0, 0, LABC, ETA, VJ, ZL);
-        textBox2.Text = StaticParameter.TXT;
-        textBox3.Text = File.ReadAllText("text8.tex");
         var brief = KEYID switch
         {
             901 => "钢绞线网加固节点.OUT",
@@ -125,36 +107,99 @@ public class CALLAREL901 : Form
             905 => "增截面节点加固复核.OUT",
             _ => "鉴定节点受剪.OUT",
         };
-        File.Copy("text8.tex", StaticParameter.PATHL + brief, true);
-        if (!File.Exists(StaticParameter.PATHL + StaticParameter.NMGA)
-            || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", StaticParameter.PATHL + StaticParameter.NMGA, true);
-        ConvertToWord.Enabled = true;
-    }
-
-    private void ConvertToWord_Click(object sender, EventArgs e)
-    {
-        Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, brief);
     }
 
     /// <summary>The input rows: label, box and the KEYIDs that use them (null: all).</summary>
     private readonly List<(Label, Control, int[])> rows = new List<(Label, Control, int[])>();
 
-    private void AddInput(string label, Control box, params int[] keyids)
+    /// <summary>
+    /// On Load of this dialog and of the wire-rope and appraisal dialogs (CALLAREL1101 … CALLAREL1205):
+    /// the title the handler set, and the file-name filters of the member name box.
+    /// </summary>
+    internal static void Opened(Form form, TextBox name)
+    {
+        form.Text = StaticParameter.formtitle;
+        name.KeyPress += new KeyPressEventHandler(Function2.Textbox_KeyPressFileName);
+        name.Leave += new EventHandler(Function2.FileNameTextBox_KeyLeave);
+    }
+
+    /// <summary>
+    /// Adds a label and its box to the form as an input row; keyids are the KEYIDs that use the row
+    /// (none: all). ShowRows places the rows on Load.
+    /// </summary>
+    internal static void AddInput(Form form, List<(Label, Control, int[])> rows, string label, Control box, params int[] keyids)
     {
         var text = new Label { AutoSize = true, Text = label };
         box.Size = new Size(110, 23);
         rows.Add((text, box, keyids.Length == 0 ? null : keyids));
-        Controls.Add(text);
-        Controls.Add(box);
+        form.Controls.Add(text);
+        form.Controls.Add(box);
     }
 
-    private static ComboBox Choices(string name, string selected, params object[] items)
+    /// <summary>
+    /// Shows only the rows of the KEYID the dialog was opened with, one under the other, and makes
+    /// the form tall enough for them (at least 450).
+    /// </summary>
+    internal static void ShowRows(Form form, List<(Label, Control, int[])> rows)
+    {
+        var KEYID = StaticParameter.KEYID;
+        var row = 0;
+        foreach (var (label, box, keyids) in rows)
+        {
+            var shown = keyids == null || keyids.Contains(KEYID);
+            label.Visible = box.Visible = shown;
+            if (!shown)
+                continue;
+            label.Location = new Point(10, 14 + row * 30);
+            box.Location = new Point(250, 10 + row * 30);
+            row++;
+        }
+        form.ClientSize = new Size(740, Math.Max(450, 20 + row * 30));
+    }
+
+    /// <summary>
+    /// Adds a label and its input box on the given row, for the dialogs that show all their rows
+    /// (1201–1205); returns the label, so the dialog can hide or rename it.
+    /// </summary>
+    internal static Label AddInputAt(Form form, string label, Control box, int row)
+    {
+        var text = new Label { AutoSize = true, Location = new Point(10, 14 + row * 32), Text = label };
+        box.Location = new Point(250, 10 + row * 32);
+        box.Size = new Size(110, 23);
+        form.Controls.Add(text);
+        form.Controls.Add(box);
+        return text;
+    }
+
+    /// <summary>A drop-down list of the items with the given one selected.</summary>
+    internal static ComboBox Choices(string name, string selected, params object[] items)
     {
         var combo = new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList };
         combo.Items.AddRange(items);
         combo.SelectedItem = selected;
         return combo;
+    }
+
+    /// <summary>
+    /// Adds the output controls right of the inputs: the picture (pictureBox1), 计算 (button1, running
+    /// calculate), 转换为Word (ConvertToWord, enabled once a report is written), the result line
+    /// (textBox2) and the brief report (textBox3, briefHeight high); then sizes the form 740 × height.
+    /// </summary>
+    internal static void AddOutputs(Form form, EventHandler calculate, PictureBoxSizeMode pictureMode, int briefHeight, int height,
+        out PictureBox pictureBox1, out Button button1, out Button convertToWord, out TextBox textBox2, out TextBox textBox3)
+    {
+        pictureBox1 = new PictureBox { Name = "pictureBox1", Location = new Point(390, 10), Size = new Size(200, 200), SizeMode = pictureMode };
+        button1 = new Button { Name = "button1", Location = new Point(610, 10), Size = new Size(110, 32), Text = "计算" };
+        button1.Click += calculate;
+        convertToWord = new Button { Name = "ConvertToWord", Location = new Point(610, 52), Size = new Size(110, 32), Text = "转换为Word", Enabled = false };
+        convertToWord.Click += (s, e) => Function2.texToDocx(StaticParameter.PATHL + StaticParameter.NMGA);
+        textBox2 = new TextBox { Name = "textBox2", Location = new Point(390, 220), Size = new Size(330, 60), Multiline = true, ReadOnly = true, Text = "等待计算" };
+        textBox3 = new TextBox { Name = "textBox3", Location = new Point(390, 290), Size = new Size(330, briefHeight), Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
+        form.Controls.AddRange(new Control[] { pictureBox1, button1, convertToWord, textBox2, textBox3 });
+        form.ClientSize = new Size(740, height);
+        form.MaximizeBox = false;
+        form.StartPosition = FormStartPosition.CenterScreen;
     }
 
     private void InitializeComponent()
@@ -188,46 +233,37 @@ public class CALLAREL901 : Form
         this.comboBox11 = Choices("comboBox11", "10", "6", "6.5", "8", "10", "12");
         this.textBox17 = new TextBox { Name = "textBox17", Text = "100" };
         this.Font = new Font("Microsoft YaHei UI", 10.5F, FontStyle.Regular, GraphicsUnit.Point);
-        AddInput("构件名：", textBox1);
-        AddInput("建筑类别", comboBox5);
-        AddInput("柱截面宽度 bc (mm)", textBox4);
-        AddInput("柱截面高度 hc (mm)", textBox5);
-        AddInput("梁截面宽度 bb (mm)", textBox6);
-        AddInput("梁截面高度 hb (mm)", textBox7);
-        AddInput("梁底纵筋合力点至近边 as (mm)", textBox8);
-        AddInput("梁顶纵筋合力点至近边 a's (mm)", textBox9);
-        AddInput("梁柱中线偏心距 e (mm)", textBox10);
-        AddInput("节点位置", comboBox6);
-        AddInput("原混凝土强度等级", comboBox1);
-        AddInput("原箍筋强度等级", comboBox2);
-        AddInput("原箍筋直径 (mm)", comboBox3);
-        AddInput("原箍筋间距 s (mm)", textBox11);
-        AddInput("原箍筋肢数", numericUpDown1);
-        AddInput("正交梁约束系数 ηj", comboBox7);
-        AddInput("节点剪力设计值 Vj (kN)", textBox12, 901, 902, 903, 904, 905);
-        AddInput("柱轴力 N (kN，压为正)", textBox13);
-        AddInput("钢绞线(钢丝绳)型式", comboBox4, 901, 902);
-        AddInput("钢绞线水平间距 sw (mm)", textBox14, 901);
-        AddInput("原节点是否震损", comboBox10, 901);
-        AddInput("新增箍筋强度等级", comboBox9, 903, 904, 905);
-        AddInput("新增混凝土强度等级", comboBox8, 904, 905);
-        AddInput("加固后节点宽度 b1j (mm)", textBox15, 904, 905);
-        AddInput("加固后节点高度 h1j (mm)", textBox16, 904, 905);
-        AddInput("新增箍筋直径 (mm)", comboBox11, 905);
-        AddInput("新增箍筋间距 s1 (mm)", textBox17, 905);
+        AddInput(this, rows, "构件名：", textBox1);
+        AddInput(this, rows, "建筑类别", comboBox5);
+        AddInput(this, rows, "柱截面宽度 bc (mm)", textBox4);
+        AddInput(this, rows, "柱截面高度 hc (mm)", textBox5);
+        AddInput(this, rows, "梁截面宽度 bb (mm)", textBox6);
+        AddInput(this, rows, "梁截面高度 hb (mm)", textBox7);
+        AddInput(this, rows, "梁底纵筋合力点至近边 as (mm)", textBox8);
+        AddInput(this, rows, "梁顶纵筋合力点至近边 a's (mm)", textBox9);
+        AddInput(this, rows, "梁柱中线偏心距 e (mm)", textBox10);
+        AddInput(this, rows, "节点位置", comboBox6);
+        AddInput(this, rows, "原混凝土强度等级", comboBox1);
+        AddInput(this, rows, "原箍筋强度等级", comboBox2);
+        AddInput(this, rows, "原箍筋直径 (mm)", comboBox3);
+        AddInput(this, rows, "原箍筋间距 s (mm)", textBox11);
+        AddInput(this, rows, "原箍筋肢数", numericUpDown1);
+        AddInput(this, rows, "正交梁约束系数 ηj", comboBox7);
+        AddInput(this, rows, "节点剪力设计值 Vj (kN)", textBox12, 901, 902, 903, 904, 905);
+        AddInput(this, rows, "柱轴力 N (kN，压为正)", textBox13);
+        AddInput(this, rows, "钢绞线(钢丝绳)型式", comboBox4, 901, 902);
+        AddInput(this, rows, "钢绞线水平间距 sw (mm)", textBox14, 901);
+        AddInput(this, rows, "原节点是否震损", comboBox10, 901);
+        AddInput(this, rows, "新增箍筋强度等级", comboBox9, 903, 904, 905);
+        AddInput(this, rows, "新增混凝土强度等级", comboBox8, 904, 905);
+        AddInput(this, rows, "加固后节点宽度 b1j (mm)", textBox15, 904, 905);
+        AddInput(this, rows, "加固后节点高度 h1j (mm)", textBox16, 904, 905);
+        AddInput(this, rows, "新增箍筋直径 (mm)", comboBox11, 905);
+        AddInput(this, rows, "新增箍筋间距 s1 (mm)", textBox17, 905);
 
-        this.pictureBox1 = new PictureBox { Name = "pictureBox1", Location = new Point(390, 10), Size = new Size(200, 200), SizeMode = PictureBoxSizeMode.Zoom };
-        this.button1 = new Button { Name = "button1", Location = new Point(610, 10), Size = new Size(110, 32), Text = "计算" };
-        this.button1.Click += new EventHandler(this.button1_Click);
-        this.ConvertToWord = new Button { Name = "ConvertToWord", Location = new Point(610, 52), Size = new Size(110, 32), Text = "转换为Word", Enabled = false };
-        this.ConvertToWord.Click += new EventHandler(this.ConvertToWord_Click);
-        this.textBox2 = new TextBox { Name = "textBox2", Location = new Point(390, 220), Size = new Size(330, 60), Multiline = true, ReadOnly = true, Text = "等待计算" };
-        this.textBox3 = new TextBox { Name = "textBox3", Location = new Point(390, 290), Size = new Size(330, 180), Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
-        this.Controls.AddRange(new Control[] { pictureBox1, button1, ConvertToWord, textBox2, textBox3 });
-        this.ClientSize = new Size(740, 600);
-        this.MaximizeBox = false;
+        AddOutputs(this, button1_Click, PictureBoxSizeMode.Zoom, 180, 600,
+            out pictureBox1, out button1, out ConvertToWord, out textBox2, out textBox3);
         this.Name = "CALLAREL901";
-        this.StartPosition = FormStartPosition.CenterScreen;
         this.Load += new EventHandler(this.CALLAREL901_Load);
     }
 

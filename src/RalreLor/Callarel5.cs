@@ -2,13 +2,13 @@ namespace RalreLor;
 
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 
 /// <summary>
 /// Building blocks shared by the dialogs of the hidden items 508–521 (CALLAREL508 … CALLAREL521):
 /// labelled inputs laid out in two columns, the common result area (计算, 转换为Word, result line,
-/// brief box, picture) and the steps after a calculation (picture, brief, .OUT and report copy).
+/// brief box, picture) and the input checks. The steps after a calculation (picture, brief, .OUT and
+/// report copy) are Function2.ShowPicture and Function2.ShowResult.
 /// </summary>
 internal static class Callarel5
 {
@@ -135,9 +135,7 @@ internal static class Callarel5
         {
             return true;
         }
-        MessageBox.Show(error, "错误！");
-        Rallaren0.ERRDEALW(keyid);
-        line.Text = StaticParameter.IDF_STRING1;
+        Function2.Refuse(error, keyid, line);
         return false;
     }
 
@@ -146,30 +144,5 @@ internal static class Callarel5
     {
         StaticParameter.NMGJ = name;
         StaticParameter.NMGA = Rallaren0.FMNMGA(keyid, 1, name);
-    }
-
-    /// <summary>Shows bar1.jpg without keeping the file open (copy into a new Bitmap, then dispose).</summary>
-    public static void Picture(PictureBox picture)
-    {
-        Image img = Image.FromFile("bar1.jpg");
-        picture.Image = new Bitmap(img);
-        img.Dispose();
-    }
-
-    /// <summary>
-    /// After the routine: result line from StaticParameter.TXT, brief from text8.tex, text8.tex copied
-    /// to PATHL + outName, temp9.tex copied to PATHL + NMGA (asking before overwriting), Word enabled.
-    /// </summary>
-    public static void Finish(TextBox line, TextBox brief, Button word, string outName)
-    {
-        line.Text = StaticParameter.TXT;
-        brief.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + outName, true);
-        string report = StaticParameter.PATHL + StaticParameter.NMGA;
-        if (!File.Exists(report) || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-        {
-            File.Copy("temp9.tex", report, true);
-        }
-        word.Enabled = true;
     }
 }

@@ -5,7 +5,7 @@ namespace RalreLor;
 /// <summary>
 /// Input form for the bending check of a beam enlarged on its tension side (KEYID 101, ScszdZ.SCSZDZ)
 /// or on its compression side (KEYID 102, Sdbzdz2.SDBZDZ2). It shows the inputs of the KEYID it was
-/// opened with. The static members below lay out and finish the other group-1 dialogs (103–108) too.
+/// opened with. The static members below lay out the other group-1 dialogs (103–108) too.
 /// </summary>
 public class RALLAREN101 : Form
 {
@@ -54,21 +54,21 @@ public class RALLAREN101 : Form
             : null;
         if (error != null)
         {
-            Refuse(error, textBox2);
+            Function2.Refuse(error, StaticParameter.KEYID, textBox2);
             return;
         }
 
         if (keyid == 102)
         {
-            ShowPicture(pictureBox1, () => SCSFIG.FIGTZ3(b, h1, bf, hf, 0, hcb, as1b, as2b));
+            Function2.ShowPicture(pictureBox1, () => SCSFIG.FIGTZ3(b, h1, bf, hf, 0, hcb, as1b, as2b));
             Sdbzdz2.SDBZDZ2(keyid, name, b, h1, hcb, bf, hf, c0, c2, s0, ss, a1b, a1, a2b, as2b, as1b, as1);
-            ShowResult(textBox2, textBox3, ConvertToWord, "受压区增大梁复核");
+            Function2.ShowResult(textBox2, textBox3, ConvertToWord, "受压区增大梁复核.OUT");
         }
         else
         {
-            ShowPicture(pictureBox1, () => SCSFIG.FIGTZ3(b, h1, bf, hf, hc, 0, as1b, 0f));
+            Function2.ShowPicture(pictureBox1, () => SCSFIG.FIGTZ3(b, h1, bf, hf, hc, 0, as1b, 0f));
             ScszdZ.SCSZDZ(keyid, name, b, h1, hc, bf, hf, c0, s0, ss, a1, a2, a1b, as1, as2, as1b);
-            ShowResult(textBox2, textBox3, ConvertToWord, "受拉区增大梁复核");
+            Function2.ShowResult(textBox2, textBox3, ConvertToWord, "受拉区增大梁复核.OUT");
         }
     }
 
@@ -180,47 +180,6 @@ public class RALLAREN101 : Form
         form.FormBorderStyle = FormBorderStyle.FixedDialog;
         form.MaximizeBox = false;
         form.StartPosition = FormStartPosition.CenterParent;
-    }
-
-    /// <summary>
-    /// Draws the preview (the routine writes bar1.jpg) and shows a copy of it, so the file is not
-    /// kept locked for the next drawing.
-    /// </summary>
-    internal static void ShowPicture(PictureBox picture, Action draw)
-    {
-        picture.Image = null;
-        draw();
-        var image = Image.FromFile("bar1.jpg");
-        picture.Image = new Bitmap(image);
-        image.Dispose();
-    }
-
-    /// <summary>
-    /// A bad input: the message, the error report of ERRDEALW and its text in the result line.
-    /// Nothing is computed or saved.
-    /// </summary>
-    internal static void Refuse(string message, TextBox line)
-    {
-        MessageBox.Show(message, "错误！");
-        Rallaren0.ERRDEALW(StaticParameter.KEYID);
-        line.Text = StaticParameter.IDF_STRING1;
-    }
-
-    /// <summary>
-    /// After the routine has run: its one-line result, the brief text8.tex (also kept as
-    /// PATHL + outName + ".OUT") and the report temp9.tex copied to PATHL + NMGA, asking before an
-    /// existing report is overwritten.
-    /// </summary>
-    internal static void ShowResult(TextBox line, TextBox brief, Button word, string outName)
-    {
-        line.Text = StaticParameter.TXT;
-        brief.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + outName + ".OUT", true);
-        var report = StaticParameter.PATHL + StaticParameter.NMGA;
-        if (!File.Exists(report) || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！",
-                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", report, true);
-        word.Enabled = true;
     }
 
     private void InitializeComponent()

@@ -39,13 +39,13 @@ public class RALLAREN103 : Form
             : null;
         if (error != null)
         {
-            RALLAREN101.Refuse(error, textBox2);
+            Function2.Refuse(error, StaticParameter.KEYID, textBox2);
             return;
         }
 
-        RALLAREN101.ShowPicture(pictureBox1, () => SCSFIG.FIGTZ3(b, h1, bf, hf, hc, hcb, (float)as1b, (float)as2b));
+        Function2.ShowPicture(pictureBox1, () => SCSFIG.FIGTZ3(b, h1, bf, hf, hc, hcb, (float)as1b, (float)as2b));
         Sdbzdz3.SDBZDZ3(name, b, h1, hc, hcb, bf, hf, c0, c2, s0, ss, a1, a2, a1b, a2b, as1, as2, as1b, as2b);
-        RALLAREN101.ShowResult(textBox2, textBox3, ConvertToWord, "拉压区增大梁复核");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "拉压区增大梁复核.OUT");
     }
 
     private void InitializeComponent()

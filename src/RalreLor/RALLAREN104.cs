@@ -49,21 +49,21 @@ public class RALLAREN104 : Form
             : null;
         if (error != null)
         {
-            RALLAREN101.Refuse(error, textBox2);
+            Function2.Refuse(error, StaticParameter.KEYID, textBox2);
             return;
         }
 
         if (keyid == 105)
         {
-            RALLAREN101.ShowPicture(pictureBox1, () => SCSFIG.SFIG1067(4, b, h2, h1, b2, t, hcb));
+            Function2.ShowPicture(pictureBox1, () => SCSFIG.SFIG1067(4, b, h2, h1, b2, t, hcb));
             Scsbmv.SDBV105(name, b, h1, b2, h2, hcb, a1, a2, c0, s0, ss, js0, jss, t, theta, sv1, sv2, as1, as2, asb, asv1, asv2, alf, gam0, pcs, vd);
-            RALLAREN101.ShowResult(textBox2, textBox3, ConvertToWord, "三面围套受剪复核");
+            Function2.ShowResult(textBox2, textBox3, ConvertToWord, "三面围套受剪复核.OUT");
         }
         else
         {
-            RALLAREN101.ShowPicture(pictureBox1, () => SCSFIG.SFIG1067(4, b, h2, h1, b, t, 0));
+            Function2.ShowPicture(pictureBox1, () => SCSFIG.SFIG1067(4, b, h2, h1, b, t, 0));
             Scsbv104.SCSBV104(name, b, h1, b, h2, a1, a2, c0, s0, ss, js0, js0, t, theta, sv1, as1, as2, asb, asv1, alf, gam0, pcs, vd);
-            RALLAREN101.ShowResult(textBox2, textBox3, ConvertToWord, "仅增高梁受剪复核");
+            Function2.ShowResult(textBox2, textBox3, ConvertToWord, "仅增高梁受剪复核.OUT");
         }
     }
 

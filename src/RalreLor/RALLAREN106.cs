@@ -43,21 +43,21 @@ public class RALLAREN106 : Form
             : null;
         if (error != null)
         {
-            RALLAREN101.Refuse(error, textBox2);
+            Function2.Refuse(error, StaticParameter.KEYID, textBox2);
             return;
         }
 
         if (keyid == 107)
         {
-            RALLAREN101.ShowPicture(pictureBox1, () => Scszdcf.ZDCFIG(0, d1, 0, d2, 1));
+            Function2.ShowPicture(pictureBox1, () => Scszdcf.ZDCFIG(0, d1, 0, d2, 1));
             CALLAREL.Sdbzdcc.SDBZDCC(keyid, name, d1, d2, c0, cs, s0, ss, 0, l0, as1, as2);
-            RALLAREN101.ShowResult(textBox2, textBox3, ConvertToWord, "增截面轴压圆形柱");
+            Function2.ShowResult(textBox2, textBox3, ConvertToWord, "增截面轴压圆形柱.OUT");
         }
         else
         {
-            RALLAREN101.ShowPicture(pictureBox1, () => Scszdcf.ZDCFIG(b0, h0, b, h, 1));
+            Function2.ShowPicture(pictureBox1, () => Scszdcf.ZDCFIG(b0, h0, b, h, 1));
             Scszdcf.SCSZDCF(keyid, name, b0, h0, b, h, c0, cs, s0, ss, 0, l0, as1, as2);
-            RALLAREN101.ShowResult(textBox2, textBox3, ConvertToWord, "增截面轴压矩形柱");
+            Function2.ShowResult(textBox2, textBox3, ConvertToWord, "增截面轴压矩形柱.OUT");
         }
     }
 

@@ -40,13 +40,13 @@ public class RALLAREN108 : Form
             : null;
         if (error != null)
         {
-            RALLAREN101.Refuse(error, textBox2);
+            Function2.Refuse(error, StaticParameter.KEYID, textBox2);
             return;
         }
 
-        RALLAREN101.ShowPicture(pictureBox1, () => Scszdcf.ZDCFIG(b1, h1, b2, h2, 1));
+        Function2.ShowPicture(pictureBox1, () => Scszdcf.ZDCFIG(b1, h1, b2, h2, 1));
         Scsrpjsn.SCSRPJSN(name, a1, a1b, a, b1, h1, b2, h2, c0, cs, s0, ss, l0, as1, as1b, as2, 0, n, gam, m);
-        RALLAREN101.ShowResult(textBox2, textBox3, ConvertToWord, "增截面偏压柱复核");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "增截面偏压柱复核.OUT");
     }
 
     private void InitializeComponent()

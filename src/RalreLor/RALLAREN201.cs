@@ -174,9 +174,7 @@ public class RALLAREN201 : Form
     internal static bool Check(Form form, bool bad, string message)
     {
         if (!bad) return true;
-        MessageBox.Show(message, "错误！");
-        Rallaren0.ERRDEALW(StaticParameter.KEYID);
-        Get<TextBox>(form, "textBox2").Text = StaticParameter.IDF_STRING1;
+        Function2.Refuse(message, StaticParameter.KEYID, Get<TextBox>(form, "textBox2"));
         return false;
     }
 
@@ -196,29 +194,21 @@ public class RALLAREN201 : Form
         return nameBox.Text;
     }
 
-    /// <summary>Shows bar1.jpg without keeping the file locked, as Rallaren1093.cs does.</summary>
+    /// <summary>Shows bar1.jpg in the form's pictureBox1 (Function2.ShowPicture).</summary>
     internal static void Picture(Form form)
     {
         var picture = Get<PictureBox>(form, "pictureBox1");
         picture.Image = null;
-        var image = Image.FromFile("bar1.jpg");
-        picture.Image = new Bitmap(image);
-        image.Dispose();
+        Function2.ShowPicture(picture);
     }
 
     /// <summary>
-    /// After the routine: TXT in the result line, text8.tex in the brief box and as PATHL+outName+".OUT",
-    /// temp9.tex as PATHL+NMGA (asking before overwriting), and Word export enabled.
+    /// After the routine: Function2.ShowResult on the form's textBox2, textBox3 and ConvertToWord, with
+    /// the brief kept as PATHL + outName + ".OUT".
     /// </summary>
     internal static void Finish(Form form, string outName)
     {
-        Get<TextBox>(form, "textBox2").Text = StaticParameter.TXT;
-        Get<TextBox>(form, "textBox3").Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + outName + ".OUT", true);
-        var report = StaticParameter.PATHL + StaticParameter.NMGA;
-        if (!File.Exists(report) || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！",
-                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", report, true);
-        Get<Button>(form, "ConvertToWord").Enabled = true;
+        Function2.ShowResult(Get<TextBox>(form, "textBox2"), Get<TextBox>(form, "textBox3"), Get<Button>(form, "ConvertToWord"),
+            outName + ".OUT");
     }
 }

@@ -75,7 +75,7 @@ public class RALLAREN301 : Form
         else
             Sdbb302.SDBB302(keyid, name, ia, iab, ib, ih, ibf, ihf, ics, iss, jss, kzy, 0, nf, As, asb, xmk, bf, 0, tf);
         var outName = keyid == 301 ? "粘纤维布梁的设计" : keyid == 302 ? "粘纤维布梁的复核" : keyid == 303 ? "粘纤维板梁的设计" : "粘纤维板梁的复核";
-        ShowResult(outName + ".OUT", textBox2, textBox3, ConvertToWord);
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, outName + ".OUT");
     }
 
     private void InitializeComponent()
@@ -248,8 +248,7 @@ public class RALLAREN301 : Form
     {
         if (errors == 0)
             return false;
-        Rallaren0.ERRDEALW(StaticParameter.KEYID);
-        textBox2.Text = StaticParameter.IDF_STRING1;
+        Function2.Refuse(StaticParameter.KEYID, textBox2);
         return true;
     }
 
@@ -262,26 +261,6 @@ public class RALLAREN301 : Form
     {
         StaticParameter.NMGJ = name;
         StaticParameter.NMGA = Rallaren0.FMNMGA(StaticParameter.KEYID, 1, name);
-        pictureBox1.Image = null;
-        draw();
-        var image = Image.FromFile("bar1.jpg");
-        pictureBox1.Image = new Bitmap(image);
-        image.Dispose();
-    }
-
-    /// <summary>
-    /// Shows StaticParameter.TXT and text8.tex, copies text8.tex to PATHL + outName and temp9.tex to
-    /// PATHL + NMGA (asking before an existing report is overwritten), and enables Word export.
-    /// </summary>
-    internal static void ShowResult(string outName, TextBox textBox2, TextBox textBox3, Button convertToWord)
-    {
-        textBox2.Text = StaticParameter.TXT;
-        textBox3.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + outName, true);
-        var report = StaticParameter.PATHL + StaticParameter.NMGA;
-        if (!File.Exists(report) || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！",
-                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", report, true);
-        convertToWord.Enabled = true;
+        Function2.ShowPicture(pictureBox1, draw);
     }
 }

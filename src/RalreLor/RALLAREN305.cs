@@ -66,7 +66,7 @@ public class RALLAREN305 : Form
         File.Delete("text8.tex");
         CALLAREL.Sdbbv303.RALLAREN0303(name, ib, ih, ihf, ia, ics, iss, jss, isf, ithe, idg, jzs, js, jbeta, jbf, key, nf, jsf, jzb, jzt,
             asb, gam0, psics, pjl, tf, vd2);
-        ShowResult("粘纤维梁受剪复核.OUT", textBox2, textBox3, ConvertToWord);
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "粘纤维梁受剪复核.OUT");
     }
 
     private void InitializeComponent()

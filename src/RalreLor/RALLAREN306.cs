@@ -53,7 +53,7 @@ public class RALLAREN306 : Form
 
         Prepare(name, pictureBox1, () => SCSFIG.SFIGCG(keyid, 4, ib, ih));
         Sdbc304.SDBC304(name, ib, ih, irs, ic0, iss, ief, lh0, nh, asb, eps, gam0, tf);
-        ShowResult("粘纤维轴压柱复核.OUT", textBox2, textBox3, ConvertToWord);
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "粘纤维轴压柱复核.OUT");
     }
 
     private void InitializeComponent()

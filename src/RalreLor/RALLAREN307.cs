@@ -73,12 +73,12 @@ public class RALLAREN307 : Form
         if (keyid == 310)
         {
             Sdbc0308.SDBC0308(name, ia, iab, ib, ih, ic0, is0, kzy, isf, jbf, nf, gam0, As, asb, tf, zd1, zd2, xm1, xm2);
-            ShowResult("大偏拉粘纤维复核.OUT", textBox2, textBox3, ConvertToWord);
+            Function2.ShowResult(textBox2, textBox3, ConvertToWord, "大偏拉粘纤维复核.OUT");
         }
         else
         {
             Sdbc0305.SDBC0305(name, ia, iab, ib, ih, ic0, is0, kzy, isf, jbf, lh0, nf, gam0, As, asb, tf, zd1, zd2, xm1, xm2);
-            ShowResult("大偏压粘纤维复核.OUT", textBox2, textBox3, ConvertToWord);
+            Function2.ShowResult(textBox2, textBox3, ConvertToWord, "大偏压粘纤维复核.OUT");
         }
     }
 

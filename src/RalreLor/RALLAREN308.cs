@@ -53,7 +53,7 @@ public class RALLAREN308 : Form
 
         Prepare(name, pictureBox1, () => SCSFIG.SFIGCG(keyid, 4, ib, ih));
         CALLAREL.Rallaren0307.RALLAREN3067(keyid, name, ib, ih, is0, isf, jbf, kzy, nf, As, gam0, tf, zd2);
-        ShowResult(keyid == 308 ? "轴心拉粘纤维设计.OUT" : "轴心拉粘纤维复核.OUT", textBox2, textBox3, ConvertToWord);
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, keyid == 308 ? "轴心拉粘纤维设计.OUT" : "轴心拉粘纤维复核.OUT");
     }
 
     private void InitializeComponent()

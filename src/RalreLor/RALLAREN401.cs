@@ -80,33 +80,8 @@ public class RALLAREN401 : Form
     /// <summary>After an input error: the error report, its line in the result box, no Word export.</summary>
     internal static void Refuse(int keyid, TextBox line, Button word)
     {
-        Rallaren0.ERRDEALW(keyid);
-        line.Text = StaticParameter.IDF_STRING1;
+        Function2.Refuse(keyid, line);
         word.Enabled = false;
-    }
-
-    /// <summary>Shows bar1.jpg through a copy, so the file stays free for the next drawing.</summary>
-    internal static void ShowPicture(PictureBox picture)
-    {
-        var image = Image.FromFile("bar1.jpg");
-        picture.Image = new Bitmap(image);
-        image.Dispose();
-    }
-
-    /// <summary>
-    /// Shows the result line and the brief, copies the brief to PATHL + outName and the report to
-    /// PATHL + NMGA, asking before an existing report is overwritten; then allows Word export.
-    /// </summary>
-    internal static void ShowAndSave(TextBox line, TextBox brief, Button word, string outName)
-    {
-        line.Text = StaticParameter.TXT;
-        brief.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + outName, true);
-        var report = StaticParameter.PATHL + StaticParameter.NMGA;
-        if (!File.Exists(report) || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！",
-                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", report, true);
-        word.Enabled = true;
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -143,14 +118,12 @@ public class RALLAREN401 : Form
             return;
         }
 
-        pictureBox1.Image = null;
-        SCSFIG.SFIGPC(keyid, ib, ih, ibf, ihf1, ihf2, ia, iap, (float)asb);
-        ShowPicture(pictureBox1);
+        Function2.ShowPicture(pictureBox1, () => SCSFIG.SFIGPC(keyid, ib, ih, ibf, ihf1, ihf2, ia, iap, (float)asb));
 
         Scspcbm.SCSPCBM(keyid, name, ib, ih, ibf, ihf1, ihf2, ia, iaa, iab, iap, ic0, is0, iss, jc,
             comboBox5.SelectedIndex, comboBox6.SelectedIndex, comboBox4.SelectedIndex, l1, lh, lh0,
             As, asb, ap, ck, cmu, gam0, ssp, xm1, xm2, ci, c3, dime);
-        ShowAndSave(textBox2, textBox3, ConvertToWord,
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord,
             keyid == 404 ? "PC梁裂缝宽度计算.OUT" : keyid == 405 ? "体外PC梁斜裂验算.OUT" : keyid == 406 ? "PC梁主压主拉应力.OUT" : "体外PC受弯承载力.OUT");
     }
 

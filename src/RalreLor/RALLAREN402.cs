@@ -63,12 +63,10 @@ public class RALLAREN402 : Form
             return;
         }
 
-        pictureBox1.Image = null;
-        SCSFIG.SFIG1067(4, ib, ih, ih, ib, it, 0);
-        ShowPicture(pictureBox1);
+        Function2.ShowPicture(pictureBox1, () => SCSFIG.SFIG1067(4, ib, ih, ih, ib, it, 0));
 
         CALLAREL.SdbbmvPC.SDBBMVPC(name, ia, ib, ih, lh1, ic0, is0, iss, isv, it, ithe, 0, l1, msgpu, ap, As, asb, asv, alf, alf2, gam0, vd);
-        ShowAndSave(textBox2, textBox3, ConvertToWord, "体外PC梁受剪复核.OUT");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, "体外PC梁受剪复核.OUT");
     }
 
     private void InitializeComponent()

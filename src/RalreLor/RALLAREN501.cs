@@ -62,12 +62,10 @@ public class RALLAREN501 : Form
             return;
         }
 
-        pictureBox1.Image = null;
-        SCSFIG.DBCIRCLE(kdim, kdim, 0);
-        ShowPicture(pictureBox1);
+        Function2.ShowPicture(pictureBox1, () => SCSFIG.DBCIRCLE(kdim, kdim, 0));
 
         CALLAREL.Rallaren601.RALLAREN601(kdim, ih, ics, is0, iss, jd, keyid, name, cz, epsdu, phiy);
-        ShowAndSave(textBox2, textBox3, ConvertToWord, keyid == 504 ? "粘纤维增柱墩延性.OUT" : "包钢管增柱墩延性.OUT");
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, keyid == 504 ? "粘纤维增柱墩延性.OUT" : "包钢管增柱墩延性.OUT");
     }
 
     private void InitializeComponent()

@@ -72,15 +72,13 @@ public class RALLAREN502 : Form
             return;
         }
 
-        pictureBox1.Image = null;
-        SCSFIG.DBCIRCLE(kdim, kdim, 0);
-        ShowPicture(pictureBox1);
+        Function2.ShowPicture(pictureBox1, () => SCSFIG.DBCIRCLE(kdim, kdim, 0));
 
         if (check)
             CALLAREL.Rallaren603.RALLAREN603(kdim, js, ics, is0, iss, idg, ih, jd, kss, comboBox6.SelectedIndex, keyid, name, nbar, tj0, v0, zl);
         else
             CALLAREL.Rallaren602.RALLAREN602(kdim, js, ics, is0, iss, idg, keyid, name, v0, zl);
-        ShowAndSave(textBox2, textBox3, ConvertToWord, keyid == 503 ? "包钢管柱抗剪复核.OUT" : keyid == 505 ? "粘纤维柱抗剪设计.OUT"
+        Function2.ShowResult(textBox2, textBox3, ConvertToWord, keyid == 503 ? "包钢管柱抗剪复核.OUT" : keyid == 505 ? "粘纤维柱抗剪设计.OUT"
             : keyid == 506 ? "粘纤维柱抗剪复核.OUT" : "包钢管柱抗剪设计.OUT");
     }
 

@@ -64,7 +64,7 @@ public class RALLAREN601 : Form
             msg = "杠杆臂 l 不能是 0 ！";
         if (msg != "")
         {
-            Fail(job, this.textBox2, msg);
+            Function2.Refuse(msg, job, this.textBox2);
             return;
         }
 
@@ -88,7 +88,8 @@ public class RALLAREN601 : Form
                 double.Parse(this.textBox15.Text));
         }
         var outName = job == 601 ? "锚栓受拉抗力计算.OUT" : job == 602 ? "锚栓受剪抗力计算.OUT" : "有杠杆臂锚栓受剪.OUT";
-        Publish(this.pictureBox1, this.textBox2, this.textBox3, this.ConvertToWord, outName);
+        Function2.ShowPicture(this.pictureBox1);
+        Function2.ShowResult(this.textBox2, this.textBox3, this.ConvertToWord, outName);
     }
 
     /// <summary>
@@ -103,34 +104,6 @@ public class RALLAREN601 : Form
         keyid = StaticParameter.KEYID;
         word.Enabled = false;
         return keyid > 1000 ? keyid - 400 : keyid;
-    }
-
-    /// <summary>Shows a bad input as the other forms do; nothing is computed or saved.</summary>
-    internal static void Fail(int job, TextBox result, string msg)
-    {
-        MessageBox.Show(msg, "错误！");
-        Rallaren0.ERRDEALW(job);
-        result.Text = StaticParameter.IDF_STRING1;
-    }
-
-    /// <summary>
-    /// Shows bar1.jpg, the one-line result and the brief, copies text8.tex to the .OUT file and
-    /// temp9.tex to PATHL + NMGA, asking before an existing report is overwritten.
-    /// </summary>
-    internal static void Publish(PictureBox picture, TextBox result, TextBox brief, Button word, string outName)
-    {
-        // Image.FromFile keeps bar1.jpg locked until disposed, so it is copied into a new Bitmap.
-        var image = Image.FromFile("bar1.jpg");
-        picture.Image = new Bitmap(image);
-        image.Dispose();
-        result.Text = StaticParameter.TXT;
-        brief.Text = File.ReadAllText("text8.tex");
-        File.Copy("text8.tex", StaticParameter.PATHL + outName, true);
-        var report = StaticParameter.PATHL + StaticParameter.NMGA;
-        if (!File.Exists(report) || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！",
-                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            File.Copy("temp9.tex", report, true);
-        word.Enabled = true;
     }
 
     /// <summary>A label (kept in Tag) with its number box to the right; an emptied box becomes "0" on leave.</summary>

@@ -34,7 +34,7 @@ public class RALLAREN604 : Form
         var vc = double.Parse(this.textBox7.Text);
         if (zlc < 0.01 || vc < 0.01)
         {
-            RALLAREN601.Fail(job, this.textBox2, "承载力设计值 Nc、Vc 不能是 0 ！");
+            Function2.Refuse("承载力设计值 Nc、Vc 不能是 0 ！", job, this.textBox2);
             return;
         }
 
@@ -43,7 +43,8 @@ public class RALLAREN604 : Form
         this.pictureBox1.Image = null;
         ScsmsNVc.FIGMSANV();
         ScsmsNVc.SDBMSANV(name, alf, zl, zlc, vl, vc);
-        RALLAREN601.Publish(this.pictureBox1, this.textBox2, this.textBox3, this.ConvertToWord, "锚栓拉剪受力验算.OUT");
+        Function2.ShowPicture(this.pictureBox1);
+        Function2.ShowResult(this.textBox2, this.textBox3, this.ConvertToWord, "锚栓拉剪受力验算.OUT");
     }
 
     private void InitializeComponent()

@@ -42,7 +42,7 @@ public class RALLAREN605 : Form
         var js1 = int.Parse(this.textBox5.Text);
         if (js == 0 || job == 606 && nb > 1 && js1 == 0)
         {
-            RALLAREN601.Fail(job, this.textBox2, "锚栓间距不能是 0 ！");
+            Function2.Refuse("锚栓间距不能是 0 ！", job, this.textBox2);
             return;
         }
 
@@ -62,7 +62,8 @@ public class RALLAREN605 : Form
             ScsmsL.FIGMSV(js1, js, nb, nh, (float)vx, (float)vy, (float)tt);
             ScsembSV.SCSEMBSV(name, this.comboBox3.SelectedIndex, nb, nh, js1, js, vy, vx, tt);
         }
-        RALLAREN601.Publish(this.pictureBox1, this.textBox2, this.textBox3, this.ConvertToWord,
+        Function2.ShowPicture(this.pictureBox1);
+        Function2.ShowResult(this.textBox2, this.textBox3, this.ConvertToWord,
             job == 605 ? "锚栓拉力作用计算.OUT" : "锚栓剪力作用计算.OUT");
     }
 

@@ -37,12 +37,12 @@ public class RALLAREN607 : Form
         var js2 = int.Parse(this.textBox6.Text);
         if (js1 == 0 || js2 == 0)
         {
-            RALLAREN601.Fail(job, this.textBox2, "植筋间距 s1、边距 s2 不能是 0 ！");
+            Function2.Refuse("植筋间距 s1、边距 s2 不能是 0 ！", job, this.textBox2);
             return;
         }
         if (jc < 25)
         {
-            RALLAREN601.Fail(job, this.textBox2, "保护层厚度 c 不能小于允许值 25 mm！");
+            Function2.Refuse("保护层厚度 c 不能小于允许值 25 mm！", job, this.textBox2);
             return;
         }
 
@@ -53,7 +53,8 @@ public class RALLAREN607 : Form
         Scsembed.SCSEMBED(name, ics, iss, jd, idg, jc, js1, js2, this.checkBox1.Checked ? 1 : 0,
             this.comboBox5.SelectedIndex + 1, this.comboBox6.SelectedIndex + 1,
             double.Parse(this.textBox7.Text), double.Parse(this.textBox8.Text), double.Parse(this.textBox9.Text));
-        RALLAREN601.Publish(this.pictureBox1, this.textBox2, this.textBox3, this.ConvertToWord, "植筋长度及力计算.OUT");
+        Function2.ShowPicture(this.pictureBox1);
+        Function2.ShowResult(this.textBox2, this.textBox3, this.ConvertToWord, "植筋长度及力计算.OUT");
     }
 
     private void InitializeComponent()

@@ -597,6 +597,65 @@ namespace RalreLor
             }
             return MU;
         }
+
+        //region 输入对话框的公共步骤
+        /// <summary>
+        /// Shows bar1.jpg in the picture box through a copy (new Bitmap, then the file's image is
+        /// disposed), so the file is not kept locked for the next drawing.
+        /// </summary>
+        public static void ShowPicture(PictureBox picture)
+        {
+            Image image = Image.FromFile("bar1.jpg");
+            picture.Image = new Bitmap(image);
+            image.Dispose();
+        }
+
+        /// <summary>
+        /// Clears the picture, lets draw write bar1.jpg and shows it as ShowPicture(PictureBox) does.
+        /// </summary>
+        public static void ShowPicture(PictureBox picture, Action draw)
+        {
+            picture.Image = null;
+            draw();
+            ShowPicture(picture);
+        }
+
+        /// <summary>
+        /// A bad input whose messages were already shown: the error report of ERRDEALW(keyid) and its
+        /// text (StaticParameter.IDF_STRING1) in the result line. Nothing is computed or saved.
+        /// </summary>
+        public static void Refuse(int keyid, TextBox line)
+        {
+            Rallaren0.ERRDEALW(keyid);
+            line.Text = StaticParameter.IDF_STRING1;
+        }
+
+        /// <summary>
+        /// One bad input: its message with the caption "错误！", then Refuse(keyid, line).
+        /// </summary>
+        public static void Refuse(string message, int keyid, TextBox line)
+        {
+            MessageBox.Show(message, "错误！");
+            Refuse(keyid, line);
+        }
+
+        /// <summary>
+        /// After the routine has run: its one-line result (StaticParameter.TXT) in line, text8.tex in
+        /// brief and copied to PATHL + outName (replacing it), temp9.tex copied to PATHL + NMGA, asking
+        /// before an existing report is overwritten, and Word export enabled.
+        /// </summary>
+        public static void ShowResult(TextBox line, TextBox brief, Button word, string outName)
+        {
+            line.Text = StaticParameter.TXT;
+            brief.Text = File.ReadAllText("text8.tex");
+            File.Copy("text8.tex", StaticParameter.PATHL + outName, true);
+            string report = StaticParameter.PATHL + StaticParameter.NMGA;
+            if (!File.Exists(report) || MessageBox.Show("这个名的文件已存在！是否覆盖它？", "请选择！",
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                File.Copy("temp9.tex", report, true);
+            word.Enabled = true;
+        }
+        //endregion
     }
     //endregion
 }
