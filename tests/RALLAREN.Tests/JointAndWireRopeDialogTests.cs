@@ -5,105 +5,59 @@ namespace RALLAREN.Tests;
 
 public class JointAndWireRopeDialogTests
 {
-    /// <summary>
-    /// Opens the dialog as its handler does, fills the inputs and calculates twice, the second time
-    /// with the changed input; returns both result lines. Each run must write the brief and the report
-    /// and redraw the picture, and the brief box shows the brief.
-    /// </summary>
-    private static string[] Calculate<T>(int keyid, string brief, (string, string)[] inputs, (string, string) change,
-        string resultBox = "textBox2", string briefBox = "textBox3") where T : Form, new()
-    {
-        var results = new List<string>();
-        Ui.Run(() =>
-        {
-            foreach (var values in new[] { inputs, inputs.Concat(new[] { change }).ToArray() })
-            {
-                var start = DateTime.UtcNow;
-                var form = Ui.Open<T>(keyid, "CALLAREL-" + keyid);
-                Ui.Fill(form, values);
-                Ui.Click(form);
-                var result = Ui.Get<TextBox>(form, resultBox).Text;
-                Assert.DoesNotContain("有误", result);
-                Assert.Equal(File.ReadAllText("text8.tex"), Ui.Get<TextBox>(form, briefBox).Text);
-                Assert.Equal(File.ReadAllText("text8.tex"), File.ReadAllText(Ui.Project + brief));
-                Assert.True(File.Exists(Ui.Project + StaticParameter.NMGA));
-                Assert.True(Ui.PictureDrawnSince(start));
-                results.Add(result);
-                form.Close();
-            }
-        });
-        Assert.NotEqual(results[0], results[1]);
-        return results.ToArray();
-    }
-
-    /// <summary>A harmless mistake: the error text shows and neither brief nor report is written.</summary>
-    private static void Rejects<T>(int keyid, string brief, params (string, string)[] inputs) where T : Form, new()
-    {
-        Ui.Run(() =>
-        {
-            var form = Ui.Open<T>(keyid, "CALLAREL-" + keyid);
-            Ui.Fill(form, inputs);
-            Ui.Click(form);
-            Assert.Contains("错误！", string.Join(" ", Ui.Messages));
-            Assert.Equal(StaticParameter.IDF_STRING1, Ui.Get<TextBox>(form, "textBox2").Text);
-            Assert.False(File.Exists(Ui.Project + brief));
-            Assert.Empty(Directory.GetFiles(Ui.Project, "*.tex"));
-        });
-    }
-
     [Fact]
     public void StrandMeshJoints901And902()
     {
         foreach (var keyid in new[] { 901, 902 })
-            Calculate<CALLAREL901>(keyid, keyid == 901 ? "钢绞线网加固节点.OUT" : "交叉钢绞线加固节点.OUT", new[] { ("textBox1", "JD1") }, ("textBox12", "1200"));
-        Rejects<CALLAREL901>(901, "钢绞线网加固节点.OUT", ("textBox14", "0"));
+            Ui.Calculate<CALLAREL901>(keyid, keyid == 901 ? "钢绞线网加固节点.OUT" : "交叉钢绞线加固节点.OUT", new[] { ("textBox1", "JD1") }, ("textBox12", "1200"));
+        Ui.Rejects<CALLAREL901>(901, "钢绞线网加固节点.OUT", ("textBox14", "0"));
     }
 
     [Fact]
     public void BondedSteelJoint903()
     {
-        Calculate<CALLAREL901>(903, "外粘型钢加固节点.OUT", new[] { ("textBox1", "JD1") }, ("textBox12", "1200"));
+        Ui.Calculate<CALLAREL901>(903, "外粘型钢加固节点.OUT", new[] { ("textBox1", "JD1") }, ("textBox12", "1200"));
     }
 
     [Fact]
     public void EnlargedJointDesignAndCheck904And905()
     {
-        Calculate<CALLAREL901>(904, "增截面节点加固设计.OUT", new[] { ("textBox1", "JD1") }, ("textBox12", "1200"));
-        Calculate<CALLAREL901>(905, "增截面节点加固复核.OUT", new[] { ("textBox1", "JD1") }, ("textBox17", "150"));
-        Rejects<CALLAREL901>(904, "增截面节点加固设计.OUT", ("textBox15", "400"));
+        Ui.Calculate<CALLAREL901>(904, "增截面节点加固设计.OUT", new[] { ("textBox1", "JD1") }, ("textBox12", "1200"));
+        Ui.Calculate<CALLAREL901>(905, "增截面节点加固复核.OUT", new[] { ("textBox1", "JD1") }, ("textBox17", "150"));
+        Ui.Rejects<CALLAREL901>(904, "增截面节点加固设计.OUT", ("textBox15", "400"));
     }
 
     [Fact]
     public void JointShearAppraisal1206()
     {
-        Calculate<CALLAREL901>(1206, "鉴定节点受剪.OUT", new[] { ("textBox1", "JD1") }, ("textBox11", "150"));
+        Ui.Calculate<CALLAREL901>(1206, "鉴定节点受剪.OUT", new[] { ("textBox1", "JD1") }, ("textBox11", "150"));
     }
 
     [Fact]
     public void WireRopeBeamBendingDesignAndCheck1101And1102()
     {
-        var design = Calculate<CALLAREL1101>(1101, "PSWR梁正截面设计.OUT", new[] { ("textBox1", "L1") }, ("textBox12", "260"));
+        var design = Ui.Calculate<CALLAREL1101>(1101, "PSWR梁正截面设计.OUT", new[] { ("textBox1", "L1") }, ("textBox12", "260"));
         Assert.All(design, r => Assert.Matches(@"Ar=\s*[0-9.]+", r));
-        var check = Calculate<CALLAREL1101>(1102, "PSWR梁正截面复核.OUT", new[] { ("textBox1", "L1") }, ("numericUpDown1", "6"));
+        var check = Ui.Calculate<CALLAREL1101>(1102, "PSWR梁正截面复核.OUT", new[] { ("textBox1", "L1") }, ("numericUpDown1", "6"));
         Assert.All(check, r => Assert.Matches(@"Mu=\s*[0-9.]+", r));
-        Rejects<CALLAREL1101>(1101, "PSWR梁正截面设计.OUT", ("textBox12", "0"));
+        Ui.Rejects<CALLAREL1101>(1101, "PSWR梁正截面设计.OUT", ("textBox12", "0"));
     }
 
     [Fact]
     public void WireRopeWrappedColumn1105()
     {
-        var results = Calculate<CALLAREL1105>(1105, "PSWR缠绕柱轴压.OUT", new[] { ("textBox1", "Z1") }, ("textBox8", "20"));
+        var results = Ui.Calculate<CALLAREL1105>(1105, "PSWR缠绕柱轴压.OUT", new[] { ("textBox1", "Z1") }, ("textBox8", "20"));
         Assert.All(results, r => Assert.Matches(@"Nu=\s*[0-9.]+kN", r));
-        Rejects<CALLAREL1105>(1105, "PSWR缠绕柱轴压.OUT", ("textBox8", "0"));
+        Ui.Rejects<CALLAREL1105>(1105, "PSWR缠绕柱轴压.OUT", ("textBox8", "0"));
     }
 
     [Fact]
     public void WireRopeBeamShearDesignAndCheckThroughTheirDialog1103And1104()
     {
         var inputs = new[] { ("textBox4", "L1"), ("textBox2", "400") };
-        var design = Calculate<CALLAREL1103>(1103, "PSWR梁斜截面设计.OUT", inputs.Concat(new[] { ("textBox8", "250") }).ToArray(), ("textBox8", "300"), "textBox3", "textBox6");
+        var design = Ui.Calculate<CALLAREL1103>(1103, "PSWR梁斜截面设计.OUT", inputs.Concat(new[] { ("textBox8", "250") }).ToArray(), ("textBox8", "300"), "textBox3", "textBox6");
         Assert.All(design, r => Assert.Matches(@"sr≤\s*[0-9.]+mm", r));
-        var check = Calculate<CALLAREL1103>(1104, "PSWR梁斜截面复核.OUT", inputs.Concat(new[] { ("textBox8", "100") }).ToArray(), ("textBox8", "50"), "textBox3", "textBox6");
+        var check = Ui.Calculate<CALLAREL1103>(1104, "PSWR梁斜截面复核.OUT", inputs.Concat(new[] { ("textBox8", "100") }).ToArray(), ("textBox8", "50"), "textBox3", "textBox6");
         Assert.All(check, r => Assert.Matches(@"Vu=\s*[0-9.]+kN", r));
     }
 

@@ -195,4 +195,50 @@ public static class Ui
         }
         return false;
     }
+
+    /// <summary>
+    /// Opens the dialog as its handler does, fills the inputs and calculates twice, the second time
+    /// with the changed input; returns both result lines. Each run must write the brief and the report
+    /// and redraw the picture, and the brief box shows the brief.
+    /// </summary>
+    public static string[] Calculate<T>(int keyid, string brief, (string, string)[] inputs, (string, string) change,
+        string resultBox = "textBox2", string briefBox = "textBox3") where T : Form, new()
+    {
+        var results = new List<string>();
+        Run(() =>
+        {
+            foreach (var values in new[] { inputs, inputs.Concat(new[] { change }).ToArray() })
+            {
+                var start = DateTime.UtcNow;
+                var form = Open<T>(keyid, "CALLAREL-" + keyid);
+                Fill(form, values);
+                Click(form);
+                var result = Get<TextBox>(form, resultBox).Text;
+                Assert.DoesNotContain("有误", result);
+                Assert.Equal(File.ReadAllText("text8.tex"), Get<TextBox>(form, briefBox).Text);
+                Assert.Equal(File.ReadAllText("text8.tex"), File.ReadAllText(Project + brief));
+                Assert.True(File.Exists(Project + StaticParameter.NMGA));
+                Assert.True(PictureDrawnSince(start));
+                results.Add(result);
+                form.Close();
+            }
+        });
+        Assert.NotEqual(results[0], results[1]);
+        return results.ToArray();
+    }
+
+    /// <summary>A harmless mistake: the error text shows and neither brief nor report is written.</summary>
+    public static void Rejects<T>(int keyid, string brief, params (string, string)[] inputs) where T : Form, new()
+    {
+        Run(() =>
+        {
+            var form = Open<T>(keyid, "CALLAREL-" + keyid);
+            Fill(form, inputs);
+            Click(form);
+            Assert.Contains("错误！", string.Join(" ", Messages));
+            Assert.Equal(StaticParameter.IDF_STRING1, Get<TextBox>(form, "textBox2").Text);
+            Assert.False(File.Exists(Project + brief));
+            Assert.Empty(Directory.GetFiles(Project, "*.tex"));
+        });
+    }
 }
