@@ -330,6 +330,7 @@ public partial class MainForm : Form
         // ShowDialog is modal, so KEYID cannot change from this form while Form2 is open.
         Form2 newFrom = new Form2();
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     static int KeyidOf(ToolStripMenuItem item)
     {
@@ -357,38 +358,39 @@ public partial class MainForm : Form
         // the last form left in it.
         StaticParameter.KDLG = 0;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_1021Click(object sender, EventArgs e)
     {
         // RALLAREN101 serves both 101 and 102; KEYID is what tells the two calculations apart.
         RALLAREN101 newFrom = new RALLAREN101();
         StaticParameter.formtitle = "RALLAREN-102矩形、T形梁受压区增大截面加固复核";
-        StaticParameter.KEYID = 102; newFrom.ShowDialog();
+        StaticParameter.KEYID = 102; newFrom.ShowDialog(); newFrom.Dispose();
     }
     void ID_1031Click(object sender, EventArgs e)
     {
         RALLAREN103 newFrom = new RALLAREN103();
         StaticParameter.formtitle = "RALLAREN-103 矩形、T形梁受压和受拉区增大截面加固复核";
-        StaticParameter.KEYID = 103; newFrom.ShowDialog();
+        StaticParameter.KEYID = 103; newFrom.ShowDialog(); newFrom.Dispose();
     }
     void ID_1041Click(object sender, EventArgs e)
     {
         RALLAREN104 newFrom = new RALLAREN104();
         StaticParameter.formtitle = "RALLAREN-104仅增高梁斜截面焊U形箍加固复核";
-        StaticParameter.KEYID = 104; newFrom.ShowDialog();
+        StaticParameter.KEYID = 104; newFrom.ShowDialog(); newFrom.Dispose();
     }
     void ID_1051Click(object sender, EventArgs e)
     {
         // RALLAREN104 serves both 104 and 105; KEYID selects which check it runs.
         RALLAREN104 newFrom = new RALLAREN104();
         StaticParameter.formtitle = "RALLAREN-105三面、四面围套混凝土加固梁斜截面受剪承载力复核";
-        StaticParameter.KEYID = 105; newFrom.ShowDialog();
+        StaticParameter.KEYID = 105; newFrom.ShowDialog(); newFrom.Dispose();
     }
     void ID_1061Click(object sender, EventArgs e)
     {
         RALLAREN106 newFrom = new RALLAREN106();
         StaticParameter.formtitle = "RALLAREN-106增大截面法轴压柱加固复核";
-        StaticParameter.KEYID = 106; newFrom.ShowDialog();
+        StaticParameter.KEYID = 106; newFrom.ShowDialog(); newFrom.Dispose();
     }
     void ID_1071Click(object sender, EventArgs e)
     {
@@ -396,32 +398,32 @@ public partial class MainForm : Form
         // cases.
         RALLAREN106 newFrom = new RALLAREN106();
         StaticParameter.formtitle = "RALLAREN-107增大截面法轴压圆形柱加固复核";
-        StaticParameter.KEYID = 107; newFrom.ShowDialog();
+        StaticParameter.KEYID = 107; newFrom.ShowDialog(); newFrom.Dispose();
     }
     void ID_1081Click(object sender, EventArgs e)
     {
         RALLAREN108 newFrom = new RALLAREN108();
         StaticParameter.formtitle = "RALLAREN-108偏心受压矩形柱对称增大截面加固正截面的承载力复核";
-        StaticParameter.KEYID = 108; newFrom.ShowDialog();
+        StaticParameter.KEYID = 108; newFrom.ShowDialog(); newFrom.Dispose();
     }
     void ID_1091Click(object sender, EventArgs e)
     {
         RALLAREN109 newFrom = new RALLAREN109();
         StaticParameter.formtitle = "RALLAREN-109受压区新旧混凝土结合面受剪承载力复核";
-        StaticParameter.KEYID = 109; newFrom.ShowDialog();
+        StaticParameter.KEYID = 109; newFrom.ShowDialog(); newFrom.Dispose();
     }
     void ID_2011Click(object sender, EventArgs e)
     {
         RALLAREN201 newFrom = new RALLAREN201();
         StaticParameter.formtitle = "RALLAREN-201粘钢板受弯梁设计";
-        StaticParameter.KEYID = 201; newFrom.ShowDialog();
+        StaticParameter.KEYID = 201; newFrom.ShowDialog(); newFrom.Dispose();
     }
     void ID_2021Click(object sender, EventArgs e)
     {
         // RALLAREN201 serves both design (201) and check (202); KEYID selects the mode.
         RALLAREN201 newFrom = new RALLAREN201();
         StaticParameter.formtitle = "RALLAREN-202粘钢板受弯梁复核";
-        StaticParameter.KEYID = 202; newFrom.ShowDialog();
+        StaticParameter.KEYID = 202; newFrom.ShowDialog(); newFrom.Dispose();
     }
     void ID_2031Click(object sender, EventArgs e)
     {
@@ -429,6 +431,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-203简支梁端斜截面粘贴钢板法加固复核";
         StaticParameter.KEYID = 203;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_2041Click(object sender, EventArgs e)
     {
@@ -436,6 +439,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-204粘贴钢板加固偏心受压构件复核";
         StaticParameter.KEYID = 204;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_2051Click(object sender, EventArgs e)
     {
@@ -443,6 +447,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-205轴心受拉构件承载力设计";
         StaticParameter.KEYID = 205;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_2061Click(object sender, EventArgs e)
     {
@@ -451,6 +456,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-206轴心受拉构件承载力复核";
         StaticParameter.KEYID = 206;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_2071Click(object sender, EventArgs e)
     {
@@ -458,6 +464,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-207 偏心受拉构件承载力复核";
         StaticParameter.KEYID = 207;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_2081Click(object sender, EventArgs e)
     {
@@ -465,6 +472,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-208预应力梁顶加高梁底粘钢板提高受弯承载力复核";
         StaticParameter.KEYID = 208;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_3011Click(object sender, EventArgs e)
     {
@@ -472,6 +480,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-301粘贴纤维复合布加固受弯构件正截面设计";
         StaticParameter.KEYID = 301;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_3021Click(object sender, EventArgs e)
     {
@@ -480,6 +489,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-302 粘贴纤维复合布加固受弯构件正截面复核";
         StaticParameter.KEYID = 302;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_3031Click(object sender, EventArgs e)
     {
@@ -487,6 +497,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-303 粘贴纤维复合板加固受弯构件正截面设计";
         StaticParameter.KEYID = 303;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_3041Click(object sender, EventArgs e)
     {
@@ -494,6 +505,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-304 粘贴纤维复合板材加固受弯构件正截面复核";
         StaticParameter.KEYID = 304;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_3051Click(object sender, EventArgs e)
     {
@@ -501,6 +513,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-305 受弯构件斜截面粘贴纤维带加固复核";
         StaticParameter.KEYID = 305;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_3061Click(object sender, EventArgs e)
     {
@@ -508,6 +521,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-306粘贴纤维布法轴心受压构件正截面加固复核";
         StaticParameter.KEYID = 306;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_3071Click(object sender, EventArgs e)
     {
@@ -515,6 +529,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-307大偏压柱粘贴纤维加固复核";
         StaticParameter.KEYID = 307;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_3081Click(object sender, EventArgs e)
     {
@@ -522,6 +537,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-308轴心受拉构件粘贴纤维布加固设计";
         StaticParameter.KEYID = 308;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_3091Click(object sender, EventArgs e)
     {
@@ -529,6 +545,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-309轴心受拉构件粘贴纤维布加固复核";
         StaticParameter.KEYID = 309;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_3101Click(object sender, EventArgs e)
     {
@@ -536,6 +553,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-310大偏心受拉构件粘贴纤维加固复核";
         StaticParameter.KEYID = 310;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_3111Click(object sender, EventArgs e)
     {
@@ -543,6 +561,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-311粘贴纤维复合材提高柱延性加固复核";
         StaticParameter.KEYID = 311;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4011Click(object sender, EventArgs e)
     {
@@ -550,6 +569,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-401体外PC下撑式拉杆加固梁跨中受弯承载力,抗裂,压应力计算";
         StaticParameter.KEYID = 401;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4021Click(object sender, EventArgs e)
     {
@@ -557,6 +577,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-402体外预应力加固梁的受剪承载力复核";
         StaticParameter.KEYID = 402;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4031Click(object sender, EventArgs e)
     {
@@ -564,6 +585,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-403混凝土转向块承载力复核";
         StaticParameter.KEYID = 403;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4041Click(object sender, EventArgs e)
     {
@@ -572,6 +594,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-404 体外预应力加固梁跨中裂缝宽度，压应力";
         StaticParameter.KEYID = 404;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4051Click(object sender, EventArgs e)
     {
@@ -579,6 +602,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-405体外预应力加固梁斜截面抗裂验算";
         StaticParameter.KEYID = 405;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4061Click(object sender, EventArgs e)
     {
@@ -586,6 +610,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-406体外预应力加固梁斜截面主压、主拉应力验算";
         StaticParameter.KEYID = 406;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4071Click(object sender, EventArgs e)
     {
@@ -593,6 +618,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-407粘贴钢板法受弯构件斜截面加固设计";
         StaticParameter.KEYID = 407;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4081Click(object sender, EventArgs e)
     {
@@ -600,6 +626,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-408粘钢板梁受剪复核";
         StaticParameter.KEYID = 408;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4111Click(object sender, EventArgs e)
     {
@@ -607,6 +634,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-411框架柱斜截面粘扁钢加固设计";
         StaticParameter.KEYID = 411;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4121Click(object sender, EventArgs e)
     {
@@ -614,6 +642,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-412框架柱斜截面粘扁钢加固复核";
         StaticParameter.KEYID = 412;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4131Click(object sender, EventArgs e)
     {
@@ -621,6 +650,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-413粘角钢受弯梁复核";
         StaticParameter.KEYID = 413;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4141Click(object sender, EventArgs e)
     {
@@ -628,6 +658,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-414带加强肋梁侧锚固钢板加固梁受弯承载力设计";
         StaticParameter.KEYID = 414;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4151Click(object sender, EventArgs e)
     {
@@ -635,6 +666,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-415梁侧锚固钢板加固四点荷载梁受剪承载力复核";
         StaticParameter.KEYID = 415;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_4161Click(object sender, EventArgs e)
     {
@@ -642,6 +674,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-416圆孔板粘钢板正截面加固设计";
         StaticParameter.KEYID = 416;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5011Click(object sender, EventArgs e)
     {
@@ -649,6 +682,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-501 外包钢管加大圆柱式桥墩延性";
         StaticParameter.KEYID = 501;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5021Click(object sender, EventArgs e)
     {
@@ -656,6 +690,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-502 外包钢管提高圆柱式桥墩受剪承载力设计";
         StaticParameter.KEYID = 502;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5031Click(object sender, EventArgs e)
     {
@@ -663,6 +698,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-503 外包钢管提高圆柱式桥墩受剪承载力复核";
         StaticParameter.KEYID = 503;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5041Click(object sender, EventArgs e)
     {
@@ -670,6 +706,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-504 粘贴纤维复合材加大圆柱式桥墩延性";
         StaticParameter.KEYID = 504;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5051Click(object sender, EventArgs e)
     {
@@ -677,6 +714,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-505 粘贴纤维复合材料提高圆柱式桥墩受剪承载力设计";
         StaticParameter.KEYID = 505;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5061Click(object sender, EventArgs e)
     {
@@ -684,6 +722,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-506 粘贴纤维提高圆柱式桥墩受剪承载力复核";
         StaticParameter.KEYID = 506;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5071Click(object sender, EventArgs e)
     {
@@ -691,6 +730,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-507粘贴纤维复合材法受压构件正截面加固复核";
         StaticParameter.KEYID = 507;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5081Click(object sender, EventArgs e)
     {
@@ -698,6 +738,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-508粘贴纤维复合材法受压构件斜截面加固设计";
         StaticParameter.KEYID = 508;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5091Click(object sender, EventArgs e)
     {
@@ -705,6 +746,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-509粘贴纤维复合材法受压构件斜截面加固复核";
         StaticParameter.KEYID = 509;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5101Click(object sender, EventArgs e)
     {
@@ -712,6 +754,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-510粘贴纤维复合材法大偏心受压构件正截面加固设计";
         StaticParameter.KEYID = 510;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5111Click(object sender, EventArgs e)
     {
@@ -719,6 +762,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-511粘贴纤维复合材法大偏心受压构件正截面加固复核";
         StaticParameter.KEYID = 511;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5121Click(object sender, EventArgs e)
     {
@@ -726,6 +770,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-512大偏拉柱受拉边粘纤维加固设计";
         StaticParameter.KEYID = 512;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5131Click(object sender, EventArgs e)
     {
@@ -733,6 +778,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-513大偏压柱受拉边粘纤维加固复核";
         StaticParameter.KEYID = 513;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5141Click(object sender, EventArgs e)
     {
@@ -740,6 +786,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-514 小偏心受压圆柱粘贴纤维加固复核";
         StaticParameter.KEYID = 514;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5151Click(object sender, EventArgs e)
     {
@@ -747,6 +794,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-515 小偏心受压矩形柱粘贴纤维加固复核";
         StaticParameter.KEYID = 515;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5161Click(object sender, EventArgs e)
     {
@@ -754,6 +802,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-516粘纤维复材提高柱延性计算(GB50367方法)";
         StaticParameter.KEYID = 516;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5171Click(object sender, EventArgs e)
     {
@@ -761,6 +810,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-517粘纤维复材提高柱延性计算(GB50608方法)";
         StaticParameter.KEYID = 517;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5181Click(object sender, EventArgs e)
     {
@@ -768,6 +818,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-518P-FRP预应力碳纤维板梁受弯加固设计";
         StaticParameter.KEYID = 518;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5191Click(object sender, EventArgs e)
     {
@@ -775,6 +826,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-519预应力碳纤维复合板加固受弯构件裂缝挠度计算";
         StaticParameter.KEYID = 519;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
 
     void ID_5201Click(object sender, EventArgs e)
@@ -783,6 +835,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-520粘纤维加固圆孔板设计";
         StaticParameter.KEYID = 520;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_5211Click(object sender, EventArgs e)
     {
@@ -790,6 +843,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-521 粘贴纤维布减小柱轴压比";
         StaticParameter.KEYID = 521;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_6011Click(object sender, EventArgs e)
     {
@@ -797,6 +851,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-601锚栓受拉承载力计算";
         StaticParameter.KEYID = 601;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_6021Click(object sender, EventArgs e)
     {
@@ -806,6 +861,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-602 无杠杆臂锚栓受剪承载力计算";
         StaticParameter.KEYID = 602;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_6031Click(object sender, EventArgs e)
     {
@@ -813,12 +869,13 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-603 有杠杆臂锚栓受剪承载力计算";
         StaticParameter.KEYID = 603;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_6041Click(object sender, EventArgs e)
     {
         RALLAREN604 newFrom = new RALLAREN604();
         StaticParameter.formtitle = "CALLAREL-604  锚栓受拉、剪复合作用承载力验算";
-        StaticParameter.KEYID = 604; newFrom.ShowDialog();
+        StaticParameter.KEYID = 604; newFrom.ShowDialog(); newFrom.Dispose();
     }
     void ID_6051Click(object sender, EventArgs e)
     {
@@ -826,6 +883,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-605 锚栓拉力作用值计算";
         StaticParameter.KEYID = 605;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_6061Click(object sender, EventArgs e)
     {
@@ -834,6 +892,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-606 锚栓剪力作用值计算";
         StaticParameter.KEYID = 606;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_6071Click(object sender, EventArgs e)
     {
@@ -841,6 +900,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "RALLAREN-607 植筋强度与锚固长度计算";
         StaticParameter.KEYID = 607;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_7011Click(object sender, EventArgs e)
     {
@@ -848,6 +908,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-701绕丝加固法提高柱延性系数设计";
         StaticParameter.KEYID = 701;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_8011Click(object sender, EventArgs e)
 
@@ -856,6 +917,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-801HPFL梁正截面加固复核";
         StaticParameter.KEYID = 801;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_8021Click(object sender, EventArgs e)
     {
@@ -863,6 +925,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-802HPFL梁斜截面加固复核";
         StaticParameter.KEYID = 802;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_8031Click(object sender, EventArgs e)
     {
@@ -870,6 +933,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-803 HPFL轴压构件加固复核";
         StaticParameter.KEYID = 803;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_8041Click(object sender, EventArgs e)
     {
@@ -877,6 +941,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-804 HPFL轴压矩形柱加固成圆柱复核";
         StaticParameter.KEYID = 804;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_8051Click(object sender, EventArgs e)
     {
@@ -884,6 +949,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-805 HPFL偏压矩形柱加固设计";
         StaticParameter.KEYID = 805;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_8061Click(object sender, EventArgs e)
     {
@@ -891,6 +957,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-806 HPFL偏压构件加固复核（已知e0求N）";
         StaticParameter.KEYID = 806;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_8071Click(object sender, EventArgs e)
     {
@@ -898,6 +965,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-807 HPFL矩形截面柱斜截面承载力复核";
         StaticParameter.KEYID = 807;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_8081Click(object sender, EventArgs e)
     {
@@ -905,6 +973,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-808 HPFL受弯构件裂缝宽度计算";
         StaticParameter.KEYID = 808;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_8091Click(object sender, EventArgs e)
     {
@@ -912,6 +981,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-809 HPFL受弯构件挠度计算";
         StaticParameter.KEYID = 809;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_9011Click(object sender, EventArgs e)
     {
@@ -919,6 +989,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-901高强钢丝绳网-聚合物砂浆加固平面框架节点";
         StaticParameter.KEYID = 901;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
 
     void ID_9021Click(object sender, EventArgs e)
@@ -927,6 +998,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-902交叉钢绞线抗震加固空间框架节点";
         StaticParameter.KEYID = 902;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_9031Click(object sender, EventArgs e)
     {
@@ -934,6 +1006,7 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-903 框架节点外粘型钢抗震加固";
         StaticParameter.KEYID = 903;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
     void ID_9041Click(object sender, EventArgs e)
     {
@@ -941,5 +1014,6 @@ public partial class MainForm : Form
         StaticParameter.formtitle = "CALLAREL-904 框架节点增大截面抗震加固设计";
         StaticParameter.KEYID = 904;
         newFrom.ShowDialog();
+        newFrom.Dispose();
     }
 }

@@ -20,6 +20,7 @@ namespace RalreLor
             // to run.
             StaticParameter.KEYID = 905;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_a11Click(System.Object sender, System.EventArgs e)
         {
@@ -29,6 +30,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1001锚栓受拉承载力计算";
             StaticParameter.KEYID = 1001;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_a21Click(System.Object sender, System.EventArgs e)
         {
@@ -36,6 +38,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1002 无杠杆臂锚栓受剪承载力计算";
             StaticParameter.KEYID = 1002;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_a31Click(System.Object sender, System.EventArgs e)
         {
@@ -43,6 +46,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1003 有杠杆臂锚栓受剪承载力计算";
             StaticParameter.KEYID = 1003;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_a41Click(System.Object sender, System.EventArgs e)
         {
@@ -50,6 +54,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1004 锚栓受拉、剪复合作用承载力验算";
             StaticParameter.KEYID = 1004;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_a51Click(System.Object sender, System.EventArgs e)
         {
@@ -58,6 +63,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1005 锚栓拉力作用值计算";
             StaticParameter.KEYID = 1005;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_a61Click(System.Object sender, System.EventArgs e)
         {
@@ -65,6 +71,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1006 锚栓剪力作用值计算";
             StaticParameter.KEYID = 1006;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_a71Click(System.Object sender, System.EventArgs e)
         {
@@ -72,6 +79,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1007 植筋强度与锚固长度计算";
             StaticParameter.KEYID = 1007;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_b11Click(System.Object sender, System.EventArgs e)
         {
@@ -81,6 +89,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1101 P-SWR预应力高强钢丝绳梁底加固受弯承载力设计";
             StaticParameter.KEYID = 1101;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_b21Click(System.Object sender, System.EventArgs e)
         {
@@ -88,6 +97,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1102-P-SWR预应力高强钢丝绳加固梁受弯承载力复核";
             StaticParameter.KEYID = 1102;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_b31Click(System.Object sender, System.EventArgs e)
         {
@@ -95,6 +105,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1103P-SWR预应力高强钢丝绳加固梁受剪承载力设计";
             StaticParameter.KEYID = 1103;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_b41Click(System.Object sender, System.EventArgs e)
         {
@@ -102,6 +113,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1104-P-SWR预应力高强钢丝绳加固梁受剪承载力复核";
             StaticParameter.KEYID = 1104;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_b51Click(System.Object sender, System.EventArgs e)
         {
@@ -109,6 +121,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1105预应力高强钢丝绳缠绕提高柱轴压承载力";
             StaticParameter.KEYID = 1105;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_c11Click(System.Object sender, System.EventArgs e)
         {
@@ -116,6 +129,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1201 A类建筑框架柱层间受剪承载力";
             StaticParameter.KEYID = 1201;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_c21Click(System.Object sender, System.EventArgs e)
         {
@@ -123,6 +137,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1202 A类、B类建筑框架梁受弯承载力计算";
             StaticParameter.KEYID = 1202;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_c31Click(System.Object sender, System.EventArgs e)
         {
@@ -130,6 +145,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1203 A、B类建筑矩形柱偏心受压柱承载力复核";
             StaticParameter.KEYID = 1203;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_c41Click(System.Object sender, System.EventArgs e)
         {
@@ -137,6 +153,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1204 矩形截面单向偏心受拉构件承载力复核";
             StaticParameter.KEYID = 1204;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_c51Click(System.Object sender, System.EventArgs e)
         {
@@ -144,6 +161,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1205 A类、B类建筑框架柱受剪承载力计算";
             StaticParameter.KEYID = 1205;
             f.ShowDialog();
+            f.Dispose();
         }
         void ID_c61Click(System.Object sender, System.EventArgs e)
         {
@@ -151,6 +169,7 @@ namespace RalreLor
             StaticParameter.formtitle = "CALLAREL-1206 A类、B类框架矩形截面节点受剪承载力复核";
             StaticParameter.KEYID = 1206;
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void MS_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

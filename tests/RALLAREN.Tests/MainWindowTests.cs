@@ -145,6 +145,20 @@ public class MainWindowTests
         });
     }
 
+    /// <summary>A menu item's dialog is disposed once its handler returns, so no finalizer disposes it later.</summary>
+    [Fact]
+    public void MenuDialogIsDisposedOnceClosed()
+    {
+        Ui.Run(() =>
+        {
+            var main = Start();
+            Form dialog = null;
+            Ui.When<RALLAREN101>(form => { dialog = form; form.Close(); });
+            Item(main, "ID_1011").PerformClick();
+            Assert.True(dialog.IsDisposed);
+        });
+    }
+
     [Fact]
     public void ChangeFolderAndConvertAReportToWord()
     {
