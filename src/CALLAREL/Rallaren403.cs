@@ -184,6 +184,12 @@ namespace CALLAREL
                 OUTSTREAMER7.WriteLine(" 转向块抗剪承载力满足要求, 抗拉承载力不满足要求！");
             }
 
+            if (IM > 0 && IN > 0)
+            {
+                TXT = string.Format("转向块抗剪承载力和抗拉承载力均不满足要求！");
+                OUTSTREAMER7.WriteLine(" 转向块抗剪承载力和抗拉承载力均不满足要求！");
+            }
+
 
 	        RalreLor.StaticParameter.TXT=TXT;
 	        OUTSTREAMER.WriteLine("\\end{document}");

@@ -157,7 +157,7 @@ namespace RalreLor
             {
                 sw1.WriteLine("原节点受剪承载力$V_{{ju0}}={0,7:F2}kN\\geq V={1,7:F2}kN,$不必加固！\\\\", F12 / 1000.0, VJ / 1000.0);
                 sw2.WriteLine(" 原节点受剪承载力Vu0={0,12:F2}kN≥V={1,9:F2}kN,不必加固！", F12 / 1000.0, VJ / 1000.0);
-                TEXT = string.Format("Vju0={0,12:F2}kN≥V={1,9:F2}kN,不必加固！", F12 / (1000.0 * RA1), VJ / 1000.0); 
+                TEXT = string.Format("Vju0={0,12:F2}kN≥V={1,9:F2}kN,不必加固！", F12 / 1000.0, VJ / 1000.0); 
                 StaticParameter.TXT = TEXT;
             }
             else

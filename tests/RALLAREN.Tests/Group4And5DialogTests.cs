@@ -90,6 +90,16 @@ public class Group4And5DialogTests
         Assert.Contains("体外预应力筋加固梁斜截面受剪承载力复核", runs[0].report);
     }
 
+    [Fact]
+    public void Item403SaysWhenBothChecksFail()
+    {
+        // N_p,e = 2000 kN fails both the shear and the tension check of the default block.
+        var run = Calculate<RALLAREN403>(403, "RALLAREN-403混凝土转向块承载力复核", "转向块承载力复核.OUT",
+            new[] { ("textBox1", "ZX1") }, "textBox9", "2000.0")[0];
+        Assert.Equal("转向块抗剪承载力和抗拉承载力均不满足要求！", run.line);
+        Assert.Contains("均不满足要求！", run.brief);
+    }
+
     /// <summary>The number after the given text in each result line.</summary>
     private static List<double> Numbers(List<(string line, string brief, string report)> runs, string before) =>
         runs.Select(r => double.Parse(Regex.Match(r.line, Regex.Escape(before) + @"\s*(-?[\d.]+)").Groups[1].Value)).ToList();

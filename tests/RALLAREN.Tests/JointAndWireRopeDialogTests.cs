@@ -17,6 +17,14 @@ public class JointAndWireRopeDialogTests
     public void BondedSteelJoint903()
     {
         Ui.Calculate<CALLAREL901>(903, "外粘型钢加固节点.OUT", new[] { ("textBox1", "JD1") }, ("textBox12", "1200"));
+        // The defaults (Vj = 900 kN) need no strengthening: the result line shows the brief's Vju.
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<CALLAREL901>(903);
+            Ui.Click(form);
+            var vju = Regex.Match(Ui.Get<TextBox>(form, "textBox3").Text, @"Vju=min\{\[Vj\],Vj0\}=\s*([\d.]+)kN").Groups[1].Value;
+            Assert.Matches(@"^Vju0=\s*" + Regex.Escape(vju) + "kN≥V=", Ui.Get<TextBox>(form, "textBox2").Text);
+        });
     }
 
     [Fact]
