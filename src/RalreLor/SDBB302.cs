@@ -87,11 +87,9 @@ namespace RalreLor
             As = ES / FE;
             wwr.WriteLine(" α_{{Es}}=Es/Ec={0,9:F0}/{1,9:F0}={2,7:F3}", ES, FE, As);
             con1.WriteLine("$\\alpha_{{Es}}=E_s/E_c={0,9:F0}/{1,9:F0}={2,7:F3}$\\\\[9pt]", ES, FE, As);
-            // The report area is one layer only (tf×bf). The layer count NF enters only through
-            // nf·Ef·tf.
-            XF = BF * Convert.ToDouble(TF);//截面面积
-            wwr.WriteLine(" 在梁底粘贴的碳纤维带截面面积为：Af=tf×Bf={0,5:F3}×{1,7:F0}={2,8:F1}mm^2", TF, BF, XF);
-            con1.WriteLine("在梁底粘贴的碳纤维带截面面积为：$A_f=t_f\\times B_f={0,5:F3}\\times{1,7:F0}={2,8:F1}mm^2$\\\\[9pt]", TF, BF, XF);
+            XF = NF * BF * Convert.ToDouble(TF);//截面面积
+            wwr.WriteLine(" 在梁底粘贴的碳纤维带截面面积为：Af=nf×tf×Bf={0,1}×{1,5:F3}×{2,7:F0}={3,8:F1}mm^2", NF, TF, BF, XF);
+            con1.WriteLine("在梁底粘贴的碳纤维带截面面积为：$A_f=n_ft_fB_f={0,1}\\times{1,5:F3}\\times{2,7:F0}={3,8:F1}mm^2$\\\\[9pt]", NF, TF, BF, XF);
             wwr.WriteLine(" ①截面受拉边缘混凝土初始应变ε1计算");
             con1.WriteLine("①截面受拉边缘混凝土初始应变$\\epsilon_1$计算\\\\[9pt]");
             con1.Close();
@@ -163,9 +161,9 @@ namespace RalreLor
             con1.WriteLine("$\\xi_{{fb}}h={0,8:F5}\\times{1,4}={2,6:F1}mm$\\\\[9pt]", GGG, IH, FFBH);
             con1.WriteLine("③加固后承载力计算\\\\[9pt]");
             con1.WriteLine("联立CJJ/T239-2016式(7.2.3-2)、(7.2.3-3)求解$\\epsilon_f,\\ x$\\\\[9pt]");
-            AF = BF * TF;
-            AU = EF * BF * TF;
-            con1.WriteLine("方程系数$A=E_fA_f={0,9:F0}\\times{1,9:F3}={2,12:F0}N$\\\\[9pt]", EF, BF * TF, AU);
+            AF = NF * BF * TF;
+            AU = EF * NF * BF * TF;
+            con1.WriteLine("方程系数$A=E_fA_f={0,9:F0}\\times{1,9:F3}={2,12:F0}N$\\\\[9pt]", EF, NF * BF * TF, AU);
             // b'f ≤ b means a rectangular section, and the web width is used directly.
             if (IBF <= IB)
             {
@@ -198,9 +196,9 @@ namespace RalreLor
                     // When x > h'f the overhanging flange (b'f−b)h'f is taken as fully stressed at
                     // fcd and moved into B and C, while the web width b stays in the
                     // 0.8εcu·fcd·b·h term. XU holds B here, not a depth.
-                    XU = EF * BF * TF * (0.0033 + ES1) + FS * (AS - ASB) - EC * (IBF - IB) * IHF;
+                    XU = EF * NF * BF * TF * (0.0033 + ES1) + FS * (AS - ASB) - EC * (IBF - IB) * IHF;
                     con1.WriteLine("$B=E_fA_f(\\epsilon_{cu}+\\epsilon_1)+f_{sd}(A_s-A'_s)-f_{cd}(b'_f-b)h'_f$\\\\[9pt]");
-                    con1.WriteLine("$={0,9:F0}\\times{1,9:F3}\\times(0.0033+{2,7:F4})+{3,4:F0}\\times({4,8:F1}-{5,8:F1})$\\\\[9pt]", EF, BF * TF, ES1, FS, AS, ASB);
+                    con1.WriteLine("$={0,9:F0}\\times{1,9:F3}\\times(0.0033+{2,7:F4})+{3,4:F0}\\times({4,8:F1}-{5,8:F1})$\\\\[9pt]", EF, NF * BF * TF, ES1, FS, AS, ASB);
                     con1.WriteLine("$-{0,5:F1}\\times({1,6}-{2,4})\\times{3,4}={4,12:F1}N$\\\\[9pt]", EC, IBF, IB, IHF, XU);
                     CAS = (FS * (AS - ASB) - EC * (IBF - IB) * IHF) * (0.0033 + ES1) - 0.8 * EC * IB * IH * 0.0033;
                     con1.WriteLine("$C=[f_{sd}(A_s-A'_s)-f_{cd}(b'_f-b)h'_f](\\epsilon_{cu}+\\epsilon_1)-0.8\\epsilon_{cu}f_{cd}bh$\\\\[9pt]");
@@ -283,8 +281,8 @@ namespace RalreLor
                 con1.WriteLine("$M_u=f_{sd}A_s(h_0-a'_s)+E_f\\epsilon_fA_f(h-a'_s)$\\\\[9pt]");
                 // Forces in N times lever arms in mm give N·mm, and /1e6 in the output converts to
                 // kN·m.
-                MU = FS * AS * (YY1 - IAB) + EF * EPS * BF * TF * (IH - IAB);
-                con1.WriteLine("$={0,5:F0}\\times{1,8:F1}\\times({2,8:F1}-{3,3})+{4,9:F0}\\times{5,9:F6}\\times{6,8:F3}\\times({7,4}-{8,3})={9,9:F2}kN\\bullet m$\\\\[9pt]", FS, AS, YY1, IAB, EF, EPS, BF * TF, IH, IAB, MU / 1000000);
+                MU = FS * AS * (YY1 - IAB) + EF * EPS * NF * BF * TF * (IH - IAB);
+                con1.WriteLine("$={0,5:F0}\\times{1,8:F1}\\times({2,8:F1}-{3,3})+{4,9:F0}\\times{5,9:F6}\\times{6,8:F3}\\times({7,4}-{8,3})={9,9:F2}kN\\bullet m$\\\\[9pt]", FS, AS, YY1, IAB, EF, EPS, NF * BF * TF, IH, IAB, MU / 1000000);
                 wwr.WriteLine(" Mu=Fsd×As×(h0-a')+Ef×εf×Af×(h-a')={0,9:F2}kN·m", MU / 1000000);
             }
             else if (FBU >= 2 * IAB && FBU <= FFBH)
@@ -298,9 +296,9 @@ namespace RalreLor
                     EPS = As;
                 }
                 con1.WriteLine("$M_u=f_{sd}A_s(h_0-\\xi_{fb}h/2)+E_f\\epsilon_fA_fh(1-\\xi_{fb}/2)$\\\\[9pt]");
-                MU = FS * AS * (YY1 - FFBH / 2) + EF * EPS * BF * TF * IH * (1 - GGG / 2);
+                MU = FS * AS * (YY1 - FFBH / 2) + EF * EPS * NF * BF * TF * IH * (1 - GGG / 2);
                 con1.WriteLine("$={0,5:F0}\\times{1,8:F1}\\times({2,8:F1}-{3,8:F1}/2)$\\\\[9pt]", FS, AS, YY1, FFBH);
-                con1.WriteLine("$+{0,9:F0}\\times{1,9:F6}\\times{2,8:F3}\\times{3,4}\\times(1-{4,7:F4}/2)={5,9:F2}kN\\bullet m$\\\\[9pt]", EF, EPS, BF * TF, IH, GGG, MU / 1000000);
+                con1.WriteLine("$+{0,9:F0}\\times{1,9:F6}\\times{2,8:F3}\\times{3,4}\\times(1-{4,7:F4}/2)={5,9:F2}kN\\bullet m$\\\\[9pt]", EF, EPS, NF * BF * TF, IH, GGG, MU / 1000000);
                 wwr.WriteLine(" Mu=Fsd×As×(h0-ξfb×h/2)+Ef×εf×Af×h×(1-ξfb/2)={0,9:F2}kN·m", MU / 1000000);
             }
             else if ((FBU > FFBH) && FBU < AH * YY1)
@@ -312,17 +310,17 @@ namespace RalreLor
                     con1.WriteLine("$M_u=f_{cd}bx(h_0-x/2)+f'_{sd}A'_s(h_0-a'_s)+E_f\\epsilon_fA_fa_s$\\\\[9pt]");
                     // Moments are taken about the tension steel centroid. The fibre on the beam
                     // soffit therefore has lever arm a (IA), and h0 is printed as IH−IA.
-                    MU = EC * IB * FBU * (YY1 - FBU / 2) + FS * ASB * (YY1 - IAB) + EF * EPS * BF * TF * IA;
+                    MU = EC * IB * FBU * (YY1 - FBU / 2) + FS * ASB * (YY1 - IAB) + EF * EPS * NF * BF * TF * IA;
                     con1.WriteLine("$={0,4:F1}\\times{1,4}\\times{2,8:F1}\\times({3,4}-{4,8:F1}/2)+{5,5:F0}\\times{6,8:F1}\\times({7,4}-{8,3})$\\\\[9pt]", EC, IB, FBU, IH - IA, FBU, FS, ASB, IH - IA, IAB);
-                    con1.WriteLine("$+{0,9:F0}\\times{1,9:F6}\\times{2,8:F2}\\times{3,3}={4,9:F2}kN\\bullet m$\\\\[9pt]", EF, EPS, BF * TF, IA, MU / 1000000);
+                    con1.WriteLine("$+{0,9:F0}\\times{1,9:F6}\\times{2,8:F2}\\times{3,3}={4,9:F2}kN\\bullet m$\\\\[9pt]", EF, EPS, NF * BF * TF, IA, MU / 1000000);
                     wwr.WriteLine(" Mu=Fcd×b×x×(h0-x/2)+F'sd×A's×(h0-a's)+Ef×εf×Af×as={0,9:F2}kN·m", MU / 1000000);
                 }
                 else if (IBF > IB)
                 {
                     con1.WriteLine("$M_u=f_{cd}bx(h_0-x/2)+f_{cd}(b'_f-b)h'_f(h_0-h'_f/2)+f'_{sd}A'_s(h_0-a'_s)+E_f\\epsilon_fA_fa_s$\\\\[9pt]");
-                    MU = EC * IB * FBU * (YY1 - FBU / 2) + EC * (IBF - IB) * IHF * (YY1 - IHF / 2.0) + FS * ASB * (YY1 - IAB) + EF * EPS * BF * TF * IA;
+                    MU = EC * IB * FBU * (YY1 - FBU / 2) + EC * (IBF - IB) * IHF * (YY1 - IHF / 2.0) + FS * ASB * (YY1 - IAB) + EF * EPS * NF * BF * TF * IA;
                     con1.WriteLine("$={0,4:F1}\\times{1,4}\\times{2,8:F1}\\times({3,4}-{4,8:F1}/2)+{5,4:F1}\\times({6,6}-{7,4})\\times{8,3}\\times({9,4}-{10,3}/2)$\\\\[9pt]", EC, IB, FBU, IH - IA, FBU, EC, IBF, IB, IHF, IH - IA, IHF);
-                    con1.WriteLine("$+{0,5:F0}\\times{1,8:F1}\\times({2,4}-{3,8:F1}/2)+{4,9:F0}\\times{5,9:F6}\\times{6,8:F2}\\times{7,3}={8,9:F2}kN\\bullet m$\\\\[9pt]", FS, ASB, IH - IA, IAB, EF, EPS, BF * TF, IA, MU / 1000000);
+                    con1.WriteLine("$+{0,5:F0}\\times{1,8:F1}\\times({2,4}-{3,8:F1}/2)+{4,9:F0}\\times{5,9:F6}\\times{6,8:F2}\\times{7,3}={8,9:F2}kN\\bullet m$\\\\[9pt]", FS, ASB, IH - IA, IAB, EF, EPS, NF * BF * TF, IA, MU / 1000000);
                     wwr.WriteLine(" Mu=Fcd×b×x×(h0-x/2)+Fcd×(b'f-b)×h'f×(h0-h'f/2)+F'sd×A's×(h0-a's)+Ef×εf×Af×as={0,9:F2}kN·m", MU / 1000000);
                 }
             }

@@ -70,11 +70,13 @@ public class Group3DialogTests
     }
 
     [Theory]
-    [InlineData(302, "RALLAREN-302 粘贴纤维复合布加固受弯构件正截面复核", "粘纤维布梁的复核")]
-    [InlineData(304, "RALLAREN-304 粘贴纤维复合板材加固受弯构件正截面复核", "粘纤维板梁的复核")]
-    public void FlexuralCheckGivesTheCapacityOfTheFibre(int keyid, string title, string outName)
+    [InlineData(302, "RALLAREN-302 粘贴纤维复合布加固受弯构件正截面复核", "粘纤维布梁的复核", "textBox15", "100", "200")]
+    [InlineData(304, "RALLAREN-304 粘贴纤维复合板材加固受弯构件正截面复核", "粘纤维板梁的复核", "textBox15", "100", "200")]
+    [InlineData(302, "RALLAREN-302 粘贴纤维复合布加固受弯构件正截面复核", "粘纤维布梁的复核", "numericUpDown1", "2", "3")]
+    [InlineData(304, "RALLAREN-304 粘贴纤维复合板材加固受弯构件正截面复核", "粘纤维板梁的复核", "numericUpDown1", "2", "4")]
+    public void FlexuralCheckGivesTheCapacityOfTheFibre(int keyid, string title, string outName, string box, string first, string second)
     {
-        var lines = Computes<RALLAREN301>(keyid, title, outName, "textBox15", "100", "200");
+        var lines = Computes<RALLAREN301>(keyid, title, outName, box, first, second);
         Assert.True(Number(lines[1], "Mu") > Number(lines[0], "Mu"), string.Join(" / ", lines));
     }
 
