@@ -422,12 +422,20 @@ namespace RalreLor
                     X0 = (-BK - Math.Sqrt(BK * BK - 4 * A * DY2)) / (2 * A);
                     SW1.WriteLine(" σpb>Fsp, 取 σpb=Fsp={0,4:F0}，再次求解, x={1,9:F1}mm", FSP, X0);
                     SW.WriteLine(@"$x={0,9:F1}mm$\\[9pt]", X0);
+                    // Below 2at the concrete resultant is taken at the top bars, as in the first
+                    // step, and the concrete term drops out of Nu.
+                    if (X0 < 2 * IAT)
+                    {
+                        SW1.WriteLine(" x＜2at={0,3}mm, 混凝土压力合力取在上侧钢筋处, 不计Fcd×b×x, 取x=0", 2 * IAT);
+                        SW.WriteLine(@"$x<2a_t={0,3}mm$,\ 混凝土压力合力取在上侧钢筋处，不计$f_{{cd}}bx$，取$x=0$\\[9pt]", 2 * IAT);
+                        X0 = 0;
+                    }
                 }
 
                 // Net axial tensile capacity in N, compared with γ0·Nd2 once Nd2 is converted to
                 // N.
                 DMX5 = FSD * AB + S0 * ASET - TCD * IB * X0 - FSD * AT - FSP * OL;   //第一步计算
-                SW1.WriteLine(" Nu=0.9φ[Fc×Ac+Fy0×(As1+A's1)]={0,9:F1}kN", DMX5 / 1000);
+                SW1.WriteLine(" Nu=Fsd×Ab+σpb×Apb-Fcd×b×x-F'sd×At-F'sp×Apt={0,9:F1}kN", DMX5 / 1000);
                 SW.WriteLine(@"$N_u=f_{sd}A_b+\sigma_{pb}A_{pb}-f_{cd}bx-f'_{sd}A_t-f'_{sp}A_{pt}$\\[9pt]");
 
                 SW.WriteLine(@"\indent$={0,4:F0}\times{1,9:F1}+{2,5:F1}\times{3,9:F0}-{4,4:F1}\times{5,4}\times{6,7:F1}-{7,4:F0}\times{8,7:F1}-{9,4:F0}\times{10,9:F0}$\\[9pt]",

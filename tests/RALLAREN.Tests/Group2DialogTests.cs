@@ -114,9 +114,13 @@ public class Group2DialogTests
     [Fact]
     public void Check207ThroughItsDialog()
     {
-        var r = Twice<RALLAREN207>(207, T207, "粘钢板偏拉柱复核", "textBox17", new[] { "200", "260" });
-        Assert.All(r, x => Assert.StartsWith("大偏心受拉", x));
-        Assert.True(Number(r[1], Nu) < Number(r[0], Nu), string.Join(" | ", r));
+        // Defaults: σpb is capped at f_sp and x solves again to −173.3 mm < 2at, so the concrete term
+        // drops: Nu = 330×1500 + 190×3000 − 330×1000 − 190×3000 = 165 kN < γ0·Nd2 = 400 kN.
+        Ui.Run(() =>
+        {
+            Assert.Equal("大偏心受拉,Nu<γ0×Nd2, 不满足承载力要求。", Calculate<RALLAREN207>(207, T207, "粘钢板偏拉柱复核"));
+            Assert.Contains("Nu=Fsd×Ab+σpb×Apb-Fcd×b×x-F'sd×At-F'sp×Apt=    165.0kN", File.ReadAllText("text8.tex"));
+        });
     }
 
     [Fact]
