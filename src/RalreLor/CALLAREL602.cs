@@ -429,6 +429,7 @@ namespace RalreLor
                 // which Image.FromFile keeps locked while the image lives. The path is relative to
                 // the working directory.
                 pictureBox1.Image = null;
+                SCSFIG.SFIG13(keyid, 4, int.Parse(textBox1.Text), int.Parse(textBox2.Text), int.Parse(textBox2.Text), int.Parse(textBox1.Text));
                 Image img = Image.FromFile("bar1.jpg");
                 Image photoImg = new Bitmap(img);
                 pictureBox1.Image = photoImg;
@@ -727,6 +728,7 @@ namespace RalreLor
 
             }
             /* 结果显示 */
+            SCSFIG.SFIG13(keyid, 4, IBD, IHD, IHD, IBD);
             Image img = Image.FromFile("bar1.jpg");
             Image photoImg = new Bitmap(img);
             pictureBox1.Image = photoImg;

@@ -3,7 +3,7 @@ using RalreLor;
 
 namespace RALLAREN.Tests;
 
-/// <summary>The hidden-item dialogs 701 and 803–809, reached as their MainForm handlers open them, and the 807 check.</summary>
+/// <summary>The hidden-item dialogs 701 and 801–809, reached as their MainForm handlers open them, and the 807 check.</summary>
 public class HpflDialogTests
 {
     private class Run
@@ -68,6 +68,21 @@ public class HpflDialogTests
         Assert.Equal(2 * Number(wide.Result, pattern), Number(close.Result, pattern), 2);
         Assert.Contains("ρv,s=", wide.Brief);
         Refuses<CALLAREL701>(701, ("textBox9", "0"));
+    }
+
+    /// <summary>801 (CALLAREL602) draws its section before it shows bar1.jpg, so it computes in a fresh working directory.</summary>
+    [Fact]
+    public void BeamBending801()
+    {
+        Ui.Run(() =>
+        {
+            var start = DateTime.UtcNow;
+            var form = Ui.Open<CALLAREL602>(801, "CALLAREL-801 HPFL梁正截面加固复核");
+            Ui.Click(form);
+            Assert.DoesNotContain("有误", Ui.Get<TextBox>(form, "textBox3").Text);
+            Assert.True(File.Exists(Ui.Project + "HPFL梁正截面加固.OUT"));
+            Assert.True(Ui.PictureDrawnSince(start), "bar1.jpg not drawn");
+        });
     }
 
     [Theory]
