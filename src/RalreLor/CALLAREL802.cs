@@ -327,6 +327,7 @@ namespace RalreLor
             if (FG == 0)
             {
                 MessageBox.Show("网筋间距离不能是 0！", "错误！");
+                IT = IT + 1;
 
             }
 

@@ -85,6 +85,20 @@ public class HpflDialogTests
         });
     }
 
+    /// <summary>802: a mesh spacing s'v of 0 is refused, as the routine divides by it.</summary>
+    [Fact]
+    public void BeamShear802RefusesNoMeshSpacing()
+    {
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<CALLAREL802>(802, "CALLAREL-802 HPFL梁斜截面加固复核");
+            Ui.Fill(form, ("textBox7", "25"), ("textBox8", "200.00"), ("textBox5", "0"));
+            Ui.Click(form);
+            Assert.Contains(Ui.Messages, m => m.StartsWith("错误！"));
+            Assert.Contains("输入数据有误", Ui.Get<TextBox>(form, "textBox3").Text);
+        });
+    }
+
     [Theory]
     [InlineData(803, "CALLAREL-803 HPFL轴压构件加固复核", "HPFL轴压柱加固复核.OUT")]
     [InlineData(804, "CALLAREL-804 HPFL轴压矩形柱加固成圆柱复核", "HPFL矩形柱成圆柱.OUT")]
