@@ -86,7 +86,7 @@ public class CALLAREL415 : Form
         textBox4 = CALLAREL405.NumberBox(this, "梁截面宽度 b (mm)", "250", 0, 0, true);
         textBox5 = CALLAREL405.NumberBox(this, "梁截面高度 h (mm)", "600", 0, 1, true);
         textBox6 = CALLAREL405.NumberBox(this, "受拉钢筋合力点距离 as (mm)", "40", 0, 2, true);
-        textBox7 = CALLAREL405.NumberBox(this, "集中荷载至支座距离 a (mm)", "1200", 0, 3, true);
+        textBox7 = CALLAREL405.NumberBox(this, "集中荷载至支座距离 a (mm)", "600", 0, 3, true);
         textBox8 = CALLAREL405.NumberBox(this, "支座(垫板)宽度 b1 (mm)", "150", 0, 4, true);
         textBox9 = CALLAREL405.NumberBox(this, "受拉钢筋截面积 As (mm^2)", "1256", 0, 5, false);
         textBox10 = CALLAREL405.NumberBox(this, "受压钢筋截面积 A's (mm^2)", "402", 0, 6, false);

@@ -150,6 +150,18 @@ public class HiddenGroup4DialogTests
         Assert.True(shears[1].number > shears[0].number, string.Join(" ", shears));
     }
 
+    /// <summary>The dialog's own shear span gives a converged search, not x walked down to 1 mm on NaN.</summary>
+    [Fact]
+    public void SidePlateShearDefaultsConverge()
+    {
+        Ui.Run(() =>
+        {
+            var (result, brief) = Calculate<CALLAREL415>(415, SidePlateShear);
+            Assert.DoesNotContain("NaN", brief);
+            Assert.DoesNotContain("x=   1.0mm", result);
+        });
+    }
+
     [Fact]
     public void SidePlateShearRefusesALoadInsideTheSupport() =>
         Refused<CALLAREL415>(415, SidePlateShear, ("textBox7", "100"));
