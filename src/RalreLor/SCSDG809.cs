@@ -217,7 +217,7 @@ namespace RalreLor
             double SQZM = LAMADB * Re0 * XMKDMU * RLASF * RLASF;
             double BFXX = SQZM / (1.15 * XSIGMAS1 + 0.2 + 6 * R2N * PSS);
             sw.WriteLine($" 短期刚度分母={(1.15 * XSIGMAS1 + 0.2 + 6d * R2N * PSS),11:F4}");
-            sw.WriteLine($" 短期刚度Bs={BF1,11:E4}N·mm^2");
+            sw.WriteLine($" 短期刚度Bs={BFXX,11:E4}N·mm^2");
             SW1.WriteLine(@"加固后短期刚度$B'_s=\frac{\lambda'E_sA_sh^2_0}{1.15\psi+0.2+\frac{6\alpha\rho}{1+3.5\gamma'_f}}$\\[9pt]");
             SW1.WriteLine(@"$B'_s=\frac{{{0,5:F3}\times{1,7:F0}\times{2,9:F1}\times{3,4}^2}}{{1.15\times{4,5:F3}+0.2+6\times{5,4:F2}\times{6,6:F4} }}$\\[9pt]", LAMADB, Re0, XMKDMU, IH - IA, XSIGMAS1, R2N, PSS);
             SW1.WriteLine(@"\indent$=\frac{{{0,12:F3}\times10^{{12}}}}{{{1,7:F4} }}={2,12:F3}\times10^{{12}}N\bullet mm^2$\\[9pt]", SQZM / 1e12, 1.15 * XSIGMAS1 + 0.2 + 6 * R2N * PSS, BFXX / 1e12);

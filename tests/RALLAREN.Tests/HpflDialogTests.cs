@@ -168,6 +168,10 @@ public class HpflDialogTests
         // Mu0 of the original beam takes a' = 35 mm, not a = 60 mm (SCSDG809 passed a for a').
         Assert.Matches(@"\(\s*540-\s*35\)", heavy.Report);
         Assert.DoesNotMatch(@"\(\s*540-\s*60\)", heavy.Report);
+        // The strengthened beam's (last) Bs, θ and Bl in the brief: Bl = Bs/θ.
+        var stiffness = Regex.Match(light.Brief, @"短期刚度Bs=\s*(\S+)N·mm\^2\s+ρ'/ρ=\s*[0-9.]+ θ=\s*([0-9.]+)\s+长期刚度Bl=\(短期刚度/θ\)=\s*([0-9.]+)", RegexOptions.RightToLeft);
+        Assert.True(stiffness.Success, light.Brief);
+        Assert.Equal(double.Parse(stiffness.Groups[3].Value), double.Parse(stiffness.Groups[1].Value) / double.Parse(stiffness.Groups[2].Value) / 1e12, 0.01);
         Refuses<CALLAREL809>(809, ("textBox12", "0"));
     }
 
