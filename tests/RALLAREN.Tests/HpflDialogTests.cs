@@ -3,7 +3,7 @@ using RalreLor;
 
 namespace RALLAREN.Tests;
 
-/// <summary>The hidden-item dialogs 701 and 803–809, reached as their MainForm handlers open them, and the 807 check.</summary>
+/// <summary>The hidden-item dialogs 701 and 801–809, reached as their MainForm handlers open them, and the 807 check.</summary>
 public class HpflDialogTests
 {
     private class Run
@@ -68,6 +68,35 @@ public class HpflDialogTests
         Assert.Equal(2 * Number(wide.Result, pattern), Number(close.Result, pattern), 2);
         Assert.Contains("ρv,s=", wide.Brief);
         Refuses<CALLAREL701>(701, ("textBox9", "0"));
+    }
+
+    /// <summary>801 (CALLAREL602) draws its section before it shows bar1.jpg, so it computes in a fresh working directory.</summary>
+    [Fact]
+    public void BeamBending801()
+    {
+        Ui.Run(() =>
+        {
+            var start = DateTime.UtcNow;
+            var form = Ui.Open<CALLAREL602>(801, "CALLAREL-801 HPFL梁正截面加固复核");
+            Ui.Click(form);
+            Assert.DoesNotContain("有误", Ui.Get<TextBox>(form, "textBox3").Text);
+            Assert.True(File.Exists(Ui.Project + "HPFL梁正截面加固.OUT"));
+            Assert.True(Ui.PictureDrawnSince(start), "bar1.jpg not drawn");
+        });
+    }
+
+    /// <summary>802: a mesh spacing s'v of 0 is refused, as the routine divides by it.</summary>
+    [Fact]
+    public void BeamShear802RefusesNoMeshSpacing()
+    {
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<CALLAREL802>(802, "CALLAREL-802 HPFL梁斜截面加固复核");
+            Ui.Fill(form, ("textBox7", "25"), ("textBox8", "200.00"), ("textBox5", "0"));
+            Ui.Click(form);
+            Assert.Contains(Ui.Messages, m => m.StartsWith("错误！"));
+            Assert.Contains("输入数据有误", Ui.Get<TextBox>(form, "textBox3").Text);
+        });
     }
 
     [Theory]
@@ -139,6 +168,10 @@ public class HpflDialogTests
         // Mu0 of the original beam takes a' = 35 mm, not a = 60 mm (SCSDG809 passed a for a').
         Assert.Matches(@"\(\s*540-\s*35\)", heavy.Report);
         Assert.DoesNotMatch(@"\(\s*540-\s*60\)", heavy.Report);
+        // The strengthened beam's (last) Bs, θ and Bl in the brief: Bl = Bs/θ.
+        var stiffness = Regex.Match(light.Brief, @"短期刚度Bs=\s*(\S+)N·mm\^2\s+ρ'/ρ=\s*[0-9.]+ θ=\s*([0-9.]+)\s+长期刚度Bl=\(短期刚度/θ\)=\s*([0-9.]+)", RegexOptions.RightToLeft);
+        Assert.True(stiffness.Success, light.Brief);
+        Assert.Equal(double.Parse(stiffness.Groups[3].Value), double.Parse(stiffness.Groups[1].Value) / double.Parse(stiffness.Groups[2].Value) / 1e12, 0.01);
         Refuses<CALLAREL809>(809, ("textBox12", "0"));
     }
 
