@@ -190,7 +190,7 @@ namespace CALLAREL
             sw2.WriteLine("\\hspace{2em}1、新旧混凝土组合截面的受压区混凝土轴心抗压强度$ f_{cc}$\\\\");
             sw2.WriteLine("$f_{{cc}}=0.5\\times(f_{{cd1}}+0.9f_{{cd2}})=0.5\\times({0,4:F1}+0.9\\times{1,4:F1})={2,5:F2}MPa$\\\\[9pt]",
                          FC0, FCS, 0.5 * (FC0 + 0.9 * FCS));
-            if (FCC <= 1.2 * FC0)
+            if (0.5 * (FC0 + 0.9 * FCS) <= 1.2 * FC0)
             {
                 sw2.WriteLine("满足$f_{cc}\\leq 1.2f_{cd1}$\\\\[9pt]");
             }
