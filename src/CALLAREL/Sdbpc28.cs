@@ -43,9 +43,9 @@ internal class Sdbpc28 {
             IBS = IS + IB;
         }
 
-        // By default 800 maps to 80 units. Larger sections shrink further: IBS = 700 gives C =
-        // 100/900 ≈ 0.111, so IH = 600 becomes (int)66.7 = 66.
-        if (IBS > 80) {
+        // By default 800 maps to 80 units. Larger sections shrink further: IBS = 1400 gives C =
+        // 100/1600 = 0.0625, so IH = 600 becomes (int)37.5 = 37.
+        if (IBS > 800) {
             C = 100.0 / (IBS + 200.0);
             A *= C;
             B *= C;
