@@ -547,7 +547,8 @@ namespace RalreLor
                     }//'满足适筋条件
                     else
                     {
-                        filestream1.WriteLine("$x\\leq\\xi_bh_0={0,5:F3}\\times{1,4}mm={2,6:F1}mm$\\\\[9pt]", FK1, IH - IA, XDB1);
+                        KCHAO = 1;
+                        filestream1.WriteLine("$x>\\xi_bh_0={0,5:F3}\\times{1,4}mm={2,6:F1}mm$,\\ 取$x=\\xi_bh_0={3,6:F1}mm$\\\\[9pt]", FK1, IH - IA, XDB1, XDB1);
                         XD = XDB1;
                         filestream2.WriteLine("  x={0,6:F1} mm; ξ={1,5:F3}", XD, XD / H0);
                         FBFM = string.Format("x={0,6:F1} mm; ξ={1,5:F3}", XD, XD / H0);

@@ -82,6 +82,11 @@ public class HpflDialogTests
             Assert.DoesNotContain("有误", Ui.Get<TextBox>(form, "textBox3").Text);
             Assert.True(File.Exists(Ui.Project + "HPFL梁正截面加固.OUT"));
             Assert.True(Ui.PictureDrawnSince(start), "bar1.jpg not drawn");
+            // As = 8000 mm² makes x > ξb·h0: in a class A seismic check the beam is over-reinforced too.
+            Ui.Get<CheckBox>(form, "checkBox2").Checked = true;
+            Ui.Fill(form, ("comboBox4", "A类建筑"), ("textBox12", "8000.0"));
+            Ui.Click(form);
+            Assert.Contains("超筋梁", Ui.Get<TextBox>(form, "textBox3").Text);
         });
     }
 
