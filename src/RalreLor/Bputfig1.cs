@@ -291,7 +291,7 @@ namespace RalreLor
                     image.Mutate(x => x.Draw(SixLabors.ImageSharp.Color.Red, 2,
                       new SixLabors.ImageSharp.Drawing.EllipsePolygon((XSHFT + AA + 0.75F * BS), (YSHFT - H1S + AA), RADIUS))); //for A1	AA=40;
                 }
-                else if (NBAR == 18)
+                else if (NBAR == 18 && IB > 250)
                 {
                     // The width picks the layout. Above 250 up to 400, one mid-width bar per face.
                     // Above 400 and below 620, two per face at thirds of BS. Above 620, three per
@@ -331,7 +331,7 @@ namespace RalreLor
                           new SixLabors.ImageSharp.Drawing.EllipsePolygon((XSHFT + AA + 0.75F * BS), (YSHFT - H1S + AA), RADIUS))); //for A1	AA=40;
                     }
                 }
-                else if (NBAR == 20)
+                else if (NBAR == 20 && ((IB > 400 && IB <= 600) || IB > 620))
                 {
                     // Above 400 up to 600, two bars per face at thirds of the full width B1S.
                     // Above 620 up to 800, three per face at quarters of BS. Above 800, four per
