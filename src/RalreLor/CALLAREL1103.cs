@@ -671,7 +671,7 @@ namespace RalreLor
 
             //读取文件
             FileStream reportStream = new FileStream("text8.tex",
-                FileMode.Open);
+                FileMode.Open, FileAccess.Read, FileShare.Read);
             StreamReader reportReader = new StreamReader(reportStream);
             string reportText = reportReader.ReadToEnd();
             if (NNNN == 1103)
