@@ -285,9 +285,9 @@ namespace RalreLor
                         }
                         sw16.WriteLine(@"查钢结构设计标准GB50017-2003表C-2得$\varphi_1={0,5:F3}$\\[9pt]", BX);
                         // σ'con = φ1·β3·f'py with β3=0.75.
-                        FY11 = BX * 0.75 * 215;
-                        sw16.WriteLine(@"$\sigma'_{{con}}=\varphi_1\beta_3f'_{{py}}={0,5:F3}\times0.75\times215={1,5:F1}N/mm^2$\\[9pt]",
-                            BX, FY11);
+                        FY11 = BX * 0.75 * FAY;
+                        sw16.WriteLine(@"$\sigma'_{{con}}=\varphi_1\beta_3f'_{{py}}={0,5:F3}\times0.75\times{1,4:F0}={2,5:F1}N/mm^2$\\[9pt]",
+                            BX, FAY, FY11);
                         if (ISGMP <= FY11)
                         {
                             sw16.WriteLine(@"$\sigma'_p\leq \sigma'_{con}$,\ 符合要求。\\[9pt]");
