@@ -479,7 +479,7 @@ namespace RalreLor
             imageNand.Dispose();
 
             // FileMode.Open throws if text8.tex does not exist.
-            var fs3 = new FileStream("text8.tex", FileMode.Open);
+            var fs3 = new FileStream("text8.tex", FileMode.Open, FileAccess.Read);
 
             var newsOthers = new StreamReader(fs3);
 
