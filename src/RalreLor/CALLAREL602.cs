@@ -263,12 +263,12 @@ namespace RalreLor
                 }
             }
 
-            if (File.Exists(strFilePath))
+            if (File.Exists(strFilePath) && File.ReadAllText(strFilePath).Length > 0)
             {
                 i = File.ReadAllText(strFilePath);
 
-                // An empty file skips both the restore and the first-run selections below, so the
-                // combo boxes keep no selection. Fewer than 21 fields throws at the index reads.
+                // An empty file gets the first-run selections below instead of a restore. Fewer
+                // than 21 fields throws at the index reads.
                 if (i.Length > 0)
                 {
                     string[] strArray = i.Split(',');
@@ -609,10 +609,12 @@ namespace RalreLor
             else if ((IBF == 0) && (IHF > 0))
             {
                 MessageBox.Show("b'f与h'f应同为0或同＞0！", "错误！");
+                ERR = 1;
             }
             else if ((IBF > 0) && (IHF == 0))
             {
                 MessageBox.Show("b'f与h'f应同为0或同＞0！", "错误！");
+                ERR = 1;
             }
 
 
@@ -754,9 +756,10 @@ namespace RalreLor
 
             // The report text8.tex is read from the working directory. It is shown in the report
             // box and copied to an output file whose name depends on keyid.
-            FileStream fs1 = new FileStream(@"text8.tex", FileMode.Open);
+            FileStream fs1 = new FileStream(@"text8.tex", FileMode.Open, FileAccess.Read);
             StreamReader sr1 = new StreamReader(fs1);
             string strAnyText1 = sr1.ReadToEnd();
+            sr1.Close();
             if (keyid == 602)
             {
                 File.Copy("text8.tex", StaticParameter.PATHL + "PSCM梁正截面复核.OUT", true);

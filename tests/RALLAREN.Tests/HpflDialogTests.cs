@@ -87,6 +87,9 @@ public class HpflDialogTests
             Ui.Fill(form, ("comboBox4", "A类建筑"), ("textBox12", "8000.0"));
             Ui.Click(form);
             Assert.Contains("超筋梁", Ui.Get<TextBox>(form, "textBox3").Text);
+            // An empty save file (an interrupted save) opens with the first-run choices.
+            File.WriteAllText(Ui.Project + "CALLAREL 801.txt", "");
+            Ui.Click(Ui.Open<CALLAREL602>(801, "CALLAREL-801 HPFL梁正截面加固复核"));
         });
     }
 
