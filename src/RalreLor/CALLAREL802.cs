@@ -473,7 +473,7 @@ namespace RalreLor
             img1.Dispose();
 
 
-            FileStream fs1 = new FileStream("text8.tex", FileMode.Open);
+            FileStream fs1 = new FileStream("text8.tex", FileMode.Open, FileAccess.Read);
             StreamReader sr = new StreamReader(fs1);
             String sFile;
             sFile = sr.ReadToEnd();
