@@ -53,7 +53,7 @@ namespace RalreLor
 			sw0.WriteLine("\\>加固后柱截面高$h={0,5}mm$\\\\",IH);
 			sw0.WriteLine("\\>加固后柱纵筋保护层厚$c={0,3}mm$\\\\",IA);
 			sw0.WriteLine("\\>纵向钢筋面积$A_{{s}}={0,7:F1}mm^2$\\\\",AS);
-			if (IDG == 7)
+			if (JDG == 7)
 			{
 				sw0.WriteLine("\\>箍筋直径：\\ 6.5mm\\\\");
 			}
@@ -83,7 +83,7 @@ namespace RalreLor
 			{
 				sw.WriteLine(" 原箍筋直径d0={0,2}mm;原箍筋间距s0={1,3}mm;箍筋肢数:b边={2,2}; h边={3,2}", IDG, IS0, NB, NH);
 			}
-			if (IDG == 7)
+			if (JDG == 7)
 			{
 				sw.WriteLine(" 新增箍筋直径d=6.5mm;箍筋间距s={0,3}mm;箍筋肢数:b边=2; h边=2", ISS);
 			}
