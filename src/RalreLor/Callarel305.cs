@@ -563,9 +563,9 @@ namespace RalreLor
             }
             else if (LS == 44)
             {
-                LH = 14; AP1 = 2326.0; XI = 30.0; Z0 = 29.9; za = Z0 - LH;
+                LH = 14; AP1 = 2626.0; XI = 30.0; Z0 = 29.9; za = Z0 - LH;
                 sw.WriteLine("\\hspace{{3.5em}}L100×14,\\ $A_{{p1}}=2626mm^2,\\ i_x=30.0mm,\\ z_0=29.9mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢44:L100×14, A_p1=2280mm^2, ix=30.0mm, z0=29.9mm");
+                sw2.WriteLine(" 角钢44:L100×14, A_p1=2626mm^2, ix=30.0mm, z0=29.9mm");
             }
             else if (LS == 45)
             {
@@ -821,9 +821,9 @@ namespace RalreLor
             }
             else if (LS == 87)
             {
-                LH = 22; AP1 = 10620.0; XI = 70.0; Z0 = 76.9; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L250×22,\\ $A_{{p1}}=10620mm^2,\\ i_x=70.0mm,\\ z_0=76.9mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢87:L250×22, A_p1=10620mm^2, ix=70.0mm, z0=76.9mm");
+                LH = 22; AP1 = 10620.0; XI = 76.9; Z0 = 70.0; za = Z0 - LH;
+                sw.WriteLine("\\hspace{{3.5em}}L250×22,\\ $A_{{p1}}=10620mm^2,\\ i_x=76.9mm,\\ z_0=70.0mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢87:L250×22, A_p1=10620mm^2, ix=76.9mm, z0=70.0mm");
             }
             else if (LS == 88)
             {
@@ -1149,9 +1149,9 @@ namespace RalreLor
             }
             else if (LS == 44)
             {
-                LH = 14; AP1 = 2326.0f; XI = 30.0f; Z0 = 29.9f; za = Z0 - LH;
+                LH = 14; AP1 = 2626.0f; XI = 30.0f; Z0 = 29.9f; za = Z0 - LH;
                 sw.WriteLine("\\hspace{{3.5em}}L100×14,\\ $A_{{p1}}=2626mm^2,\\ i_x=30.0mm,\\ z_0=29.9mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢44:L100×14, A_p1=2280mm^2, ix=30.0mm, z0=29.9mm");
+                sw2.WriteLine(" 角钢44:L100×14, A_p1=2626mm^2, ix=30.0mm, z0=29.9mm");
             }
             else if (LS == 45)
             {
@@ -1407,9 +1407,9 @@ namespace RalreLor
             }
             else if (LS == 87)
             {
-                LH = 22; AP1 = 10620.0f; XI = 70.0f; Z0 = 76.9f; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L250×22,\\ $A_{{p1}}=10620mm^2,\\ i_x=70.0mm,\\ z_0=76.9mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢87:L250×22, A_p1=10620mm^2, ix=70.0mm, z0=76.9mm");
+                LH = 22; AP1 = 10620.0f; XI = 76.9f; Z0 = 70.0f; za = Z0 - LH;
+                sw.WriteLine("\\hspace{{3.5em}}L250×22,\\ $A_{{p1}}=10620mm^2,\\ i_x=76.9mm,\\ z_0=70.0mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢87:L250×22, A_p1=10620mm^2, ix=76.9mm, z0=70.0mm");
             }
             else if (LS == 88)
             {

@@ -126,6 +126,15 @@ public class HiddenGroup4DialogTests
         });
     }
 
+    /// <summary>L250×22: i_x = 76.9 mm and z_0 = 70.0 mm, so a_a = z_0 − t = 48.0 mm.</summary>
+    [Fact]
+    public void AngleBeamTakesTheAngleDataFromTheTable() =>
+        Ui.Run(() =>
+        {
+            Calculate<CALLAREL405>(413, AngleBeam, ("comboBox3", "L250×22"));
+            Assert.Contains(@"i_x=76.9mm,\ z_0=70.0mm,\ a_a= 48.0mm", Ui.Report(Ui.Project + StaticParameter.NMGA));
+        });
+
     [Fact]
     public void AngleBeamRefusesANarrowWeb() =>
         Refused<CALLAREL405>(413, AngleBeam, ("textBox4", "30"));
