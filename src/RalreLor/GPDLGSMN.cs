@@ -50,7 +50,7 @@ namespace RalreLor
                 }
                 else
                 {
-                    E = Math.Atan(Math.Sqrt(-E) / Math.Abs(C)) / 3.0;
+                    E = Math.Atan(Math.Sqrt(D - C * C) / Math.Abs(C)) / 3.0;
                 }
                 y = Math.Sqrt(B) * 2.0;
                 if (C >= 0.0)
@@ -78,7 +78,7 @@ namespace RalreLor
                     {
                         F = -E;
                     }
-                    if (C < -0.00001)
+                    if (C <= 0.00001)
                     {
                         F = E;
                     }
