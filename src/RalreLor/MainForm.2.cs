@@ -99,6 +99,7 @@ namespace RalreLor
                 }
                 fs.Close();
                 stream.Close();
+                System.IO.File.Delete(path + filename);
                 System.IO.File.Move(tempFile, path + filename);
                 //file is successful downloaded.
                 return true;
