@@ -264,7 +264,8 @@ public partial class MainForm : Form
             p.StartInfo.Arguments = exepath;
             p.StartInfo.UseShellExecute = false;
             // Start returns without waiting for pandoc. The save dialog opens while pandoc runs,
-            // and the copy below takes whatever docxtemp.docx is on disk when the user confirms.
+            // and the copy below waits for pandoc to finish before taking docxtemp.docx.
+            System.IO.File.Delete("docxtemp.docx");
             p.Start();
             SaveFileDialog sfd = new SaveFileDialog();
             // Example: D:\proj\beam.tex is offered as D:\proj\beam.docx.
@@ -275,9 +276,9 @@ public partial class MainForm : Form
             sfd.Filter = "docx files (*.docx)|*.docx";
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                // If pandoc failed or has not yet written its output, nothing is copied and no
-                // message is shown.
-                if (System.IO.File.Exists("docxtemp.docx"))
+                // If pandoc failed, nothing is copied and no message is shown.
+                p.WaitForExit();
+                if (p.ExitCode == 0 && System.IO.File.Exists("docxtemp.docx"))
                 {
                     System.IO.File.Copy("docxtemp.docx", sfd.FileName.ToString(), true);
                 }

@@ -174,6 +174,7 @@ public class MainWindowTests
             var tex = System.IO.Path.Combine(other, "report.tex");
             File.WriteAllText(tex, "\\documentclass{article}\\begin{document}加固计算书\\end{document}", System.Text.Encoding.GetEncoding("GB2312"));
             Ui.AnswerFileDialog(tex);
+            File.WriteAllText("docxtemp.docx", "left by an earlier run");
             Ui.AnswerFileDialog(System.IO.Path.Combine(other, "report.docx"), "docxtemp.docx");
             Item(main, "convertfile").PerformClick();
             Assert.Equal("PK", File.ReadAllText(System.IO.Path.Combine(other, "report.docx")).Substring(0, 2));
