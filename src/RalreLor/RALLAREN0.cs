@@ -503,6 +503,7 @@ namespace RalreLor
             else if(CC >= 40 && CC <= 50   )     
             {
                 RE = 18.4 + (CC - 40) * 0.42;
+                if (CC > 45) RE = 20.5 + (CC - 45) * 0.38;
             }
             else if(CC > 50 && CC <= 55   )      
             {
@@ -1025,11 +1026,20 @@ namespace RalreLor
             return (RE);
         }
         /// <summary>
-        /// Double overload; its table starts at 15 rather than 9.
+        /// Double overload; like the float one, its table starts at 9.
         /// </summary>
         public static double GETFCK(double CC)
         {
             double RE = 0;
+            if(CC >= 9 && CC < 10)
+            {
+                RE = 6.0 + 0.70 * (CC - 9);
+            }
+            else if(CC >= 10 && CC < 15)
+            {
+                RE = 6.7 + 0.66 * (CC - 10);
+            }
+            else
             if(CC >= 15 && CC  <   20  )             
             {
                 RE = 10 + 0.68 * (CC - 15);

@@ -147,6 +147,15 @@ public class HiddenGroup4DialogTests
         Assert.True(moments[1].number > moments[0].number, string.Join(" ", moments));
     }
 
+    /// <summary>C50 takes f_c0 = 22.4 N/mm² from the design-strength table, where the C55 band starts.</summary>
+    [Fact]
+    public void SidePlateBendingTakesTheTableStrengthAtC50() =>
+        Ui.Run(() =>
+        {
+            Calculate<CALLAREL414>(414, SidePlateBending, ("comboBox1", "C50"));
+            Assert.Contains("f_{c0}=22.4N/mm^2", Ui.Report(Ui.Project + StaticParameter.NMGA));
+        });
+
     [Fact]
     public void SidePlateBendingRefusesAPlateTallerThanTheBeam() =>
         Refused<CALLAREL414>(414, SidePlateBending, ("textBox13", "500"));
