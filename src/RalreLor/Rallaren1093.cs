@@ -116,7 +116,7 @@ namespace RalreLor
             image.Dispose();
 
             //打开文件及打印结果
-            FileStream fs9 = new FileStream("text8.tex", FileMode.Open);
+            FileStream fs9 = new FileStream("text8.tex", FileMode.Open, FileAccess.Read);
             // The report from text8.tex is shown and also kept as a fixed-name .OUT copy under
             // PATHL.
             StreamReader sr9 = new StreamReader(fs9);
@@ -127,6 +127,10 @@ namespace RalreLor
             textBox3.Text = show;
             fs9.Close();
 
+            if (i > 0)
+            {
+                return;
+            }
             //保存结果
             //如果生成了文件，是否覆盖？
             if (File.Exists(StaticParameter.PATHL + newName1))
