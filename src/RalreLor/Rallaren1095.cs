@@ -57,10 +57,16 @@ namespace RalreLor
                 fileBytes = Encoding.Convert(Encoding.GetEncoding("GB2312"), Encoding.UTF8, fileBytes);
                 string allinput = Encoding.Default.GetString(fileBytes);
                 //提取所有输入部分
-                var allinput1 = allinput.Substring(0, allinput.IndexOf(@"\end{document}"));
+                int endIndex = allinput.IndexOf(@"\end{document}");
+                if (endIndex < 0)
+                {
+                    MessageBox.Show(String.Format("只有SDBnet6 1.0.3.0版及之后版本计算的文件可以将输入数据返回窗口")
+              , "文件错误");
+                    return;
+                }
+                var allinput1 = allinput.Substring(0, endIndex);
                 // The TOML inputs follow "\end{document}", which is 14 characters long. If the
-                // marker is absent, IndexOf gives -1 and Substring throws here, before the try
-                // below.
+                // marker is absent, the load stops above with the file error message.
                 var gogoPower = allinput.Substring(allinput1.Length + 14);
                 File.WriteAllText("InputTemp.tex", gogoPower, Encoding.UTF8);
                 //尝试解析TOML文件
