@@ -263,7 +263,7 @@ namespace RalreLor {
                         SYVB = 270.0;
                     } else if (MSS == 335) {
                         SYVB = 300.0;
-                    } else if (MSS == 360) {
+                    } else if (MSS == 360 || MSS == 400) {
                         // 2011版弯起筋抗拉强度设计值改为：HPB300级钢筋高于 270.0 N/mm2时 (箍筋为 335Mpa级），
                         // 按 270.0 N／mm2计算，HRB335级钢筋高于300 N／mm2时，按300 N／mm2计算 。
                         // HRB400级、RRB400级钢筋高于360.0 N/mm2时，按 360.0 N／mm2计算
@@ -286,7 +286,6 @@ namespace RalreLor {
                 }
                 if (JIZONG == 0) {      // 均布荷载
                     if (KDZ == 0) {     //  GB50010-2010式(6.3.4-2)
-                        VB = 0.0;
                         VS = 0.7f * FT * AB * YLCSX;
                         BDTEX3.WriteLine("$V_c=0.7f_{{t0}}bh_0=0.7\\times{0,4:F2}\\times{1,4}\\times{2,4}={3,9:F2}kN$\\\\[9pt]",
                                          FT, IB, IH - IA, VS / 1000.0);
