@@ -470,9 +470,9 @@ namespace RalreLor
 				}
 				else
 				{
-                    X1 = H0 * (1000.0 * ZL - FY * ASB - 0.8 * FY * AS / (sum - 0.8)) / (ALPHA1 * FC * B * H0 - FY * AS / (sum - 0.8));
+                    X1 = H0 * (GAMARE * 1000.0 * ZL - FY * ASB - 0.8 * FY * AS / (sum - 0.8)) / (ALPHA1 * FC * B * H0 - FY * AS / (sum - 0.8));
                     WD.WriteLine(@"\indent$=(\frac{{{0,9:F1}-{1,4:F0}\times{2,7:F1}-\frac{{0.8}}{{{3,5:F3}-0.8}}\times{4,4:F0}\times{5,7:F1} }}{{{6,4:F2}\times{7,4:F1}\times{8,4}\times{9,4}-\frac{{1}}{{{10,5:F3}-0.8}}\times{11,4:F0}\times{12,7:F1} }})\times{13,4}={14,7:F1}$mm\\[9pt]", 
-						1000.0 * ZL, FY, ASB, sum, FY, AS, ALPHA1, FC, IB, IH - IA, sum, FY, AS, IH - IA, X1);
+						GAMARE * 1000.0 * ZL, FY, ASB, sum, FY, AS, ALPHA1, FC, IB, IH - IA, sum, FY, AS, IH - IA, X1);
 				}
 
 				WD.WriteLine(@"③计算偏心距$e_0$\\[9pt]");
@@ -486,9 +486,9 @@ namespace RalreLor
 				else
 				{
 					WD.WriteLine(@"$e=\frac{\alpha_1f_cbx(h_0-0.5x)+f'_yA'_s(h_0-a'_s)}{\gamma_{RE}N}$\\[9pt]");
-                    TPCQ = (ALPHA1 * FC * B * X1 * (H0 - 0.5 * X1) + FY * ASB * (H0 - IA)) / (1000.0 * ZL);
+                    TPCQ = (ALPHA1 * FC * B * X1 * (H0 - 0.5 * X1) + FY * ASB * (H0 - IA)) / (GAMARE * 1000.0 * ZL);
                     WD.WriteLine(@"\indent$=\frac{{{0,4:F2}\times{1,4:F1}\times{2,4}\times{3,7:F1}\times({4,4}-0.5\times{5,7:F1})+{6,4:F0}\times{7,7:F1}\times({8,4}-{9,3})}}{{{10,9:F0} }}$\\[9pt]", 
-						ALPHA1, FC, IB, X1, IH - IA, X1, FY, ASB, IH - IA, IA, 1000.0 * ZL);
+						ALPHA1, FC, IB, X1, IH - IA, X1, FY, ASB, IH - IA, IA, GAMARE * 1000.0 * ZL);
 				}
 
 				WD.WriteLine(@"\indent$={0,10:F1}mm$\\[9pt]", TPCQ);
@@ -502,7 +502,7 @@ namespace RalreLor
 					E0 = EI - HC;
 					WD.WriteLine(@"$e_0=e_i-e_a={0,7:F1}-{1,7:F1}={2,7:F1}mm$\\[9pt]", EI, HC, E0);
 
-					if (E0 < EI)
+					if (E0 < 0.0)
 					{
 						E0 = EI;
 						WD.WriteLine(@"取$e_0=e_i={0,7:F1}mm$\\[9pt]", E0);
@@ -576,7 +576,7 @@ namespace RalreLor
 					{
 						WD.WriteLine(@"$x\leq 2a'_s={0,4:F0}mm$\\[9pt]", 2.0 * A);
 						WD.WriteLine(@"③计算偏心距$e'$\\[9pt]");
-                        C = FY * AS * (H0 - IA) / (1000.0 * ZL);
+                        C = FY * AS * (H0 - IA) / (GAMARE * 1000.0 * ZL);
 
 						if (KDZ == 0)//非抗震
 						{
@@ -588,7 +588,7 @@ namespace RalreLor
 						}
 
                         WD.WriteLine(@"{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{{4,9:F0} }}={5,10:F1}mm$\\[9pt]",
-							FY, AS, IH - IA, IA, 1000.0 * ZL, C);
+							FY, AS, IH - IA, IA, GAMARE * 1000.0 * ZL, C);
 						EI = C + 0.5 * H - A;
 						E0 = EI - HC;
 						WD.WriteLine(@"$e_i=e'+h/2-a_s={0,10:F1}+{1,4}/2-{2,3}={3,10:F1}mm$\\[9pt]", 

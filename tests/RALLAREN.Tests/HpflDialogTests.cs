@@ -137,6 +137,9 @@ public class HpflDialogTests
         // A larger M2 needs more mesh steel A'se.
         var pattern = @"Ase=\s*([0-9.]+)mm";
         Assert.True(Number(large.Result, pattern) > Number(small.Result, pattern), small.Result + " / " + large.Result);
+        // Small eccentricity with e_i above e_a: the original column's moment is N(e_i − e_a) = 2000 kN × (135.0 − 20.0) mm.
+        var axial = Calculate<CALLAREL805>(805, title, "HPFL偏压柱加固设计.OUT", ("textBox15", "2000.0"));
+        Assert.Contains(@"M=Ne_0=  2000000\times    115.0", axial.Report);
         Refuses<CALLAREL805>(805, ("textBox13", "0"));
     }
 
