@@ -153,7 +153,7 @@ namespace RalreLor
             }
             else if (ISS == NS4)
             {
-                CKMAX = 0.560;
+                CKMAX = 0.53;
                 if (CC >= 54 && CC <= 61) CKMAX = 0.51;
                 if (CC >= 64) CKMAX = 0.49;
             }

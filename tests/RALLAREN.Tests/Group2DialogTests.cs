@@ -182,6 +182,7 @@ public class Group2DialogTests
             Assert.Contains(pass ? "≥γ0×Nd" : "<γ0×Nd", result);
             var report = Ui.Report("temp9.tex");
             Assert.Contains("粘钢板偏压柱复核", report);
+            Assert.Contains(@"\xi_b=0.530", report); // HRB400 with C30, JTG 3362 table 5.2.1
             Assert.EndsWith("\\end{document}", report.TrimEnd());
             if (branch.EndsWith("偏心受压"))
             {
