@@ -318,13 +318,15 @@ namespace RalreLor
             {
                 brush1 = SixLabors.ImageSharp.Drawing.Processing.Brushes.Horizontal(SixLabors.ImageSharp.Color.White);
             }
-            if (BFA <= IB && BFS <= IB)
+            if (BFA <= IB && BF <= IB)
             {
                 img.Mutate(x => x.Draw(SixLabors.ImageSharp.Color.Black, 8,
                            SixLabors.ImageSharp.RectangleF.FromLTRB(XSHFT - BS / 2, YSHFT - HS,
                 XSHFT + BS / 2, YSHFT - HES))
                 .Fill(brush1, SixLabors.ImageSharp.RectangleF.FromLTRB(XSHFT - BS / 2, YSHFT - HS,
                 XSHFT + BS / 2, YSHFT - HES)));
+                XP1[1] = XSHFT - BS / 2;
+                YP1[7] = YSHFT - HES;
                 // JS1 of 1 draws one dashed outline on the right at distance TS, and 2 or more
                 // draws one on each side at TS/2. Any other value draws none.
                 if (JS1 == 1)
@@ -433,7 +435,7 @@ namespace RalreLor
                 // In each flanged case the dashed line covers only the web's free height. It runs
                 // from the top to where the lower flange starts (points 2 to 5), from below the
                 // upper flange to the bottom (4 to 7), or between both flanges (4 to 5).
-                if (BFA <= IB && BFS > IB)
+                if (BFA <= IB && BF > IB)
                 {
                     if (JS1 == 1)
                     {
@@ -461,7 +463,7 @@ namespace RalreLor
                            new System.Numerics.Vector2(XSHFT + BS / 2 + TS / 2, YSHFT - HS)));
                     }
                 }
-                else if (BFA > IB && BFS <= IB)
+                else if (BFA > IB && BF <= IB)
                 {
                     if (JS1 == 1)
                     {
@@ -488,7 +490,7 @@ namespace RalreLor
                                     new System.Numerics.Vector2(XSHFT + BS / 2 + TS / 2, YSHFT - HES)));
                     }
                 }
-                else if (BFA > IB && BFS > IB)
+                else if (BFA > IB && BF > IB)
                 {
                     if (JS1 == 1)
                     {
