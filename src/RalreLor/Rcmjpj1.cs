@@ -108,15 +108,19 @@ namespace RalreLor
             } else if (CC >= 25.0 && CC < 30.0f) {
                 FTA = (float)(1.3f + 0.2f * (CC - 25.0f) / 5.0f);
             } else if (CC >= 30.0 && CC <= 35.0f) {
-                FTA = (float)(1.5f + 0.15f * (CC - 30.0f) / 10.0f);
+                FTA = (float)(1.5f + 0.15f * (CC - 30.0f) / 5.0f);
             } else if (CC > 35.0 && CC <= 40.0f) {
-                FTA = (float)(1.65f + 0.15f * (CC - 35.0f) / 10.0f);
+                FTA = (float)(1.65f + 0.15f * (CC - 35.0f) / 5.0f);
             } else if (CC > 40.0 && CC <= 45.0f) {
                 FTA = (float)(1.8f + 0.1f * (CC - 40.0f) / 5.0f);
             } else if (CC > 45.0 && CC <= 50.0f) {
                 FTA = (float)(1.9f + 0.1f * (CC - 45.0f) / 5.0f);
+            } else if (CC > 50.0 && CC <= 55.0f) {
+                FTA = (float)(2.0f + 0.1f * (CC - 50.0f) / 5.0f);
             } else if (CC > 55.0 && CC <= 60.0f) {
                 FTA = (float)(2.1f + 0.1f * (CC - 55.0f) / 10.0f);
+            } else if (CC > 60.0 && CC <= 80.0f) {
+                FTA = (float)(2.15f + 0.05f * (CC - 60.0f) / 20.0f);
             } else if (CC < 15.0) {
                 FTA = 0.9f;
             } else if (CC > 80.0) {
@@ -141,15 +145,19 @@ namespace RalreLor
             } else if (CC >= 25.0 && CC < 30.0) {
                 FTA = 1.3f + 0.2f * (CC - 25.0) / 5.0;
             } else if (CC >= 30.0 && CC <= 35.0) {
-                FTA = 1.5 + 0.15f * (CC - 30.0) / 10.0;
+                FTA = 1.5 + 0.15f * (CC - 30.0) / 5.0;
             } else if (CC > 35.0 && CC <= 40.0) {
-                FTA = 1.65f + 0.15f * (CC - 35.0) / 10.0;
+                FTA = 1.65f + 0.15f * (CC - 35.0) / 5.0;
             } else if (CC > 40.0 && CC <= 45.0) {
                 FTA = 1.8f + 0.1f * (CC - 40.0) / 5.0;
             } else if (CC > 45.0 && CC <= 50.0) {
                 FTA = 1.9f + 0.1f * (CC - 45.0) / 5.0;
+            } else if (CC > 50.0 && CC <= 55.0) {
+                FTA = 2.0f + 0.1f * (CC - 50.0) / 5.0;
             } else if (CC > 55.0 && CC <= 60.0) {
                 FTA = 2.1f + 0.1f * (CC - 55.0) / 10.0;
+            } else if (CC > 60.0 && CC <= 80.0) {
+                FTA = 2.15f + 0.05f * (CC - 60.0) / 20.0;
             } else if (CC < 15.0) {
                 FTA = 0.9f;
             } else if (CC > 80.0) {
@@ -264,7 +272,7 @@ namespace RalreLor
             } else if (System.Convert.ToInt32(IDH) == 16) {
                 AS = GJ[6];
             } else if (System.Convert.ToInt32(IDH) == 18) {
-                AS = 1.0;
+                AS = 509.0;
             } else {
                 System.Windows.Forms.MessageBox.Show(" ERROR ! in FASGJ");
                 System.IO.FileStream FStream = new System.IO.FileStream("text8.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
