@@ -165,7 +165,7 @@ namespace RalreLor
                     }
                     if (q < acaa) {
                         outsw.WriteLine(" 不满足混凝土规范表11.6.8配箍特征值要求，修改箍间距");
-                        caa = s * q / acaa;
+                        caa = caa * q / acaa;
                         CALRSVC(a, e, mac, caa, out ach);    // 子程序	不同直径扣除保护层后的长度不一样
                         q = ach * FYV / FC;
                         if (FC < 16.7) q = ach * FYV / 16.7;
