@@ -177,9 +177,9 @@ namespace RalreLor {
 						SW.WriteLine("\\put({0,4},{1,4}){{\\line(0,1){{{2,3}}}}}", (x + s + 2), (as1 + im - 2), (in2 + 4));
 					}
 					SW.WriteLine("\\put({0,4},{1,4}){{\\line(1,0){{{2,3}}}}}", (x - 2), (as1 - 2), (s + 4));
-					SW.WriteLine("\\put({0,4},{1,4}){{\\line(0,-1){{{2,3}}}}}", (x - 2), (as1 + im - 2), (i - im -in2));
+					SW.WriteLine("\\put({0,4},{1,4}){{\\line(0,-1){{{2,3}}}}}", (x - 2), (as1 + im - 2), (im));
 					SW.WriteLine("\\put({0,4},{1,4}){{\\line(1,0){{{2,3}}}}}", (x - 22), (as1 + im - 2), 22);
-					SW.WriteLine("\\put({0,4},{1,4}){{\\line(0,-1){{{2,3}}}}}", (x + s + 2), (as1 + im - 2), (i - im - in2));
+					SW.WriteLine("\\put({0,4},{1,4}){{\\line(0,-1){{{2,3}}}}}", (x + s + 2), (as1 + im - 2), (im));
 					a = 1;
 					// Five lines spaced 0.17*if1 apart, each position truncated separately. For
 					// example, if1=20 gives offsets 3, 6, 10, 13 and 17. With KSBM 1 each line is
