@@ -29,7 +29,7 @@ namespace RalreLor {
 				} else if (BC>410f) {
 					@return = 1.0f/3.0f*PJL;
 				}
-			} else if (N==14 || N==16) {
+			} else if (N==14) {
 				@return = 4f/N*PJL;
 			} else if (N==16 || N==18) {
 				if (BC<610f) {
