@@ -27,8 +27,8 @@ namespace RalreLor
 		 double ALPHA1, X,X1, XMAX,SAFS,Asm,Vsm1, YJX,FM0,BMU,BMU0,SBB,SMB2,SCC;
          string INFO;
          // Adding 0.1 before truncating keeps a diameter stored as 5.9999 at 6, but fractional
-         // sizes lose their fraction: 3.6 becomes 3. Only this integer reaches the bar-area lookup
-         // and the report.
+         // sizes lose their fraction: 3.6 becomes 3. The report therefore prints DG, and sizes under
+         // 6 mm or with a fraction take their bar area from FASGD(DG).
          int  DG0 = (int)(DG + 0.1);
          double FY, FCD, ES, S1, FYD, S2, S11, FMC, ESP;
          double XBMAX, XBD;
@@ -77,7 +77,7 @@ namespace RalreLor
          // 7 mm is printed as a literal; other diameters go through the format.
          if (DG0 != 7)
          {
-             sw1.WriteLine(@"\>钢筋网片的钢筋直径：  \ $d={0,2}mm$\\", DG0);
+             sw1.WriteLine(@"\>钢筋网片的钢筋直径：  \ $d={0,2:0.#}mm$\\", DG);
          }
          else
              sw1.WriteLine(@"\>钢筋网片的钢筋直径：  \ $d=7mm$\\");
@@ -247,7 +247,7 @@ namespace RalreLor
              // Same close-and-reopen step around the bar-area lookup. Only text8.tex is released
              // here; temp9.tex stays open.
              sw.Close();
-            XAS1 = Rcmjpj1.FASGJ(DG0);
+            XAS1 = (DG0 >= 6 && Math.Abs(DG - DG0) < 0.1) ? Rcmjpj1.FASGJ(DG0) : FASGD(DG);
             fsw = System.IO.File.Open("text8.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
             sw = new System.IO.StreamWriter(fsw);
             // IB/JS is done in double: b=250 and JS=50 give 6 bars across the soffit. A JS of zero
