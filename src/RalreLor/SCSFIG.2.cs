@@ -219,7 +219,7 @@ namespace RalreLor
 
 
                 // 右緣R
-                XJ = XSHFT + B1S + 0.05f * (IB - 0.594f * IR) - 0.297f * IR - 0.1f * IR;
+                XJ = XSHFT + B1S + 0.05f * (IH - 0.594f * IR) - 0.297f * IR - 0.1f * IR;
                 image.Mutate(x => x.Draw(Color.Blue, 10, new Path(new ArcLineSegment(
 
                     new PointF(XJ - RX, YSHFT - 0.5f * H1S), new SizeF(RX, RX), 180, ALF + 180, AN1)
@@ -227,7 +227,7 @@ namespace RalreLor
 
 
                 // 左緣R
-                XJ = XSHFT - 0.05f * (IB - 0.594f * IR) + 0.297f * IR - 0.1f * IR;
+                XJ = XSHFT - 0.05f * (IH - 0.594f * IR) + 0.297f * IR - 0.1f * IR;
                 image.Mutate(x => x.Draw(Color.Blue, 10, new Path(new ArcLineSegment(
                     new PointF(XJ + RX, YSHFT - 0.5f * H1S), new SizeF(RX, RX), 180, ALF, AN1)
                 )));
