@@ -232,22 +232,16 @@ namespace RalreLor
                     image.Mutate(x=>x.DrawLines(LColor, 10, SPL));
                     if (KEYID == 603 || KEYID == 604)
                     {
-                        image.Mutate(x=>x.DrawLines(Pens.Solid(LColor,10), new PointF(XSHFT - 18, YSHFT), new PointF(XSHFT - 18, YSHFT - 18))
-                           .Rotate(270));
-                        image.Mutate(x=>x.DrawLines(Pens.Solid(LColor,10), new PointF(XSHFT + B1S + 18, YSHFT), new PointF(XSHFT + B1S + 18, YSHFT - 18))
-                            .Rotate(270));
-                        image.Mutate(x=>x.DrawLines(Pens.Solid(LColor,10), new PointF(XSHFT - 18, YSHFT - 18), new PointF(XSHFT + B1S + 18, YSHFT - 18))
-                            .Rotate(270));
+                        image.Mutate(x=>x.DrawLines(Pens.Solid(LColor,10), new PointF(XSHFT - 18, YSHFT), new PointF(XSHFT - 18, YSHFT - 18)));
+                        image.Mutate(x=>x.DrawLines(Pens.Solid(LColor,10), new PointF(XSHFT + B1S + 18, YSHFT), new PointF(XSHFT + B1S + 18, YSHFT - 18)));
+                        image.Mutate(x=>x.DrawLines(Pens.Solid(LColor,10), new PointF(XSHFT - 18, YSHFT - 18), new PointF(XSHFT + B1S + 18, YSHFT - 18)));
 
                         if (IHSP == IH)
                         {
-                            image.Mutate(x=>x.DrawLines(Pens.Solid(LColor,10), new PointF(XSHFT - 19, YSHFT - H1S - 18), new PointF(XSHFT + B1S + 18, YSHFT - H1S - 18))
-                                .Rotate(270));
-                            image.Mutate(x=>x.DrawLines(Pens.Solid(LColor,10), new PointF(XSHFT - 18, YSHFT - H1S + 2), new PointF(XSHFT - 18, YSHFT - H1S - 2))
-                                .Rotate(270));
+                            image.Mutate(x=>x.DrawLines(Pens.Solid(LColor,10), new PointF(XSHFT - 19, YSHFT - H1S - 18), new PointF(XSHFT + B1S + 18, YSHFT - H1S - 18)));
+                            image.Mutate(x=>x.DrawLines(Pens.Solid(LColor,10), new PointF(XSHFT - 18, YSHFT - H1S + 2), new PointF(XSHFT - 18, YSHFT - H1S - 2)));
                             image.Mutate(x =>
-                            x.DrawLines(Pens.Solid(LColor, 10), new PointF(XSHFT + B1S + 18, YSHFT - H1S + 2), new PointF(XSHFT + B1S + 18, YSHFT - H1S - 2))
-                                .Rotate(270));
+                            x.DrawLines(Pens.Solid(LColor, 10), new PointF(XSHFT + B1S + 18, YSHFT - H1S + 2), new PointF(XSHFT + B1S + 18, YSHFT - H1S - 2)));
                         }
                     }
                 }
@@ -265,10 +259,10 @@ namespace RalreLor
                 if (KEYID == 106 || KEYID == 107)
                 {
                     image.Mutate(x=>x.Draw(Color.Crimson, 2, new EllipsePolygon(XSHFT + AA, YSHFT - 1.35f * AA, RADIUS)));
-                    image.Mutate(x=>x.Fill(Color.Crimson, new EllipsePolygon(XSHFT + AA, YSHFT + 1.35f * AA, RADIUS)));
+                    image.Mutate(x=>x.Fill(Color.Crimson, new EllipsePolygon(XSHFT + AA, YSHFT - 1.35f * AA, RADIUS)));
 
                     image.Mutate(x=> x.Draw(Color.Crimson, 2, new EllipsePolygon(XSHFT + B1S - AA, YSHFT - 1.35f * AA, RADIUS)));
-                    image.Mutate(x=>x.Fill(Color.Crimson, new EllipsePolygon(XSHFT + B1S - AA, YSHFT + 1.35f * AA, RADIUS)));
+                    image.Mutate(x=>x.Fill(Color.Crimson, new EllipsePolygon(XSHFT + B1S - AA, YSHFT - 1.35f * AA, RADIUS)));
                 }
                 else
                 {
