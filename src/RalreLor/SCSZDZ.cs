@@ -214,6 +214,12 @@ namespace RalreLor
                 {
                     Writer1.WriteLine(@"$x\leq \xi_bh_0={0,5:f3}\times{1,7:f1}={2,7:f2}mm$,\ 满足要求！\\[9pt]", XB, X0, XB * X0);
                 }
+                else
+                {
+                    Writer1.WriteLine(@"$x> \xi_bh_{{00}}={0,5:f3}\times{1,6:f1}={2,7:f2}mm$,\ 取$x=\xi_bh_{{00}}$\\[9pt]", XB, X0, XB * X0);
+                    Writer.WriteLine(" x>ξb×h00={0,5:f3}×{1,6:f1}={2,7:f2}mm, 取x=ξb×h00", XB, X0, XB * X0);
+                    BS = XB * X0;
+                }
                 Writer1.WriteLine("\\hspace{2em}3、计算截面受弯承载力$M_u$\\\\[7pt]");
                 if (BS > HA)
                 {

@@ -81,6 +81,15 @@ public class Group1DialogTests
     public void TensionSideEnlargementMomentGrowsWithTheAddedBars() =>
         Assert.True(Rise<RALLAREN101>(101, T101, "受拉区增大梁复核", "x=", ("textBox15", "800", "1600")) > 0);
 
+    /// <summary>A flanged beam whose x passes ξb·h00 is taken at x = ξb·h00, as a rectangular one is.</summary>
+    [Fact]
+    public void TensionSideEnlargementCapsTheDepthOfAFlangedBeam()
+    {
+        var (line, brief) = Calculate<RALLAREN101>(101, T101, "受拉区增大梁复核", ("textBox6", "600"), ("textBox7", "100"), ("textBox14", "4000"), ("textBox15", "4000"));
+        double Mm(string text, string pattern) => double.Parse(System.Text.RegularExpressions.Regex.Match(text, pattern + @"\s*([0-9.]+)mm").Groups[1].Value);
+        Assert.InRange(Mm(line, "^x="), Mm(brief, "x>ξb×h00=.*=") - 0.06, Mm(brief, "x>ξb×h00=.*=") + 0.06);
+    }
+
     /// <summary>A rectangular beam: the new concrete counts through f_cc, as the report prints.</summary>
     [Fact]
     public void CompressionSideEnlargementCountsTheNewConcrete() =>
