@@ -167,12 +167,12 @@ namespace RalreLor
                         {
                             T8.WriteLine("$={0,7:F1}mm> h'_f$,\\ 属于第二类T形截面,\\ 重算$x$\\\\[9pt]", A1);
                             T8.WriteLine("\\begin{small}");
-                            T8.WriteLine("$x=h(1-\\sqrt{1-2\\times\\frac{M+f_{y0}A_sa-f'_{y0}A'_s(h_0-a')-\\alpha_1f_{c0}(b-b'_f)h'_f(h-h'_f/2)}{\\alpha_1f_{c0}b'_fh^2}})$\\\\[9pt]");
+                            T8.WriteLine("$x=h(1-\\sqrt{1-2\\times\\frac{M+f_{y0}A_sa-f'_{y0}A'_s(h-a')-\\alpha_1f_{c0}(b-b'_f)h'_f(h-h'_f/2)}{\\alpha_1f_{c0}b'_fh^2}})$\\\\[9pt]");
                             T8.WriteLine("\\end{small}");
                             // For a second-type T-section, the overhanging-flange force (b'f −
                             // b)·h'f is removed first. The remaining moment is solved over the web
                             // width b.
-                            A2 = 1 - 2 * (XM2 * 1000000 + FY * AS * IA - FY * ASB * (MC - IAB) - FR * FCD * (IBF - IB) * IHF * (MUO - 0.5 * IHF)) / (FR * FCD * IB * MUO * MUO);
+                            A2 = 1 - 2 * (XM2 * 1000000 + FY * AS * IA - FY * ASB * (MUO - IAB) - FR * FCD * (IBF - IB) * IHF * (MUO - 0.5 * IHF)) / (FR * FCD * IB * MUO * MUO);
                             if (A2 <= 0.0)
                             {
                                 T8.WriteLine("作用的弯矩值过大(根号下的值≤0),\\ 加固后也不能承受！\\\\[9pt]");

@@ -49,6 +49,12 @@ public class JointAndWireRopeDialogTests
         var check = Ui.Calculate<CALLAREL1101>(1102, "PSWR梁正截面复核.OUT", new[] { ("textBox1", "L1") }, ("numericUpDown1", "6"));
         Assert.All(check, r => Assert.Matches(@"Mu=\s*[0-9.]+", r));
         Ui.Rejects<CALLAREL1101>(1101, "PSWR梁正截面设计.OUT", ("textBox12", "0"));
+        // A second-type T-section takes A's about the soffit, at h − a': x = 86.6 mm, not 88.1.
+        Ui.Run(() =>
+        {
+            Scsb1101.SCSB1101(1101, "L1", 40, 40, 250, 600, 400, 60, 30, 335, 1650, 600, 0, 1256, 226, 260);
+            Assert.Equal("x=   86.6mm,Ar=  101.51mm^2", StaticParameter.TXT);
+        });
     }
 
     [Fact]
