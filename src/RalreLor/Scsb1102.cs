@@ -190,14 +190,27 @@ namespace RalreLor
                     m_streamWriter1.WriteLine(" x=(Fy×As+Fr×Ar-Fy×A's)/(α1×Fc×b)={0,8:F1}mm", X);
                     // The 2a' clamp applies only when compression steel is present (A's ≥ 0.1). A
                     // negative x from a large A's is raised to 2a' here.
+                    bool XLT2A = false;
                     if (ASB >= 0.1 && X < 2.0 * IAB) // x<2a'
                     {
                         X = 2.0 * IAB;
+                        XLT2A = true;
                         m_streamWriter1.WriteLine(" x<2a', 取x=2a'={0,4}mm", IAB + IAB);
                         m_streamWriter.WriteLine("$x<2a'$,\\ 取$x=2a'={0,4}mm$\\\\[9pt]", IAB + IAB);
                     }
                      m_streamWriter1.WriteLine(" 4、计算加固梁受弯承载力");
                     m_streamWriter.WriteLine("4、计算加固梁受弯承载力\\\\[9pt]");
+                    if (XLT2A)
+                    {
+                        m_streamWriter.WriteLine("$M_u=f_yA_s(h_0-a'_s)+f_rA_r(h-a'_s)$\\\\[9pt]");
+                        XMMUBOTTOM = FYTOP * AS * (RS - IAB) + FC2 * DGA * (IH - IAB);
+                        m_streamWriter.WriteLine("\\indent$={0,4:F0}\\times{1,9:F1}\\times({2,7:F1}-{3,3})+{4,6:F0}\\times{5,9:F1}\\times({6,4}-{7,3})$\\\\[9pt]",
+                                            FYTOP, AS, RS, IAB, FC2, DGA, IH, IAB);
+                        m_streamWriter.WriteLine("\\indent$={0,9:F2}kN\\bullet m$\\\\[9pt]", XMMUBOTTOM / 1e+06);
+                        m_streamWriter1.WriteLine(" Mu=Fy×As×(h0-a's)+Fr×Ar×(h-a's)={0,9:F2}kN·m", XMMUBOTTOM / 1e+06);
+                    }
+                    else
+                    {
                     // Both writers must be closed before SB11A, which opens the same two files for
                     // writing; a FileStream holds FileShare.Read by default, so a second write
                     // handle would throw IOException. The files are reopened in append mode
@@ -211,6 +224,7 @@ namespace RalreLor
                     m_streamWriter = new StreamWriter(stream, Encoding.GetEncoding("GB2312"));
                     ts = System.IO.File.Open("text8.tex", FileMode.Append, FileAccess.Write);
                     m_streamWriter1 = new StreamWriter(ts);
+                    }
                 }
                 else   // T形截面计算
                 {

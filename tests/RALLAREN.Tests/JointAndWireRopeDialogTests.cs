@@ -55,6 +55,12 @@ public class JointAndWireRopeDialogTests
             Scsb1101.SCSB1101(1101, "L1", 40, 40, 250, 600, 400, 60, 30, 335, 1650, 600, 0, 1256, 226, 260);
             Assert.Equal("x=   86.6mm,Ar=  101.51mm^2", StaticParameter.TXT);
         });
+        // Below 2a' the check takes moments about A's: 300×1256×(566−40) + 1122×59.68×(600−40), not 278.80.
+        Ui.Run(() =>
+        {
+            Scsb1102.SCSB1102(1102, "L1", 40, 40, 250, 600, 250, 0, 25, 335, 1650, 40, 4, 0, 0, 1256, 1000, 5.0);
+            Assert.Equal("x=   80.0mm,Mu=  235.72kN·m", StaticParameter.TXT);
+        });
     }
 
     [Fact]
