@@ -140,16 +140,26 @@ internal class Scsb302
         streamWriter2.WriteLine("$x=h_p[1-\\sqrt{1-\\frac{2[M-f'_{y0}A'_{s0}(h_p-a')+f_{y0}A_{s0}(h_p-h_0)]}{\\alpha_1f_{c0}bh_p^2}}]$\\\\[9pt]");
         // This solves α1·fc·b·x·(hp−x/2) = M' for x, the root that stays below hp. M is converted
         // from kN·m to N·mm by the factor 10^6.
-        num21 = num3 * (1.0 - Math.Sqrt(1.0 - 2.0 * (XM2 * 1000000.0 - fsd2 * (double) ASB * (num3 - (double) IAB) + fsd2 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IB * num3 * num3)));
+        double num13 = 1.0 - 2.0 * (XM2 * 1000000.0 - fsd1 * (double) ASB * (num3 - (double) IAB) + fsd1 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IB * num3 * num3);
+        if (num13 <= 0.0)
+        {
+          streamWriter2.WriteLine("根号下小于0,不能求解！可能是作用弯矩太大。\\\\[9pt]");
+          streamWriter1.WriteLine(" 根号下小于0,不能求解！可能是作用弯矩太大。");
+          txt = string.Format("根号下小于0,不能求解！可能是作用弯矩太大。");
+          goto label_49;
+        }
+        num21 = num3 * (1.0 - Math.Sqrt(num13));
         streamWriter2.WriteLine("$x={0,4}\\times[1-$\\\\[9pt]", (object) (IH + IAP));
-        streamWriter2.WriteLine("$\\sqrt{{1-\\frac{{2[{0,7:F2}\\times10^6-{1,4:F0}\\times{2,7:F1}\\times({3,4}-{4,4})+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,4})]}}{{{9,4:F2}\\times{10,4:F1}\\times{11,4}\\times{12,4}^2}}}}]$\\\\[9pt]", (object) XM2, (object) fsd2, (object) ASB, (object) (IH + IAP), (object) IAB, (object) fsd2, (object) AS, (object) (IH + IAP), (object) (IH - IA), (object) num4, (object) fcd, (object) IB, (object) (IH + IAP));
+        streamWriter2.WriteLine("$\\sqrt{{1-\\frac{{2[{0,7:F2}\\times10^6-{1,4:F0}\\times{2,7:F1}\\times({3,4}-{4,4})+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,4})]}}{{{9,4:F2}\\times{10,4:F1}\\times{11,4}\\times{12,4}^2}}}}]$\\\\[9pt]", (object) XM2, (object) fsd1, (object) ASB, (object) (IH + IAP), (object) IAB, (object) fsd1, (object) AS, (object) (IH + IAP), (object) (IH - IA), (object) num4, (object) fcd, (object) IB, (object) (IH + IAP));
         streamWriter2.WriteLine("$={0,7:F1}mm$\\\\[9pt]", (object) num21);
-        // When compression steel is present and x is not above 2a', this case is only reported.
-        // The increment ΔM below is computed only when that condition fails.
+        // When compression steel is present and x is not above 2a', ΔM is taken as M − Mu0.
+        // The lever-arm form of ΔM below is used only when that condition fails.
         if ((double) ASB >= 0.01 && num21 <= 2.0 * (double) IAB)
         {
           streamWriter2.WriteLine("$x<2a'={0,3}mm$\\\\[9pt]", (object) (IAB + IAB));
           streamWriter1.WriteLine(" x={0,5:F1}<2a'={1,3}mm", (object) num21, (object) (IAB + IAB));
+          num7 = XM2 * 1000000.0 - num6;
+          streamWriter2.WriteLine("$\\Delta M=M-M_{{u0}}={0,12:F2}\\times10^6-{1,12:F2}\\times10^6={2,12:F2}kN\\bullet m$\\\\[9pt]", (object) XM2, (object) (1E-06 * num6), (object) (1E-06 * num7));
         }
         else if (num21 <= num9 * num2)
         {
@@ -248,7 +258,15 @@ internal class Scsb302
         {
           streamWriter2.WriteLine("\\indent$={0,12:F2}kN\\bullet m\\ge M$属第1类T形梁\\\\[9pt]", (object) (num18 / 1000000.0));
           streamWriter2.WriteLine("$x=h_p[1-\\sqrt{1-\\frac{2[M-f'_{y0}A'_{s0}(h_p-a')+f_{y0}A_{s0}(h_p-h_0)]}{\\alpha_1f_{c0}b'_fh_p^2}}]$\\\\[9pt]");
-          num21 = num3 * (1.0 - Math.Sqrt(1.0 - 2.0 * (XM2 * 1000000.0 - fsd2 * (double) ASB * (num3 - (double) IAB) + fsd2 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IBF * num3 * num3)));
+          double num22 = 1.0 - 2.0 * (XM2 * 1000000.0 - fsd2 * (double) ASB * (num3 - (double) IAB) + fsd2 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IBF * num3 * num3);
+          if (num22 <= 0.0)
+          {
+            streamWriter2.WriteLine("根号下小于0,不能求解！可能是作用弯矩太大。\\\\[9pt]");
+            streamWriter1.WriteLine(" 根号下小于0,不能求解！可能是作用弯矩太大。");
+            txt = string.Format("根号下小于0,不能求解！可能是作用弯矩太大。");
+            goto label_49;
+          }
+          num21 = num3 * (1.0 - Math.Sqrt(num22));
           streamWriter2.WriteLine("$x={0,4}\\times[1-$\\\\[9pt]", (object) (IH + IAP));
           streamWriter2.WriteLine("$\\sqrt{{1-\\frac{{2[{0,12:F2}\\times10^6-{1,4:F0}\\times{2,7:F1}\\times({3,4}-{4,4})+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,4})]}}{{{9,4:F2}\\times{10,4:F1}\\times{11,4}\\times{12,4}^2}}}}]$\\\\[9pt]", (object) XM2, (object) fsd2, (object) ASB, (object) (IH + IAP), (object) IAB, (object) fsd2, (object) AS, (object) (IH + IAP), (object) (IH - IA), (object) num4, (object) fcd, (object) IBF, (object) (IH + IAP));
           streamWriter2.WriteLine("$={0,7:F1}mm$\\\\[9pt]", (object) num21);
@@ -257,8 +275,9 @@ internal class Scsb302
             streamWriter1.WriteLine(" 算出的x={0,6:F1}mm, 取x=2a'={1,7:F2}mm", (object) num21, (object) (2.0 * (double) IAB));
             txt = string.Format("算出的x={0,6:F1}mm,取x=2a'={1,7:F2}mm", (object) num21, (object) (2.0 * (double) IAB));
             streamWriter2.WriteLine("算出的x={0,6:F1}mm,\\ $取$x=2a'={1,7:F1}mm$\\\\[9pt]", (object) num21, (object) (2.0 * (double) IAB));
+            num21 = 2.0 * (double) IAB;
           }
-          else if (num21 <= num9 * num2)
+          if (num21 <= num9 * num2)
           {
             double num23 = num9;
             streamWriter2.WriteLine("$x\\leq0.85\\xi_bh_0=0.85\\times{0,5:F3}\\times{1,4}mm={2,6:F1}mm$\\\\[9pt]", (object) num23, (object) (IH - IA), (object) (0.85 * num23 * (double) (IH - IA)));
@@ -330,9 +349,9 @@ internal class Scsb302
           // This is the area of NBAR round bars, using π ≈ 3.1416. Example: two 18 mm bars give
           // 2·0.7854·324 ≈ 508.9 mm².
           double num33 = (double) num32 * 0.25 * 3.1416 * (double) sd * (double) sd;
-          streamWriter2.WriteLine("可配2Φ{0,2}mm钢筋,\\ $A_p={1,9:F1}mm^2$\\\\[9pt]", (object) sd, (object) num33);
-          streamWriter1.WriteLine(" 可配2Φ{0,2}mm钢筋, Ap={1,9:F1}mm^2", (object) sd, (object) num33);
-          txt = string.Format("x={0,7:F1}mm,Ap={1,9:F1}mm^2,可配2Φ{2,2},Ap={3,9:F1}mm^2", (object) num21, (object) num31, (object) sd, (object) num33);
+          streamWriter2.WriteLine("可配{0}Φ{1,2}mm钢筋,\\ $A_p={2,9:F1}mm^2$\\\\[9pt]", (object) num32, (object) sd, (object) num33);
+          streamWriter1.WriteLine(" 可配{0}Φ{1,2}mm钢筋, Ap={2,9:F1}mm^2", (object) num32, (object) sd, (object) num33);
+          txt = string.Format("x={0,7:F1}mm,Ap={1,9:F1}mm^2,可配{2}Φ{3,2},Ap={4,9:F1}mm^2", (object) num21, (object) num31, (object) num32, (object) sd, (object) num33);
         }
         else
         {
