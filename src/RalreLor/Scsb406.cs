@@ -496,7 +496,7 @@ namespace RalreLor
 
                     // x is recomputed once with the reduced ψsp, and ψsp is then checked once
                     // more. There are no further passes.
-                    X2 = (JRS * FSP * ASP + FY0 * AS - FY0 * ASB - FSP * ASPB) / (RES * FC0 * IB);
+                    X2 = ((KDZ == 0 ? 1.0 : ABC) * (JRS * FSP * ASP - FSP * ASPB) + FY0 * AS - FY0 * ASB - (IBF > IB && X1 > IHF ? RES * FC0 * (IBF - IB) * IHF : 0)) / (RES * FC0 * (IBF > IB && X1 <= IHF ? IBF : IB));
                     F4.WriteLine(" x=(ψsp×Fpy×Asp+Fy×As-Fy×Asb-Fpy×Aspb)/(α1×Fc×B)={0,7:F1}mm", X2);
                     F2.WriteLine(@"$x=\frac{{{0,7:F3}\times{1,4:F0}\times{2,7:F1}+{3,4:F0}\times{4,7:F1}-{5,4:F0}\times{6,7:F1}-{7,4:F0}\times{8,7:F1} }}{{{9,4:F2}\times{10,4:F1}\times{11,4}}}={12,7:F1}mm$" + @"\\[9pt]",
                       JRS, FSP, ASP, FY0, AS, FY0, ASB, FSP, ASPB, RES, FC0, IB, X2);
@@ -605,7 +605,7 @@ namespace RalreLor
 
                     // If x lies within the flange thickness, the full flange width b'f is used.
                     // Otherwise the web width b is used, plus the flange overhang block acting at
-                    // h - h'f/2.
+                    // h - h'f/2, or h - a_a - h'f/2 for an angle.
                     if (X2 <= IHF)
                     {
                         if (IAA == 0)
@@ -703,12 +703,12 @@ namespace RalreLor
                             if (KDZ == 0)
                             {
                                 F2.WriteLine(@"$M_u=\alpha_1f_{c0}bx(h_0-x/2)$" + @"\\[9pt]");
-                                F2.WriteLine(@"$+\alpha_1f_{c0}(b'_f-b)h'_f(h-h'_f/2)+f'_{y0}A'_{s0}(h_0-a')+f'_{sp}A'_{sp}h_0-f_{y0}A_{s0}(a-a_a)$" + @"\\[9pt]");
-                                MUB = RES * FC0 * IB * X2 * (IH - IAA - 0.5 * X2) + RES * FC0 * (IBF - IB) * IHF * (IH - 0.5 * IHF) + FY0 * ASB * (IH - IAA - IAB) + FSP * ASPB * (IH - IAA) - FY0 * AS * (IA - IAA);
+                                F2.WriteLine(@"$+\alpha_1f_{c0}(b'_f-b)h'_f(h_0-h'_f/2)+f'_{y0}A'_{s0}(h_0-a')+f'_{sp}A'_{sp}h_0-f_{y0}A_{s0}(a-a_a)$" + @"\\[9pt]");
+                                MUB = RES * FC0 * IB * X2 * (IH - IAA - 0.5 * X2) + RES * FC0 * (IBF - IB) * IHF * (IH - IAA - 0.5 * IHF) + FY0 * ASB * (IH - IAA - IAB) + FSP * ASPB * (IH - IAA) - FY0 * AS * (IA - IAA);
                                 F2.WriteLine(@"\indent$={0,4:F2}\times{1,4:F1}\times{2,4}\times{3,7:F1}\times({4,4}-{5,7:F1}/2)$"+@"\\[9pt]",
                                   RES, FC0, IB, X2, IH - IAA, X2);
                                 F2.WriteLine(@"\indent$+{0,4:F2}\times{1,4:F1}\times({2,4}-{3,4})\times{4,4}\times({5,4}-{6,3}/2)+{7,4:F0}\times{8,7:F1}\times({9,4}-{10,3})$"+@"\\[9pt]",
-                                  RES, FC0, IBF, IB, IHF, IH, IHF, FY0, ASB, IH - IAA, IAB);
+                                  RES, FC0, IBF, IB, IHF, IH - IAA, IHF, FY0, ASB, IH - IAA, IAB);
                                 F2.WriteLine(@"\indent$+{0,4:F0}\times{1,7:F1}\times{2,4}-{3,4:F0}\times{4,7:F1}\times{5,4}={6,12:F2}kN\bullet m$" + @"\\[9pt]",
                                   FSP, ASPB, IH - IAA, FY0, AS, IA - IAA, MUB / 1E06);
                             }
@@ -717,13 +717,13 @@ namespace RalreLor
                                 //地震
                                 F2.WriteLine(@"地震作用下受弯承载力" + @"\\[9pt]");
                                 F2.WriteLine(@"$M_{uE}=\alpha_1f_{c0}bx(h_0-x/2)/\gamma_{Ra}$" + @"\\[9pt]");
-                                F2.WriteLine(@"$+[\alpha_1f_{c0}(b'_f-b)h'_f(h-h'_f/2)+f'_{y0}A'_{s0}(h_0-a')+\gamma_{Ra}f'_{sp}A'_{sp}h_0-f_{y0}A_{s0}(a-a_a)]/\gamma_{Ra}$" + @"\\[9pt]");
+                                F2.WriteLine(@"$+[\alpha_1f_{c0}(b'_f-b)h'_f(h_0-h'_f/2)+f'_{y0}A'_{s0}(h_0-a')+\gamma_{Ra}f'_{sp}A'_{sp}h_0-f_{y0}A_{s0}(a-a_a)]/\gamma_{Ra}$" + @"\\[9pt]");
 
-                                MUB = (RES * FC0 * IB * X2 * (IH - IAA - 0.5 * X2) + RES * FC0 * (IBF - IB) * IHF * (IH - 0.5 * IHF) + FY0 * ASB * (IH - IAA - IAB) + ABC * FSP * ASPB * (IH - IAA) - FY0 * AS * (IA - IAA)) / ABC;
+                                MUB = (RES * FC0 * IB * X2 * (IH - IAA - 0.5 * X2) + RES * FC0 * (IBF - IB) * IHF * (IH - IAA - 0.5 * IHF) + FY0 * ASB * (IH - IAA - IAB) + ABC * FSP * ASPB * (IH - IAA) - FY0 * AS * (IA - IAA)) / ABC;
                                 F2.WriteLine(@"\indent$={0,4:F2}\times{1,4:F1}\times{2,4}\times{3,7:F1}\times({4,4}-{5,7:F1}/2)/{6,6:F4}$" + @"\\[9pt]",
                                   RES, FC0, IB, X2, IH - IAA, X2, ABC);
                                 F2.WriteLine(@"\indent$+[{0,4:F2}\times{1,4:F1}\times({2,4}-{3,4})\times{4,4}\times({5,4}-{6,3}/2)+{7,4:F0}\times{8,7:F1}\times({9,4}-{10,3})$"+@"\\[9pt]",
-                                  RES, FC0, IBF, IB, IHF, IH, IHF, FY0, ASB, IH - IAA, IAB);
+                                  RES, FC0, IBF, IB, IHF, IH - IAA, IHF, FY0, ASB, IH - IAA, IAB);
                                 F2.WriteLine(@"\indent$+{0,6:F4}\times{1,4:F0}\times{2,7:F1}\times{3,4}-{4,4:F0}\times{5,7:F1}\times{6,3}]/{7,6:F4}={8,12:F2}kN\bullet m$" + @"\\[9pt]",
                                   ABC, FSP, ASPB, IH - IAA, FY0, AS, IA - IAA, ABC, MUB / 1E06);
                             }
@@ -1080,6 +1080,14 @@ namespace RalreLor
             // x1 is the positive root of the cracked-section neutral-axis equation. Example: A1 =
             // 40, B1 = 20000 give √21600 - 40 = 106.97 mm.
             SMC = System.Math.Sqrt(SMA * SMA + SMB) - SMA;
+            // An x1 within the flange makes the cracked section a rectangle b'f wide.
+            if (IBF > IB && SMC <= IHF)
+            {
+                F2.WriteLine(@"$x_1={0,8:F2}mm\leq h'_f$,\ 按$b'_{{f1}}$宽矩形截面重算：$A_1=\alpha_{{ES}}A_{{s1}}/b'_{{f1}}$,\ $B_1=2\alpha_{{ES}}A_{{s1}}h_{{01}}/b'_{{f1}}$" + @"\\[9pt]", SMC);
+                SMA = JRS * AS / IBF;
+                SMB = 2 * JRS * AS * ABC / IBF;
+                SMC = System.Math.Sqrt(SMA * SMA + SMB) - SMA;
+            }
             F2.WriteLine(@"$x_1=\sqrt{{{0,7:F2}^2+{1,12:F2} }}-{2,7:F2}={3,8:F2}mm$" + @"\\[9pt]", SMA, SMB, SMA, SMC);
             F4.WriteLine(" x1=√{{(A_1)^2+B_1}}-A_1={0,8:F2}mm", SMC);
             F2.WriteLine(@"原构件开裂截面换算截面的惯性矩$I_{cr1}$" + @"\\[9pt]");
@@ -1097,9 +1105,9 @@ namespace RalreLor
             {
 
                 F2.WriteLine(@"$I_{cr1}=b'_{f1}x^3_1/3+\alpha_{ES}A_{s1}(h_{01}-x_1)^2-(b'_f-b_1)(x_1-h'_f)^3/3$" + @"\\[9pt]");
-                SMD = IBF * SMC * SMC * SMC / 3 + JRS * AS * System.Math.Pow(ABC - SMC, 2) - (IBF - IB) * System.Math.Pow(SMC - IHF, 3) / 3;
+                SMD = IBF * SMC * SMC * SMC / 3 + JRS * AS * System.Math.Pow(ABC - SMC, 2) - (IBF - IB) * System.Math.Pow(System.Math.Max(SMC - IHF, 0), 3) / 3;
                 F2.WriteLine(@"$={0,6}\times{1,7:F2}^3/3+{2,7:F2}\times{3,8:F1}\times({4,7:F1}-{5,7:F2})^2$"+@"\\[9pt]",IBF,SMC,JRS,AS,ABC,SMC);
-                F2.WriteLine(@"$-({0,6}-{1,4})\times({2,8:F2}-{3,4})^3/3$" + @"\\[9pt]", IBF, IB, SMC, IHF);
+                F2.WriteLine(@"$-({0,6}-{1,4})\times({2,8:F2}-{3,4})^3/3$" + @"\\[9pt]", IBF, IB, System.Math.Max(SMC, IHF), IHF);
             }
 
             F2.WriteLine(@"$={0,9:F2}\times10^6mm^4$" + @"\\[9pt]", SMD / 1E06);

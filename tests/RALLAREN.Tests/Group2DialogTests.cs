@@ -76,6 +76,12 @@ public class Group2DialogTests
         Hidden<RALLAREN201>(202, T202, "textBox14");
         var r = Twice<RALLAREN201>(202, T202, "粘钢板受弯梁复核", "textBox15", new[] { "800", "1200" });
         Assert.True(Number(r[1], @"Mu=\s*([0-9.]+)kN") > Number(r[0], @"Mu=\s*([0-9.]+)kN"), string.Join(" | ", r));
+        // An x1 within the flange cracks a b'f-wide rectangle: x1 = √(10² + 11200) − 10 = 96.30 mm.
+        Ui.Run(() =>
+        {
+            Calculate<RALLAREN201>(202, T202, "粘钢板受弯梁复核", ("textBox6", "1000"), ("textBox7", "150"));
+            Assert.Contains("x1=√{(A_1)^2+B_1}-A_1=   96.30mm", File.ReadAllText("text8.tex"));
+        });
     }
 
     [Fact]
