@@ -367,7 +367,7 @@ namespace RalreLor
                 }
                 else
                 {
-                    tauLimit = Math.Sqrt(0.0089 + 0.097 * sigmaC / fc - 0.104 * Math.Pow(sigmaC / fc, 2.0));
+                    tauLimit = Math.Sqrt(Math.Max(0.0, 0.0089 + 0.097 * sigmaC / fc - 0.104 * Math.Pow(sigmaC / fc, 2.0)));
                     streamWriter.WriteLine(
                         @"$=\sqrt{{0.0089+0.097\times\frac{{{0,6:F1} }}{{{1,5:F1} }}-0.104\times(\frac{{{2,6:F1} }}{{{3,5:F1} }})^2}}={4,6:F3}$\\[9pt]",
                         sigmaC, fc, sigmaC, fc, tauLimit);

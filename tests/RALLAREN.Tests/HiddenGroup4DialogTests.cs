@@ -177,6 +177,8 @@ public class HiddenGroup4DialogTests
             var (result, brief) = Calculate<CALLAREL415>(415, SidePlateShear);
             Assert.DoesNotContain("NaN", brief);
             Assert.DoesNotContain("x=   1.0mm", result);
+            // A's above As makes σc negative: the strength rule's root must not give NaN.
+            Assert.DoesNotContain("NaN", Calculate<CALLAREL415>(415, SidePlateShear, ("textBox10", "1600")).brief);
         });
     }
 
