@@ -132,7 +132,7 @@ namespace RalreLor
             // writer left open across that call would keep holding the file.
             streamWriter2.Close();
             streamWriter.Close();
-            Bmmu0.BMMU0(IA, 0, IB, IH1, 0, 0.0, IC0, IS0, out j, out i, AS0, 0.0, FC, out double Mu0);
+            Bmmu0.BMMU0(IA, 0, IB, IH1, 0, 0.0, IC0, IS0, out j, out i, AS0, 0.0, FC0, out double Mu0);
             fileStream = System.IO.File.Open("temp9.tex", FileMode.Append, FileAccess.Write);
             streamWriter = new StreamWriter(fileStream, Encoding.GetEncoding("GB2312"));
             fileStream2 = System.IO.File.Open("text8.tex", FileMode.Append, FileAccess.Write);
