@@ -63,7 +63,7 @@ namespace RalreLor
             if (KDZ == 1)
             {
                 // Below 0.15 the fixed γRE = 0.75 values are used only when the GRE entered is
-                // below 0.76. A GRE above 0.79 is kept as given and flagged for checking against
+                // below 0.76. Any other GRE is kept as given and flagged for checking against
                 // the ratio.
                 if (NY < 0.15)
                 {
@@ -91,7 +91,7 @@ namespace RalreLor
                             GARA = 0.75;
                         }
                     }
-                    else if (GRE > 0.79)
+                    else
                     {
                         GARA = GRE;
                         sw3.WriteLine(@"\hspace{{4em}}\= 请核对输入的$\gamma_{{RE}}={0,5:F2}$与轴压比是否匹配！", GRE);
