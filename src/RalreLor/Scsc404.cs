@@ -236,10 +236,10 @@ namespace RalreLor
                         ff2 = -Beta1 * FCD * (double)IB * ((double)IH - (double)IA);
                         ofs.WriteLine(@"$B=-\alpha_1f_{{c0}}b(h-a_s)=-{0,4:F2}\times{1,4:F1}\times{2,4}\times({3,4}-{4,3})={5,12:F1}$\\[9pt]", Beta1, FCD, bc, IH, IA, ff2);
                         ofs.WriteLine(@"$C=N(e-a_s+a_a)-f_{y0}A_{s0}(h-2a_s)-0.9f_aA_a(h_0-a_s)-0.9f_aA_a(a_s-a_a)$\\[9pt]");
-                        ff3 = 1000 * ZL * (x3 - (float)IA + x1) + FSD * AS0 * ((float)IH - (float)IA - (float)IA) - (0.9f * FFA) * ABTHK * (h2 - (double)IA) - (0.9f * FFA) * ABTHK * ((double)IA - x1);
-                        ofs.WriteLine(@"$={0,12:F0}\times({1,7:F1}-{2,3}+{3,5:F1})+{4,4:F0}\times{5,7:F1}\times({6,4}-2\times{7,3})$\\[9pt]", 1000f * ZL, x3, IA, x1, FSD, AS0, IH, IA);
+                        ff3 = 1000 * ZL * (x3 - (float)IA + x1) - FSD * AS0 * ((float)IH - (float)IA - (float)IA) - (0.9f * FFA) * ABTHK * (h2 - (double)IA) - (0.9f * FFA) * ABTHK * ((double)IA - x1);
+                        ofs.WriteLine(@"$={0,12:F0}\times({1,7:F1}-{2,3}+{3,5:F1})-{4,4:F0}\times{5,7:F1}\times({6,4}-2\times{7,3})$\\[9pt]", 1000f * ZL, x3, IA, x1, FSD, AS0, IH, IA);
                         ofs.WriteLine(@"$-0.9\times{0,4:F0}\times{1,8:F1}\times({2,7:F1}-{3,3})-0.9\times{4,4:F0}\times{5,7:F1}\times({6,4}-{7,5:F1})$\\[9pt]", FFA, ABTHK, h2, IA, FFA, ABTHK, IA, x1);
-                        ofs.WriteLine(@"$={0,12:F0}+{1,12:F0}-{2,12:F0}-{3,12:F0}={4,12:F0}$\\[9pt]", 1000 * ZL * (x3 - (float)IA + x1), FSD * AS0 * ((float)IH - (float)IA - (float)IA), (0.9f * FFA) * ABTHK * (h2 - (double)IA), (0.9f * FFA) * ABTHK * ((double)IA - x1), ff3);
+                        ofs.WriteLine(@"$={0,12:F0}-{1,12:F0}-{2,12:F0}-{3,12:F0}={4,12:F0}$\\[9pt]", 1000 * ZL * (x3 - (float)IA + x1), FSD * AS0 * ((float)IH - (float)IA - (float)IA), (0.9f * FFA) * ABTHK * (h2 - (double)IA), (0.9f * FFA) * ABTHK * ((double)IA - x1), ff3);
                         if (ff2 * ff2 - 4 * ff1 * ff3 <= -0.001)
                         {
                             ofs.WriteLine(@"根号下小于0，解方程失败！需要更强的加固。\\[9pt]");
@@ -304,10 +304,10 @@ namespace RalreLor
                             ff2 = -Beta1 * FCD * (double)IB * ((double)IH - (double)IA);
                             ofs.WriteLine(@"$B=-\alpha_1f_{{c0}}b(h-a_s)=-{0,4:F2}\times{1,4:F1}\times{2,4}\times({3,4}-{4,3})={5,12:F1}$\\[9pt]", Beta1, FCD, bc, IH, IA, ff2);
                             ofs.WriteLine(@"$C=N(e-a_s+a_a)-f_{y0}A_{s0}(h-2a_s)-0.9f_aA_a(h_0-a_s)-f_aA_a(a_s-a_a)$\\[9pt]");
-                            ff3 = 1000 * ZL * (x3 - (float)IA + x1) + FSD * AS0 * ((float)IH - (float)IA - (float)IA) - (0.9f * FFA) * ABTHK * (h2 - (double)IA) - (0.9f * FFA) * ABTHK * ((double)IA - x1);
-                            ofs.WriteLine(@"$={0,12:F0}\times({1,7:F1}-{2,3}+{3,5:F1})+{4,4:F0}\times{5,7:F1}\times({6,4}-2\times{7,3})$\\[9pt]", 1000 * ZL, x3, IA, x1, FSD, AS0, IH, IA);
+                            ff3 = 1000 * ZL * (x3 - (float)IA + x1) - FSD * AS0 * ((float)IH - (float)IA - (float)IA) - (0.9f * FFA) * ABTHK * (h2 - (double)IA) - (0.9f * FFA) * ABTHK * ((double)IA - x1);
+                            ofs.WriteLine(@"$={0,12:F0}\times({1,7:F1}-{2,3}+{3,5:F1})-{4,4:F0}\times{5,7:F1}\times({6,4}-2\times{7,3})$\\[9pt]", 1000 * ZL, x3, IA, x1, FSD, AS0, IH, IA);
                             ofs.WriteLine(@"$-0.9\times{0,4:F0}\times{1,8:F1}\times({2,7:F1}-{3,3})-0.9\times{4,4:F0}\times{5,7:F1}\times({6,4}-{7,5:F1})$\\[9pt]", FFA, ABTHK, h2, IA, FFA, ABTHK, IA, x1);
-                            ofs.WriteLine(@"$={0,12:F0}+{1,12:F0}-{2,12:F0}-{3,12:F0}={4,12:F0}$\\[9pt]", 1000 * ZL * (x3 - (float)IA + x1), FSD * AS0 * (h2 - (double)IA - (double)IA + x1), (0.9f * FFA) * ABTHK * (h2 - (double)IA), (0.9f * FFA) * ABTHK * ((double)IA - x1), ff3);
+                            ofs.WriteLine(@"$={0,12:F0}-{1,12:F0}-{2,12:F0}-{3,12:F0}={4,12:F0}$\\[9pt]", 1000 * ZL * (x3 - (float)IA + x1), FSD * AS0 * (h2 - (double)IA - (double)IA + x1), (0.9f * FFA) * ABTHK * (h2 - (double)IA), (0.9f * FFA) * ABTHK * ((double)IA - x1), ff3);
                             x = (-ff2 + Math.Sqrt(ff2 * ff2 - 4.0 * ff1 * ff3)) / (2.0 * ff1);
                             if (Math.Abs(x - x2) > 200)
                             {
