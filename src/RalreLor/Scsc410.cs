@@ -157,7 +157,7 @@ namespace RalreLor
                     StreamWriter5.WriteLine("\\end{small}");
                     // Kx is the term under the root, so x = h(1 - √(1 - Kx)). Units are N and mm
                     // throughout, so ZL is multiplied by 1000.
-                    Kx = 2 * (1000 * ZL * (ey - IA) + fy0 * AS0 * IA - fy0 * ASB * (IH - 2.0 * IA)) / (Gjxs * fc0 * IB * IH * IH);
+                    Kx = 2 * (1000 * ZL * (ey - IA) + fy0 * AS0 * IA - fy0 * ASB * (IH - IA)) / (Gjxs * fc0 * IB * IH * IH);
                     // A negative radicand has no real depth x. The report then stops with a
                     // failure message and no plate area.
                     if (1 - Kx < 0)
