@@ -15,7 +15,7 @@ namespace RalreLor
         {
             // ICCC is the shorter side. It is the b in the slenderness l0/b and in the σr formula.
             int ICCC = IB;
-            if (IH < ICCC)
+            if (IH < ICCC || IB <= 0)
             {
                 ICCC = IH;
             }
