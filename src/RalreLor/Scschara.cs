@@ -217,11 +217,15 @@ namespace RalreLor
             }
             sw1.WriteLine("2、绕丝围束得到的体积配箍率增量\\\\[9pt]");
 
-            // A square section takes ψ = 0.55, while a rectangle and a circle (IB 0, IH nonzero)
-            // take 0.75.
+            // A square section takes ψ = 0.55, a rectangle takes 0.35, and a circle (IB 0, IH
+            // nonzero) takes 0.75.
             if (IB == IH)
             {
                 vs = 0.55;
+            }
+            else if (IB > 0)
+            {
+                vs = 0.35;
             }
             else
             {
@@ -274,15 +278,15 @@ namespace RalreLor
 
             double bq;
             // The wire's tensile strength is the fixed 300 N/mm² printed in the report, and n is
-            // the stirrup f_yv. With 0.75, 19.63 mm², 1772.4 mm, JSS 30, DS 199463.5 and an f_yv
-            // of 270, bq = 7830150 / 1615654350 ≈ 0.004846, printed as 0.485 %. A zero JSS, DS or
+            // the stirrup f_yv. With 0.35, 19.63 mm², 1772.4 mm, JSS 30, DS 199463.5 and an f_yv
+            // of 270, bq = 3654110 / 1615654350 ≈ 0.002262, printed as 0.226 %. A zero JSS, DS or
             // n gives infinity or NaN, because this is double division and does not throw.
             bq = vs * e * GS * 300 / (JSS * DS * n);
             sw1.WriteLine("$={0,4:F2}\\times\\frac{{{1,9:F1}\\times{2,9:F1} }}{{{3,3}\\times{4,12:F0} }}\\times\\frac{{300}}{{{5,4:F0} }}={6,8:F4}\\%$\\\\[9pt]",vs,e,GS,JSS,DS,n,100*bq);
             sw1.WriteLine("据GB50011-2010第6.3.9-3条\\\\[9pt]");
             double rov;
             // Only 80 % of the existing stirrup ratio is counted. Continuing the 400×500 example,
-            // 0.8 × 0.005349 + 0.004846 ≈ 0.009125, which is printed as 0.913 %. o and bq are
+            // 0.8 × 0.005349 + 0.002262 ≈ 0.006541, which is printed as 0.654 %. o and bq are
             // fractions and become percentages only when printed.
             rov = 0.8 * o + bq;
             sw1.WriteLine("$\\rho_v=0.8\\rho_{{v,e}}+\\rho_{{v,s}}=0.8\\times{0,6:F3}+{1,6:F3}={2,6:F3}\\%$\\\\[9pt]", 100*o, 100*bq, 100*rov);

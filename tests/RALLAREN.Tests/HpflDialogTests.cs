@@ -66,6 +66,8 @@ public class HpflDialogTests
         // Halving the wire spacing doubles ρv,s.
         var pattern = @"ρv,s=\s*([0-9.]+)%";
         Assert.Equal(2 * Number(wide.Result, pattern), Number(close.Result, pattern), 2);
+        // The 400×500 rectangle takes ψv,s = 0.35 (a square 0.55, a circle 0.75).
+        Assert.Equal(0.226, Number(wide.Result, pattern), 3);
         Assert.Contains("ρv,s=", wide.Brief);
         Refuses<CALLAREL701>(701, ("textBox9", "0"));
     }
