@@ -244,6 +244,7 @@ namespace RalreLor
                 if (NU > NU0 * 1.5)
                 {
                     DO.WriteLine("加固后柱的受压承载力计算值超出原柱承载力150\\%，取$N_u=1.5N_{{u0}}={0,9:F2}kN$\\\\[9pt]", 1.5 * NU0 / 1000);
+                    NU = 1.5 * NU0;
                 }
                 else
                 {

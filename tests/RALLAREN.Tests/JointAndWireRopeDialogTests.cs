@@ -68,6 +68,9 @@ public class JointAndWireRopeDialogTests
     {
         var results = Ui.Calculate<CALLAREL1105>(1105, "PSWR缠绕柱轴压.OUT", new[] { ("textBox1", "Z1") }, ("textBox8", "20"));
         Assert.All(results, r => Assert.Matches(@"Nu=\s*[0-9.]+kN", r));
+        // A round C15 column wound at 10 mm exceeds 1.5 Nu0, so Nu is 1.5 × 1119.49 kN.
+        var capped = Ui.Calculate<CALLAREL1105>(1105, "PSWR缠绕柱轴压.OUT", new[] { ("textBox4", "0"), ("comboBox1", "C15"), ("comboBox5", "7.0") }, ("textBox8", "10"));
+        Assert.Matches(@"^Nu=\s*1679\.24kN", capped[1]);
         Ui.Rejects<CALLAREL1105>(1105, "PSWR缠绕柱轴压.OUT", ("textBox8", "0"));
     }
 
