@@ -1031,6 +1031,11 @@ namespace RalreLor
 			}
 			//
 			InputT.WriteLine(@"确定考虑混凝土劈裂影响的计算系数\\");
+			// A 6.5 mm stirrup (code 7) uses the 6 mm rows of the table.
+			if (IDG == 7)
+			{
+				IDG = 6;
+			}
 			// Every diameter up to 20 mm gets α_spt = 1.00 whatever the cover. Larger bars get a
 			// value only for diameters 22, 25, 28 and 32 and the listed cover and stirrup
 			// combinations.
