@@ -231,7 +231,7 @@ namespace RalreLor
 			if(jn<=jzq)
 			{
 				shru1=vsshru1;
-				ttt=0.056*Math.Abs(jn);
+				ttt=0.056*jn;
 				ppp1=jn;
 			}
 			else

@@ -9,6 +9,9 @@ public class AppraisalDialogTests
     {
         var results = Ui.Calculate<CALLAREL1201>(1201, "鉴定柱层间受剪.OUT", new[] { ("textBox1", "KZ1") }, ("textBox7", "100"));
         Assert.All(results, r => Assert.Matches(@"Vcy=\s*[0-9.]+", r));
+        // Vcy2 governs for Hn = 1000 mm; a tension of 300 kN takes 0.056N = 16.8 kN off it instead of adding it.
+        var tension = Ui.Calculate<CALLAREL1201>(1201, "鉴定柱层间受剪.OUT", new[] { ("textBox8", "1000"), ("textBox10", "3000"), ("textBox9", "300") }, ("textBox9", "-300"));
+        Assert.Matches(@"Vcy=\s*209\.3kN", tension[1]);
         Ui.Rejects<CALLAREL1201>(1201, "鉴定柱层间受剪.OUT", ("textBox7", "0"));
     }
 
