@@ -81,7 +81,7 @@ namespace RalreLor
             sw.WriteLine(@"确定考虑植筋位移延性要求的修正系数\\");
             if (ICS <= 30)
             {
-                 if (LD <= 1) { XAE = 1.1; sw.WriteLine(@"\hspace{2em}混凝土强度等级不高于C30,\ 6度区,\ $\psi_{ae}=1.10$\\"); sw1.WriteLine(" 混凝土强度等级不高于C30, 6度区, ψae=1.10"); }
+                 if (LD <= 1 || LD > 3) { XAE = 1.1; sw.WriteLine(@"\hspace{2em}混凝土强度等级不高于C30,\ 6度区,\ $\psi_{ae}=1.10$\\"); sw1.WriteLine(" 混凝土强度等级不高于C30, 6度区, ψae=1.10"); }
                  else if (LD == 2) { if (KD == 1) {XAE = 1.1; sw.WriteLine(@"\hspace{2em}混凝土强度等级不高于C30,\ 7度区一、二类场地,\ $\psi_{ae}=1.1$\\"); sw1.WriteLine(" 混凝土强度等级不高于C30, 7度区一、二类场地, ψae=1.1"); }
                                      else { XAE = 1.25; sw.WriteLine(@"\hspace{2em}混凝土强度等级不高于C30,\ 7度区三、四类场地,\ $\psi_{ae}=1.25$\\"); sw1.WriteLine(" 混凝土强度等级不高于C30, 7度区三、四类场地, ψae=1.25"); }
                                      }
@@ -100,12 +100,12 @@ namespace RalreLor
             else if (JD == 22)
             {
                 // Cover is matched exactly at 25 and 30. Cover below 25 or between the listed
-                // values leaves α_spt at 0. The stirrup code 7, printed as 6.5 mm, is neither 6
-                // nor ≥8, so it also leaves α_spt at 0 in these branches.
-                if (JC == 25) { if (IDG == 6) { DXA00 = 1.04; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=22mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.04$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=22mm, 箍筋直径=6mm, αspt=1.04"); }
+                // values leaves α_spt at 0. The stirrup code 7, printed as 6.5 mm, takes the 6 mm
+                // values in these branches.
+                if (JC == 25) { if (IDG == 6 || IDG == 7) { DXA00 = 1.04; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=22mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.04$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=22mm, 箍筋直径=6mm, αspt=1.04"); }
                                 else if (IDG >= 8) { DXA00 = 1.02; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=22mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.02$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=22mm, 箍筋直径≥8mm, αspt=1.02"); }
                               }
-                else if (JC == 30) { if (IDG == 6) { DXA00 = 1.02; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=22mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.02$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=22mm, 箍筋直径=6mm, αspt=1.02"); }
+                else if (JC == 30) { if (IDG == 6 || IDG == 7) { DXA00 = 1.02; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=22mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.02$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=22mm, 箍筋直径=6mm, αspt=1.02"); }
                                 else if (IDG >= 8) { DXA00 = 1.00; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=22mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.00$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=22mm, 箍筋直径≥8mm, αspt=1.00"); }
                                    }
                 else if (JC >= 35) { DXA00 = 1.00; sw.WriteLine(@"\hspace{2em}保护层c≥35mm,\ 植筋直径=22mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.00$\\"); sw1.WriteLine(" 保护层c≥35mm, 植筋直径=22mm, 箍筋直径≥6mm, αspt=1.00"); }
@@ -113,10 +113,10 @@ namespace RalreLor
 
             else if (JD == 25)
             {
-                if (JC == 25) { if (IDG == 6) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=25mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.10$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=25mm, 箍筋直径=6mm, αspt=1.10"); }
+                if (JC == 25) { if (IDG == 6 || IDG == 7) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=25mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.10$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=25mm, 箍筋直径=6mm, αspt=1.10"); }
                                 else if (IDG >= 8) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=25mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=25mm, 箍筋直径≥8mm, αspt=1.05"); }
                               }
-                else if (JC == 30) { if (IDG == 6) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=25mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=25mm, 箍筋直径=6mm, αspt=1.05"); }
+                else if (JC == 30) { if (IDG == 6 || IDG == 7) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=25mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=25mm, 箍筋直径=6mm, αspt=1.05"); }
                                 else if(IDG >= 8 ) { DXA00 = 1.00; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=25mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.00$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=25mm, 箍筋直径≥8mm, αspt=1.00"); }
                                    }
                 else if (JC >= 35) { DXA00 = 1.00; sw.WriteLine(@"\hspace{2em}保护层c≥35mm,\ 植筋直径=25mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.00$\\"); sw1.WriteLine(" 保护层c≥35mm, 植筋直径=25mm, 箍筋直径≥6mm, αspt=1.00"); }
@@ -124,13 +124,13 @@ namespace RalreLor
 
             else if (JD == 28)
             {
-                if (JC == 25) { if (IDG == 6) { DXA00 = 1.17; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=28mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.17$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=28mm, 箍筋直径=6mm, αspt=1.17");
+                if (JC == 25) { if (IDG == 6 || IDG == 7) { DXA00 = 1.17; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=28mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.17$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=28mm, 箍筋直径=6mm, αspt=1.17");
                     }
                     else if (IDG >= 8) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=28mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.10$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=28mm, 箍筋直径≥8mm, αspt=1.10"); }
                 }
                 else if (JC == 30)
                 { 
-                    if (IDG == 6) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=28mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.10$\\");sw1.WriteLine(" 保护层c=30mm, 植筋直径=28mm, 箍筋直径=6mm, αspt=1.10"); }
+                    if (IDG == 6 || IDG == 7) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=28mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.10$\\");sw1.WriteLine(" 保护层c=30mm, 植筋直径=28mm, 箍筋直径=6mm, αspt=1.10"); }
                     
                     else if (IDG >= 8) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=28mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=28mm, 箍筋直径≥8mm, αspt=1.05"); }
                 }
@@ -142,7 +142,7 @@ namespace RalreLor
             {
                 if (JC == 25)
                 {
-                    if (IDG == 6)
+                    if (IDG == 6 || IDG == 7)
                     {
                         DXA00 = 1.25; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=32mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.25$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=32mm, 箍筋直径=6mm, αspt=1.25");
                     }
@@ -155,7 +155,7 @@ namespace RalreLor
                 }
                 else if (JC == 30)
                 {
-                    if (IDG == 6) { DXA00 = 1.15; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=32mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.15$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=32mm, 箍筋直径=6mm, αspt=1.15"); }
+                    if (IDG == 6 || IDG == 7) { DXA00 = 1.15; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=32mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.15$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=32mm, 箍筋直径=6mm, αspt=1.15"); }
                     
                     else if (IDG >= 8) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=32mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.10$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=32mm, 箍筋直径≥8mm, αspt=1.10"); }
                 }
@@ -164,8 +164,8 @@ namespace RalreLor
             }
             sw.WriteLine(@"确定植筋用胶粘剂的粘结抗剪强度设计值,\ 查GB50367-2013表15.2.4\\");
             double FBD = 0;
-            // Grades are matched by exact value. Any grade not listed, including C26–C29 and
-            // C31–C34, takes the final branch and its C60-level values. Tiers are tried from the
+            // Grades between listed values take the next lower listed grade. Grades below C20
+            // get f_bd = 0, and C60 or above take the final branch. Tiers are tried from the
             // strictest spacing down, so the first satisfied tier gives the largest f_bd. Example:
             // d=20, s1=130, s2=60 fails 7d/3.5d (140/70) but meets 6d/3d (120/60). When every tier
             // fails, f_bd is 0, and the depth division below then yields infinity or NaN in the
@@ -185,45 +185,49 @@ namespace RalreLor
             else if (ICS == 24) { if (JS1 >= 5.0 * JD && JS2 >= 2.5 * JD) { FBD = 2.62; sw.WriteLine(@"\hspace{2em}C24混凝土,\ $s_1\geq 5d$且,\ $s_2\geq 2.5d,\ f_{bd}=2.62N/mm^2$\\"); sw1.WriteLine(" C24混凝土, s1≥5d且, s2≥2.5d, Fbd=2.62N/mm^2"); }
                                                          else { FBD = 0.0; sw.WriteLine(@"\hspace{2em}C24混凝土,\ $s_1< 5d$或,\ $s_2< 2.5d,\ f_{bd}=0.0N/mm^2$\\"); sw1.WriteLine(" C24混凝土, s1<5d或, s2<2.5d, Fbd=0.0N/mm^2"); }
                            }
-            else if (ICS == 25) { if (JS1 >= 5.0 * JD && JS2 >= 2.5 * JD) { FBD = 2.70; sw.WriteLine(@"\hspace{2em}C25混凝土,\ $s_1\geq 5d$且,\ $s_2\geq 2.5d,\ f_{bd}=2.7N/mm^2$\\"); sw1.WriteLine(" C25混凝土, s1≥5d, s2≥2.5d,\\ Fbd=2.70N/mm^2"); }
+            else if (ICS >= 25 && ICS < 30) { if (JS1 >= 5.0 * JD && JS2 >= 2.5 * JD) { FBD = 2.70; sw.WriteLine(@"\hspace{2em}C25混凝土,\ $s_1\geq 5d$且,\ $s_2\geq 2.5d,\ f_{bd}=2.7N/mm^2$\\"); sw1.WriteLine(" C25混凝土, s1≥5d, s2≥2.5d,\\ Fbd=2.70N/mm^2"); }
                                                          else { FBD = 0.0; sw.WriteLine(@"\hspace{2em}C25混凝土,\ $s_1< 5d$或,\ $s_2< 2.5d,\ f_{bd}=0.0N/mm^2$\\"); sw1.WriteLine(" C25混凝土, s1<5d或,s2<2.5d, Fbd=0.0N/mm^2"); }
                             }
-            else if (ICS == 30) { if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 4.5; sw.WriteLine(@"\hspace{2em}C30混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{bd}=4.5N/mm^2$\\"); sw1.WriteLine(" C30混凝土, s1≥7d且, s2≥3.5d, Fbd=4.5N/mm^2"); }
+            else if (ICS >= 30 && ICS < 35) { if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 4.5; sw.WriteLine(@"\hspace{2em}C30混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{bd}=4.5N/mm^2$\\"); sw1.WriteLine(" C30混凝土, s1≥7d且, s2≥3.5d, Fbd=4.5N/mm^2"); }
                                      else if (JS1 >= 6.0 * JD && JS2 >= 3.0 * JD) { FBD = 4.0; sw.WriteLine(@"\hspace{2em}C30混凝土,\ $s_1\geq 6d$且,\ $s_2\geq 3d,\ f_{bd}=4.0N/mm^2$\\"); sw1.WriteLine(" C30混凝土, s1≥6d且, s2≥3d, Fbd=4.0N/mm^2"); }
                                      else if (JS1 >= 5.0 * JD && JS2 >= 2.5 * JD) { FBD = 3.7; sw.WriteLine(@"\hspace{2em}C30混凝土,\ $s_1\geq 5d$且,\ $s_2\geq 2.5d,\ f_{bd}=3.7N/mm^2$\\"); sw1.WriteLine(" C30混凝土, s1≥5d且, s2≥2.5d, Fbd=3.7N/mm^2"); }
                                      else { FBD = 0.0; sw.WriteLine(@"\hspace{2em}C30混凝土,\ $s_1< 5d$或,\ $s_2< 2.5d,\ f_{bd}=0.0N/mm^2$\\"); sw1.WriteLine(" C30混凝土, s1<5d或, s2<2.5d, Fbd=0.0N/mm^2"); }
                             }
-            else if (ICS == 35) { if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 4.75; sw.WriteLine(@"\hspace{2em}C35混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{bd}=4.75N/mm^2$\\"); sw1.WriteLine(" C35混凝土, s1≥7d且, s2≥3.5d, Fbd=4.75N/mm^2"); }
+            else if (ICS >= 35 && ICS < 40) { if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 4.75; sw.WriteLine(@"\hspace{2em}C35混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{bd}=4.75N/mm^2$\\"); sw1.WriteLine(" C35混凝土, s1≥7d且, s2≥3.5d, Fbd=4.75N/mm^2"); }
                                       else if (JS1 >= 6.0 * JD && JS2 >= 3.0 * JD) { FBD = 4.25; sw.WriteLine(@"\hspace{2em}C35混凝土,\ $s_1\geq 6d$且,\ $s_2\geq 3d,\ f_{bd}=4.25N/mm^2$\\"); sw1.WriteLine(" C35混凝土, s1≥6d且, s2≥3d, Fbd=4.25N/mm^2"); }
                                       else if (JS1 >= 5.0 * JD && JS2 >= 2.5 * JD) { FBD = 3.85; sw.WriteLine(@"\hspace{2em}C35混凝土,\ $s_1\geq 5d$且,\ $s_2\geq 2.5d,\ f_{bd}=3.85N/mm^2$\\"); sw1.WriteLine(" C35混凝土, s1≥5d且, s2≥2.5d, Fbd=3.85N/mm^2"); }
                                       else { FBD = 0.0; sw.WriteLine(@"\hspace{2em}C35混凝土,\ $s_1< 5d$或,\ $s_2< 2.5d,\ f_{bd}=0.0N/mm^2$\\"); sw1.WriteLine(" C35混凝土, s1<5d或, s2<2.5d, Fbd=0.0N/mm^2"); }
                             }
-            else if (ICS == 40) { if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 5.0; sw.WriteLine(@"\hspace{2em}C40混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{bd}=5.0N/mm^2$\\"); sw1.WriteLine(" C40混凝土, s1≥7d且, s2≥3.5d, Fbd=5.0N/mm^2"); }
+            else if (ICS >= 40 && ICS < 45) { if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 5.0; sw.WriteLine(@"\hspace{2em}C40混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{bd}=5.0N/mm^2$\\"); sw1.WriteLine(" C40混凝土, s1≥7d且, s2≥3.5d, Fbd=5.0N/mm^2"); }
                                       else if (JS1 >= 6.0 * JD && JS2 >= 3.0 * JD) { FBD = 4.5; sw.WriteLine(@"\hspace{2em}C40混凝土,\ $s_1\geq 6d$且,\ $s_2\geq 3d,\ f_{bd}=4.5N/mm^2$\\"); sw1.WriteLine(" C40混凝土, s1≥6d且, s2≥3d, Fbd=4.5N/mm^2"); }
                                       else if (JS1 >= 5.0 * JD && JS2 >= 2.5 * JD) { FBD = 4.0; sw.WriteLine(@"\hspace{2em}C40混凝土,\ $s_1\geq 5d$且,\ $s_2\geq 2.5d,\ f_{bd}=4.0N/mm^2$\\"); sw1.WriteLine(" C40混凝土, s1≥5d且, s2≥2.5d, Fbd=4.0N/mm^2"); }
                                       else { FBD = 0.0; sw.WriteLine(@"\hspace{2em}C40混凝土,\ $s_1< 5d$或,\ $s_2< 2.5d,\ f_{bd}=0.0N/mm^2$\\"); sw1.WriteLine(" C40混凝土, s1<5d或, s2<2.5d, Fbd=0.0N/mm^2"); }
                             }
-            else if (ICS == 45) { if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 5.125; sw.WriteLine(@"\hspace{2em}C45混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{bd}=5.125N/mm^2$\\"); sw1.WriteLine(" C45混凝土, s1≥7d且, s2≥3.5d, Fbd=5.125N/mm^2"); }
+            else if (ICS >= 45 && ICS < 50) { if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 5.125; sw.WriteLine(@"\hspace{2em}C45混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{bd}=5.125N/mm^2$\\"); sw1.WriteLine(" C45混凝土, s1≥7d且, s2≥3.5d, Fbd=5.125N/mm^2"); }
                                       else if (JS1 >= 6.0 * JD && JS2 >= 3.0 * JD) { FBD = 4.775; sw.WriteLine(@"\hspace{2em}C45混凝土,\ $s_1\geq 6d$且,\ $s_2\geq 3d,\ f_{bd}=4.775N/mm^2$\\"); sw1.WriteLine(" C45混凝土, s1≥6d且, s2≥3d,\\ Fbd=4.775N/mm^2"); }
                                       else if (JS1 >= 5.0 * JD && JS2 >= 2.5 * JD) { FBD = 4.125; sw.WriteLine(@"\hspace{2em}C45混凝土,\ $s_1\geq 5d$且,\ $s_2\geq 2.5d,\ f_{bd}=4.125N/mm^2$\\"); sw1.WriteLine(" C45混凝土, s1≥5d且, s2≥2.5d, Fbd=4.125N/mm^2"); }
                                       else { FBD = 0.0; sw.WriteLine(@"\hspace{2em}C45混凝土,\ $s_1< 5d$或,\ $s_2< 2.5d,\ f_{bd}=0.0N/mm^2$\\"); sw1.WriteLine(" C45混凝土, s1<5d或, s2<2.5d, Fbd=0.0N/mm^2"); }
                             }
-            else if (ICS == 50) { if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 5.25; sw.WriteLine(@"\hspace{2em}C50混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{bd}=5.25N/mm^2$\\"); sw1.WriteLine(" C50混凝土, s_1≥7d且, s2≥3.5d, Fbd=5.25N/mm^2"); }
+            else if (ICS >= 50 && ICS < 55) { if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 5.25; sw.WriteLine(@"\hspace{2em}C50混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{bd}=5.25N/mm^2$\\"); sw1.WriteLine(" C50混凝土, s_1≥7d且, s2≥3.5d, Fbd=5.25N/mm^2"); }
                                       else if (JS1 >= 6.0 * JD && JS2 >= 3.0 * JD) { FBD = 4.75; sw.WriteLine(@"\hspace{2em}C50混凝土,\ $s_1\geq 6d$且,\ $s_2\geq 3d,\ f_{bd}=4.75N/mm^2$\\"); sw1.WriteLine(" C50混凝土, s1≥6d且, s2≥3d, Fbd=4.75N/mm^2"); }
                                       else if (JS1 >= 5.0 * JD && JS2 >= 2.5 * JD) { FBD = 4.25; sw.WriteLine(@"\hspace{2em}C50混凝土,\ $s_1\geq 5d$且,\ $s_2\geq 2.5d,\ f_{bd}=4.25N/mm^2$\\"); sw1.WriteLine(" C50混凝土, s1≥5d且, s2≥2.5d, Fbd=4.25N/mm^2"); }
                                       else { FBD = 0.0; sw.WriteLine(@"\hspace{2em}C50混凝土,\ $s_1< 5d$或,\ $s_2< 2.5d,\ f_{bd}=0.0N/mm^2$\\"); sw1.WriteLine(" C50混凝土, s1<5d或, s2<2.5d, Fbd=0.0N/mm^2"); }
                             }
-            else if (ICS == 55) { if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 5.375; sw.WriteLine(@"\hspace{2em}C55混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{bd}=5.375N/mm^2$\\"); sw1.WriteLine(" C55混凝土, s1≥7d且, s2≥3.5d, Fbd=5.375N/mm^2"); }
+            else if (ICS >= 55 && ICS < 60) { if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 5.375; sw.WriteLine(@"\hspace{2em}C55混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{bd}=5.375N/mm^2$\\"); sw1.WriteLine(" C55混凝土, s1≥7d且, s2≥3.5d, Fbd=5.375N/mm^2"); }
                                       else if (JS1 >= 6.0 * JD && JS2 >= 3.0 * JD) { FBD = 4.875; sw.WriteLine(@"\hspace{2em}C55混凝土,\ $s_1\geq 6d$且,\ $s_2\geq 3d,\ f_{bd}=4.875N/mm^2$\\"); sw1.WriteLine(" C55混凝土, s1≥6d且, s2≥3d, Fbd=4.875N/mm^2"); }
                                       else if (JS1 >= 5.0 * JD && JS2 >= 2.5 * JD) { FBD = 4.375; sw.WriteLine(@"\hspace{2em}C55混凝土,\ $s_1\geq 5d$且,\ $s_2\geq 2.5d,\ f_{bd}=4.375N/mm^2$\\"); sw1.WriteLine(" C55混凝土, s1≥5d且, s2≥2.5d, Fbd=4.375N/mm^2"); }
                                       else { FBD = 0.0; sw.WriteLine(@"\hspace{2em}C55混凝土,\ $s_1< 5d$或,\ $s_2< 2.5d,\ f_{bd}=0.0N/mm^2$\\"); sw1.WriteLine(" C55混凝土, s_1<5d或, s2<2.5d, Fbd=0.0N/mm^2"); }
                             }
-            else
+            else if (ICS >= 60)
             {
                 if (JS1 >= 7.0 * JD && JS2 >= 3.5 * JD) { FBD = 5.5; sw.WriteLine(@"\hspace{{2em}}C{0,2}混凝土,\ $s_1\geq 7d$且,\ $s_2\geq 3.5d,\ f_{{bd}}=5.5N/mm^2$\\", ICS); sw1.WriteLine(" C{0,2}混凝土, s1≥7d且, s2≥3.5d, Fbd=5.5N/mm^2", ICS); }
                 else if (JS1 >= 6.0 * JD && JS2 >= 3.0 * JD) { FBD = 5.0; sw.WriteLine(@"\hspace{{2em}}C{0,2}混凝土,\ $s_1\geq 6d$且,\ $s_2\geq 3d,\ f_{{bd}}=5.0N/mm^2$\\", ICS); sw1.WriteLine(" C{0,2}混凝土, s1≥6d且, s2≥3d, Fbd=5.0N/mm^2", ICS); }
                 else if (JS1 >= 5.0 * JD && JS2 >= 2.5 * JD) { FBD = 4.5; sw.WriteLine(@"\hspace{{2em}}C{0,2}混凝土,\ $s_1\geq 5d$且,\ $s_2\geq 2.5d,\ f_{{bd}}=4.5N/mm^2$\\", ICS); sw1.WriteLine(" C{0,2}混凝土, s1≥5d且, s2≥2.5d, Fbd=4.5N/mm^2", ICS); }
                 else { sw.WriteLine(@"\hspace{{2em}}C{0,2}混凝土,\ $s_1< 5d$或,\ $s_2< 2.5d,\ f_{{bd}}=0.0N/mm^2$\\", ICS); sw1.WriteLine(" C{0,2}混凝土, s1<5d或, s2<2.5d, Fbd=0.0N/mm^2", ICS); }
+            }
+            else
+            {
+                FBD = 0.0; sw.WriteLine(@"\hspace{{2em}}C{0,2}混凝土,\ $f_{{bd}}=0.0N/mm^2$\\", ICS); sw1.WriteLine(" C{0,2}混凝土, Fbd=0.0N/mm^2", ICS);
             }
             sw.WriteLine(@"植筋的基本锚固深度计算\\");
             if (KEY == 0) { LD0 = 0.2 * DXA00 * JD * FSD / FBD;sw.WriteLine(@"$l_s=0.2\alpha_{{spt}}df_{{sd}}/f_{{bd}}=0.2\times{0,4:F2}\times{1,2}\times{2,4:F0}/{3,5:F3}={4,6:F0}mm$\\[9pt]", DXA00 , JD, FSD, FBD, LD0);
