@@ -12,7 +12,7 @@ namespace RalreLor
                                    double AS, double ASB, double ZL, int LH0, double XM1DM2)
         {
             double A, C, CC, ES, ETADT = 0D, FC, FCM, GS, H, H0, I, MU, NB, S, X;
-            double XD, ZN, ZW, ZZ, ZZZ, ZD = 0D, ZU0d;
+            double XD, ZN = 0D, ZW = 0D, ZZ, ZZZ, ZD = 0D, ZU0d;
             bool OVERREINF = false;
 
             A = IA;
@@ -368,12 +368,15 @@ namespace RalreLor
 
             if (!OVERREINF)
             {
-                ZW = ZD - ETADT;
-                sw8.WriteLine(" ei=η×ei-{0,7:F1}={1,7:F1}mm", ETADT, ZW);
-                sw.WriteLine("$e_i=\\eta e_i-{0,7:F1}={1,7:F1}mm$\\\\[9pt]", ETADT, ZW);
-                ZN = ZW - X;
-                sw.WriteLine("$e_0=e_i-e_a={0,7:F1}-{1,6:F1}={2,7:F1}mm$\\\\[9pt]", ZW, X, ZN);
-                sw8.WriteLine(" e0=ei-ea={0,7:F1}-{1,6:F1}={2,7:F1}mm", ZW, X, ZN);
+                if ((1000 * ZL * MU <= NB))
+                {
+                    ZW = ZD - ETADT;
+                    sw8.WriteLine(" ei=η×ei-{0,7:F1}={1,7:F1}mm", ETADT, ZW);
+                    sw.WriteLine("$e_i=\\eta e_i-{0,7:F1}={1,7:F1}mm$\\\\[9pt]", ETADT, ZW);
+                    ZN = ZW - X;
+                    sw.WriteLine("$e_0=e_i-e_a={0,7:F1}-{1,6:F1}={2,7:F1}mm$\\\\[9pt]", ZW, X, ZN);
+                    sw8.WriteLine(" e0=ei-ea={0,7:F1}-{1,6:F1}={2,7:F1}mm", ZW, X, ZN);
+                }
 
                 // A negative e_0 means e_a exceeds e_i, so e_i is used whole rather than a
                 // negative eccentricity.

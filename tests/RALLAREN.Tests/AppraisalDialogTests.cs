@@ -28,6 +28,9 @@ public class AppraisalDialogTests
     {
         var compression = Ui.Calculate<CALLAREL1203>(1203, "鉴定偏压柱复核.OUT", new[] { ("textBox1", "KZ1") }, ("textBox9", "1500"));
         Assert.All(compression, r => Assert.Matches(@"偏心受压Mu=\s*[0-9.]+", r));
+        // N = 5000 kN bends the column the other way (e_i = -29.7 mm): |e_i| - e_a = 9.7 mm gives Mu.
+        var reverse = Ui.Calculate<CALLAREL1203>(1203, "鉴定偏压柱复核.OUT", new[] { ("textBox1", "KZ1") }, ("textBox9", "5000"));
+        Assert.Matches(@"^小偏心受压Mu=\s*48\.55", reverse[1]);
         var tension = Ui.Calculate<CALLAREL1203>(1204, "鉴定偏拉构件复核.OUT", new[] { ("textBox1", "KZ2"), ("textBox9", "300") }, ("textBox11", "120"));
         Assert.All(tension, r => Assert.Matches(@"偏心受拉e0=\s*[0-9.]+", r));
         Ui.Rejects<CALLAREL1203>(1204, "鉴定偏拉构件复核.OUT", ("textBox9", "0"));
