@@ -156,7 +156,7 @@ namespace RalreLor
             // WriteLine with no arguments does not parse braces, so single braces work here. If
             // arguments are added, the braces must be doubled.
             MyxtWriter.WriteLine("\\hspace{4em}\\= 非抗震设计\\\\");
-            MyWriter.WriteLine(" 非抗震设计");
+            MyWriter2.WriteLine(" 非抗震设计");
             MyxtWriter.WriteLine("\\>加固前卸载后标准组合计算的弯矩值$M_{{0q}}={0,9:F2}kN\\bullet m$\\\\", XM0);
             MyxtWriter.WriteLine("\\>按荷载准永久组合计算的弯矩值$M_{{q}}={0,9:F2}kN\\bullet m$\\\\", XMQ);
             MyxtWriter.WriteLine("\\end{tabbing}");
@@ -328,6 +328,7 @@ namespace RalreLor
             MyxtWriter2.WriteLine("加固后短期刚度$B_s=\\frac{E_{s0}A_sh^2_0}{1.15\\psi+0.2+\\frac{6\\alpha\\rho}{1+3.5\\gamma'_f}}$\\\\[9pt]");
             MyxtWriter2.WriteLine("$B_s=\\frac{{{0,7:F0}\\times{1,6:F1}\\times{2,6:F1}^2}}{{1.15\\times{3,5:F3}+0.2+\\frac{{6\\times{4,4:F2}\\times{5,6:F4} }}{{1+3.5\\times{6,5:F3} }}}}={7,12:F3}\\times10^{{12}}N\\bullet mm^2$\\\\[9pt]",
                                             ES0, AS, AH, PSI, ITLT, PRO, F_, BS / 1e12);
+            RHOT = ASB / (IB * AH);
             // 按混凝土规范8.2.2规定，可取θ=2.0，并按荷载效应的准永久组合计算
             //按本规范附录C.2.2
             SITAC = 1.6 + 0.4 * (1 - RHOT / PRO);
