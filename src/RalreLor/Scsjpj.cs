@@ -347,13 +347,13 @@ namespace RalreLor
             BJC = LB; double HCJC = HB; double BPJC = HCJC - IA;
             _N = ZL * 1000.0;
             s9.WriteLine(@"上柱底轴压比$n=\frac{{N}}{{f_cA_c}}=\frac{{{0,9:F2}\times10^3}}{{{1,5:F2}\times{2,9:F0} }}={3,5:F2}$\\[9pt]", ZL, FCA, AC, 1000.0 * ZL / (FCA * AC));
-            // The ratio above is printed before this cap. Compression beyond 0.5 fc bc hc is cut
+            // The ratio above is printed before this cap. Compression beyond 0.5 fc Ac is cut
             // to that value.
-            if (_N > (0.5 * FCA * TBJC * THJC))
+            if (_N > (0.5 * FCA * AC))
             {
-                _N = 0.5 * FCA * TBJC * THJC;
+                _N = 0.5 * FCA * AC;
                 s8.WriteLine(" 上层柱底压力={0,9:F2}kN>0.5FcAc,取={1,9:F2}kN", ZL, 0.001 * _N);
-                s9.WriteLine(@"取$N=0.5f_cA_c=0.5\times{0,5:F2}\times{1,12:F0}={2,9:F2}kN$\\[9pt]", FCA, TBJC * THJC, 0.001 * _N);
+                s9.WriteLine(@"取$N=0.5f_cA_c=0.5\times{0,5:F2}\times{1,12:F0}={2,9:F2}kN$\\[9pt]", FCA, AC, 0.001 * _N);
             }
             else s8.WriteLine(" 上层柱底压力={0,9:F2}kN", ZL);
             // Axial tension contributes nothing to the joint capacity.
