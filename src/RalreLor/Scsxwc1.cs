@@ -62,7 +62,8 @@ namespace RalreLor
 			{
 				while (true)
 				{
-					// The loop exits only here, once resistance is within 200 N of the load.
+					// The loop exits here once resistance is within 200 N of the load, or below
+					// when the upper bound can no longer come down.
 					if (Math.Abs(ubv - ubx2) <= 200.0)
 					{
 						upo0.WriteLine(" 迭代至抗力与作用力相差不到200N, α={0,7:F4}", ubd);
@@ -79,6 +80,10 @@ namespace RalreLor
 					{
 						ubq = ubd;
 						ubd = 0.5 * (ube + ubq);
+						if (ubd == ubq)
+						{
+							break;
+						}
 						ubv = CALZLKX(ubd, ubo2, ubz);
 					}
 				}
