@@ -216,8 +216,8 @@ namespace RalreLor
                 SW.WriteLine("$x_n=\\frac{f_yA_s-f'_yA'_s-\\alpha_1f_cbh_n+\\alpha_{10}f_{c0}bh_n}{\\alpha_{10}f_{c0}b}$\\\\[9pt]");
                 // Here x_n runs past the replaced layer. The full depth h_n carries new concrete,
                 // and the rest (x_n − h_n) carries original concrete with its own α1 and f_c.
-                dUh = (FYA * (AS - ASB) - AQC * FCS * IB * IHN + AQN * FC * IB * IHN) / (AQN * FC * IB);
-                SW.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times({1,7:F1}-{2,7:F1})-{3,4:F2}\\times{4,4:F1}\\times{5,4}\\times{6,4}+{7,4:F2}\\times{8,4:F1}\\times{9,4}\\times{10,4}}}{{{11,4:F2}\\times{12,4:F1}\\times{13,4}}}$\\\\[9pt]", FYA, AS, ASB, AQC, FCS, IB, IHN, AQN, FC, IB, IHN, AQN, FC, IB);
+                dUh = (FYA * (AS - ASB) - AQC * FCS * Math.Max(IB, IBF) * IHN + AQN * FC * Math.Max(IB, IBF) * IHN) / (AQN * FC * Math.Max(IB, IBF));
+                SW.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times({1,7:F1}-{2,7:F1})-{3,4:F2}\\times{4,4:F1}\\times{5,4}\\times{6,4}+{7,4:F2}\\times{8,4:F1}\\times{9,4}\\times{10,4}}}{{{11,4:F2}\\times{12,4:F1}\\times{13,4}}}$\\\\[9pt]", FYA, AS, ASB, AQC, FCS, Math.Max(IB, IBF), IHN, AQN, FC, Math.Max(IB, IBF), IHN, AQN, FC, Math.Max(IB, IBF));
                 SW.WriteLine("\\indent$={0,7:F2}mm$\\\\[9pt]", dUh);
                 if (dUh < IAB + IAB)
                 {
@@ -235,9 +235,9 @@ namespace RalreLor
                     UA = (XHA - IHN) - 0.5 * (dUh - IHN);
                     SW.WriteLine("$h_{{00}}=h_0-h_n-(x_n-h_n)/2={0,4}-{1,4}-({2,7:F1}-{3,4})/2={4,7:F1}mm$\\\\[9pt]", IH - IA, IHN, dUh, IHN, UA);
                     SW.WriteLine("$M_u=\\alpha_1f_cbh_nh_{0n}+\\alpha_{10}f_{c0}b(x_n-h_n)h_{00}+f'_yA'_s(h_0-a')$\\\\[9pt]");
-                    dUj = AQC * FCS * IB * IHN * XPN + AQN * FC * IB * (dUh - IHN) * UA + FYA * ASB * (XHA - IAB);
-                    SW.WriteLine("\\indent$={0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,4}\\times{4,6:F1}$\\\\[9pt]", AQC, FCS, IB, IHN, XPN);
-                    SW.WriteLine("\\indent$+{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times({3,7:F1}-{4,4})\\times{5,7:F1}$\\\\[9pt]", AQN, FC, IB, dUh, IHN, UA);
+                    dUj = AQC * FCS * Math.Max(IB, IBF) * IHN * XPN + AQN * FC * Math.Max(IB, IBF) * (dUh - IHN) * UA + FYA * ASB * (XHA - IAB);
+                    SW.WriteLine("\\indent$={0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,4}\\times{4,6:F1}$\\\\[9pt]", AQC, FCS, Math.Max(IB, IBF), IHN, XPN);
+                    SW.WriteLine("\\indent$+{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times({3,7:F1}-{4,4})\\times{5,7:F1}$\\\\[9pt]", AQN, FC, Math.Max(IB, IBF), dUh, IHN, UA);
                     SW.WriteLine("\\indent$+{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})={4,12:F2}kN\\bullet m$\\\\[9pt]", FYA, ASB, IH - IA, IAB, dUj / 1E+06);
                     SW2.WriteLine(" Mu=α1×Fc×b×hn×h0n+α10×Fc0×b(xn-hn)h00+F'y×A's(h0-a')={0,12:F2}kN·m", dUj / 1E+06);
                 }
