@@ -342,7 +342,7 @@ namespace RalreLor
                 EF = 75000;
                 FFK = 1000;
                 EPSF = 0.01;
-                fl.WriteLine("\\hspace{{4em}}\\=\\ 玻璃纤维布:GFS1500,\\ 抗拉强度标准值$f_{{fk}}={0,5:F0}MPa$(一般构件)\\\\", FFK);
+                fl.WriteLine("\\hspace{{4em}}\\=\\ 玻璃纤维布:GFS1500,\\ 抗拉强度标准值$f_{{fk}}={0,5:F0}MPa$(一般构件)\\\\", BZZ);
                 fa.WriteLine(" 玻璃纤维布:GFS1500, 抗拉强度标准值Ff={0,5:F0}MPa", BZZ);
             }
             else if (JXW == 6)
