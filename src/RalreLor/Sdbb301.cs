@@ -207,11 +207,11 @@ namespace RalreLor
                                         sw1.WriteLine("不符合先前假设$x\\leq h'_{{f}}={0,3}mm$,\\ 重新求$x$\\\\[9pt]", IHF);
 
 
-                                        sw1.WriteLine("$x=h[1-\\sqrt{1-2\\frac{\\gamma_0M_d+f_{sd}A_sa_s-f'_{sd}A'_s(h-a'_s)-f_{sd}(b'_f-b)h'_f(h_0-h'_f/2)}{f_{sd}b'_fh^2}}]$\\\\[9pt]");
+                                        sw1.WriteLine("$x=h[1-\\sqrt{1-2\\frac{\\gamma_0M_d+f_{sd}A_sa_s-f'_{sd}A'_s(h-a'_s)-f_{sd}(b'_f-b)h'_f(h_0-h'_f/2)}{f_{sd}bh^2}}]$\\\\[9pt]");
                                         // When x exceeds the flange thickness, the moment carried
                                         // by the flange overhangs, fcd(b'f − b)h'f(h0 − h'f/2), is
-                                        // taken off before solving again over b'f. S is h0.
-                                        B = IH * (1.0 - System.Math.Sqrt(1.0 - 2.0 * (XM2 * 1000000.0 + R * AS * IA - R * ASB * (IH - IAB) - M * (IBF - IB) * IHF * (S - IHF / 2.0)) / (M * IBF * IH * IH)));
+                                        // taken off before solving again over the web width b. S is h0.
+                                        B = IH * (1.0 - System.Math.Sqrt(1.0 - 2.0 * (XM2 * 1000000.0 + R * AS * IA - R * ASB * (IH - IAB) - M * (IBF - IB) * IHF * (S - IHF / 2.0)) / (M * IB * IH * IH)));
                                         sw1.WriteLine("$={0,8:F1}mm$\\\\[9pt]", B);
                                         sw3.WriteLine(" 不符合先前假设x≤h'f={0,3}mm, 重新求x={1,8:F1}mm", IHF, B);
 
@@ -249,8 +249,8 @@ namespace RalreLor
     if (B > IHF)
                                     {
                                         sw1.WriteLine("不符合先前假设$x\\leq h'_{{f}}={0,3}mm$,\\ 重新求$x$\\\\[9pt]", IHF);
-                                        sw1.WriteLine("$x=h[1-\\sqrt{1-2\\frac{\\gamma_0M_d+f_{sd}A_sa_s-f'_{sd}A'_s(h-a'_s)-f_{sd}(b'_f-b)h'_f(h_0-h'_f/2)}{f_{sd}b'_fh^2}}]$\\\\[9pt]");
-                                        B = IH * (1.0 - System.Math.Sqrt(1.0 - 2.0 * (XM2 * 1000000.0 + R * AS * IA - R * ASB * (IH - IAB) - M * (IBF - IB) * IHF * (S - IHF / 2.0)) / (M * IBF * IH * IH)));
+                                        sw1.WriteLine("$x=h[1-\\sqrt{1-2\\frac{\\gamma_0M_d+f_{sd}A_sa_s-f'_{sd}A'_s(h-a'_s)-f_{sd}(b'_f-b)h'_f(h_0-h'_f/2)}{f_{sd}bh^2}}]$\\\\[9pt]");
+                                        B = IH * (1.0 - System.Math.Sqrt(1.0 - 2.0 * (XM2 * 1000000.0 + R * AS * IA - R * ASB * (IH - IAB) - M * (IBF - IB) * IHF * (S - IHF / 2.0)) / (M * IB * IH * IH)));
                                         sw1.WriteLine("$={0,8:F1}mm$\\\\[9pt]", B);
                                         sw3.WriteLine(" 不符合先前假设x≤h'f={0,3}mm, 重新求x={1,8:F1}mm", IHF, B);
 

@@ -69,6 +69,12 @@ public class Group3DialogTests
         Assert.True(Number(lines[1], "Af") > Number(lines[0], "Af"), string.Join(" / ", lines));
     }
 
+    /// <summary>Past the flange (b'f = 600, h'f = 60) x is solved again over the web width b: 122.1 mm, not 57.6.</summary>
+    [Fact]
+    public void FlexuralDesignSolvesAFlangedBeamOverTheWeb() =>
+        Assert.Equal(122.1, Number(Computes<RALLAREN301>(301, "RALLAREN-301粘贴纤维复合布加固受弯构件正截面设计", "粘纤维布梁的设计",
+            "textBox14", "450", "460", ("textBox6", "600"), ("textBox7", "60"))[0], "x"));
+
     [Theory]
     [InlineData(302, "RALLAREN-302 粘贴纤维复合布加固受弯构件正截面复核", "粘纤维布梁的复核", "textBox15", "100", "200")]
     [InlineData(304, "RALLAREN-304 粘贴纤维复合板材加固受弯构件正截面复核", "粘纤维板梁的复核", "textBox15", "100", "200")]
