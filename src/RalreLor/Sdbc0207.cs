@@ -382,7 +382,7 @@ namespace RalreLor
                 // through by x gives a cubic in the compression depth.
                 A = 0.5 * TCD * IB;                  //二次项系数
                 BK = -TCD * IB * EB;                 //一次项系数
-                DY2 = FSD * AB * ET - FSD * AT * EB - FSD * OL * (EB + IAT) - ESP * ASET * (ET - IAB) * (0.0033 + EC1 * (IH - X1) / X1);
+                DY2 = FSD * AB * ET - FSD * AT * EB - FSP * OL * (EB + IAT) - ESP * ASET * (ET - IAB) * (0.0033 + EC1 * (IH - X1) / X1);
                 DSY = ESP * ASET * (ET - IAB) * 0.0033 * BL * IH;     //常数项
                 // Closing flushes both writers, so all text so far is in temp9.tex and text8.tex
                 // before the solver call. The files are then reopened in append mode, so later
@@ -418,7 +418,7 @@ namespace RalreLor
                     // an exception.
                     A = 0.5 * TCD * IB;                  //二次项系数
                     BK = -TCD * IB * EB;                 //一次项系数
-                    DY2 = FSD * AB * ET - FSD * AT * EB - FSD * OL * (EB + IAT) + FSP * ASET * (ET - IAB);  //常数项
+                    DY2 = FSD * AB * ET - FSD * AT * EB - FSP * OL * (EB + IAT) + FSP * ASET * (ET - IAB);  //常数项
                     X0 = (-BK - Math.Sqrt(BK * BK - 4 * A * DY2)) / (2 * A);
                     SW1.WriteLine(" σpb>Fsp, 取 σpb=Fsp={0,4:F0}，再次求解, x={1,9:F1}mm", FSP, X0);
                     SW.WriteLine(@"$x={0,9:F1}mm$\\[9pt]", X0);

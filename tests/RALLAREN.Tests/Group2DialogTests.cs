@@ -120,13 +120,16 @@ public class Group2DialogTests
     [Fact]
     public void Check207ThroughItsDialog()
     {
-        // Defaults: σpb is capped at f_sp and x solves again to −173.3 mm < 2at, so the concrete term
+        // Defaults: σpb is capped at f_sp and x solves again to −105.6 mm < 2at, so the concrete term
         // drops: Nu = 330×1500 + 190×3000 − 330×1000 − 190×3000 = 165 kN < γ0·Nd2 = 400 kN.
         Ui.Run(() =>
         {
             Assert.Equal("大偏心受拉,Nu<γ0×Nd2, 不满足承载力要求。", Calculate<RALLAREN207>(207, T207, "粘钢板偏拉柱复核"));
             Assert.Contains("Nu=Fsd×Ab+σpb×Apb-Fcd×b×x-F'sd×At-F'sp×Apt=    165.0kN", File.ReadAllText("text8.tex"));
         });
+        // A 4×100 top plate and Md2 = 400 kN·m: x solves again, with f_sp on the top plate, to 95.8 mm ≥ 2at.
+        Ui.Run(() => Assert.Equal("大偏心受拉,Nu=  130.12kN≥γ0×Nd2满足要求。", Calculate<RALLAREN207>(207, T207, "粘钢板偏拉柱复核",
+            ("textBox10", "4"), ("textBox11", "100"), ("textBox16", "100"), ("textBox17", "400"))));
     }
 
     [Fact]
