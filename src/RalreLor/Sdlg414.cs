@@ -56,8 +56,8 @@ namespace RalreLor
             y = 50 - (H66 / 2);
             nn = (int)(50 - H66 / 2);
             // Coordinates are truncated to whole units. Example IB=300, IH=500: ALL=0.1, AA1=30,
-            // H66=50, nn=25, mm=35, b11=15, so the outline runs over x 20..50 and y 25..75.
-            mm = (int)(50 - AA1 / 2);
+            // H66=50, nn=25, mm=50, b11=15, so the outline runs over x 35..65 and y 25..75.
+            mm = 50;
             n = (int)H66;
             all = (int)AA1;
             b11 = all / 2;
