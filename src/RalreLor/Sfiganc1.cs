@@ -568,7 +568,7 @@ namespace RalreLor
                 new PointF[2] { new Vector2(10, HD+30), new Vector2(10, HD-DS-S2-30)}
                 ));
 
-                image.Mutate(x => x.DrawText("s2", formfont, Color.Black, new PointF(25, HD-DS-0.5f*S1-30))); // must adjuste for length of text
+                image.Mutate(x => x.DrawText("s2", formfont, Color.Black, new PointF(25, HD-DS-0.5f*S2-30))); // must adjuste for length of text
                 image.Mutate(x => x.DrawText("c2", formfont, Color.Black, new PointF(25, HD-0.5f*DS-50)));
             }
 
