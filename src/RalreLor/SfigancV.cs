@@ -26,17 +26,17 @@ internal class SfigancV
             float FACT = 1.0F;
             float SCALE = 500.0F;
             float DS7 = 0.0F;
-            // The width across the bolts grows by JS1 for two or more bolts, while the depth grows
-            // by JS2 only for four.
+            // The width across the bolts grows by JS2 for two or more bolts, while the depth grows
+            // by JS1 only for four.
             float W = JL + JR;
             if (NMJ >= 2)
             {
-                W = W + JS1;
+                W = W + JS2;
             }
             float Z = JU + JD;
             if (NMJ == 4)
             {
-                Z = Z + JS2;
+                Z = Z + JS1;
             }
             float WZ = W;
             if (Z > W)
@@ -270,15 +270,15 @@ internal class SfigancV
                         {
                             img.Mutate(x => x.DrawLines(Color.Green, 5f, new PointF[] { new Vector2(HR, HD - H), new Vector2(HR, HD) }));
                         }
-                        img.Mutate(x => x.DrawLines(Color.Green, 5f, new PointF[] { new Vector2(HL + ES + 0.7f * DS, HE - 0.7f * DS), new Vector2(HR, HD - H) }));
+                        img.Mutate(x => x.DrawLines(Color.Green, 5f, new PointF[] { new Vector2(X2 + 0.7f * DS, HE - 0.7f * DS), new Vector2(HR, HD - H) }));
                         if (IH > 1.5 * JD)
                         {
-                            img.Mutate(x => x.DrawLines(Color.Green, 5f, new PointF[] { new Vector2(HL + ES + 1.5f * DS, HD - H + 1.5f * DS), new Vector2(HL + ES + 1.5f * DS, HD - H) }));
+                            img.Mutate(x => x.DrawLines(Color.Green, 5f, new PointF[] { new Vector2(X2 + 1.5f * DS, HD - H + 1.5f * DS), new Vector2(X2 + 1.5f * DS, HD - H) }));
                             
                         }
                         else if (IH <= 1.5 * JD)
                         {
-                            img.Mutate(x => x.DrawLines(Color.Green, 5f, new PointF[] { new Vector2(HL + ES + 1.5f * DS, HD - H), new Vector2(HL + ES + 1.5f * DS, HD) }));
+                            img.Mutate(x => x.DrawLines(Color.Green, 5f, new PointF[] { new Vector2(X2 + 1.5f * DS, HD - H), new Vector2(X2 + 1.5f * DS, HD) }));
                         }
                     }
                     else if (JR < 1.5 * JD - 1)
