@@ -162,7 +162,7 @@ namespace RalreLor
 			DPISET = 100 / (MAXJ + 100);
 			if (MAXJ > 800)
 			{
-				DPISET = 1000 / (MAXJ + 300);
+				DPISET = 100 / (MAXJ + 300);
 			}
 			AC = (int)(DPISET * JJ);
 			IX = (int)(DPISET * IX);
@@ -213,7 +213,7 @@ namespace RalreLor
 			sw.WriteLine("\\put({0,4},{1,4}){{\\line(1,0){{{2,3}}}}}", -3, M, 8);
 			sw.WriteLine("\\put({0,4},{1,4}){{\\line(0,1){{{2,3}}}}}", -1, M - 3, LS + 6);
 
-			sw.WriteLine("\\put(0,{0,4}){{s2}}", N + LX + LS / 2 + 3);
+			sw.WriteLine("\\put(0,{0,4}){{s2}}", M + LS / 2);
 			sw.WriteLine("\\end{picture}");
 			// A forced space, then a line break with 9pt of extra space after the picture.
 			sw.WriteLine("\\ \\\\[9pt]");
