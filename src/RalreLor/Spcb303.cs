@@ -289,25 +289,28 @@ namespace RalreLor
                         {
                             sw.WriteLine("$x<2a'={0,3}mm$\\\\[9pt]", IAB + IAB);
                             sw2.WriteLine( " x={0,5:F1}<2a'={1,3}mm", PXX, IAB + IAB);
+                            AMU = FYD * AS * (IH - IA - IAB) + PY * AP * (IH + IAP - IAB);
+                            sw.WriteLine("$M_u=f_yA_s(h_0-a')+\\sigma_pA_p(h_p-a')$\\\\[9pt]");
+                            sw.WriteLine("$={0,5:F1}\\times{1,8:F1}\\times({2,4}-{3,3})+{4,6:F1}\\times{5,8:F1}\\times({6,4}-{7,3})={8,12:F2}kN\\bullet m$\\\\[9pt]",
+                                FYD, AS, IH - IA, IAB, PY, AP, IH + IAP, IAB, AMU / 1e6);
                         }
                         else
                         {
-                            if (PXX <= (ALFB * (IH - IA)))
+                            if (PXX <= (0.85 * ALFB * (IH - IA)))
                             {
                                 sw.WriteLine("$x\\leq0.85\\xi_bh_0=0.85\\times{0,5:F3}\\times{1,4}mm={2,7:F1}mm$\\\\[9pt]", ALFB, IH - IA, 0.85 * ALFB * (IH - IA));
                                 PXXX = PXX;
                                 sw2.WriteLine( " x={0,6:F1} mm; ξ={1,5:F3}", PXXX, PXXX / (IH - IA));
                                 TXT = string.Format("x={0,6:F1} mm; ξ={1,5:F3}", PXXX, PXXX / (IH - IA));
                             }
-                            else if (PXX > (ALFB * (IH - IA)))
+                            else if (PXX > (0.85 * ALFB * (IH - IA)))
                             {
-                                // An x above ξb·h0 is capped at 0.85·ξb·h0 before Mu is computed.
-                                sw.WriteLine("$x>0.85\\xi_bh_0=0.85\\times{0,5:F3}\\times{1,4}mm={2,7:F1}mm$\\\\[9pt]", ALFB, IH - IA, ALFB * (IH - IA));
+                                // An x above 0.85·ξb·h0 is capped at 0.85·ξb·h0 before Mu is computed.
+                                sw.WriteLine("$x>0.85\\xi_bh_0=0.85\\times{0,5:F3}\\times{1,4}mm={2,7:F1}mm$\\\\[9pt]", ALFB, IH - IA, 0.85 * ALFB * (IH - IA));
                                 PXX = 0.85 * ALFB * (IH - IA);
                                 sw.WriteLine("取$x=0.85\\xi_bh_0={0,7:F1}mm$\\\\[9pt]", PXX);
                                 sw2.WriteLine( " 取x={0,7:F1}mm", PXX);
                             }
-                        }
                         sw.WriteLine("据GB50367-2013式(7.2.3-1)\\\\[9pt]");
                         sw.WriteLine("$M_u=\\alpha_1f_{c0}bx(h_p-x/2)+f'_{y0}A'_{s0}(h_p-a')-f_{y0}A_{s0}(h_p-h_0)$\\\\[9pt]");
                         // Moments are taken about the tie at h_p (Z0). Z0 − IH + IA equals h_p −
@@ -316,6 +319,7 @@ namespace RalreLor
                         sw.WriteLine("$={0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}\\times({4,4}-{5,7:F1}/2)+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,3})$\\\\[9pt]"
                             , AHOF, PYED, IB, PXX, Z0, PXX, FYD, ASB, Z0, IAB);
                         sw.WriteLine("$-{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,4})={4,12:F2}kN\\bullet m$\\\\[9pt]", FYD, AS, Z0, IH - IA, AMU / 1e6);
+                        }
                     }
                     else
                     {
@@ -558,7 +562,7 @@ namespace RalreLor
                     }
                     if (ASB > 0.01 && PXX < 2.0 * IAB)
                     { sw.WriteLine("$x<2a'={0,3}mm$\\\\[9pt]", IAB + IAB); sw2.WriteLine( " x={0,5:F1}<2a'={1,3}mm", PXX, IAB + IAB); }
-                    else if (PXX >= 2 * IAB && PXX <= 0.85 * ALFB * (IH - IA))
+                    else if (PXX <= 0.85 * ALFB * (IH - IA))
                         sw.WriteLine("$x\\leq \\xi_{{pb}} h_0=0.85\\times{0,5:F3}\\times{1,4}={2,6:F1}mm$\\\\[9pt]", ALFB, IH - IA, 0.85 * ALFB * (IH - IA));
                     else
                     {
@@ -731,7 +735,7 @@ namespace RalreLor
                     sw.WriteLine("新增均布和集中荷载作用对梁产生的弯矩\\\\[5pt]");
                     AMU1 = XMQ * LH0 * LH0 * 1e-6 / 12.0 + PLD * LH0 * 1e-3 / 6.0; sw.WriteLine("$M_{{k2}}=\\frac{{\\Delta ql^2}}{{\\gamma_Q8}}+\\frac{{\\Delta Pl}}{{\\gamma_Q4}}=\\frac{{{0,7:F2}\\times{1,5:F2}^2}}{{1.5\\times 8}}+\\frac{{{2,7:F2}\\times{3,5:F2} }}{{1.5\\times 4}}={4,9:F2}kN\\bullet m$\\\\[9pt]", XMQ, 1e-3 * LH0, PLD, 1e-3 * LH0, AMU1);
                     sw.WriteLine("加固结束后，在新增均布和集中荷载作用下梁产生的挠度($B_2=B_p$)\\\\[9pt]");
-                    AMU1 = XMQ * LH0 * LH0 * 1e-6 / 8.0; XMP = PLD * LH0 * 1e-3 / 4.0; YP2 = 5.0 * AMU1 * 1e6 * LH0 * LH0 / (36e9 * YONGY0) + XMP * 1e6 * LH0 * LH0 / (9e9 * YONGY0);
+                    AMU1 = XMQ * LH0 * LH0 * 1e-6 / 12.0; XMP = PLD * LH0 * 1e-3 / 6.0; YP2 = 5.0 * AMU1 * 1e6 * LH0 * LH0 / (36e9 * YONGY0) + XMP * 1e6 * LH0 * LH0 / (9e9 * YONGY0);
                     sw.WriteLine("$f_2=\\frac{5M_{k2q}l^2}{48B_2}+\\frac{M_{k2P}l^2}{12B_2}$\\\\[9pt]");
                     sw.WriteLine("$=\\frac{{5\\times{0,7:F2}\\times10^6\\times{1,5}^2}}{{48\\times0.75\\times{2,9:F1}\\times10^9}}+\\frac{{{3,7:F2}\\times10^6\\times{4,5}^2}}{{12\\times0.75\\times{5,15:F1}\\times10^9}}$\\\\[9pt]", AMU1, LH0, YONGY0, XMP, LH0, YONGY0);
                     // PY and PY1 are reused here only to print the two parts of f2. σcon and the
