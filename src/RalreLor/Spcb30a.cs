@@ -173,7 +173,7 @@ namespace RalreLor
                 // An L1 of zero or less means no overhang. Dividing by 1000.0 avoids integer
                 // division. With PLD=100 kN and LH0=20000 mm, ω2 = 100×20²/4 = 10000 kN·m².
                 omega2 = PLD * Math.Pow((LH0 / 1000.0), 2) / 4;
-                sw.WriteLine("\\omega_2=\\Delta Pl^2/4={0,7:F2}\\times{1,6:F2}^3/12={2,8:F2}kN\\bullet m^2$\\\\[5pt]",
+                sw.WriteLine("$\\omega_2=\\Delta Pl^2/4={0,7:F2}\\times{1,6:F2}^2/4={2,8:F2}kN\\bullet m^2$\\\\[5pt]",
                             PLD, (LH0 / 1000.0), omega2);
             }
             else
@@ -362,7 +362,7 @@ namespace RalreLor
             sw.WriteLine("后加均布荷载引起的自由项（弯矩图）面积\\\\[5pt]");
             // With XMQ=10 and LH0=20000 mm, ω2 = 5×10×8000/96 ≈ 4166.7 kN·m².
             omega2 = 5.0 * XMQ * Math.Pow((LH0 / 1000.0), 3) / 96;
-            sw.WriteLine("\\omega_2=5\\Delta ql^3/96=5\\times{0,7:F2}\\times{1,9:F2}^3/96={2,9:F2}kN\\bullet m^2$\\\\[5pt]",
+            sw.WriteLine("$\\omega_2=5\\Delta ql^3/96=5\\times{0,7:F2}\\times{1,9:F2}^3/96={2,9:F2}kN\\bullet m^2$\\\\[5pt]",
                         XMQ, (LH0 / 1000.0), omega2);
             deltp = -omega2 * (H1 / 1000) * Math.Cos(ALF) / ECI0;
             sw.WriteLine("自由项\\ $\\Delta_{{1p}}=\\frac{{-\\omega_2e_p}}{{E_cI_0}}cos\\alpha=\\frac{{-{0,9:F2}\\times{1,6:F3} }}{{{2,12:F1} }}cos({3,6:F3})={4,17:F4}\\times10^{{-3}}m$\\\\[9pt]",
