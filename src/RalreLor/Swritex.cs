@@ -1117,14 +1117,14 @@ namespace RalreLor
         //绘出矩形框sru
         public static void TEXTSRU(int[] LX, int[] LY)
         {
-            // Same as TEXTSLU, except that the fourth edge takes its length as LY[5] - LY[4].
+            // Same as TEXTSLU, except that the fourth edge runs up, by LY[5] - LY[4].
             FileStream FileStreamTEXTSRU = new FileStream("temp9.tex", FileMode.Append, FileAccess.Write);
             StreamWriter StreamWriterTEXTSRU = new StreamWriter(FileStreamTEXTSRU, Encoding.GetEncoding("GB2312"));
             StreamWriterTEXTSRU.WriteLine($"%Tshape");//单筋矩形截面
             StreamWriterTEXTSRU.WriteLine($"\\put" + "(" + $"{LX[1],5}" + "," + $"{LY[1],5}" + ")" + "{\\line(1,0)" + "{" + $"{LX[2] - LX[1],5}" + "}" + "}");
             StreamWriterTEXTSRU.WriteLine($"\\put" + "(" + $"{LX[2],5}" + "," + $"{LY[2],5}" + ")" + "{\\line(0,-1)" + "{" + $"{LY[2] - LY[3],5}" + "}" + "}");
             StreamWriterTEXTSRU.WriteLine($"\\put" + "(" + $"{LX[3],5}" + "," + $"{LY[3],5}" + ")" + "{\\line(-1,0)" + "{" + $"{LX[3] - LX[4],5}" + "}" + "}");
-            StreamWriterTEXTSRU.WriteLine($"\\put" + "(" + $"{LX[4],5}" + "," + $"{LY[4],5}" + ")" + "{\\line(0,-1)" + "{" + $"{LY[5] - LY[4],5}" + "}" + "}");
+            StreamWriterTEXTSRU.WriteLine($"\\put" + "(" + $"{LX[4],5}" + "," + $"{LY[4],5}" + ")" + "{\\line(0,1)" + "{" + $"{LY[5] - LY[4],5}" + "}" + "}");
             StreamWriterTEXTSRU.WriteLine($"\\put" + "(" + $"{LX[5],5}" + "," + $"{LY[5],5}" + ")" + "{\\line(-1,0)" + "{" + $"{LX[5] - LX[6],5}" + "}" + "}");
             StreamWriterTEXTSRU.WriteLine($"\\put" + "(" + $"{LX[6],5}" + "," + $"{LY[6],5}" + ")" + "{\\line(0,1)" + "{" + $"{LY[1] - LY[6],5}" + "}" + "}");
             StreamWriterTEXTSRU.Close();
