@@ -97,7 +97,7 @@ namespace RalreLor
                 // working directory, creating the file if it is absent.
                 FileStream file = new("text8.tex", FileMode.Append, FileAccess.Write);
                 StreamWriter text = new(file);
-                result = 1f / MathF.Sqrt(1f + 0.002f * MathF.Pow(0.866f * HDD - 8f, 2f));
+                result = Math.Min(0.19f, 1f / MathF.Sqrt(1f + 0.002f * MathF.Pow(0.866f * HDD - 8f, 2f)));
                 // The ratio is written 7 characters wide with one decimal.
                 text.WriteLine(" 圆柱长细比={0,7:F1} > 43,按砼规条文说明计算", HDD);
                 text.Close();
@@ -189,7 +189,7 @@ namespace RalreLor
                 // Same side effect as the float version: one appended note per call.
                 FileStream file = new("text8.tex", FileMode.Append, FileAccess.Write);
                 StreamWriter text = new(file);
-                result = 1.0 / Math.Sqrt(1.0 + 0.002 * Math.Pow(0.866 * HDD - 8.0, 2.0));
+                result = Math.Min(0.19, 1.0 / Math.Sqrt(1.0 + 0.002 * Math.Pow(0.866 * HDD - 8.0, 2.0)));
                 text.WriteLine(" 圆柱长细比={0,7:F1} > 43,按砼规条文说明计算", HDD);
                 text.Close();
             }

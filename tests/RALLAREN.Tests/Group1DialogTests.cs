@@ -115,6 +115,11 @@ public class Group1DialogTests
     public void RoundColumnCapacityGrowsWithTheJacket() =>
         Assert.True(Rise<RALLAREN106>(107, T107, "增截面轴压圆形柱", "φ=", ("textBox9", "500", "600")) > 0);
 
+    /// <summary>Past l0/d = 43 φ stays at the table's last value 0.19 instead of jumping up.</summary>
+    [Fact]
+    public void VerySlenderRoundColumnKeepsTheLowestFactor() =>
+        Assert.StartsWith("φ=0.190", Calculate<RALLAREN106>(107, T107, "增截面轴压圆形柱", ("textBox10", "22000")).line.Trim());
+
     /// <summary>
     /// With these inputs the far new bars yield and the old ones stay elastic, so the cubic is solved
     /// a second time (the path that once divided B twice and looped): it ends, once, and Nu falls as
