@@ -85,7 +85,7 @@ namespace RalreLor
                 chinese = Regex.Replace(chinese, @"\\usepackage{graphpap,xcolor}", @"\usepackage{graphpap,xcolor}" + "\n" + @"\usepackage{graphicx}");
                 // $0 puts the matched heading back, so the figure lands right after it.
                 chinese = Regex.Replace(chinese, @"三、示意图\\\\", "$0" + "\n" + @"\begin{figure}" + "\n" + @"\centering" + "\n" + @"\includegraphics[scale=0.3]{bar2.jpg}" + "\n" + @"\end{figure}");
-                chinese = Regex.Replace(chinese, @"(?<=\\end{figure}).", "\n");
+                chinese = Regex.Replace(chinese, @"(?<=\\end{figure}).", "\n" + "$0");
                 File.WriteAllText("textemp.tex", chinese, Encoding.UTF8);
             }
             catch (Exception e)
@@ -104,8 +104,9 @@ namespace RalreLor
                 p2.StartInfo.FileName = "pandoc";
                 p2.StartInfo.Arguments = arg;
                 p2.StartInfo.UseShellExecute = false;
-                // pandoc is not waited on. It runs while the save dialog is open, and the copy
-                // below takes docxtemp.docx as it exists when the dialog closes.
+                // pandoc runs while the save dialog is open. Any earlier docxtemp.docx is removed
+                // first, and the copy below waits for pandoc, so it takes only this run's output.
+                File.Delete("docxtemp.docx");
                 p2.Start();
 
                 SaveFileDialog myFileDialog = new SaveFileDialog();
@@ -119,6 +120,7 @@ namespace RalreLor
                 {
                     // If pandoc produced no file, nothing is copied and no message is shown. An
                     // existing target is overwritten.
+                    p2.WaitForExit();
                     if (File.Exists("docxtemp.docx"))
                     {
                         File.Copy("docxtemp.docx", myFileDialog.FileName.ToString(), true);
