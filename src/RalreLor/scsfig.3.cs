@@ -34,9 +34,9 @@ namespace RalreLor
             {
                 XP = IBF + IB;
             }
-            if (IBB + IB > XP)
+            if (IBFA + IB > XP)
             {
-                XP = IBB + IB;
+                XP = IBFA + IB;
             }
             // Sizes are scaled only when the widest extent passes 80; XP=180 gives YP=0.5, halving
             // every size as well as ESC and M.
