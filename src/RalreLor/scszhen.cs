@@ -218,8 +218,8 @@ namespace RalreLor
 
                 swstex.WriteLine("$x=\\frac{{-B+\\sqrt{{B^2-4C}}}}{{2}}=\\frac{{-({0,8:F1})+\\sqrt{{({1,8:F1})^2-4\\times({2,11:F0})}}}}{{2}}={3,6:F1}mm$\\\\[9pt]", CMAX, CMAX, CC, (double)ES2);
 
-                // The lower bound is 2a (80 mm for a = 40). The upper bound uses the replacement
-                // concrete's ξb, CMAX3.
+                // The lower bound is 2a (80 mm for a = 40). The upper bound uses the original
+                // concrete's ξb, CMAX2.
                 if (ES2 <= (2 * IA))
                 {
                     //-------------------受压区高度小于等于2*IA，按大偏心受压计算---------
@@ -234,12 +234,12 @@ namespace RalreLor
                     swstexzh.WriteLine(" Nu={0,12:F2}kN", PU / 1000.0);
                     slineb = string.Format("x={0,7:F1}mm, Nu={1,12:F2}kN", ES2, PU / 1000.0);
                 }
-                else if ((ES2 > (2 * IA)) && (ES2 <= (CMAX3 * HCH)))
+                else if ((ES2 > (2 * IA)) && (ES2 <= (CMAX2 * HCH)))
                 {
                     swstex.WriteLine("3、计算承载力$N_u$\\\\[9pt]");
                     swstex.WriteLine("$x>2a'_s,\\ x\\leq\\xi_bh_0$,\\ 大偏心受压\\\\[9pt]");
 
-                    double PU = ES0 * FCD0 * B * ES2 + FY * (ASB - AS); 
+                    double PU = ALPHA1 * FCD0 * B * ES2 + FY * (ASB - AS); 
                     swstex.WriteLine("$N_u=\\alpha_1f_{c0}bx+f_y(A'_s-A_s)$\\\\[9pt]");
                     swstex.WriteLine("\\indent$={0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,6:F1}+{4,4:F0}\\times({5,7:F1}-{6,7:F1})={7,8:F2}kN$\\\\[9pt]",
                         ALPHA1, FCD0, B, ES2, FY, ASB, AS, PU / 1000.0);
@@ -269,16 +269,16 @@ namespace RalreLor
                         swstex.WriteLine("4、再次确定方程$Ax^2+Bx+C=0$的系数,\\ $A=1/2$\\\\[9pt]");
                         swstex.WriteLine("$B=(1-\\frac{1}{\\xi_b-\\beta_1}\\frac{f_yA_s}{\\alpha_1f_{c0}bh})e-h_0$\\\\[9pt]");
 
-                        ES = (1.0 - (FY * AS / ((CMAX3 - CMAX1) * ALPHA1 * FCD0 * B * H))) * ES22 - HCH;
+                        ES = (1.0 - (FY * AS / ((CMAX2 - ALPHA2) * ALPHA1 * FCD0 * B * H))) * ES22 - HCH;
 
                         swstex.WriteLine("\\indent$=(1-\\frac{{1}}{{{0,5:F3}-{1,4:F2} }}\\frac{{{2,4:F0}\\times{3,9:F1} }}{{{4,4:F2}\\times{5,4:F1}H\\times{6,4}\\times{7,4}}}){8,6:F1}-{9,4}={10,6:F1}$\\\\[9pt]",
                              CMAX2, ALPHA2, FY, AS, ALPHA1, FCD0, B, H, ES22, IH - IA, (double)ES);
                         swstex.WriteLine("$C=\\frac{1}{\\alpha_1f_{c0}b}(\\frac{\\beta_1}{\\xi_b-\\beta_1}f_yA_se+f'_yA'_se')$\\\\[9pt]");
 
-                        CC = (CMAX1 * FY * AS * ES22 / (CMAX2 - ALPHA2) + FY * ASB * ESED) / (ALPHA1 * FCD0 * B);
+                        CC = (ALPHA2 * FY * AS * ES22 / (CMAX2 - ALPHA2) + FY * ASB * ESED) / (ALPHA1 * FCD0 * B);
 
                         swstex.WriteLine("\\indent$=\\frac{{{0,4:F0} }}{{{1,4:F2}\\times{2,4:F1}\\times{3,4}}}(\\frac{{{4,4:F2} }}{{{5,5:F3}-{6,4:F2} }}{7,9:F1}\\times{8,6:F1}+{9,9:F1}\\times{10,6:F1})={11,9:F0}$\\\\[9pt]",
-                             FY, ALPHA1, FCD0, B, ALPHA2, CMAX2, CMAX1, AS, ES22, ASB, ESED, (double)CC);
+                             FY, ALPHA1, FCD0, B, ALPHA2, CMAX2, ALPHA2, AS, ES22, ASB, ESED, (double)CC);
 
                         // The equation here is 0.5x² + Bx + C = 0, so the quadratic formula
                         // divides by 2A = 1 and the discriminant is B² − 2C. There is no guard for
