@@ -79,6 +79,13 @@ internal class Bmmu0b
                     WStreamWriterLL.WriteLine(" x={0,6:F1} mm; ξ={1,5:F3}", RAF, RAF / W);
                     XX = string.Format("x={0,6:F1} mm; ξ={1,5:F3}", RAF, RAF / W);
                 }
+                else
+                {
+                    RAF = CKB * W;
+                    WStreamWriterLL2.WriteLine("$x>\\xi_bh_0={0,5:F3}\\times{1,7:F1}={2,6:F1}mm$,\\ 取$x=\\xi_bh_0={2,6:F1}mm$\\\\[9pt]", CKB, W, RAF);
+                    WStreamWriterLL.WriteLine(" x>ξb×h0={0,5:F3}×{1,7:F1}={2,6:F1}mm,取x={2,6:F1}mm", CKB, W, RAF);
+                    XX = string.Format("x={0,6:F1} mm; ξ={1,5:F3}", RAF, RAF / W);
+                }
                 WStreamWriterLL.WriteLine(" Mu0=Fcd1×B1×x(h0-x/2)+Fsd1×A'sd1×(h0-a')");
                 // No format arguments are passed, so this string is written as is and its braces
                 // stay single. Adding an argument would require doubling them as in the other
@@ -115,10 +122,10 @@ internal class Bmmu0b
                 
                 if (X >= 2 * IAB)
                 {
-                    WStreamWriterLL2.WriteLine("$M_{u0}=f_{cc}b'_fx(h_0-0.5x)$\\\\[9pt]");
-                    XM = FC0 * IBF * X * (W - 0.5 * X);
-                    WStreamWriterLL.WriteLine(" Mu0=Fc×b'f×x(h0-0.5x)={0,4:F1}×{1,5}×{2,6:F2}×({3,7:F1}-0.5×{4,6:F2})={5,8:F2}kN-m", FC0, IBF, X, W, X, XM / 1000000.0);
-                    WStreamWriterLL2.WriteLine(@"\indent$={0,4:F1}\times{1,5}\times{2,6:F2}\times({3,7:F1}-0.5\times{4,6:F2})={5,8:F2}kN\bullet m$\\[9pt]", FC0, IBF, X, W, X, XM / 1000000.0);
+                    WStreamWriterLL2.WriteLine("$M_{u0}=f_{cc}b'_fx(h_0-0.5x)+f'_{sd1}A'_{sd1}(h_0-a')$\\\\[9pt]");
+                    XM = FC0 * IBF * X * (W - 0.5 * X) + FY * ASB * (W - IAB);
+                    WStreamWriterLL.WriteLine(" Mu0=Fc×b'f×x(h0-0.5x)+Fsd1×A'sd1×(h0-a')={0,4:F1}×{1,5}×{2,6:F2}×({3,7:F1}-0.5×{4,6:F2})+{5,5:F0}×{6,6:F1}×({7,7:F1}-{8,3})={9,8:F2}kN-m", FC0, IBF, X, W, X, FY, ASB, W, IAB, XM / 1000000.0);
+                    WStreamWriterLL2.WriteLine(@"\indent$={0,4:F1}\times{1,5}\times{2,6:F2}\times({3,7:F1}-0.5\times{4,6:F2})+{5,5:F0}\times{6,6:F1}\times({7,7:F1}-{8,3})={9,8:F2}kN\bullet m$\\[9pt]", FC0, IBF, X, W, X, FY, ASB, W, IAB, XM / 1000000.0);
 
                 }
                 else

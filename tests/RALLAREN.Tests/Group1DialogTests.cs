@@ -90,6 +90,21 @@ public class Group1DialogTests
         Assert.InRange(Mm(line, "^x="), Mm(brief, "x>ξb×h00=.*=") - 0.06, Mm(brief, "x>ξb×h00=.*=") + 0.06);
     }
 
+    /// <summary>The old beam's Mu0 (its first value in kN) from the brief of a 101 calculation.</summary>
+    private static double OldMu0(params (string, string)[] inputs) => double.Parse(System.Text.RegularExpressions.Regex.Match(
+        Calculate<RALLAREN101>(101, T101, "受拉区增大梁复核", inputs).brief, @"Mu0=(?:.*=)?\s*([-0-9.]+)\s*kN").Groups[1].Value);
+
+    /// <summary>Past ξb·h0 the old rectangular beam's x is capped, so more bars add no moment.</summary>
+    [Fact]
+    public void OverReinforcedOldBeamMomentStopsAtTheLimitDepth() =>
+        Assert.Equal(OldMu0(("textBox14", "6000")), OldMu0(("textBox14", "8000")));
+
+    /// <summary>x in the flange comes from As − A's, so A's counts in Mu0 and more of it raises Mu0.</summary>
+    [Fact]
+    public void OldFlangedBeamMomentCountsTheCompressionBars() =>
+        Assert.True(OldMu0(("textBox6", "600"), ("textBox7", "120"), ("textBox14", "3000"), ("textBox17", "603"))
+            > OldMu0(("textBox6", "600"), ("textBox7", "120"), ("textBox14", "3000"), ("textBox17", "402")));
+
     /// <summary>A rectangular beam: the new concrete counts through f_cc, as the report prints.</summary>
     [Fact]
     public void CompressionSideEnlargementCountsTheNewConcrete() =>
