@@ -314,9 +314,8 @@ namespace RalreLor
                 }
                 else
                 { if (XD <= XDB1) { filestream1.WriteLine("$x\\leq\\xi_bh_0={0,5:F3}\\times{1,4}mm={2,6:F1}mm$\\\\[9pt]", FK1, IH - IA, XDB1); filestream2.WriteLine("  x={0,6:F1} mm; ξ={1,5:F3}", XD, XD / H0); FBFM = string.Format("x={0,6:F1} mm; ξ={1,5:F3}", XD, XD / H0); }//'满足适筋条件
-                    else { filestream1.WriteLine("$x\\leq\\xi_bh_0={0,5:F3}\\times{1,4}mm={2,6:F1}mm$\\\\[9pt]", FK1, IH - IA, XDB1); XD = XDB1; filestream2.WriteLine("  x={0,6:F1} mm; ξ={1,5:F3}", XD, XD / H0); FBFM = string.Format("x={0,6:F1} mm; ξ={1,5:F3}", XD, XD / H0); }
-                    // x has already been capped at XDB1 above. This rectangular path leaves KCHAO
-                    // at 0 even when that cap applies; only the flanged path sets it to 1.
+                    else { KCHAO = 1; filestream1.WriteLine("$x>\\xi_bh_0={0,5:F3}\\times{1,4}mm={2,6:F1}mm$,\\ 取$x=\\xi_bh_0={3,6:F1}mm$\\\\[9pt]", FK1, IH - IA, XDB1, XDB1); XD = XDB1; filestream2.WriteLine("  x={0,6:F1} mm; ξ={1,5:F3}", XD, XD / H0); FBFM = string.Format("x={0,6:F1} mm; ξ={1,5:F3}", XD, XD / H0); }
+                    // x has already been capped at XDB1 above, and KCHAO = 1 marks that cap.
                     filestream1.WriteLine("按照《建筑抗震鉴定标准》GB50023-2009式(E.0.2-1)\\\\[9pt]");
                     filestream2.WriteLine(" Mu=α1×Fc×b×x×(h0-x/2)+Fy×A's×(h0 - a')");
                     filestream1.WriteLine("$M_{u0}=\\alpha_{10}f_{cm}bx(h_0-0.5x)+f'_yA'_s(h_0-a')$\\\\[9pt]");
