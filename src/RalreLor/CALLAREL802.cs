@@ -142,7 +142,7 @@ namespace RalreLor
 
 
             string tt = StaticParameter.PATHL + "CALLAREL " + StaticParameter.KEYID.ToString() + ".txt";
-            if (File.Exists(tt))
+            if (File.Exists(tt) && File.ReadAllText(tt).Length > 0)
             {
                 s = File.ReadAllText(tt);
             }
