@@ -121,7 +121,7 @@ namespace RalreLor
 
             // 读取上次的输入数据
             var str = StaticParameter.PATHL + "CALLAREL " + StaticParameter.KEYID + ".txt";
-            if (File.Exists(str))
+            if (File.Exists(str) && File.ReadAllText(str).Length > 0)
             {
                 content = File.ReadAllText(str);
             }
