@@ -395,7 +395,7 @@ namespace RalreLor
             string path;
             // There is one saved input file per KEYID under PATHL, written by button1_Click.
             path = StaticParameter.PATHL + "CALLAREL " + StaticParameter.KEYID + ".txt";
-            if (File.Exists(path))
+            if (File.Exists(path) && File.ReadAllText(path).Length > 0)
             {
                 s = File.ReadAllText(path);
             }
