@@ -189,7 +189,7 @@ public class CALLAREL507 : Form
 
         string PILT;
         PILT = StaticParameter.PATHL + "CALLAREL " + StaticParameter.KEYID.ToString() + ".txt";
-        if (File.Exists(PILT)) //判断文件是否存在
+        if (File.Exists(PILT) && File.ReadAllText(PILT).Length > 0) //判断文件是否存在
         {
             SD = File.ReadAllText(PILT);
             if (SD.Length > 0) //判断空不
