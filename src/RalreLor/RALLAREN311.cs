@@ -212,7 +212,7 @@ namespace RalreLor
             ConvertToWord.Enabled = false; // 将 输出转为WORD 按钮设为不可用
             comboBox10.Visible = false;
             label38.Visible = false;
-            if (System.IO.File.Exists(lastinput_filename))
+            if (System.IO.File.Exists(lastinput_filename) && System.IO.File.ReadAllText(lastinput_filename).Length > 0)
             {
                 stringJH = System.IO.File.ReadAllText(lastinput_filename);
                 if (stringJH.Length > 0)
