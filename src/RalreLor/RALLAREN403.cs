@@ -160,7 +160,7 @@ public class RALLAREN403 : Form
         this.label38.Visible = false;
         // On startup the newest entry, key "0", is loaded. Without a history file the combos
         // default to 235 MPa and γ0 = 0.9.
-        if (File.Exists(lastinput_filename))
+        if (File.Exists(lastinput_filename) && File.ReadAllText(lastinput_filename).Length > 0)
         {
             using var reader = File.OpenText(lastinput_filename);
             var table = Tommy.TOML.Parse(reader);
