@@ -235,7 +235,7 @@ namespace RalreLor
             this.comboBox10.Visible = false;
 
             //第一次打开软件时，可能没有输入记忆文档，使用默认值。
-            if (File.Exists(lastinput_filename))
+            if (File.Exists(lastinput_filename) && File.ReadAllText(lastinput_filename).Length > 0)
             {
                 // Entry "0" is always the most recent calculation, because each save renumbers
                 // older entries upward.
