@@ -450,7 +450,7 @@ public class CALLAREL507 : Form
         SW2.Close();
 
         FileStream F2;
-        F2 = new FileStream("text8.tex", FileMode.Open);
+        F2 = new FileStream("text8.tex", FileMode.Open, FileAccess.Read);
         StreamReader SR2;
         SR2 = new StreamReader(F2);
         string tempString =SR2.ReadToEnd();
