@@ -411,7 +411,7 @@ namespace RalreLor
             pictureBox1.Image = bitmapm1;
             myimagew1.Dispose();
 
-            FileStream fsSourceb58w1 = new("text8.tex", FileMode.Open);
+            FileStream fsSourceb58w1 = new("text8.tex", FileMode.Open, FileAccess.Read);
             StreamReader msg1 = new(fsSourceb58w1);
             string msgg1 = msg1.ReadToEnd();
             System.IO.File.Copy("text8.tex", StaticParameter.PATHL + "粘纤维提高柱延性.OUT", true);
