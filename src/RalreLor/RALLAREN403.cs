@@ -300,7 +300,7 @@ public class RALLAREN403 : Form
         pictureBox1.Image = bmp;
         image.Dispose();
         // text8.tex is shown in the report box and copied to PATHL as 转向块承载力复核.OUT.
-        var fs = new FileStream("text8.tex", FileMode.Open);
+        var fs = new FileStream("text8.tex", FileMode.Open, FileAccess.Read);
         var sr = new StreamReader(fs);
         var str = sr.ReadToEnd();
         File.Copy("text8.tex", StaticParameter.PATHL + "转向块承载力复核.OUT", true);
