@@ -269,9 +269,8 @@ namespace RalreLor
                             sw16.WriteLine(@"顶升法,\ 取$l=l_0={0,5}mm$,\ 长细比$\lambda=l/i=\frac{{{1,5}}}{{2\times{2,6:F0} }}={3,5:F1}$\\[9pt]",
                                 LH0, LH0, SXCD, A01);
                         }
-                        // Normalised slenderness λn = λ/π·√(215/Ea). It always uses 215 regardless
-                        // of IQH.
-                        EPS = A01 * Math.Sqrt(215.0 / DSY2) / 3.1416;
+                        // Normalised slenderness λn = λ/π·√(f'py/Ea), with the chosen grade's f'py.
+                        EPS = A01 * Math.Sqrt(FAY / DSY2) / 3.1416;
                         // Closed-form stability coefficient with α1=0.65, α2=0.965 and α3=0.3. The
                         // split at λn=0.215 keeps the two formulas continuous.
                         if (EPS <= 0.215)
