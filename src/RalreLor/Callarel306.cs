@@ -249,9 +249,9 @@ namespace RalreLor
 						x=LH0/(2.0*i12);
 						W9.WriteLine("顶升法,\\ 取$l=l_0={0,5}mm$,\\ 长细比$\\lambda=l/i=\\frac{{{1,5}}}{{2\\times{2,6:F0} }}={3,5:F1}$\\\\[9pt]",LH0,LH0,i12,x);
 					}
-					// The normalised slenderness uses a fixed 215 N/mm² and π≈3.1416. λ=50 gives
-					// 50·√(215/206000)/3.1416 ≈ 0.514.
-					IZB=x*Math.Sqrt(215.0/EA)/3.1416;
+					// The normalised slenderness uses the chosen grade's f'py and π≈3.1416. λ=50 with
+					// Q235 gives 50·√(215/206000)/3.1416 ≈ 0.514.
+					IZB=x*Math.Sqrt(fp/EA)/3.1416;
 					// This is piecewise at 0.215. For the 0.514 above, the second formula gives φ
 					// ≈ 0.866.
 					if(IZB <= 0.215)				//用公式
@@ -259,10 +259,10 @@ namespace RalreLor
 					else yb=(0.965+0.300*IZB+IZB*IZB-Math.Sqrt(Math.Pow((0.965+0.3*IZB+IZB*IZB), 2.0)-4.0*IZB*IZB))/(2.0*IZB*IZB);
 					W9.WriteLine("查钢结构设计标准GB50017-2003表C-2得$\\varphi_1={0,5:F3}$\\\\[9pt]",yb);	
 					
-					// The cap uses 215, not fp from IQH. With φ=0.866 it is 0.866·0.75·215 ≈ 139.6
+					// The cap uses fp from IQH. With φ=0.866 and Q235 it is 0.866·0.75·215 ≈ 139.6
 					// N/mm².
-					ISGM=yb*0.75*215.0;
-					W9.WriteLine("$\\sigma'_{{con}}=\\varphi_1\\beta_3f'_{{py}}={0,5:F3}\\times0.75\\times215={1,5:F1}N/mm^2$\\\\[9pt]",yb,ISGM);
+					ISGM=yb*0.75*fp;
+					W9.WriteLine("$\\sigma'_{{con}}=\\varphi_1\\beta_3f'_{{py}}={0,5:F3}\\times0.75\\times{1,4:F0}={2,5:F1}N/mm^2$\\\\[9pt]",yb,fp,ISGM);
 					if(ISGMP<=ISGM)
 					{
 						W9.WriteLine("$\\sigma'_p\\leq \\sigma'_{con}$,\\ 符合要求。\\\\[9pt]");					
