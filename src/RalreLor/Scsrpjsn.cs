@@ -95,7 +95,7 @@ namespace RalreLor{
                 swFromFil.WriteLine(" Fcc>1.2Fc1, 取Fcc=1.2f_{{c1}}={0,5:f2}N/mm^2", FFCC);
             }
             sw8To9.WriteLine("\\hspace{3.5em}新旧混凝土组合截面的轴心抗压强度\\\\");
-            sw8To9.WriteLine("\\hspace{{3.5em}}$f_{{cc}}=0.5(f_{{c0}}+0.9f_{{c2}})={0,5:f2}N/mm^2\\leq 1.2f_{{c0}}$\\\\", FFCC);
+            sw8To9.WriteLine("\\hspace{{3.5em}}$f_{{cc}}=0.5(f_{{c0}}+0.9f_{{c2}})={0,5:f2}N/mm^2$,\\ 取$f_{{cc}}={1,5:f2}N/mm^2\\leq 1.2f_{{c0}}$\\\\", 0.5 * (Fc0 + 0.9 * Fcc), FFCC);
             sw8To9.WriteLine("六、计算\\\\");
 
             double AC1 = 0.002 * IB2 * IH2;
