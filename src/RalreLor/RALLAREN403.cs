@@ -449,7 +449,14 @@ public class RALLAREN403 : Form
             string line_read = System.Text.Encoding.Default.GetString(bytes);
             // A saved file holds the LaTeX report, then "\end{document}" (14 characters), then the
             // TOML input block. Only the part after the marker is kept and parsed.
-            var returnStr = line_read.Substring(0, line_read.IndexOf("\\end{document}"));
+            var endIndex = line_read.IndexOf("\\end{document}");
+            if (endIndex < 0)
+            {
+                MessageBox.Show(string.Format("只有SDBnet6 1.0.3.0版及之后版本计算的文件可以将输入数据返回窗口"),
+                    "文件错误");
+                return;
+            }
+            var returnStr = line_read.Substring(0, endIndex);
             var result_output = line_read.Substring(returnStr.Length + 14);
             File.WriteAllText("InputTemp.tex", result_output, System.Text.Encoding.UTF8);
             try

@@ -133,8 +133,11 @@ public class MainWindowTests
             Assert.Equal("转向块".Length, selected);
 
             var reloaded = "";
+            File.WriteAllText(Ui.Project + "other.tex", "no end marker");
             Ui.When<RALLAREN403>(form =>
             {
+                Ui.AnswerFileDialog(Ui.Project + "other.tex");
+                Ui.Click(form, "button3");
                 Ui.AnswerFileDialog(Ui.Project + "ZX1b403.tex");
                 Ui.Click(form, "button3");
                 reloaded = Ui.Get<TextBox>(form, "textBox4").Text;
@@ -142,6 +145,7 @@ public class MainWindowTests
             });
             Item(main, "ID_4031").PerformClick();
             Assert.Equal("640", reloaded);
+            Assert.Contains(Ui.Messages, m => m.StartsWith("文件错误"));
         });
     }
 
