@@ -616,9 +616,15 @@ namespace RalreLor
                 bytes2 = Encoding.Convert(fromEncoding, toEncoding, bytes2);
                 string result2 = Encoding.Default.GetString(bytes2);
                 // 14 is the length of "\end{document}" (1 + 3 + 1 + 8 + 1 characters). Only the
-                // TOML written after the marker is kept. Without the marker, IndexOf returns -1
-                // and Substring throws before the try below is reached.
-                string stringZJ = result2.Substring(0, result2.IndexOf("\\end{document}"));
+                // TOML written after the marker is kept. Without the marker, the load stops with
+                // the file error message.
+                int endIndex = result2.IndexOf("\\end{document}");
+                if (endIndex < 0)
+                {
+                    MessageBox.Show("只有SDBnet6 1.0.3.0版及之后版本计算的文件可以将输入数据返回窗口", "文件错误");
+                    return;
+                }
+                string stringZJ = result2.Substring(0, endIndex);
                 string stringJH = result2.Substring(stringZJ.Length + 14);
                 System.IO.File.WriteAllText("InputTemp.tex", stringJH, Encoding.UTF8);
 
