@@ -221,7 +221,8 @@ public class RALLAREN403 : Form
 
         StaticParameter.NMGA = p;
         // K counts failed checks. Any failure sends the form to ERRDEALW instead of the
-        // calculation. The steps after the if/else still run either way.
+        // calculation. The steps after the if/else run up to the brief; the report and the
+        // input history are saved only when every check passed.
         if (num8 < 20)
         {
             MessageBox.Show("矩形输入的 d1 不能小于允许值 20 mm！", "错误！");
@@ -308,6 +309,10 @@ public class RALLAREN403 : Form
         fs.Close();
         pictureBox1.Image = bmp;
         image.Dispose();
+        if (K > 0)
+        {
+            return;
+        }
         // save the result
         if (File.Exists(StaticParameter.PATHL + p))
         {
