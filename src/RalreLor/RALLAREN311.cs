@@ -361,8 +361,8 @@ namespace RalreLor
             pictureBox1.Image = null;
             // The section figure is redrawn even when the inputs fail validation.
             Scschara.FIGSTRIP(b, h, NB, NH);
-            // On error, only the error output is produced and the calculation is skipped. The
-            // input is still saved below.
+            // On error, only the error output is produced; the calculation and the saving below
+            // are skipped.
             if (error > 0)
             {
                 Rallaren0.ERRDEALW(KEYID);//只输出错误的文件
@@ -418,6 +418,10 @@ namespace RalreLor
             textBox3.Text = msgg1;
             fsSourceb58w1.Close();
 
+            if (error > 0)
+            {
+                return;
+            }
             // 将本次输入保存为以构件名命名的文件
             if (File.Exists(StaticParameter.PATHL + NMGAFILE))
             {
