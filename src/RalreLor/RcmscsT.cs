@@ -172,7 +172,7 @@ namespace RalreLor {
 					if (KSBM == 0) {
 						SW.WriteLine("\\put({0,4},{1,4}){{\\line(1,0){{{2,3}}}}}", (x + s + 2), (as1 + im + in2 + 2), 22);
 						SW.WriteLine("\\put({0,4},{1,4}){{\\line(1,0){{{2,3}}}}}", (x + s + 2), (as1 + im - 2), 22);
-						SW.WriteLine("\\put({0,4},{1,4}){{\\line(0,-1){{{2,3}}}}}", (x - 2), (as1 + im - 2), (i - im - in2));
+						SW.WriteLine("\\put({0,4},{1,4}){{\\line(0,-1){{{2,3}}}}}", (x - 2), (as1 + im - 2), (im));
 					} else if (KSBM == 1) {
 						SW.WriteLine("\\put({0,4},{1,4}){{\\line(0,1){{{2,3}}}}}", (x + s + 2), (as1 + im - 2), (in2 + 4));
 					}
