@@ -229,6 +229,12 @@ namespace RalreLor
                         tp1.WriteLine(@"$x\leq \xi_bh_0={0,5:F3}\times{1,7:F1}={2,7:F2}mm$,\ 满足要求！\\[9pt]",
                                        uaa, af, uaa * af);
                     }
+                    else
+                    {
+                        tp1.WriteLine(@"$x> \xi_bh_0={0,5:F3}\times{1,6:F1}={2,7:F2}mm$,\ 不满足要求！\\[9pt]", uaa, af, uaa * af);
+                        tp2.WriteLine(" x>ξb×h0={0,5:F3}×{1,6:F1}={2,7:F2}mm, 不满足要求！", uaa, af, uaa * af);
+                        x = string.Format("x>ξb×h0={0,5:F3}×h0={1,7:F2}mm,不满足要求！", uaa, uaa * af);
+                    }
                     tp2.WriteLine(" x≤h'f2, 按照CJJ/T239-2016第5.2.3条计算");
                     tp1.WriteLine(@"$x\leq h'_{f2}$,\ 按照CJJ/T239-2016第5.2.3条计算\\[9pt]");
                     // With no original compression steel (under 0.1 mm²), its cover is set to
@@ -350,6 +356,12 @@ namespace RalreLor
                     {
                         tp1.WriteLine(@"$x\leq \xi_bh_0={0,5:F3}\times{1,7:F1}={2,7:F2}mm$,\ 满足要求！\\[9pt]",
                                 uaa, af, uaa * af);
+                    }
+                    else
+                    {
+                        tp1.WriteLine(@"$x> \xi_bh_0={0,5:F3}\times{1,6:F1}={2,7:F2}mm$,\ 不满足要求！\\[9pt]", uaa, af, uaa * af);
+                        tp2.WriteLine(" x>ξb×h0={0,5:F3}×{1,6:F1}={2,7:F2}mm, 不满足要求！", uaa, af, uaa * af);
+                        x = string.Format("x>ξb×h0={0,5:F3}×h0={1,7:F2}mm,不满足要求！", uaa, uaa * af);
                     }
                     tp1.WriteLine(@"\hspace{2em}4、计算截面受弯承载力$M_u$\\[7pt]");
                     tp1.WriteLine(@"$x>h'_{f2}$\\[9pt]");

@@ -110,6 +110,11 @@ public class Group1DialogTests
     public void CompressionSideEnlargementCountsTheNewConcrete() =>
         Assert.True(Rise<RALLAREN101>(102, T102, "受压区增大梁复核", "x=", ("comboBox2", "C25", "C50"), ("textBox14", "2281")) > 0);
 
+    /// <summary>A flanged beam whose x passes ξb·h0 fails the check, as a rectangular one does.</summary>
+    [Fact]
+    public void CompressionSideEnlargementFailsAnOverReinforcedFlangedBeam() =>
+        Assert.StartsWith("x>ξb×h0", Calculate<RALLAREN101>(102, T102, "受压区增大梁复核", ("textBox6", "600"), ("textBox7", "100"), ("textBox14", "12000")).line.Trim());
+
     [Fact]
     public void BothSidesEnlargementMomentGrowsWithTheAddedTensionBars() =>
         Assert.True(Rise<RALLAREN103>(103, T103, "拉压区增大梁复核", "x=", ("textBox15", "800", "1600")) > 0);
