@@ -211,7 +211,7 @@ internal class Scsb302
           streamWriter2.WriteLine("\\indent$={0,4:F2}\\times{1,4:F1}({2,4}-{3,4})\\times{4,3}\\times({5,4}-{6,3}/2)={7,12:F0}$\\\\[9pt]", (object) num4, (object) fcd, (object) IBF, (object) IB, (object) IHF, (object) num3, (object) IHF, (object) num19);
           streamWriter1.WriteLine(" 其中α1×Fc0×(b'f-b)×h'f×(hp-0.5h'f)");
           streamWriter1.WriteLine(" ={0,4:F2}×{1,4:F1}×({2,4}-{3,4})×{4,3}×({5,4}-{6,3}/2)={7,12:F0}", (object) num4, (object) fcd, (object) IBF, (object) IB, (object) IHF, (object) num3, (object) IHF, (object) num19);
-          double num20 = 1.0 - 2.0 * (XM2 * 1000000.0 - num4 * fcd * (double) (IBF - IB) * (double) IHF * (num3 - 0.5 * (double) IHF) - fsd2 * (double) ASB * (num3 - (double) IAB) + fsd2 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IB * num3 * num3);
+          double num20 = 1.0 - 2.0 * (XM2 * 1000000.0 - num4 * fcd * (double) (IBF - IB) * (double) IHF * (num3 - 0.5 * (double) IHF) - fsd1 * (double) ASB * (num3 - (double) IAB) + fsd1 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IB * num3 * num3);
           // When the radicand is zero or negative, x has no real root. The run stops here with a
           // message instead of taking the square root.
           if (num20 <= 0.0)
@@ -222,9 +222,9 @@ internal class Scsb302
             txt = string.Format("根号下小于0,不能求解！可能是作用弯矩太大。");
             goto label_49;
           }
-          num21 = num3 * (1.0 - Math.Sqrt(1.0 - 2.0 * (XM2 * 1000000.0 - num4 * fcd * (double) (IBF - IB) * (double) IHF * (num3 - 0.5 * (double) IHF) - fsd2 * (double) ASB * (num3 - (double) IAB) + fsd2 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IB * num3 * num3)));
+          num21 = num3 * (1.0 - Math.Sqrt(1.0 - 2.0 * (XM2 * 1000000.0 - num4 * fcd * (double) (IBF - IB) * (double) IHF * (num3 - 0.5 * (double) IHF) - fsd1 * (double) ASB * (num3 - (double) IAB) + fsd1 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IB * num3 * num3)));
           streamWriter2.WriteLine("$x={0,4}\\times[1-$\\\\[9pt]", (object) (IH + IAP));
-          streamWriter2.WriteLine("$\\sqrt{{1-\\frac{{2[{0,7:F2}\\times10^6-{1,12:F0}-{2,4:F0}\\times{3,7:F1}\\times({4,4}-{5,4})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,4})]}}{{{10,4:F2}\\times{11,4:F1}\\times{12,4}\\times{13,4}^2}}}}]$\\\\[9pt]", (object) XM2, (object) num19, (object) fsd2, (object) ASB, (object) (IH + IAP), (object) IAB, (object) fsd2, (object) AS, (object) (IH + IAP), (object) (IH - IA), (object) num4, (object) fcd, (object) IB, (object) (IH + IAP));
+          streamWriter2.WriteLine("$\\sqrt{{1-\\frac{{2[{0,7:F2}\\times10^6-{1,12:F0}-{2,4:F0}\\times{3,7:F1}\\times({4,4}-{5,4})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,4})]}}{{{10,4:F2}\\times{11,4:F1}\\times{12,4}\\times{13,4}^2}}}}]$\\\\[9pt]", (object) XM2, (object) num19, (object) fsd1, (object) ASB, (object) (IH + IAP), (object) IAB, (object) fsd1, (object) AS, (object) (IH + IAP), (object) (IH - IA), (object) num4, (object) fcd, (object) IB, (object) (IH + IAP));
           streamWriter2.WriteLine("\\end{small}");
           streamWriter2.WriteLine("$={0,7:F1}mm$\\\\[9pt]", (object) num21);
           streamWriter1.WriteLine(" x={0,7:F1}mm", (object) num21);
@@ -258,7 +258,7 @@ internal class Scsb302
         {
           streamWriter2.WriteLine("\\indent$={0,12:F2}kN\\bullet m\\ge M$属第1类T形梁\\\\[9pt]", (object) (num18 / 1000000.0));
           streamWriter2.WriteLine("$x=h_p[1-\\sqrt{1-\\frac{2[M-f'_{y0}A'_{s0}(h_p-a')+f_{y0}A_{s0}(h_p-h_0)]}{\\alpha_1f_{c0}b'_fh_p^2}}]$\\\\[9pt]");
-          double num22 = 1.0 - 2.0 * (XM2 * 1000000.0 - fsd2 * (double) ASB * (num3 - (double) IAB) + fsd2 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IBF * num3 * num3);
+          double num22 = 1.0 - 2.0 * (XM2 * 1000000.0 - fsd1 * (double) ASB * (num3 - (double) IAB) + fsd1 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IBF * num3 * num3);
           if (num22 <= 0.0)
           {
             streamWriter2.WriteLine("根号下小于0,不能求解！可能是作用弯矩太大。\\\\[9pt]");
@@ -268,7 +268,7 @@ internal class Scsb302
           }
           num21 = num3 * (1.0 - Math.Sqrt(num22));
           streamWriter2.WriteLine("$x={0,4}\\times[1-$\\\\[9pt]", (object) (IH + IAP));
-          streamWriter2.WriteLine("$\\sqrt{{1-\\frac{{2[{0,12:F2}\\times10^6-{1,4:F0}\\times{2,7:F1}\\times({3,4}-{4,4})+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,4})]}}{{{9,4:F2}\\times{10,4:F1}\\times{11,4}\\times{12,4}^2}}}}]$\\\\[9pt]", (object) XM2, (object) fsd2, (object) ASB, (object) (IH + IAP), (object) IAB, (object) fsd2, (object) AS, (object) (IH + IAP), (object) (IH - IA), (object) num4, (object) fcd, (object) IBF, (object) (IH + IAP));
+          streamWriter2.WriteLine("$\\sqrt{{1-\\frac{{2[{0,12:F2}\\times10^6-{1,4:F0}\\times{2,7:F1}\\times({3,4}-{4,4})+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,4})]}}{{{9,4:F2}\\times{10,4:F1}\\times{11,4}\\times{12,4}^2}}}}]$\\\\[9pt]", (object) XM2, (object) fsd1, (object) ASB, (object) (IH + IAP), (object) IAB, (object) fsd1, (object) AS, (object) (IH + IAP), (object) (IH - IA), (object) num4, (object) fcd, (object) IBF, (object) (IH + IAP));
           streamWriter2.WriteLine("$={0,7:F1}mm$\\\\[9pt]", (object) num21);
           if ((double) ASB > 0.01 && num21 < 2.0 * (double) IAB)
           {
