@@ -235,7 +235,7 @@ internal class Bmmu0
                         {
                             sw5.WriteLine(@"且$x<2a'_s=2\times{0,4}={1,4}mm$\\[9pt]", IAB, 2 * IAB);
                             XM = FY * AS * (X - IAB);
-                            sw5.WriteLine(@"$M_{u0}=f_y(h_0-a'_s)={0,4:F0}\times{1,7:F1}\times({2,4}-,{3,3})={4,12:F2}kN\bullet m$\\[9pt]", FY, AS, IH - IA, IAB, XM / 1000000);
+                            sw5.WriteLine(@"$M_{{u0}}=f_y(h_0-a'_s)={0,4:F0}\times{1,7:F1}\times({2,4}-,{3,3})={4,12:F2}kN\bullet m$\\[9pt]", FY, AS, IH - IA, IAB, XM / 1000000);
                             sw6.WriteLine(" Mu0=fy(h0-a')={0,4:F0}×{1,7:F1}×({2,4}-{3,3})={4,12:F2}kN·m", FY, AS, IH - IA, IAB, XM / 1000000);
                         }
                     }
@@ -466,7 +466,7 @@ internal class Bmmu0
                         {
                             sw5.WriteLine(@"且$x<2a'_s=2\times{0,4}={1,4}mm$\\[9pt]", IAB, 2 * IAB);
                             XM = FY * AS * (X - IAB);
-                            sw5.WriteLine(@"$M_{u0}=f_y(h_0-a'_s)={0,4:F0}\times{1,7:F1}\times({2,4}-,{3,3})={4,12:F2}kN\bullet m$\\[9pt]", FY, AS, IH - IA, IAB, XM / 1000000);
+                            sw5.WriteLine(@"$M_{{u0}}=f_y(h_0-a'_s)={0,4:F0}\times{1,7:F1}\times({2,4}-,{3,3})={4,12:F2}kN\bullet m$\\[9pt]", FY, AS, IH - IA, IAB, XM / 1000000);
                             sw6.WriteLine(" Mu0=fy(h0-a')={0,4:F0}×{1,7:F1}×({2,4}-{3,3})={4,12:F2}kN·m", FY, AS, IH - IA, IAB, XM / 1000000);
                         }
                     }

@@ -61,6 +61,8 @@ public class JointAndWireRopeDialogTests
             Scsb1102.SCSB1102(1102, "L1", 40, 40, 250, 600, 250, 0, 25, 335, 1650, 40, 4, 0, 0, 1256, 1000, 5.0);
             Assert.Equal("x=   80.0mm,Mu=  235.72kN·m", StaticParameter.TXT);
         });
+        // An original T-beam with h'f < x < 2a' reports its Mu0 without a format error.
+        Ui.Run(() => Scsb1101.SCSB1101(1101, "L1", 40, 40, 250, 600, 300, 30, 30, 335, 1650, 600, 0, 1256, 400, 250));
     }
 
     [Fact]
