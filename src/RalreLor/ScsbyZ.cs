@@ -119,7 +119,7 @@ namespace RalreLor
             streamWriter2.WriteLine(" 非抗震设计");
             streamWriter.WriteLine("\\end{tabbing}");
             streamWriter2.WriteLine(" b={0,5}mm, h1={1,5}mm, d={2,5}mm, a={3,3}mm, a'={4,3}mm", IB, IH1, IDH, IA, IAB);
-            streamWriter2.WriteLine(" 既有混凝土C{0,2},Fc0={1,5:F1},既有钢筋:As0={2,7:F1}mm^2; A's0={3,7:F1}mm^2", IC0, FC, AS0, ASB);
+            streamWriter2.WriteLine(" 既有混凝土C{0,2},Fc0={1,5:F1},既有钢筋:As0={2,7:F1}mm^2; A's0={3,7:F1}mm^2", IC0, FC0, AS0, ASB);
             streamWriter.WriteLine("五、计算系数\\\\");
             streamWriter.WriteLine("\\hspace{{2em}}1、原钢筋抗拉、抗压强度$f_{{y0}}=f'_{{y0}}={0,4:F0}N/mm^2$\\\\", fz);
             streamWriter.WriteLine("\\hspace{{3.5em}}加固钢筋抗拉、抗压强度$f_y=f'_y={0,4:F0}N/mm^2$\\\\", fy);
@@ -283,7 +283,7 @@ namespace RalreLor
                 // num4 from DEFVSCALE.
                 double num5 = Beta_c * FC0 * bx * AH1;
                 double num6 = num4 * num5;
-                streamWriter.WriteLine("$[V]={0,4:F2}\\beta_cf_cbh_0={1,4:F2}\\times{2,4:F2}\\times{3,4:F1}\\times{4,4}\\times{5,4}={6,12:F2}kN$\\\\[9pt]", num4, num4, Beta_c, FC, IB, h - IA, num6 / 1000.0);
+                streamWriter.WriteLine("$[V]={0,4:F2}\\beta_cf_cbh_0={1,4:F2}\\times{2,4:F2}\\times{3,4:F1}\\times{4,4}\\times{5,4}={6,12:F2}kN$\\\\[9pt]", num4, num4, Beta_c, FC0, IB, h - IA, num6 / 1000.0);
                 streamWriter.WriteLine("由GB50010-2010式(H.0.4-1)\\\\[9pt]");
                 streamWriter.WriteLine("$V=1.2f_{t0}bh_0+0.85f_{yv}\\frac{A_{sv}}{s}h_0$\\\\[9pt]");
                 s = Rcmjpj1.FASGJ(JG);
