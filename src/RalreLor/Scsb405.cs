@@ -163,6 +163,13 @@ public static void CALLAREL0405 (int KEYID, string NMGJ, int IB, int IH, int IBF
         // X1 is the positive root of x² + 2·A1·x − B1 = 0. At that depth the first moments of the
         // concrete and of the αEs-weighted bars balance.
         X1 = Math.Sqrt(ALF21*ALF21+ALF22) - ALF21;
+        // An x1 within the flange makes the cracked section a rectangle b'f wide.
+        if (IBF > IB && X1 <= IHF) {
+            fs.WriteLine(@"$x_1={0,8:F2}mm\leq h'_f$,\ 按$b'_f$宽矩形截面重算$A_1$,\ $B_1$" + @"\\[9pt]", X1);
+            ALF21 = ALFESC*(AS + ASB)/IBF;
+            ALF22 = 2*ALFESC*(AS*REA + ASB*IAB)/IBF;
+            X1 = Math.Sqrt(ALF21*ALF21+ALF22) - ALF21;
+        }
         fs.WriteLine(@"$x_1=\sqrt{{{0,7:F2}^2+{1,12:F2} }}-{2,7:F2}={3,8:F2}mm$" + 
         @"\\[9pt]", ALF21, ALF22, ALF21, X1);
         fs2.WriteLine(" x1=√{{(A_1)^2+B_1}}-A_1={0,8:F2}mm", X1);
@@ -181,11 +188,11 @@ public static void CALLAREL0405 (int KEYID, string NMGJ, int IB, int IH, int IBF
                 @"+\alpha_{Es}A_{s1}(h_{01}-x_1)^2+\alpha_{Es}A'_{s1}(x_1-a'_{s1})^2$" + 
             @"\\[9pt]");
             ICR1 = IBF*X1*X1*X1/3 - 
-                                    (IBF - IB)*Math.Pow(X1-IHF,3)/3 +  
+                                    (IBF - IB)*Math.Pow(Math.Max(X1-IHF,0),3)/3 +  
                                     ALFESC*AS*Math.Pow(REA-X1,2) + 
                                     ALFESC*ASB*Math.Pow(X1-IAB,2);
             fs.WriteLine(@"$={0,5}\times{1,7:F2}^3/3-({2,5}-{3,4})\times({4,7:F1}-{5,4})^3/3$"+@"\\[9pt]", 
-            IBF, X1, IBF, IB, X1, IHF);
+            IBF, X1, IBF, IB, Math.Max(X1, IHF), IHF);
             fs.WriteLine(@"$+{0,7:F2}\times{1,8:F1}\times({2,7:F1}-{3,7:F2})^2"+ 
             @"+{4,7:F2}\times{5,8:F1}\times({6,7:F2}-{7,3})^2$"+@"\\[9pt]", 
             ALFESC, AS, REA, X1, ALFESC, ASB, X1, IAB);
