@@ -55,7 +55,8 @@ internal class Cpjfh
             ADD.WriteLine("设$\\alpha=0.625$则$N_k=\\alpha\\alpha_{{11}}f_{{c1}}A_1(1-{{sin2\\pi\\alpha}}/{{2\\pi\\alpha}})+(3\\alpha-1.25)f_{{y1}}A_{{s1}}={0,9:F2}kN\\geq N$\\\\[9pt]", ON / 1000.0);
             OR = ON;
             // Capacity never decreases as α grows, so ON ≥ ZLQ puts α in [0.1, 0.625], and
-            // otherwise in [0.625, 1].
+            // otherwise in [0.625, 1]. A load below the capacity at 0.1 ends the search once the
+            // upper bound can no longer come down.
             if (ON >= ZLQ)
             {
                 while (System.Math.Abs(OR - ZLQ) > 200.0)
@@ -70,6 +71,10 @@ internal class Cpjfh
                     {
                         M = E;
                         E = 0.5 * (I + M);
+                        if (E == M)
+                        {
+                            break;
+                        }
                         OR = CALZLK(E, A, X);
                     }
                 }

@@ -74,6 +74,7 @@ public class HiddenGroup5DialogTests
         Assert.NotEqual(moments[0], moments[1]);
         // A load below the resistance at α = 0.1 (N = 1 kN, As = 1 mm²) ends the search for α.
         Ui.Run(() => Assert.True(Task.Run(() => Scsxwc1.RCCPJFHX(40, 500, 0, 14.3, 300, 1, 1, out _)).Wait(30000)));
+        Ui.Run(() => Assert.True(Task.Run(() => Cpjfh.RCCPJFH(40, 500, 0, 14.3, 300, 1, 1, out _)).Wait(30000)));
         Ui.Run(() => Refuses<CALLAREL514>(514, "小偏压圆柱粘纤维.OUT", ("textBox2", "40")));
     }
 
