@@ -336,16 +336,26 @@ namespace RalreLor
                 filestream1.WriteLine("按照《建筑抗震鉴定标准》GB50023-2009式(E.0.2-2)\\\\[9pt]");
                 XD = (FY * (AS - ASB)) / (A * FC * IBF);
                 filestream1.WriteLine("$x=\\frac{{f_y(A_s-A'_s)}}{{\\alpha_1f_{{c0}}b'_f}}=\\frac{{{0,4:F0}\\times({1,7:F1}-{2,7:F1})}}{{{3,4:F2}\\times{4,4:F1}\\times{5,4}}}={6,7:F2}mm$\\\\[9pt]", FY, AS, ASB, A, FC, IBF, XD);
-                // If x ≤ h'f, the section is treated as a rectangle b'f wide, and this path adds
-                // no compression-steel term. Example: fy 360, As 2000, fc 16.5 and b'f 600 give x
-                // = 720000 / 9900 ≈ 72.7 mm, inside a 100 mm flange.
+                // If x ≤ h'f, the section is treated as a rectangle b'f wide, and, as there, x < 2a'
+                // with compression steel takes moments about it. Example: fy 360, As 2000, fc 16.5
+                // and b'f 600 give x = 720000 / 9900 ≈ 72.7 mm, inside a 100 mm flange.
                 if (XD <= IHF)
                 {
                     filestream2.WriteLine(" x=fy(As-A's)/(α1f_{{cm0}}b'f)={0,7:F2}mm; 中和轴在翼缘内", XD);
-                    filestream1.WriteLine("$M_{u0}=\\alpha_1f_{c0}b'_fx(h_0-0.5x)$\\\\[9pt]");
-                    XM = A * FC * IBF * XD * (H0 - 0.5f * XD);
-                    filestream2.WriteLine(" Mu=α1×fc×b'f×x(h0-0.5x)={0,4:F2}×{1,4:F1}×{2,5}×{3,6:F2}×({4,4}-0.5×{5,6:F2})={6,8:F2}kN·m", A, FC, IBF, XD, IH - IA, XD, XM / 1.0E6);
-                    filestream1.WriteLine("\\indent$={0,4:F2}\\times{1,4:F1}\\times{2,5}\\times{3,6:F2}\\times({4,4}-0.5\\times{5,6:F2})={6,8:F2}kN\\bullet m$\\\\[9pt]", A, FC, IBF, XD, IH - IA, XD, XM / 1.0E6);
+                    if (ASB > 0.01 && XD < (2 * IAB))
+                    {
+                        filestream1.WriteLine("且$x<2a'_s=2\\times{0,4}={1,4}mm$\\\\[9pt]", IAB, 2 * IAB);
+                        XM = (FY * AS * (H0 - IAB));
+                        filestream2.WriteLine(" x<2a', Mu=Fy×As×(h0-a')={0,4:F0}×{1,7:F1}×({2,4}-{3,3})={4,8:F2}kN·m", FY, AS, IH - IA, IAB, XM / 1.0E6);
+                        filestream1.WriteLine("$M_{{u0}}=f_yA_s(h_0-a'_s)={0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})={4,7:F2}kN\\bullet m$\\\\[9pt]", FY, AS, IH - IA, IAB, XM / (1.0E6));
+                    }
+                    else
+                    {
+                        filestream1.WriteLine("$M_{u0}=\\alpha_1f_{c0}b'_fx(h_0-0.5x)+f'_yA'_s(h_0-a'_s)$\\\\[9pt]");
+                        XM = A * FC * IBF * XD * (H0 - 0.5f * XD) + FY * ASB * (H0 - IAB);
+                        filestream2.WriteLine(" Mu=α1×fc×b'f×x(h0-0.5x)+F'y×A's×(h0-a')={0,4:F2}×{1,4:F1}×{2,5}×{3,6:F2}×({4,4}-0.5×{5,6:F2})+{6,4:F0}×{7,7:F1}×({8,4}-{9,3})={10,8:F2}kN·m", A, FC, IBF, XD, IH - IA, XD, FY, ASB, IH - IA, IAB, XM / 1.0E6);
+                        filestream1.WriteLine("\\indent$={0,4:F2}\\times{1,4:F1}\\times{2,5}\\times{3,6:F2}\\times({4,4}-0.5\\times{5,6:F2})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,3})={10,8:F2}kN\\bullet m$\\\\[9pt]", A, FC, IBF, XD, IH - IA, XD, FY, ASB, IH - IA, IAB, XM / 1.0E6);
+                    }
                 }
                 else
                 {
@@ -573,10 +583,20 @@ namespace RalreLor
                 if (XD <= IHF)
                 {
                     filestream2.WriteLine(" x=fy(As-A's)/(α1f_{{cm0}}b'f)={0,7:F2}mm; 中和轴在翼缘内", XD);
-                    filestream1.WriteLine("$M_{u0}=\\alpha_1f_{c0}b'_fx(h_0-0.5x)$\\\\[9pt]");
-                    XM = A * FC * IBF * XD * (H0 - 0.5 * XD);
-                    filestream2.WriteLine(" Mu=α1×fc×b'f×x(h0-0.5x)={0,4:F2}×{1,4:F1}×{2,5}×{3,6:F2}×({4,4}-0.5×{5,6:F2})={6,8:F2}kN·m", A, FC, IBF, XD, IH - IA, XD, XM / 1.0E6);
-                    filestream1.WriteLine("\\indent$={0,4:F2}\\times{1,4:F1}\\times{2,5}\\times{3,6:F2}\\times({4,4}-0.5\\times{5,6:F2})={6,8:F2}kN\\bullet m$\\\\[9pt]", A, FC, IBF, XD, IH - IA, XD, XM / 1.0E6);
+                    if (ASB > 0.01 && XD < (2 * IAB))
+                    {
+                        filestream1.WriteLine("且$x<2a'_s=2\\times{0,4}={1,4}mm$\\\\[9pt]", IAB, 2 * IAB);
+                        XM = (FY * AS * (H0 - IAB));
+                        filestream2.WriteLine(" x<2a', Mu=Fy×As×(h0-a')={0,4:F0}×{1,7:F1}×({2,4}-{3,3})={4,8:F2}kN·m", FY, AS, IH - IA, IAB, XM / 1.0E6);
+                        filestream1.WriteLine("$M_{{u0}}=f_yA_s(h_0-a'_s)={0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})={4,7:F2}kN\\bullet m$\\\\[9pt]", FY, AS, IH - IA, IAB, XM / (1.0E6));
+                    }
+                    else
+                    {
+                        filestream1.WriteLine("$M_{u0}=\\alpha_1f_{c0}b'_fx(h_0-0.5x)+f'_yA'_s(h_0-a'_s)$\\\\[9pt]");
+                        XM = A * FC * IBF * XD * (H0 - 0.5 * XD) + FY * ASB * (H0 - IAB);
+                        filestream2.WriteLine(" Mu=α1×fc×b'f×x(h0-0.5x)+F'y×A's×(h0-a')={0,4:F2}×{1,4:F1}×{2,5}×{3,6:F2}×({4,4}-0.5×{5,6:F2})+{6,4:F0}×{7,7:F1}×({8,4}-{9,3})={10,8:F2}kN·m", A, FC, IBF, XD, IH - IA, XD, FY, ASB, IH - IA, IAB, XM / 1.0E6);
+                        filestream1.WriteLine("\\indent$={0,4:F2}\\times{1,4:F1}\\times{2,5}\\times{3,6:F2}\\times({4,4}-0.5\\times{5,6:F2})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,3})={10,8:F2}kN\\bullet m$\\\\[9pt]", A, FC, IBF, XD, IH - IA, XD, FY, ASB, IH - IA, IAB, XM / 1.0E6);
+                    }
                 }
                 else
                 {

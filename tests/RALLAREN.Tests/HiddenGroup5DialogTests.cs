@@ -141,6 +141,17 @@ public class HiddenGroup5DialogTests
         Ui.Run(() => Refuses<CALLAREL519>(519, "PFRP梁裂缝挠度.OUT", ("textBox18", "0")));
     }
 
+    /// <summary>A seismic T-beam with x in the flange: x comes from As − A's, so A's counts in Mu and more of it raises Mu.</summary>
+    [Fact]
+    public void SeismicFlangedBeam518CountsTheCompressionBars()
+    {
+        var mu = new List<double>();
+        foreach (var asb in new[] { "402", "603" })
+            Ui.Run(() => mu.Add(Number(Calculate<CALLAREL519>(518, "CALLAREL-518P-FRP预应力碳纤维板梁受弯加固设计", "PFRP梁正截面设计.OUT", ("comboBox5", "抗震"), ("comboBox6", "A类建筑"),
+                ("textBox8", "600"), ("textBox9", "100"), ("textBox10", "3000"), ("textBox11", asb)).brief, @"Mu=α1.*=\s*([0-9.]+)kN·m")));
+        Assert.True(mu[1] > mu[0]);
+    }
+
     private static string Eccentric(int keyid, string outName, string n, string m, string layers = "2")
     {
         var (line, brief) = Calculate<CALLAREL510>(keyid, "CALLAREL-" + keyid, outName, ("textBox15", n), ("textBox16", m), ("comboBox6", layers));
