@@ -428,8 +428,8 @@ namespace RalreLor
                     }
                     else
                     {
-                        // The flanged formula assumes x1 > h'f. If this does not hold it is only
-                        // reported, and x1 and Icr are still taken from this formula.
+                        // The flanged formula assumes x1 > h'f. If this does not hold, x1 is solved
+                        // again over the b'f-wide rectangle and Icr has no overhang term.
                         sw1.WriteLine("假设开裂截面受压区高度$x_1>h'_f$,\\ 由CJJ/T239-2016式(6.2.5)计算$x_1$如下：\\\\[9pt]");
                         sw1.WriteLine("$A_1=[\\alpha_{Es}A_s+(b'_f-b)h'_f]/b$\\\\[9pt]");
                         A = (E * AS + (IBF - IB) * IHF) / IB;
@@ -451,13 +451,19 @@ namespace RalreLor
                         {
                             sw3.WriteLine(" 不符合假定, x1≤h'f={0,4}mm", IHF);
                             sw1.WriteLine("不符合假定,\\ $x_1< h'_f={0,4}mm$\\\\[9pt]", IHF);
+                            sw1.WriteLine("按$b'_f$宽矩形截面重算：$A_1=\\alpha_{Es}A_s/b'_f$,\\ $B_1=2\\alpha_{Es}A_sh_0/b'_f$\\\\[9pt]");
+                            A = E * AS / IBF;
+                            B = 2.0 * E * AS * H0 / IBF;
+                            X1 = Math.Sqrt(A * A + B) - A;
+                            sw1.WriteLine("$x_1=\\sqrt{{A^2_1+B_1}}-A_1=\\sqrt{{{0,9:F1}^2+{1,12:F1} }}-{2,9:F1}={3,7:F1}mm$\\\\[9pt]", A, B, A, X1);
+                            sw3.WriteLine(" x1=√{{A1^2+B1}}-A1={0,8:F1}mm", X1);
                         }
 
                         sw1.WriteLine("开裂截面惯性矩\\\\[9pt]");
                         sw1.WriteLine("$I_{cr}=b'_fx^3_1/3-(b'_f-b)(x_1-h'_f)^3/3+\\alpha_{Es}A_s(h_0-x_1)^2$\\\\[9pt]");
-                        XICR1 = (IBF * System.Math.Pow(X1, 3)) / 3.0 - (IBF - IB) * System.Math.Pow(X1 - IHF, 3) / 3.0 + E * AS * System.Math.Pow((H0 - X1), 2);
+                        XICR1 = (IBF * System.Math.Pow(X1, 3)) / 3.0 - (IBF - IB) * System.Math.Pow(System.Math.Max(X1 - IHF, 0), 3) / 3.0 + E * AS * System.Math.Pow((H0 - X1), 2);
                         sw1.WriteLine("$={0,6}\\times{1,7:F1}^3/3-({2,6}-{3,4})({4,7:F1}-{5,4})^3/3+{6,7:F2}\\times{7,8:F1}\\times({8,7:F1}-{9,7:F1})^2$\\\\[9pt]"
-                            , IBF, X1, IBF, IB, X1, IHF, E, AS, H0, X1);
+                            , IBF, X1, IBF, IB, System.Math.Max(X1, IHF), IHF, E, AS, H0, X1);
                         sw1.WriteLine("$={0,9:F2}\\times10^9mm^4$\\\\[9pt]", (XICR1 / 1000000000));
                     }
 

@@ -75,6 +75,12 @@ public class Group3DialogTests
         Assert.Equal(122.1, Number(Computes<RALLAREN301>(301, "RALLAREN-301粘贴纤维复合布加固受弯构件正截面设计", "粘纤维布梁的设计",
             "textBox14", "450", "460", ("textBox6", "600"), ("textBox7", "60"))[0], "x"));
 
+    /// <summary>With x1 within the flange (b'f = 600, h'f = 150) the cracked section is the b'f-wide rectangle: ε1 gives Af 1602.6 mm², not 1601.6.</summary>
+    [Fact]
+    public void FlexuralDesignTakesACrackedFlangeAsARectangle() =>
+        Assert.Equal(1602.6, Number(Computes<RALLAREN301>(301, "RALLAREN-301粘贴纤维复合布加固受弯构件正截面设计", "粘纤维布梁的设计",
+            "textBox14", "800", "810", ("textBox6", "600"), ("textBox7", "150"))[0], "Af"));
+
     [Theory]
     [InlineData(302, "RALLAREN-302 粘贴纤维复合布加固受弯构件正截面复核", "粘纤维布梁的复核", "textBox15", "100", "200")]
     [InlineData(304, "RALLAREN-304 粘贴纤维复合板材加固受弯构件正截面复核", "粘纤维板梁的复核", "textBox15", "100", "200")]
