@@ -45,7 +45,7 @@ namespace CALLAREL {
 			{
 				aSw.WriteLine(@"$\sigma_{{st}}-\sigma_{{pc}}>0.75f_{{tk}}=0.75\times{0,5:F2}={1,9:F2}MPa$\\[9pt]", FTK, Math.Round(0.75 * FTK, 2));
 				aSw.WriteLine("结构自重作用下梁跨中弯矩：\\\\[9pt]");
-				RMS = XMG + (double)(0.4 * XML);
+				RMS = XMG + 0.4 * XML;
 				aSw.WriteLine(@"$M_s=M_G={0,12:F2}kN\bullet m$\\[9pt]", XMG);
 				aSw.WriteLine("结构自重作用下跨中梁底拉应力：\\\\[9pt]");
 				// Stress under dead-load moment XMG alone, in the same units as SIGLT.

@@ -411,14 +411,14 @@ public class RALLAREN403 : Form
     {
         // The open/closed state is read from the button caption. Both captions here must stay in
         // step with the designer text.
-        if ((string)this.button2.Text == "打开简报")
+        if (this.button2.Text == "打开简报")
         {
             // The scaling is cast to int before multiplying. At 1.25 or 1.5 the form therefore
             // grows by 1 × 270 + 50 = 320; at 2.0 it grows by 590.
             this.Size = new Size(this.Size.Width, this.Size.Height + (int)Function2.GetWinScaling() * 270 + 50);
             this.button2.Text = "关闭简报";
         }
-        else if ((string)this.button2.Text == "关闭简报")
+        else if (this.button2.Text == "关闭简报")
         {
             this.Size = new Size(this.Size.Width, this.Size.Height - (int)Function2.GetWinScaling() * 270 - 50);
             this.button2.Text = "打开简报";

@@ -255,7 +255,7 @@ namespace RalreLor
 
             double AS;
 
-            AS = (double)(0.0);
+            AS = 0.0;
 
             if (System.Convert.ToInt32(IDH) == 6) {
                 AS = GJ[0];

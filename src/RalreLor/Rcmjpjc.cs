@@ -265,7 +265,7 @@ namespace RalreLor
             double arr, agv;
 
 
-            agv = (int)IDG * IDG * 3.1416 / 4.0;
+            agv = IDG * IDG * 3.1416 / 4.0;
             if (ACA <= 30.0)
             {
                 ACA = 30.0;
@@ -307,7 +307,7 @@ namespace RalreLor
             double arr, agv;
 
 
-            agv = (int)IDG * IDG * 3.1416 / 4.0;
+            agv = IDG * IDG * 3.1416 / 4.0;
             if (ACA <= 30.0)
             {
                 ACA = 30.0;

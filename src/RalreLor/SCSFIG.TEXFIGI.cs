@@ -68,19 +68,19 @@ namespace RalreLor
 
             // Twelve corners traced clockwise from the top-left of the top flange; index 0 is
             // unused.
-            X[1] = IBFAT - (int)(IBB / 2);
+            X[1] = IBFAT - IBB / 2;
             Y[1] = (int)(YP) + IHT;
-            X[2] = IBFAT + (int)(IBB / 2); Y[2] = Y[1];
+            X[2] = IBFAT + IBB / 2; Y[2] = Y[1];
             X[3] = X[2]; Y[3] = Y[1] - IHFAT;
-            X[4] = IBFAT + (int)(IBT / 2); Y[4] = Y[3];
-            X[5] = IBFAT + (int)(IBT / 2); Y[5] = (int)(YP) + IHFT;
-            X[6] = IBFAT + (int)(IBFT / 2); Y[6] = (int)(YP) + IHFT;
-            X[7] = IBFAT + (int)(IBFT / 2); Y[7] = (int)(YP);
-            X[8] = IBFAT - (int)(IBFT / 2); Y[8] = (int)(YP);
-            X[9] = IBFAT - (int)(IBFT / 2); Y[9] = Y[6];
-            X[10] = IBFAT - (int)(IBT / 2); Y[10] = Y[6];
-            X[11] = IBFAT - (int)(IBT / 2); Y[11] = Y[3];
-            X[12] = IBFAT - (int)(IBB / 2); Y[12] = Y[3];
+            X[4] = IBFAT + IBT / 2; Y[4] = Y[3];
+            X[5] = IBFAT + IBT / 2; Y[5] = (int)(YP) + IHFT;
+            X[6] = IBFAT + IBFT / 2; Y[6] = (int)(YP) + IHFT;
+            X[7] = IBFAT + IBFT / 2; Y[7] = (int)(YP);
+            X[8] = IBFAT - IBFT / 2; Y[8] = (int)(YP);
+            X[9] = IBFAT - IBFT / 2; Y[9] = Y[6];
+            X[10] = IBFAT - IBT / 2; Y[10] = Y[6];
+            X[11] = IBFAT - IBT / 2; Y[11] = Y[3];
+            X[12] = IBFAT - IBB / 2; Y[12] = Y[3];
             // Append mode, so each call adds after earlier content. On .NET 6 GB2312 needs a
             // code-pages encoding provider registered, or GetEncoding throws.
             System.IO.FileStream f = new System.IO.FileStream("temp9.tex", System.IO.FileMode.Append, System.IO.FileAccess.Write);
@@ -121,8 +121,8 @@ namespace RalreLor
                     sr.WriteLine("\\put({0,4},{1,4}){{\\line(1,0){{{2,3}}}}}", X[2], Y[2], ITT / 2);
                     sr.WriteLine("\\put({0,4},{1,4}){{\\line(1,0){{{2,3}}}}}", X[7], Y[7], ITT / 2);
                     sr.WriteLine("\\put({0,4},{1,4}){{\\line(0,1){{{2,3}}}}}", X[7] + ITT / 2, Y[7], Y[2] - Y[7]);
-                    sr.WriteLine("\\put({0,4},{1,4}){{\\line(-1,0){{{2,3}}}}}", X[1], Y[1], (int)(ITT / 2));
-                    sr.WriteLine("\\put({0,4},{1,4}){{\\line(-1,0){{{2,3}}}}}", X[8], Y[8], (int)(ITT / 2));
+                    sr.WriteLine("\\put({0,4},{1,4}){{\\line(-1,0){{{2,3}}}}}", X[1], Y[1], ITT / 2);
+                    sr.WriteLine("\\put({0,4},{1,4}){{\\line(-1,0){{{2,3}}}}}", X[8], Y[8], ITT / 2);
                     sr.WriteLine("\\put({0,4},{1,4}){{\\line(0,1){{{2,3}}}}}", X[8] - ITT / 2, Y[8], Y[2] - Y[7]);
                 }
             }
@@ -141,8 +141,8 @@ namespace RalreLor
                     sr.WriteLine("\\put({0,4},{1,4}){{\\line(1,0){{{2,3}}}}}", X[2], Y[2], ITT / 2);
                     sr.WriteLine("\\put({0,4},{1,4}){{\\line(1,0){{{2,3}}}}}", X[5], Y[5], ITT / 2);
                     sr.WriteLine("\\put({0,4},{1,4}){{\\line(0,1){{{2,3}}}}}", X[5] + ITT / 2, Y[5], Y[2] - Y[5]);
-                    sr.WriteLine("\\put({0,4},{1,4}){{\\line(-1,0){{{2,3}}}}}", X[1], Y[1], (int)(ITT / 2));
-                    sr.WriteLine("\\put({0,4},{1,4}){{\\line(-1,0){{{2,3}}}}}", X[10], Y[10], (int)(ITT / 2));
+                    sr.WriteLine("\\put({0,4},{1,4}){{\\line(-1,0){{{2,3}}}}}", X[1], Y[1], ITT / 2);
+                    sr.WriteLine("\\put({0,4},{1,4}){{\\line(-1,0){{{2,3}}}}}", X[10], Y[10], ITT / 2);
                     sr.WriteLine("\\put({0,4},{1,4}){{\\line(0,1){{{2,3}}}}}", X[10] - ITT / 2, Y[10], Y[2] - Y[10]);
                 }
             }

@@ -84,7 +84,7 @@ internal class Scsb302
     streamWriter2.WriteLine("\\>受压钢筋截面积：\\ $A'_s={0,7:F1}mm^2$\\\\", (object) ASB);
     streamWriter2.WriteLine("\\>受拉钢筋合力点至砼近边距离：\\ $a={0,3}mm$\\\\", (object) IA);
     // a' is listed only when compression steel is present.
-    if ((double) ASB > 0.1)
+    if (ASB > 0.1)
       streamWriter2.WriteLine("\\>受压钢筋合力点至砼近边距离：\\ $a'={0,3}mm$\\\\", (object) IAB);
     streamWriter2.WriteLine("\\>梁计算跨度：\\ $l_0={0,5}mm$\\\\", (object) LH0);
     streamWriter2.WriteLine("\\end{tabbing}");
@@ -119,9 +119,9 @@ internal class Scsb302
     // anything added to text8.tex or temp9.tex in between stays ahead of the text written below.
     // num10 > 0 marks the original beam as over-reinforced. num6 is its capacity Mu0 in N·mm.
     Bmmu0.BMMU0(IA, IAB, IB, IH, IBF, num1, IC0, IS0, out int _, out int num10, AS, ASB, fcd, out num6);
-    fileStream2 = (FileStream) File.Open("temp9.tex", FileMode.Append, FileAccess.Write);
+    fileStream2 = File.Open("temp9.tex", FileMode.Append, FileAccess.Write);
     streamWriter2 = new StreamWriter((Stream) fileStream2, System.Text.Encoding.GetEncoding("GB2312"));
-    fileStream1 = (FileStream) File.Open("text8.tex", FileMode.Append, FileAccess.Write);
+    fileStream1 = File.Open("text8.tex", FileMode.Append, FileAccess.Write);
     streamWriter1 = new StreamWriter((Stream) fileStream1);
     if (num10 > 0)
     {
@@ -140,7 +140,7 @@ internal class Scsb302
         streamWriter2.WriteLine("$x=h_p[1-\\sqrt{1-\\frac{2[M-f'_{y0}A'_{s0}(h_p-a')+f_{y0}A_{s0}(h_p-h_0)]}{\\alpha_1f_{c0}bh_p^2}}]$\\\\[9pt]");
         // This solves α1·fc·b·x·(hp−x/2) = M' for x, the root that stays below hp. M is converted
         // from kN·m to N·mm by the factor 10^6.
-        double num13 = 1.0 - 2.0 * (XM2 * 1000000.0 - fsd1 * (double) ASB * (num3 - (double) IAB) + fsd1 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IB * num3 * num3);
+        double num13 = 1.0 - 2.0 * (XM2 * 1000000.0 - fsd1 * ASB * (num3 - (double) IAB) + fsd1 * AS * (num3 - num2)) / (num4 * fcd * (double) IB * num3 * num3);
         if (num13 <= 0.0)
         {
           streamWriter2.WriteLine("根号下小于0,不能求解！可能是作用弯矩太大。\\\\[9pt]");
@@ -154,7 +154,7 @@ internal class Scsb302
         streamWriter2.WriteLine("$={0,7:F1}mm$\\\\[9pt]", (object) num21);
         // When compression steel is present and x is not above 2a', ΔM is taken as M − Mu0.
         // The lever-arm form of ΔM below is used only when that condition fails.
-        if ((double) ASB >= 0.01 && num21 <= 2.0 * (double) IAB)
+        if (ASB >= 0.01 && num21 <= 2.0 * (double) IAB)
         {
           streamWriter2.WriteLine("$x<2a'={0,3}mm$\\\\[9pt]", (object) (IAB + IAB));
           streamWriter1.WriteLine(" x={0,5:F1}<2a'={1,3}mm", (object) num21, (object) (IAB + IAB));
@@ -181,14 +181,14 @@ internal class Scsb302
           // is still written.
           goto label_49;
         }
-        if ((double) ASB <= 0.01 || num21 >= 2.0 * (double) IAB)
+        if (ASB <= 0.01 || num21 >= 2.0 * (double) IAB)
         {
           num12 = 0.5 * num21;
           streamWriter2.WriteLine("求受压区形心至截面上边缘的距离$y'_0=0.5x={0,7:F1}mm$\\\\[9pt]", (object) num12);
           streamWriter2.WriteLine("$\\Delta M=M-f_{y0}A_{s0}(h_0-y'_0)$\\\\[9pt]");
           // ΔM is the part of M, in N·mm, not carried by the existing tension steel acting about
           // the compression-zone centroid at depth y'0.
-          num7 = XM2 * 1000000.0 - (double) AS * fsd1 * (num2 - num12);
+          num7 = XM2 * 1000000.0 - AS * fsd1 * (num2 - num12);
           streamWriter2.WriteLine("\\indent$={0,12:F2}\\times10^6-{1,4:F0}\\times{2,7:F1}\\times({3,4}-{4,7:F1})={5,12:F2}kN\\bullet m$\\\\[9pt]", (object) XM2, (object) fsd1, (object) AS, (object) (IH - IA), (object) num12, (object) (1E-06 * num7));
           streamWriter2.WriteLine("据GB50367-2013式(7.3.1-1)估算预应力筋的截面积\\\\[9pt]");
         }
@@ -211,7 +211,7 @@ internal class Scsb302
           streamWriter2.WriteLine("\\indent$={0,4:F2}\\times{1,4:F1}({2,4}-{3,4})\\times{4,3}\\times({5,4}-{6,3}/2)={7,12:F0}$\\\\[9pt]", (object) num4, (object) fcd, (object) IBF, (object) IB, (object) IHF, (object) num3, (object) IHF, (object) num19);
           streamWriter1.WriteLine(" 其中α1×Fc0×(b'f-b)×h'f×(hp-0.5h'f)");
           streamWriter1.WriteLine(" ={0,4:F2}×{1,4:F1}×({2,4}-{3,4})×{4,3}×({5,4}-{6,3}/2)={7,12:F0}", (object) num4, (object) fcd, (object) IBF, (object) IB, (object) IHF, (object) num3, (object) IHF, (object) num19);
-          double num20 = 1.0 - 2.0 * (XM2 * 1000000.0 - num4 * fcd * (double) (IBF - IB) * (double) IHF * (num3 - 0.5 * (double) IHF) - fsd1 * (double) ASB * (num3 - (double) IAB) + fsd1 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IB * num3 * num3);
+          double num20 = 1.0 - 2.0 * (XM2 * 1000000.0 - num4 * fcd * (double) (IBF - IB) * (double) IHF * (num3 - 0.5 * (double) IHF) - fsd1 * ASB * (num3 - (double) IAB) + fsd1 * AS * (num3 - num2)) / (num4 * fcd * (double) IB * num3 * num3);
           // When the radicand is zero or negative, x has no real root. The run stops here with a
           // message instead of taking the square root.
           if (num20 <= 0.0)
@@ -222,7 +222,7 @@ internal class Scsb302
             txt = string.Format("根号下小于0,不能求解！可能是作用弯矩太大。");
             goto label_49;
           }
-          num21 = num3 * (1.0 - Math.Sqrt(1.0 - 2.0 * (XM2 * 1000000.0 - num4 * fcd * (double) (IBF - IB) * (double) IHF * (num3 - 0.5 * (double) IHF) - fsd1 * (double) ASB * (num3 - (double) IAB) + fsd1 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IB * num3 * num3)));
+          num21 = num3 * (1.0 - Math.Sqrt(1.0 - 2.0 * (XM2 * 1000000.0 - num4 * fcd * (double) (IBF - IB) * (double) IHF * (num3 - 0.5 * (double) IHF) - fsd1 * ASB * (num3 - (double) IAB) + fsd1 * AS * (num3 - num2)) / (num4 * fcd * (double) IB * num3 * num3)));
           streamWriter2.WriteLine("$x={0,4}\\times[1-$\\\\[9pt]", (object) (IH + IAP));
           streamWriter2.WriteLine("$\\sqrt{{1-\\frac{{2[{0,7:F2}\\times10^6-{1,12:F0}-{2,4:F0}\\times{3,7:F1}\\times({4,4}-{5,4})+{6,4:F0}\\times{7,7:F1}\\times({8,4}-{9,4})]}}{{{10,4:F2}\\times{11,4:F1}\\times{12,4}\\times{13,4}^2}}}}]$\\\\[9pt]", (object) XM2, (object) num19, (object) fsd1, (object) ASB, (object) (IH + IAP), (object) IAB, (object) fsd1, (object) AS, (object) (IH + IAP), (object) (IH - IA), (object) num4, (object) fcd, (object) IB, (object) (IH + IAP));
           streamWriter2.WriteLine("\\end{small}");
@@ -248,7 +248,7 @@ internal class Scsb302
             streamWriter2.WriteLine("$=\\frac{{({0,4}-{1,4})\\times{2,4}^2/2+{3,4}\\times{4,7:F1}^2/2}}{{({5,4}-{6,4})\\times{7,4}+{8,4}\\times{9,7:F1} }}={10,7:F1}mm$\\\\[9pt]", (object) IBF, (object) IB, (object) IHF, (object) IB, (object) num21, (object) IBF, (object) IB, (object) IHF, (object) IB, (object) num21, (object) num12);
             streamWriter1.WriteLine(" 受压区形心至截面上边缘的距离y'0={0,7:F1}mm", (object) num12);
             streamWriter2.WriteLine("$\\Delta M=M-f_{y0}A_{s0}(h_0-y'_0)$\\\\[9pt]");
-            num7 = XM2 * 1000000.0 - (double) AS * fsd1 * (num2 - num12);
+            num7 = XM2 * 1000000.0 - AS * fsd1 * (num2 - num12);
             streamWriter2.WriteLine("\\indent$={0,12:F2}\\times10^6-{1,4:F0}\\times{2,7:F1}\\times({3,4}-{4,7:F1})={5,12:F2}kN\\bullet m$\\\\[9pt]", (object) XM2, (object) fsd1, (object) AS, (object) (IH - IA), (object) num12, (object) (1E-06 * num7));
             streamWriter1.WriteLine(" △M=M-Fy0×As0×(h_0-y'0)={0,12:F2}kN·m", (object) (1E-06 * num7));
             streamWriter2.WriteLine("据GB50367-2013式(7.3.1-1)估算预应力筋的截面积\\\\[9pt]");
@@ -258,7 +258,7 @@ internal class Scsb302
         {
           streamWriter2.WriteLine("\\indent$={0,12:F2}kN\\bullet m\\ge M$属第1类T形梁\\\\[9pt]", (object) (num18 / 1000000.0));
           streamWriter2.WriteLine("$x=h_p[1-\\sqrt{1-\\frac{2[M-f'_{y0}A'_{s0}(h_p-a')+f_{y0}A_{s0}(h_p-h_0)]}{\\alpha_1f_{c0}b'_fh_p^2}}]$\\\\[9pt]");
-          double num22 = 1.0 - 2.0 * (XM2 * 1000000.0 - fsd1 * (double) ASB * (num3 - (double) IAB) + fsd1 * (double) AS * (num3 - num2)) / (num4 * fcd * (double) IBF * num3 * num3);
+          double num22 = 1.0 - 2.0 * (XM2 * 1000000.0 - fsd1 * ASB * (num3 - (double) IAB) + fsd1 * AS * (num3 - num2)) / (num4 * fcd * (double) IBF * num3 * num3);
           if (num22 <= 0.0)
           {
             streamWriter2.WriteLine("根号下小于0,不能求解！可能是作用弯矩太大。\\\\[9pt]");
@@ -270,7 +270,7 @@ internal class Scsb302
           streamWriter2.WriteLine("$x={0,4}\\times[1-$\\\\[9pt]", (object) (IH + IAP));
           streamWriter2.WriteLine("$\\sqrt{{1-\\frac{{2[{0,12:F2}\\times10^6-{1,4:F0}\\times{2,7:F1}\\times({3,4}-{4,4})+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,4})]}}{{{9,4:F2}\\times{10,4:F1}\\times{11,4}\\times{12,4}^2}}}}]$\\\\[9pt]", (object) XM2, (object) fsd1, (object) ASB, (object) (IH + IAP), (object) IAB, (object) fsd1, (object) AS, (object) (IH + IAP), (object) (IH - IA), (object) num4, (object) fcd, (object) IBF, (object) (IH + IAP));
           streamWriter2.WriteLine("$={0,7:F1}mm$\\\\[9pt]", (object) num21);
-          if ((double) ASB > 0.01 && num21 < 2.0 * (double) IAB)
+          if (ASB > 0.01 && num21 < 2.0 * (double) IAB)
           {
             streamWriter1.WriteLine(" 算出的x={0,6:F1}mm, 取x=2a'={1,7:F2}mm", (object) num21, (object) (2.0 * (double) IAB));
             txt = string.Format("算出的x={0,6:F1}mm,取x=2a'={1,7:F2}mm", (object) num21, (object) (2.0 * (double) IAB));
@@ -300,7 +300,7 @@ internal class Scsb302
           num12 = 0.5 * num21;
           streamWriter2.WriteLine("求受压区形心至截面上边缘的距离$y'_0=0.5x={0,7:F1}mm$\\\\[9pt]", (object) num12);
           streamWriter2.WriteLine("$\\Delta M=M-f_{y0}A_{s0}(h_0-y'_0)$\\\\[9pt]");
-          num7 = XM2 * 1000000.0 - (double) AS * fsd1 * (num2 - num12);
+          num7 = XM2 * 1000000.0 - AS * fsd1 * (num2 - num12);
           streamWriter2.WriteLine("\\indent$={0,12:F2}\\times10^6-{1,4:F0}\\times{2,7:F1}\\times({3,4}-{4,7:F1})={5,12:F2}kN\\bullet m$\\\\[9pt]", (object) XM2, (object) fsd1, (object) AS, (object) (IH - IA), (object) num12, (object) (1E-06 * num7));
           streamWriter2.WriteLine("据GB50367-2013式(7.3.1-1)估算预应力筋的截面积\\\\[9pt]");
         }
@@ -339,7 +339,7 @@ internal class Scsb302
         // around BMMU0.
         streamWriter1.Close();
         int sd = Rallaren0.IFINDSD(APT);
-        fileStream1 = (FileStream) File.Open("text8.tex", FileMode.Append, FileAccess.Write);
+        fileStream1 = File.Open("text8.tex", FileMode.Append, FileAccess.Write);
         streamWriter1 = new StreamWriter((Stream) fileStream1);
         // A diameter above 40 is treated as no usable bar size, and only the required total area
         // is reported.

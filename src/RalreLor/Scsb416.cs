@@ -63,7 +63,7 @@ namespace RalreLor
             IZE = (int)IZGY;
             // Flange thickness h'f = h1 + (D - hR)/2. M / 2 is integer division, so an odd
             // diameter loses half a millimetre: h1 = 30 and D = 79 give 30 + 39 - 34.2 = 34.8 mm.
-            DXQG = ((int)IH1) + ((int)M / 2) - 0.5 * GK2;
+            DXQG = IH1 + M / 2 - 0.5 * GK2;
             // N0 is the truncated h'f used in the T-section type test and in the flange force
             // terms.
             N0 = (int)DXQG;

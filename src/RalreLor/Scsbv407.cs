@@ -334,15 +334,15 @@ BBST=IH-IA;
             if (LC <= 0)
             {
                 //此处VBI单位为N
-                Bmvb0.BMVB0(LR, JS, JZS, LH0, IHF, SV, IB, (double)(SCT - IA), SC, SSPT, out ABS, out VCT);
+                Bmvb0.BMVB0(LR, JS, JZS, LH0, IHF, SV, IB, SCT - IA, SC, SSPT, out ABS, out VCT);
             }
             //此处ABS,VCT单位为N
             else
             {
                 if (LP == 1 || LP == 2)
-                { Bmvb0.BMVB0EAB(LR, JS, JZS, LH0, SV, IB, (double)(SCT - IA), fc0, SSPT, VGRA, out ABS, out VCT); }
+                { Bmvb0.BMVB0EAB(LR, JS, JZS, LH0, SV, IB, SCT - IA, fc0, SSPT, VGRA, out ABS, out VCT); }
                 else 
-                { Bmvb0.BMVB0E(LR, JS, JZS, LT, LH0, SV, IB, (double)(SCT - IA), SC, SSPT, out ABS, out VCT); }
+                { Bmvb0.BMVB0E(LR, JS, JZS, LT, LH0, SV, IB, SCT - IA, SC, SSPT, out ABS, out VCT); }
             }
                 //此处VCT单位为N
     FileStream ifs2 = File.Open("temp9.tex", FileMode.Append, FileAccess.Write);

@@ -379,7 +379,7 @@ internal class Scsbv802
             fileStream = File.Open("temp9.tex", FileMode.Append, FileAccess.Write);
             streamWriter = new StreamWriter(fileStream, Encoding.GetEncoding("GB2312"));
             textWriter.WriteLine(" hw/b1={0,4}/{1,4}={2,7:F2}; [V]={3,9:F1} kN", IH - IHF, b1, (double)(IH - IHF) / (double)b1,
-                (double)big2 / 1000.0);
+                big2 / 1000.0);
             fcbh0 = little1 * (double)b1 * dummoutb * (double)IH;
             big2 = big * fcbh0;
             streamWriter.WriteLine(
@@ -401,9 +401,9 @@ internal class Scsbv802
 
         if (KDZ == 0)
             textWriter.WriteLine(" hw/b1={0,4}/{1,4}={2,7:F2}; [V]={3,9:F1} kN", IH - IHF, b1, (double)(IH - IHF) / (double)b1,
-                (double)big2 / 1000.0);
+                big2 / 1000.0);
         else if (KDZ > 0)
-            textWriter.WriteLine(" [V]={0,9:F1} kN", (double)big2 / 1000.0);
+            textWriter.WriteLine(" [V]={0,9:F1} kN", big2 / 1000.0);
         streamWriter.WriteLine("4、钢筋网承载剪力\\\\[9pt]");
         streamWriter.WriteLine("按照CECS242-2016公式(5.4.2-3)得\\\\[9pt]");
         // VJ is in kN while vu0 is in N, so 300·VJ/vu0 equals 0.3·V0k/Vu0. Example: VJ = 50 and

@@ -81,7 +81,7 @@ namespace RalreLor
             // in each place.
             if (LABC == 1)
             {
-                TX7 = (double)(0.85 * 0.85);
+                TX7 = 0.85 * 0.85;
                 BM.WriteLine(@"\hspace{{4em}}\= 先进行非抗震设计,\ 再抗震设计: A类建筑,\ $\gamma_{{Ra}}={0,6:F4}$\\", TX7);
             }
             else

@@ -205,7 +205,7 @@ namespace RalreLor
                 // NS is 0 when neither yields. It is 1 when only the angle yields and 2 when the
                 // bars yield, whatever the angle does.
                 NS = 0;
-                if (fss > (double)FSD)
+                if (fss > FSD)
                 {
                     ofs.WriteLine(@"$\sigma_{s0}>f_{y0}$,\ 取$\sigma_{s0}=f_{y0}$\\[9pt]");
                     NS = 2;
@@ -213,7 +213,7 @@ namespace RalreLor
                 }
                 fy = (0.8 * h2 / x - 1.0) * ESC * 0.0033;
                 ofs.WriteLine(@"$\sigma_a=(\frac{{0.8h_0}}{{x}}-1)E_a\epsilon_{{cu}}=(\frac{{0.8\times{0,9:F1} }}{{{1,9:F1} }}-1)\times{2,9:F0}\times0.0033={3,7:F1}$\\[9pt]", h2, x, ESC, fy);
-                if (fy > (double)FFA)
+                if (fy > FFA)
                 {
                     ofs.WriteLine(@"$\sigma_a>f_a$,\ 取$\sigma_a=f_a$\\[9pt]");
                     if (NS == 0)
@@ -280,7 +280,7 @@ namespace RalreLor
                     // Later root selection compares against this first-pass x.
                     x2 = x;
                     NS = 0;
-                    if (fss > (double)FSD)
+                    if (fss > FSD)
                     {
                         ofs.WriteLine(@"$\sigma_{s0}>f_{y0}$,\ 取$\sigma_{s0}=f_{y0}$\\[9pt]");
                         NS = 2;
@@ -288,7 +288,7 @@ namespace RalreLor
                     }
                     fy = (0.8 * h2 / x - 1.0) * ESC * 0.0033;
                     ofs.WriteLine(@"$\sigma_a=(\frac{{0.8h_0}}{{x}}-1)E_a\epsilon_{{cu}}=(\frac{{0.8\times{0,9:F1} }}{{{1,9:F1} }}-1)\times{2,9:F0}\times0.0033={3,7:F1}$\\[9pt]", h2, x, ESC, fy);
-                    if (fy > (double)FFA)
+                    if (fy > FFA)
                     {
                         ofs.WriteLine(@"$\sigma_a>f_a$,\ 取$\sigma_a=f_a$\\[9pt]");
                         if (NS == 0)

@@ -206,13 +206,13 @@ namespace RalreLor
             // h=500, b=400, c=30 gives 0.5·√(440²+400²) ≈ 297.3 mm.
             if (IH >= IB)
             {
-                RG = (double)(System.Math.Pow((double)(IH - 2 * IC), 2.0) + (double)IB * (double)IB);
+                RG = System.Math.Pow((double)(IH - 2 * IC), 2.0) + (double)IB * (double)IB;
                 RG = 0.5 * System.Math.Sqrt(RG);
                 f.WriteLine("$R'=0.5\\sqrt{{(h-2c)^2+b^2}}=0.5\\times\\sqrt{{({0,4}-2\\times{1,3})^2+{2,4}^2}}={3,7:F1}mm$\\\\[9pt]", IH, IC, IB, RG);
             }
             else
             {
-                RG = (double)(System.Math.Pow((double)(IB - 2 * IC), 2.0) + (double)IH * (double)IH);
+                RG = System.Math.Pow((double)(IB - 2 * IC), 2.0) + (double)IH * (double)IH;
                 RG = 0.5 * System.Math.Sqrt(RG);
                 // When b is the longer side, the report still labels the values h and b but prints
                 // IB in the h slot.

@@ -51,7 +51,7 @@ namespace RalreLor
                 AC0 = IB;
                 AC0 = AC0 * IH;
                 StreamWriterTex.WriteLine(@"原柱截面积$A_{{c0}}={0,8}\times{1,8}={2,12:F1}mm^2$\\[9pt]", IB, IH, AC0);
-                RATE_Decimal = LH0 / (double)X;
+                RATE_Decimal = LH0 / X;
                 // The text8.tex writer is closed around GETRPHI and then reopened in append mode.
                 // This flushes the buffered lines to disk, and the file is not held open while the
                 // call runs.

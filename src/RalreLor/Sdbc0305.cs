@@ -21,8 +21,8 @@ namespace RalreLor
             int FCD2 = IC0;
             // This is the concrete design compressive strength f_cd for grade IC0. Every later
             // formula uses it as f_cd.
-            double fsd = (double)Rallaren0.GETFCD(FCD2);
-            double ec = (double)Rcmdefle.GETEC(FCD2);
+            double fsd = Rallaren0.GETFCD(FCD2);
+            double ec = Rcmdefle.GETEC(FCD2);
             // The smaller of b and h governs slenderness out of the bending plane.
             double bh0 = bw;
             if (hw < bh0)

@@ -173,8 +173,8 @@ namespace RalreLor
 			AJS = (int)(DPISET * JS1);
 			AJS1 = DPISET * JS2;
 			// Centres the plate on 50 in the picture: N = 50 - 43 = 7 and M = 50 - 17 = 33.
-			N = 50 - (int)(AC / 2);
-			M = 50 - (int)(IX / 2);
+			N = 50 - AC / 2;
+			M = 50 - IX / 2;
 
 			// Opens in append mode, so each call adds another picture to temp9.tex.
 			FileStream fw = new FileStream("temp9.tex", FileMode.Append, FileAccess.Write);

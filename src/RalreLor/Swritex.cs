@@ -1019,8 +1019,8 @@ namespace RalreLor
             H2 = (int)(B2 / 2);
             L1 = (int)(B * IB);
             I_START = (int)(B * IH);
-            LZ = (int)(L1 / 2);
-            H0 = (int)(I_START / 2);
+            LZ = L1 / 2;
+            H0 = I_START / 2;
             H1 = 50 - H0;
             H = 50;
             LF = H1 + H0;

@@ -60,8 +60,8 @@ namespace RalreLor
             // drawn at half of SR. With K10P=56 and K10L=75, integer division makes them 13 and
             // 17. At that half scale the circle of diameter SR*RL reaches the corners of the IB by
             // IH-2*IC rectangle, while the frame itself uses the full IH.
-            JX2 = (int)(K10P / 4 - 1);
-            JY2 = (int)(K10L / 4 - 1);
+            JX2 = K10P / 4 - 1;
+            JY2 = K10L / 4 - 1;
 
             //小圆
             K8P = 50;

@@ -140,10 +140,10 @@ namespace RalreLor
             double H0N = (IH - IA - (0.5 * IHN));
             swstex.WriteLine("$h_0=h-a_s={0,5}-{1,3}={2,5}mm$\\\\[9pt]", IH, IA, (double)(IH - IA));
             swstex.WriteLine("$h_{{0n}}=h-a_s-0.5h_n={0,5}-{1,3}-0.5\\times{2,4}={3,6:F1}mm$\\\\[9pt]",
-                  IH, IA, IHN, (double)H0N);
+                  IH, IA, IHN, H0N);
             
             swstex.WriteLine("$e_a=max\\{{\\frac{{h}}{{30}},\\ 20\\}}=max\\{{\\frac{{{0,4}}}{{30}},\\ 20\\}}={1,7:F1}mm$\\\\[9pt]", IH, EA);
-            swstex.WriteLine("$e_i=e_0+e_a={0,7:F1}+{1,7:F1}={2,7:F1}mm$\\\\[9pt]", E0, EA, (double)EI);
+            swstex.WriteLine("$e_i=e_0+e_a={0,7:F1}+{1,7:F1}={2,7:F1}mm$\\\\[9pt]", E0, EA, EI);
             swstex.WriteLine("1、确定是否考虑自身挠曲二阶效应\\\\[9pt]");
             // Both writers are closed before ISDEFL runs so that everything written so far is
             // flushed to the two files first.
@@ -174,12 +174,12 @@ namespace RalreLor
             ES = 0.5 * ALPHA1 * FCD0 * B;
 
             swstex.WriteLine("$A=0.5\\alpha_1f_{{c0}}b=0.5\\times{0,4:F2}\\times{1,4:F1}\\times{2,4}={3,7:F1}$\\\\[9pt]",
-                ALPHA1, FCD0, B, (double)ES);
+                ALPHA1, FCD0, B, ES);
 
             CMAX = ALPHA1 * FCD0 * B * (LC0 - 0.5 * IH);
 
             swstex.WriteLine("$B=\\alpha_1f_{{c0}}b(e_i-0.5h)={0,4:F2}\\times{1,4:F1}\\times{2,4}\\times({3,6:F1}-0.5\\times{4,4})={5,10:F0}$\\\\[9pt]",
-               ALPHA1, FCD0, B, LC0, IH, (double)CMAX);
+               ALPHA1, FCD0, B, LC0, IH, CMAX);
 
             CC = FY * (ASB * (LC0 - 0.5 * H + IA) - AS * (LC0 + 0.5 * H - IA));
 
@@ -187,7 +187,7 @@ namespace RalreLor
             swstex.WriteLine("\\indent$={0,4:F0}\\times[{1,9:F1}\\times({2,6:F1}-0.5\\times{3,4}+{4,3})-{5,9:F1}\\times({6,9:F1}+0.5\\times{7,4}-{8,4})]$\\\\[9pt]",
                  FY, ASB, LC0, IH, IA, AS, LC0, IH, IA);
 
-            swstex.WriteLine("\\indent$={0,15:F0}$\\\\[9pt]", (double)CC);
+            swstex.WriteLine("\\indent$={0,15:F0}$\\\\[9pt]", CC);
             // Dividing B and C by A normalizes the equation to x² + Bx + C = 0. From here on CMAX
             // and CC hold the normalized coefficients.
             CMAX = CMAX / ES;
@@ -206,17 +206,17 @@ namespace RalreLor
             else
             {
                 swstex.WriteLine("$A=1,\\ B={0,12:F1},\\ C={1,15:F0},\\ \\sqrt{{B^2-4C}}={2,15:F1}$\\\\[9pt]",
-                    CMAX, (double)CC, Math.Sqrt(CMAX * CMAX - 4 * CC));
+                    CMAX, CC, Math.Sqrt(CMAX * CMAX - 4 * CC));
 
                 swstexzh.WriteLine(" 首次解方程A=1; B={0,11:F0}; C={1,15:F0}; Sq={2,15:F1}",
-                    (double)CMAX, (double)CC, Math.Sqrt(CMAX * CMAX - 4 * CC));
+                    CMAX, CC, Math.Sqrt(CMAX * CMAX - 4 * CC));
 
                 // Only the larger root is kept. For example, B = −100 and C = −20000 give √90000 =
                 // 300, so x = (−100 + 300)/2 = 100... with the sign as written: (100 + 300)/2 =
                 // 200 mm.
                 double ES2 = (-CMAX + Math.Sqrt(CMAX * CMAX - 4 * CC)) / 2;
 
-                swstex.WriteLine("$x=\\frac{{-B+\\sqrt{{B^2-4C}}}}{{2}}=\\frac{{-({0,8:F1})+\\sqrt{{({1,8:F1})^2-4\\times({2,11:F0})}}}}{{2}}={3,6:F1}mm$\\\\[9pt]", CMAX, CMAX, CC, (double)ES2);
+                swstex.WriteLine("$x=\\frac{{-B+\\sqrt{{B^2-4C}}}}{{2}}=\\frac{{-({0,8:F1})+\\sqrt{{({1,8:F1})^2-4\\times({2,11:F0})}}}}{{2}}={3,6:F1}mm$\\\\[9pt]", CMAX, CMAX, CC, ES2);
 
                 // The lower bound is 2a (80 mm for a = 40). The upper bound uses the original
                 // concrete's ξb, CMAX2.
@@ -229,7 +229,7 @@ namespace RalreLor
                     // by 1000 for kN.
                     double PU = FY * AS * (HCH - IA) / ESED;
                     
-                    swstex.WriteLine("$N_u=\\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\\frac{{{0,4:F0}\\times{1,9:F1}\\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,12:F2}kN$\\\\[9pt]", FY, AS, IH - IA, IA, (double)ESED, PU / 1000.0);
+                    swstex.WriteLine("$N_u=\\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\\frac{{{0,4:F0}\\times{1,9:F1}\\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,12:F2}kN$\\\\[9pt]", FY, AS, IH - IA, IA, ESED, PU / 1000.0);
 
                     swstexzh.WriteLine(" Nu={0,12:F2}kN", PU / 1000.0);
                     slineb = string.Format("x={0,7:F1}mm, Nu={1,12:F2}kN", ES2, PU / 1000.0);
@@ -263,8 +263,8 @@ namespace RalreLor
                         // With e_i = 100, h = 600 and a = 40 this gives 160.
                         ESED = ((0.5) * H) - LC0 - IA;
 
-                        swstex.WriteLine("$e=e_i+0.5h_c-a_s={0,7:F1}+0.5\\times{1,4}-{2,3}={3,7:F1}mm$\\\\[9pt]", LC0, IH, IA, (double)ES22);
-                        swstex.WriteLine("$e'=0.5h_c-e_i-a'_s=0.5\\times{0,4}-{1,7:F1}-{2,3}={3,7:F1}mm$\\\\[9pt]", IH, (double)LC0, IA, (double)ESED);
+                        swstex.WriteLine("$e=e_i+0.5h_c-a_s={0,7:F1}+0.5\\times{1,4}-{2,3}={3,7:F1}mm$\\\\[9pt]", LC0, IH, IA, ES22);
+                        swstex.WriteLine("$e'=0.5h_c-e_i-a'_s=0.5\\times{0,4}-{1,7:F1}-{2,3}={3,7:F1}mm$\\\\[9pt]", IH, LC0, IA, ESED);
 
                         swstex.WriteLine("4、再次确定方程$Ax^2+Bx+C=0$的系数,\\ $A=1/2$\\\\[9pt]");
                         swstex.WriteLine("$B=(1-\\frac{1}{\\xi_b-\\beta_1}\\frac{f_yA_s}{\\alpha_1f_{c0}bh})e-h_0$\\\\[9pt]");
@@ -272,13 +272,13 @@ namespace RalreLor
                         ES = (1.0 - (FY * AS / ((CMAX2 - ALPHA2) * ALPHA1 * FCD0 * B * H))) * ES22 - HCH;
 
                         swstex.WriteLine("\\indent$=(1-\\frac{{1}}{{{0,5:F3}-{1,4:F2} }}\\frac{{{2,4:F0}\\times{3,9:F1} }}{{{4,4:F2}\\times{5,4:F1}H\\times{6,4}\\times{7,4}}}){8,6:F1}-{9,4}={10,6:F1}$\\\\[9pt]",
-                             CMAX2, ALPHA2, FY, AS, ALPHA1, FCD0, B, H, ES22, IH - IA, (double)ES);
+                             CMAX2, ALPHA2, FY, AS, ALPHA1, FCD0, B, H, ES22, IH - IA, ES);
                         swstex.WriteLine("$C=\\frac{1}{\\alpha_1f_{c0}b}(\\frac{\\beta_1}{\\xi_b-\\beta_1}f_yA_se+f'_yA'_se')$\\\\[9pt]");
 
                         CC = (ALPHA2 * FY * AS * ES22 / (CMAX2 - ALPHA2) + FY * ASB * ESED) / (ALPHA1 * FCD0 * B);
 
                         swstex.WriteLine("\\indent$=\\frac{{{0,4:F0} }}{{{1,4:F2}\\times{2,4:F1}\\times{3,4}}}(\\frac{{{4,4:F2} }}{{{5,5:F3}-{6,4:F2} }}{7,9:F1}\\times{8,6:F1}+{9,9:F1}\\times{10,6:F1})={11,9:F0}$\\\\[9pt]",
-                             FY, ALPHA1, FCD0, B, ALPHA2, CMAX2, ALPHA2, AS, ES22, ASB, ESED, (double)CC);
+                             FY, ALPHA1, FCD0, B, ALPHA2, CMAX2, ALPHA2, AS, ES22, ASB, ESED, CC);
 
                         // The equation here is 0.5x² + Bx + C = 0, so the quadratic formula
                         // divides by 2A = 1 and the discriminant is B² − 2C. There is no guard for
@@ -287,7 +287,7 @@ namespace RalreLor
                         double ES2a = -ES + Math.Sqrt(ES * ES - 2 * CC);
 
                         swstex.WriteLine("$x=-B+\\sqrt{{B^2-2C}}=-({0,8:F1})+\\sqrt{{({1,8:F1})^2-2\\times({2,11:F0})}}={3,6:F1}mm$\\\\[9pt]",
-                            ES, ES, CC, (double)ES2a);
+                            ES, ES, CC, ES2a);
 
                         // ξ = x/h0. Nu is reported only when ξb < ξ < 2β1 − ξb; otherwise nothing
                         // is written for this case.
@@ -302,7 +302,7 @@ namespace RalreLor
 
                             swstex.WriteLine("\\indent$=\\frac{{{0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,6:F1}\\times({4,4}-0.5\\times{5,6:F1})+{6,4:F0}\\times{7,9:F1}\\times({8,4}-{9,3})}}{{{10,7:F1} }}$\\\\[9pt]",
                                  ALPHA1, FCD0, B, ES2a, IH - IA, ES2a, FY, ASB, IH - IA, IA, ES22);
-                            swstex.WriteLine("\\indent$={0,8:F2}kN$\\\\[9pt]", (double)(PU / 1000.0));
+                            swstex.WriteLine("\\indent$={0,8:F2}kN$\\\\[9pt]", PU / 1000.0);
 
                             swstexzh.WriteLine(" x={0,9:F2}mm;Nu={1,12:F2}kN", ES2a, PU / 1000.0);
 
@@ -327,18 +327,18 @@ namespace RalreLor
                     swstex.WriteLine("$e_i>0.3h_0$,\\ 按大偏心受压计算\\\\[9pt]");
 
                     ES = 0.5 * ES0 * FCD1 * B;
-                    swstex.WriteLine("$A=0.5\\alpha_1f_cb=0.5\\times{0,4:F2}\\times{1,4:F1}\\times{2,4}={3,9:F0}$\\\\[9pt]", ES0, FCD1, B, (double)ES);
+                    swstex.WriteLine("$A=0.5\\alpha_1f_cb=0.5\\times{0,4:F2}\\times{1,4:F1}\\times{2,4}={3,9:F0}$\\\\[9pt]", ES0, FCD1, B, ES);
 
-                    swstexzh.WriteLine(" A=0.5×α1Fc×b=0.5×{0,4:F2}×{1,4:F1}×{2,4}={3,9:F0}", ES0, FCD1, B, (double)ES);
+                    swstexzh.WriteLine(" A=0.5×α1Fc×b=0.5×{0,4:F2}×{1,4:F1}×{2,4}={3,9:F0}", ES0, FCD1, B, ES);
 
                     CMAX = ES0 * FCD1 * B * (ES22 - HCH);
 
                     swstex.WriteLine("$B=\\alpha_1f_cb(e-h_0)={0,4:F2}\\times{1,4:F1}\\times{2,4}\\times({3,7:F1}-{4,4})={5,12:F0}$\\\\[9pt]",
-                       ES0, FCD1, B, ES22, IH - IA, (double)CMAX);
+                       ES0, FCD1, B, ES22, IH - IA, CMAX);
 
                     CC = FY * (ASB - AS) * ES22 - FY * ASB * (HCH - IA);
 
-                    swstex.WriteLine("$C=f'_y(A'_s-A_s)e-f'_yA'_s(h_0-a')={0,20:F0}$\\\\[9pt]", (double)CC);
+                    swstex.WriteLine("$C=f'_y(A'_s-A_s)e-f'_yA'_s(h_0-a')={0,20:F0}$\\\\[9pt]", CC);
 
                     swstex.WriteLine("化为标准二次方程$x^2+Bx+C=0$\\\\[9pt]");
 
@@ -355,15 +355,15 @@ namespace RalreLor
                         CC = CC / ES;
 
                         swstex.WriteLine("$A=1,\\ B={0,12:F0},\\ C={1,15:F0},\\ \\sqrt{{B^2-4C}}={2,15:F1}$\\\\[9pt]",
-                            CMAX, (double)CC, Math.Sqrt(CMAX * CMAX - 4 * CC));
+                            CMAX, CC, Math.Sqrt(CMAX * CMAX - 4 * CC));
 
                         swstexzh.WriteLine(" 再次解方程A=1; B={0,11:F0}; C={1,15:F0}; Sq={2,15:F1}",
-                            (double)CMAX, (double)CC, Math.Sqrt(CMAX * CMAX - 4 * CC));
+                            CMAX, CC, Math.Sqrt(CMAX * CMAX - 4 * CC));
 
                         ES2 = (-CMAX + Math.Sqrt(CMAX * CMAX - 4 * CC)) / 2;
 
                         swstex.WriteLine("$x_n=\\frac{{-B+\\sqrt{{B^2-4C}}}}{{2}}=\\frac{{-({0,8:F1})+\\sqrt{{({1,8:F1})^2-4\\times({2,11:F0})}}}}{{2}}={3,6:F1}mm$\\\\[9pt]",
-                             CMAX, CMAX, CC, (double)ES2);
+                             CMAX, CMAX, CC, ES2);
 
                         //如果重新计算得到的受压区高度小于等于表层砼厚度，代入规范GB50010-2010公式(6.2.17-1)，直接计算
                         if (ES2 <= IHN)
@@ -376,7 +376,7 @@ namespace RalreLor
                             swstex.WriteLine("\\indent$={0,4:F2}\\times{1,4:F1}\\times{2,4}\\times{3,7:F1}+{4,4:F0}\\times{5,7:F1}-{4,4:F0}\\times{7,7:F1}$\\\\[9pt]",
                                  ES0, FCD1, B, ES2, FY, ASB, FY, AS);
 
-                            swstex.WriteLine("\\indent$={0,12:F2}\\times10^3N$\\\\[9pt]", (double)(PUN / 1000.0));
+                            swstex.WriteLine("\\indent$={0,12:F2}\\times10^3N$\\\\[9pt]", PUN / 1000.0);
 
                             swstexzh.WriteLine(" 加固后是大偏心受压,Xn={0,6:F1}mm; Nu={1,12:F2}kN", ES2, PUN / 1000.0);
 
@@ -395,11 +395,11 @@ namespace RalreLor
                             // into C.
                             ES = 0.5 * ALPHA1 * FCD0 * B;
                             swstex.WriteLine("$A=0.5\\alpha_{{10}}f_{{c0}}b=0.5\\times{0,4:F2}\\times{1,4:F1}\\times{2,4}={3,9:F0}$\\\\[9pt]",
-                                ALPHA1, FCD0, B, (double)ES);
+                                ALPHA1, FCD0, B, ES);
 
                             CMAX = ALPHA1 * FCD0 * B * ((ES22 - HCH));
                             swstex.WriteLine("$B=\\alpha_{{01}}f_{{c0}}b(e-h_0)={0,4:F2}\\times{1,4:F1}\\times{2,4}\\times({3,7:F1}-{4,4})={5,9:F0}$\\\\[9pt]",
-                              ALPHA1, FCD0, B, ES22, IH - IA, (double)CMAX);
+                              ALPHA1, FCD0, B, ES22, IH - IA, CMAX);
 
                             // These are moments about the tension steel: the replaced layer acts
                             // at h_0n, the original concrete strip hn thick starts at h0 − 0.5hn,
@@ -435,15 +435,15 @@ namespace RalreLor
                                 CC = CC / ES;
 
                                 swstex.WriteLine("$A=1,\\ B={0,12:F0},\\ C={1,15:F0},\\ \\sqrt{{B^2-4C}}={2,15:F1}$\\\\[9pt]",
-                                    CMAX, (double)CC, Math.Sqrt(CMAX * CMAX - 4 * CC));
+                                    CMAX, CC, Math.Sqrt(CMAX * CMAX - 4 * CC));
 
                                 swstexzh.WriteLine(" 再次解方程A=1; B={0,11:F0}; C={1,15:F0}; Sq={2,15:F1}",
-                                    (double)CMAX, (double)CC, Math.Sqrt(CMAX * CMAX - 4 * CC));
+                                    CMAX, CC, Math.Sqrt(CMAX * CMAX - 4 * CC));
 
                                 ES2 = (-CMAX + Math.Sqrt(CMAX * CMAX - 4 * CC)) / 2;
 
                                 swstex.WriteLine("$x_n=\\frac{{-B+\\sqrt{{B^2-4C}}}}{{2}}=\\frac{{-({0,8:F1})+\\sqrt{{({1,8:F1})^2-4\\times({2,11:F0})}}}}{{2}}={3,6:F1}mm$\\\\[9pt]",
-                                    CMAX, CMAX, CC, (double)ES2);
+                                    CMAX, CMAX, CC, ES2);
 
                                 swstex.WriteLine("代入规范GB50367-2013公式(6.2.2-1)，得\\\\[9pt]");
                                 swstex.WriteLine("$N_u=\\alpha_1f_cbh_n+\\alpha_{10}f_{c0}b(x_n-h_n)+f'_yA'_s-f_yA_s$\\\\[9pt]");
@@ -460,7 +460,7 @@ namespace RalreLor
 
                                 swstex.WriteLine("\\indent$+{0,4:F0}\\times{1,7:F1}-{2,4:F0}\\times{3,7:F1}$\\\\[9pt]",
                                     FY, ASB, FY, AS);
-                                swstex.WriteLine("\\indent$={0,12:F2}\\times10^3N$\\\\[9pt]", (double)(PUN / 1000.0));
+                                swstex.WriteLine("\\indent$={0,12:F2}\\times10^3N$\\\\[9pt]", PUN / 1000.0);
 
                                 swstexzh.WriteLine(" 加固后是大偏心受压,Xn={0,6:F1}mm; Nu={1,12:F2}kN", ES2, PUN / 1000.0);
 
