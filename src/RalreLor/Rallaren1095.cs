@@ -67,12 +67,12 @@ namespace RalreLor
                 var allinput1 = allinput.Substring(0, endIndex);
                 // The TOML inputs follow "\end{document}", which is 14 characters long. If the
                 // marker is absent, the load stops above with the file error message.
-                var gogoPower = allinput.Substring(allinput1.Length + 14);
-                File.WriteAllText("InputTemp.tex", gogoPower, Encoding.UTF8);
+                var inputToml = allinput.Substring(allinput1.Length + 14);
+                File.WriteAllText("InputTemp.tex", inputToml, Encoding.UTF8);
                 //尝试解析TOML文件
                 try
                 {
-                    if (gogoPower.Length > 0)
+                    if (inputToml.Length > 0)
                     {
                         // 从TOML文件中读取已保存的构件信息
                         StreamReader reader = File.OpenText("InputTemp.tex");
