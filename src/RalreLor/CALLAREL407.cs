@@ -473,10 +473,10 @@ namespace RalreLor
             m_streamWriter.WriteLine("IB,IH,IA,IHSP,ICS,JSS,IQH,LH0,IDG,JZS,JS,JSSP,JIZONG,ING,V");
             m_streamWriter.Close();
 
-            var imageNand = Image.FromFile("bar1.jpg");
-            var thumbnailNand = new Bitmap(imageNand);
-            pictureBox1.Image = thumbnailNand;
-            imageNand.Dispose();
+            var image = Image.FromFile("bar1.jpg");
+            var thumbnail = new Bitmap(image);
+            pictureBox1.Image = thumbnail;
+            image.Dispose();
 
             // FileMode.Open throws if text8.tex does not exist.
             var fs3 = new FileStream("text8.tex", FileMode.Open, FileAccess.Read);
@@ -498,8 +498,8 @@ namespace RalreLor
 
             textBox6.Text = str2;
             fs3.Close();
-            pictureBox1.Image = thumbnailNand;
-            imageNand.Dispose();
+            pictureBox1.Image = thumbnail;
+            image.Dispose();
 
             // Answering No leaves the existing member file unchanged. The report text has already
             // been shown.
