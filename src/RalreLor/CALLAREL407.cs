@@ -481,9 +481,9 @@ namespace RalreLor
             // FileMode.Open throws if text8.tex does not exist.
             var fs3 = new FileStream("text8.tex", FileMode.Open, FileAccess.Read);
 
-            var newsOthers = new StreamReader(fs3);
+            var reader = new StreamReader(fs3);
 
-            var str2 = newsOthers.ReadToEnd();
+            var str2 = reader.ReadToEnd();
 
             // Only keys 407 and 408 copy the report to a named .OUT file.
             switch (keyId)
