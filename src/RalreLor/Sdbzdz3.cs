@@ -52,8 +52,7 @@ namespace RalreLor
 
             double hor0, hor1, xdpxx, xdpmu1;
             string TXTT;
-            string xswww = "增大截面法梁正截面复核";
-            Swritex.TEXHEADD(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, StaticParameter.KEYID, StaticParameter.NMGJ, xswww);
+            Swritex.TEXHEADD(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, StaticParameter.KEYID, StaticParameter.NMGJ, "增大截面法梁正截面复核");
 
             CALLAREL.Sdbfigtex.TEXFGB101(103, IB, IH1, IBF, IHF, IHC, IHCB, AS1B, AS2B);
 
