@@ -497,7 +497,7 @@ namespace RalreLor
             var NNNN = StaticParameter.KEYID;
             tt = 0;
             var ktry = StaticParameter.KTRY;
-            memberName = textBox4.Text.ToString();
+            memberName = textBox4.Text;
             nmga = Rallaren0.FMNMGA(NNNN, 1, memberName);
             StaticParameter.NMGA = nmga;
 
@@ -575,7 +575,7 @@ namespace RalreLor
             var tx2 = float.Parse(comboBox3.SelectedItem.ToString());
             ropeDia = comboBox6.SelectedItem.ToString();
             lame1 = Bgpdlgr.GTCOMBGD(ropeDia);
-            js = int.Parse(comboBox2.Text.ToString());
+            js = int.Parse(comboBox2.Text);
             if (checkBox1.Checked)
                 jizong = 1;
             else

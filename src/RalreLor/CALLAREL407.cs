@@ -295,13 +295,13 @@ namespace RalreLor
             var combc = comboBox1.SelectedItem.ToString();
             var combga = comboBox6.SelectedItem.ToString();
             var isc = int.Parse(numericUpDown3.Value.ToString());
-            var js = int.Parse(textBox2.Text.ToString());
+            var js = int.Parse(textBox2.Text);
             var jsp = int.Parse(textBox10.Text);
 
             //材料及构造特性
             var jss = int.Parse(comboBox8.SelectedItem.ToString());
             var v = float.Parse(textBox8.Text);
-            var gname = textBox4.Text.ToString();
+            var gname = textBox4.Text;
             var jzong = comboBox4.SelectedIndex + 1;
             var jizhong1 = checkBox2.Checked ? 1 : 0;
             var jizhong2 = checkBox1.Checked ? 1 : 0;
@@ -427,7 +427,7 @@ namespace RalreLor
             }
 
             //钢板竖向高度
-            var hsp = int.Parse(textBox7.Text.ToString());
+            var hsp = int.Parse(textBox7.Text);
 
             // A valid plate height is 1 to h inclusive.
             if (hsp == 0)

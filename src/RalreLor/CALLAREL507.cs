@@ -303,11 +303,11 @@ public class CALLAREL507 : Form
         float WT;
         int KTRY;
         KTRY = StaticParameter.KTRY;
-        StaticParameter.NMGJ = this.textBox4!.Text.ToString();
+        StaticParameter.NMGJ = this.textBox4!.Text;
         S = StaticParameter.KEYID;
         N = StaticParameter.IA;
         int NAMEF;
-        StaticParameter.NMGJ = this.textBox4.Text.ToString();
+        StaticParameter.NMGJ = this.textBox4.Text;
         string N2;
         N2 = StaticParameter.NMGJ;
         string A4;

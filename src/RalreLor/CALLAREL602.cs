@@ -489,7 +489,7 @@ namespace RalreLor
             ITC = StaticParameter.KTRY;
 
             int keyid = StaticParameter.KEYID;
-            StaticParameter.NMGJ = textBox4.Text.ToString();
+            StaticParameter.NMGJ = textBox4.Text;
 
             stringS = StaticParameter.NMGJ;
             keyid = StaticParameter.KEYID;

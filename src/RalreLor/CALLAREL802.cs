@@ -270,7 +270,7 @@ namespace RalreLor
             int KC, FFA, FEA, FG, GASW, GAcrl;
             int NF, NE, ND, NC, NB, N9, N5, N4, N3, N2, N0, N1;
 
-            finalreportname1 = textBox4.Text.ToString();
+            finalreportname1 = textBox4.Text;
             NMGA = Rallaren0.FMNMGA(KEYID, 1, finalreportname1);
             StaticParameter.NMGA = NMGA;
             StaticParameter.LABCtext = comboBox4.SelectedItem.ToString();
@@ -398,7 +398,7 @@ namespace RalreLor
             FEA = Bgpdlgr.GTCOMBGD(comboBox9.SelectedItem.ToString());     //GFTC
 
 
-            N5 = int.Parse(comboBox2.Text.ToString());
+            N5 = int.Parse(comboBox2.Text);
 
 
             if (checkBox1.Checked)

@@ -280,7 +280,7 @@ public partial class MainForm : Form
                 p.WaitForExit();
                 if (p.ExitCode == 0 && System.IO.File.Exists("docxtemp.docx"))
                 {
-                    System.IO.File.Copy("docxtemp.docx", sfd.FileName.ToString(), true);
+                    System.IO.File.Copy("docxtemp.docx", sfd.FileName, true);
                 }
             }
         }

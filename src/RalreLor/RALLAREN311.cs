@@ -288,7 +288,7 @@ namespace RalreLor
 
             // The name typed here becomes the file name used both for the saved input and for the
             // Word export.
-            string NMGA = textBox1.Text.ToString();
+            string NMGA = textBox1.Text;
             string NMGAFILE = Rallaren0.FMNMGA(KEYID, 1, NMGA);
             StaticParameter.NMGA = NMGAFILE;
 

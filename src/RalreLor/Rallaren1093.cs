@@ -29,7 +29,7 @@ namespace RalreLor
             int jzs = int.Parse(this.numericUpDown3.Value.ToString());
             int js = int.Parse(this.textBox6.Text);
             string s6 = comboBox6.SelectedItem.ToString();
-            string name = this.textBox1.Text.ToString();
+            string name = this.textBox1.Text;
             //名字过滤
             string newName1 = Rallaren0.FMNMGA(keyID, 1, name);
             StaticParameter.NMGA = newName1;

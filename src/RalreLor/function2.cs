@@ -123,7 +123,7 @@ namespace RalreLor
                     p2.WaitForExit();
                     if (File.Exists("docxtemp.docx"))
                     {
-                        File.Copy("docxtemp.docx", myFileDialog.FileName.ToString(), true);
+                        File.Copy("docxtemp.docx", myFileDialog.FileName, true);
                     }
                 }
 
