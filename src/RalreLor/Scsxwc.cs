@@ -271,12 +271,12 @@ internal class Scsxwc
                 ssn.WriteLine(@"几何参数$R=r={0,5}/2={1,6:F0}mm$\\[9pt]", IH, HC);
                 ss.WriteLine(" 几何参数R=r={0,5}/2={1,6:F0}mm", IH, HC);
                 // Example: Ef=2.3e5, tf=0.167, fck=20.1, R=200 gives βj ≈ 9.56.
-                var telta_j = Ef * TF / (FCK * HC);
+                var betaJ = Ef * TF / (FCK * HC);
                 ssn.WriteLine(
                     @" 约束刚度参数：$\beta_j=\frac{{E_ft_f}}{{f_{{ck}}R}}=\frac{{{0,9:F0}\times{1,5:F3} }}{{{2,5:F1}\times{3,5:F0} }}={4,9:F3}$\\[9pt]"
-                    , Ef, TF, FCK, HC, telta_j);
+                    , Ef, TF, FCK, HC, betaJ);
                 ss.WriteLine(" 约束刚度参数：βj=Ef×Tf/(Fck×R)={0,9:F0}×{1,5:F3}/({2,5:F1}×{3,5:F0})={4,9:F3}",
-                    Ef, TF, FCK, HC, telta_j);
+                    Ef, TF, FCK, HC, betaJ);
                 ssn.WriteLine(@"约束混凝土柱中纤维布环向极限应变设计值$\epsilon_{ru}$\\[9pt]");
                 // The divisor is 1.4 times a factor chosen by fibre group and JHJ (1.0/1.25 or
                 // 1.1/1.4). For JXW above 6 no branch runs, EPSILONU stays 0, fcc equals fc, and
@@ -321,15 +321,15 @@ internal class Scsxwc
                 ssn.WriteLine(@"复材约束混凝土的轴心抗压强度设计值\\[9pt]");
                 ss.WriteLine(" 复材约束混凝土的轴心抗压强度设计值");
                 // When βj is below 6.5 the bracket turns negative and fcc falls below fc.
-                FCC = FCD + 3.5 * Ef * TF * (KSIGM - 6.5 / telta_j) * EPSILONU / HC;
+                FCC = FCD + 3.5 * Ef * TF * (KSIGM - 6.5 / betaJ) * EPSILONU / HC;
                 ssn.WriteLine(
                     @"$f_{cc}=f_c+3.5\frac{E_ft_f}{R}(k_{s\sigma }-\frac{6.5}{\beta_j})\epsilon_{ru}$\\[9pt]");
                 ssn.WriteLine(
                     @"$f_{{cc}}={0,4:F1}+3.5\times\frac{{{1,9:F0}\times{2,6:F3} }}{{{3,5:F0} }}({4,6:F3}-\frac{{6.5}}{{{5,6:F3} }})\times{6,9:F6}={7,7:F2}MPa$\\[9pt]"
-                    , FCD, Ef, TF, HC, KSIGM, telta_j, EPSILONU, FCC);
+                    , FCD, Ef, TF, HC, KSIGM, betaJ, EPSILONU, FCC);
                 ss.WriteLine(
                     " Fcc={0,4:F1}+3.5×{1,9:F0}×{2,6:F3}×({3,6:F3}-6.5/{4,6:F3})×{5,9:F6}/{6,5:F0}={7,7:F2}MPa",
-                    FCD, Ef, TF, KSIGM, telta_j, EPSILONU, HC, FCC);
+                    FCD, Ef, TF, KSIGM, betaJ, EPSILONU, HC, FCC);
                 // fcc is capped at 1.75·fc. The capped value feeds every later step.
                 if (FCC <= 1.75 * FCD)
                 {
@@ -402,10 +402,10 @@ internal class Scsxwc
                         TIT = 1;
                     }
                     // The shape factor kσε is taken as 1, so it does not appear in the expression.
-                    var ECCU = 0.0033 + 0.6 * Math.Pow(telta_j, 0.8) * Math.Pow(EPSILONU, 1.45);
+                    var ECCU = 0.0033 + 0.6 * Math.Pow(betaJ, 0.8) * Math.Pow(EPSILONU, 1.45);
                     ssn.WriteLine(
                         @"由式(5.4.6-1),\ $\epsilon_{{ccu}}=0.0033+0.6k_{{s\epsilon}}\beta_j^{{0.8}}\epsilon_{{ru}}^{{1.45}}=0.0033+0.6\times1\times{0,6:F3}^{{0.8}}\times{1,9:F6}^{{1.45}}={2,9:F6}$\\[9pt]"
-                        , telta_j, EPSILONU, ECCU);
+                        , betaJ, EPSILONU, ECCU);
                     ss.WriteLine(" 由式(5.4.6-1), εccu=0.0033+0.6k_{{sε}}βj^{{0.8}}εru^{{1.45}}={0,9:F6}", ECCU);
                     // ei is the same e2+ea used for the unstrengthened column.
                     var E0_H = E1 + E2;
