@@ -599,7 +599,7 @@ namespace RalreLor
             // as the dialog's start folder.
             string FilePath1 = System.IO.File.ReadAllText("folderpath.txt").Trim() + "\\";
             int KEYID = StaticParameter.KEYID;
-            Int32 what_file_is_this;
+            Int32 savedKeyId;
 
             // 使用 OpenFileDialog 选中要读取的文件
             OpenFileDialog openfile = new OpenFileDialog();
@@ -646,8 +646,8 @@ namespace RalreLor
                         // The title carries an eight-character prefix before the key number. For
                         // example, a title of "CALLAREL12" gives 12, which must equal this form's
                         // KEYID.
-                        what_file_is_this = int.Parse(tomlTable["title"].ToString().Substring(8));
-                        if (what_file_is_this == KEYID)
+                        savedKeyId = int.Parse(tomlTable["title"].ToString().Substring(8));
+                        if (savedKeyId == KEYID)
                         {
                             textBox2.Text = "等待计算";
                             textBox3.Text = "";
@@ -682,7 +682,7 @@ namespace RalreLor
                             pictureBox1.Image = bitmapm1;
                             myimagew1.Dispose();
                         }
-                        else if (what_file_is_this > KEYID || what_file_is_this < KEYID)
+                        else if (savedKeyId > KEYID || savedKeyId < KEYID)
                         {
                             MessageBox.Show(string.Format("文件错误，请确认文件是否由 RALLAREN{0} 计算", KEYID));
                         }

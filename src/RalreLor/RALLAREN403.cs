@@ -473,8 +473,8 @@ public class RALLAREN403 : Form
                     var tryTime = 0;
                     // Files computed under another KEYID are rejected, so their fields never reach
                     // this form.
-                    var kEY = int.Parse(((object)table["title"]).ToString().Substring(8));
-                    if (kEY == k)
+                    var savedKeyId = int.Parse(((object)table["title"]).ToString().Substring(8));
+                    if (savedKeyId == k)
                     {
                         this.textBox2.Text = "等待计算";
                         this.textBox3.Text = "";
@@ -501,7 +501,7 @@ public class RALLAREN403 : Form
                         pictureBox1.Image = bmp;
                         image.Dispose();
                     }
-                    else if (kEY > k || kEY < k)
+                    else if (savedKeyId > k || savedKeyId < k)
                     {
                         MessageBox.Show(string.Format("文件错误，请确认文件是否由 RALLAREN{0} 计算", k));
                     }

@@ -79,8 +79,8 @@ namespace RalreLor
                         TomlTable table = Tommy.TOML.Parse(reader);
                         // The title is an eight-letter prefix plus the key id. A non-numeric
                         // remainder makes int.Parse throw into the catch below.
-                        int keytestposit = int.Parse((table["title"].ToString()).Substring(8));
-                        if (keytestposit == keyID)
+                        int savedKeyId = int.Parse((table["title"].ToString()).Substring(8));
+                        if (savedKeyId == keyID)
                         {
                             //清除结果
                             this.textBox2.Text = "等待计算";
@@ -106,7 +106,7 @@ namespace RalreLor
                             this.pictureBox1.Image = newimage;
                             image.Dispose();
                         }
-                        else if (keytestposit > keyID || keytestposit < keyID)
+                        else if (savedKeyId > keyID || savedKeyId < keyID)
                         {
                             MessageBox.Show(String.Format("文件错误，请确认文件是否由 RALLAREN{0} 计算", keyID));
                         }
