@@ -462,11 +462,11 @@ public class RALLAREN403 : Form
                 return;
             }
             var returnStr = line_read.Substring(0, endIndex);
-            var result_output = line_read.Substring(returnStr.Length + 14);
-            File.WriteAllText("InputTemp.tex", result_output, System.Text.Encoding.UTF8);
+            var inputToml = line_read.Substring(returnStr.Length + 14);
+            File.WriteAllText("InputTemp.tex", inputToml, System.Text.Encoding.UTF8);
             try
             {
-                if (result_output.Length > 0)
+                if (inputToml.Length > 0)
                 {
                     var reader = File.OpenText("InputTemp.tex");
                     var table = Tommy.TOML.Parse(reader);
