@@ -22,14 +22,14 @@ namespace RalreLor
             float R;
             float A;
             float B;
-            float SureeR = 1.0f;
+            float scalefactor = 1.0f;
             if (IB < 1)
             {
-                SureeR = 1.0f;
+                scalefactor = 1.0f;
                 // With IB below 1, only tall sections shrink, e.g. IH=900 gives 0.4, and AA
                 // becomes near zero so the bars sit on the edges.
-                if (IH > 400) { SureeR = 400 / (float)(IH + 100); }
-                AA = SureeR * 0.000001f;
+                if (IH > 400) { scalefactor = 400 / (float)(IH + 100); }
+                AA = scalefactor * 0.000001f;
             }
 
             else if (IB > 800 || IH > 800)
@@ -38,14 +38,14 @@ namespace RalreLor
                 if (IH > IB) { R = IH; }
                 // Scales the larger side plus a 100 margin to 1000 px, e.g. IB=600, IH=1200 gives
                 // 1000/1300≈0.77, so the height draws at about 923 px.
-                SureeR = 1000 / (R + 100f);
-                AA = SureeR * AA;
-                BLX = SureeR * BLX;
+                scalefactor = 1000 / (R + 100f);
+                AA = scalefactor * AA;
+                BLX = scalefactor * BLX;
             }
 
-            float B1S = SureeR * IB;
-            float H1S = SureeR * IH;
-            float HNS = SureeR * IHN;
+            float B1S = scalefactor * IB;
+            float H1S = scalefactor * IH;
+            float HNS = scalefactor * IHN;
             // YSHFT is the bottom edge and XSHFT the left edge, so the section is centred on (500,
             // 500) because image y grows downward.
             float YSHFT = 500 + H1S / 2;
