@@ -583,7 +583,7 @@ namespace CALLAREL
 
 
             // Tension is negative here, so the effective prestress enters as −σpe.
-            SIGP1 = -SGMPE - ALPTP * (XM0 * 1000000 * E2 / INC + XM2 * 1000000 * (E2 - IAP) / VI0);
+            SIGP1 = -SGMPE - ALPTP * (XM0 * 1000000 * E2 / INC + XM2 * 1000000 * (YI2 - IAP) / VI0);
 
             sw.WriteLine(@"$\sigma_{p1}=-\sigma_{pe}-\alpha_{Ep}(\frac{M_{G1}y_p}{I_n}+\frac{M_{G2}y_{p0}}{I_0})$\\[9pt]");
 

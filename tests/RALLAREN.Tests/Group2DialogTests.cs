@@ -141,6 +141,17 @@ public class Group2DialogTests
         Assert.Contains("Mu＜γ0×Md=  1.0× 2800.0= 2800.0kN·m", r[1]);
     }
 
+    [Fact]
+    public void Check208TakesTheMG2LeverArmFromTheTransformedCentroid()
+    {
+        // σp1 = −1100 − 6.00×(800e6×480.0/41.30e9 + 200e6×(591.0−120)/44.17e9) = −1168.58 MPa.
+        Ui.Run(() =>
+        {
+            Calculate<RALLAREN208>(208, T208, "PC梁增高粘钢复核");
+            Assert.Contains("= -1168.58MPa", Ui.Report(Ui.Project + StaticParameter.NMGA));
+        });
+    }
+
     /// <summary>One harmless mistake per dialog: the error shows and nothing is written.</summary>
     [Theory]
     [InlineData(201, "textBox4", "40")]     // b below 50 mm
