@@ -54,6 +54,15 @@ public class Group4And5DialogTests
     }
 
     [Fact]
+    public void Item401TakesTheTendonBelowTheSoffitWhenXIsBelowTwiceAs()
+    {
+        // x = 88.1 mm < 2a'_s: Mu = 330×4000×(1240 − 50) + 1145.7×1400×(1300 + 100 − 50) = 3736 kN·m.
+        var run = Calculate<RALLAREN401>(401, "RALLAREN-401体外PC下撑式拉杆加固梁跨中受弯承载力,抗裂,压应力计算", "体外PC受弯承载力.OUT",
+            new (string, string)[0], "textBox26", "600.0")[0];
+        Assert.Contains("Mu=     3736kN·m", run.line);
+    }
+
+    [Fact]
     public void Item404ComputesTheCrackWidthWithTheRebarModulus()
     {
         // M_L = 300 gives class B with σst−σpc ≤ 0.75ftk; 900 goes beyond and solves the cracked section.
