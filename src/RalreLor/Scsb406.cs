@@ -1351,9 +1351,20 @@ namespace RalreLor
             {
                 F4.WriteLine(" σsp≤Fsp, Fsp={0,4:F0}MPa", FSP);
                 F2.WriteLine(@"$E_{{sp}}\epsilon_{{sp}}\leq f_{{py}}={0,4:F0}$" + @"\\[9pt]", FSP);
-                // Elastic plate: the stress Esp·εsp replaces fsp in the moment, and the same ξb·h0
-                // limit on x applies.
-                if (XBSP >= 2 * IAB && XBSP <= XIB * ABC)
+                // Elastic plate: the stress Esp·εsp replaces fsp in the moment, and the same 2a'
+                // and ξb·h0 limits on x apply.
+                if (XBSP < 2 * IAB)
+                {
+                    F4.WriteLine(" 由CJJ/T239-2016式(6.2.2-8)");
+                    F2.WriteLine(@"取$x=2a'={0,3}mm$,\ 由CJJ/T239-2016式(6.2.2-8)" + @"\\[9pt]", IAB + IAB);
+                    F2.WriteLine(@"$M_u=f_{sd}A_s(h_0-a'_s)+E_{sp}\epsilon_{sp}A_{sp}(h-a'_s)$" + @"\\[9pt]");
+                    MUB = FY * AS * (ABC - IAB) + EP * EPSS * ASP * (IH - IAB);
+                    F2.WriteLine(@"\indent$={0,4:F0}\times{1,7:F1}\times({2,7:F1}-{3,3})+{4,9:F0}\times{5,7:F5}\times{6,7:F1}\times({7,4}-{8,3})$" + @"\\[9pt]",
+                    FY, AS, ABC, IAB, EP, EPSS, ASP, IH, IAB);
+                    F4.WriteLine(" Mu=Fsd×As×(h0-a's)+Esp×εsp×Asp×(h-a's)={0,15:F2}kN·m", MUB / 1E06);
+                    F2.WriteLine(@"\indent$={0,15:F2}kN\bullet m$" + @"\\[9pt]", MUB / 1E06);
+                }
+                else if (XBSP >= 2 * IAB && XBSP <= XIB * ABC)
                 {
 
                     if (IBF <= IB)

@@ -82,6 +82,10 @@ public class Group2DialogTests
             Calculate<RALLAREN201>(202, T202, "粘钢板受弯梁复核", ("textBox6", "1000"), ("textBox7", "150"));
             Assert.Contains("x1=√{(A_1)^2+B_1}-A_1=   96.30mm", File.ReadAllText("text8.tex"));
         });
+        // An elastic plate with x = 171.7 mm below 2a' takes moments about the compression bars (6.2.2-8):
+        // Mu = 330×2500×(360-100) + 206000×0.0014558×500×(400-100) = 259.5 kN·m.
+        Ui.Run(() => Assert.Equal(259.5, Number(Calculate<RALLAREN201>(202, T202, "粘钢板受弯梁复核", ("textBox5", "400"), ("textBox9", "100"),
+            ("comboBox3", "Q420"), ("textBox10", "2500"), ("textBox11", "800"), ("textBox13", "180"), ("textBox15", "500")), @"Mu=\s*([0-9.]+)kN")));
     }
 
     [Fact]
