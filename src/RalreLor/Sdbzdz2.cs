@@ -40,9 +40,8 @@ namespace RalreLor
             double fcd2;
             fcd1 = Rallaren0.GETFCD((float)IC0);
             fcd2 = Rallaren0.GETFCD((float)IC2);
-            // e is never reassigned, so the term (e + A1B - A1) below reduces to A1B - A1, and the
-            // report prints 0 in its place.
-            e = 0;
+            // e is the added compression-side height h'c, the h_c of the term (e + A1B - A1) below.
+            e = IHCB;
             // uad is the strengthened flange depth h'f2 = h'f + h'c, the bound that decides
             // whether x stays inside the flange.
             uad = IHF + IHCB;
@@ -327,7 +326,7 @@ namespace RalreLor
                         tp1.WriteLine(@"\indent$={0,5:F2}\times{1,5}\times{2,6:F1}\times({3,7:F1}-{4,6:F1}/2)$\\[9pt]", fcc, IBF, uab, h02, uab);
                         if (AS1B > 0)
                         {
-                            tp1.WriteLine(@"\indent$-{0,4:F0}\times{1,7:F1}\times({2,7:F1}-{3,3}-{4,3})-{5,4:F0}\times{6,7:F1}\times({7,4}+{8,5:F1}-{9,5:F1})={10,9:F2}kN\bullet m$\\[9pt]",
+                            tp1.WriteLine(@"\indent$+{0,4:F0}\times{1,7:F1}\times({2,7:F1}-{3,3}-{4,3})-{5,4:F0}\times{6,7:F1}\times({7,4}+{8,5:F1}-{9,5:F1})={10,9:F2}kN\bullet m$\\[9pt]",
                                   fs1b, AS1B, h02, IHCB, IA2B, fs1, AS1, e, A1B, A1, uac / 1000000);
                         }
                         else

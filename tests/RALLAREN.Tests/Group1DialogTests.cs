@@ -115,6 +115,15 @@ public class Group1DialogTests
     public void CompressionSideEnlargementFailsAnOverReinforcedFlangedBeam() =>
         Assert.StartsWith("x>ξb×h0", Calculate<RALLAREN101>(102, T102, "受压区增大梁复核", ("textBox6", "600"), ("textBox7", "100"), ("textBox14", "12000")).line.Trim());
 
+    /// <summary>
+    /// A flanged beam with x = 124.4 mm within h'f2 = 150 mm and past 2(a's1 + h'c) = 100 mm takes the old
+    /// tension bars at h'c + a_s1 − a_s2 = 50 + 0 − 40: γ0Md = 620.89 − 330 × 4000 × 10 / 10⁶ = 607.69 kN·m.
+    /// </summary>
+    [Fact]
+    public void CompressionSideEnlargementCountsTheAddedDepthInTheFlange() =>
+        Assert.Equal(607.69, Kn(Calculate<RALLAREN101>(102, T102, "受压区增大梁复核", ("textBox6", "600"), ("textBox7", "100"), ("comboBox3", "400"),
+            ("textBox12", "50"), ("textBox14", "4000"), ("textBox17", "0")).line), 2);
+
     [Fact]
     public void BothSidesEnlargementMomentGrowsWithTheAddedTensionBars() =>
         Assert.True(Rise<RALLAREN103>(103, T103, "拉压区增大梁复核", "x=", ("textBox15", "800", "1600")) > 0);
