@@ -252,6 +252,11 @@ public class CALLAREL507 : Form
         // restore code above.
         void Formmm_Leave(object? sender, EventArgs e)
         {
+            TextBox TB = (TextBox)sender!;
+            if (TB.Text == "")
+            {
+                TB.Text = "0";
+            }
             // Clamping to 9.999 keeps the value at five characters, matching textBox22's MaxLength
             // of 5.
             if (float.Parse(this.textBox22!.Text) > 9.999)
@@ -259,11 +264,6 @@ public class CALLAREL507 : Form
                 this.textBox22.Text = "9.999";
             }
             this.textBox22.Text = Function2.Dot3(this.textBox22.Text);
-            TextBox TB = (TextBox)sender!;
-            if (TB.Text == "")
-            {
-                TB.Text = "0";
-            }
             int NF;
             // Section number example: b = 200 and h = 700 give 1000*200 + 700/10 = 200070. The
             // integer division drops the last digit of h.

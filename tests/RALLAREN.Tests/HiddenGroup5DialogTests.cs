@@ -248,4 +248,20 @@ public class HiddenGroup5DialogTests
         Assert.NotEqual(lines[0], lines[1]);
         Assert.DoesNotContain("不能进行", lines[0]);
     }
+
+    /// <summary>507: clearing the layer thickness and leaving the box sets it to 0.000.</summary>
+    [Fact]
+    public void AxialColumn507ClearedThicknessBecomesZero()
+    {
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<CALLAREL507>(507, "CALLAREL-507粘贴纤维复合材法受压构件正截面加固复核");
+            var box = Ui.Get<TextBox>(form, "textBox22");
+            box.Focus();
+            box.Text = "";
+            Ui.Get<TextBox>(form, "textBox1").Focus();
+            Application.DoEvents();
+            Assert.Equal("0.000", box.Text);
+        });
+    }
 }
