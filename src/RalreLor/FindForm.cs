@@ -45,7 +45,7 @@ namespace RalreLor
         private Button button1;
         private Button button2;
         /// <summary>
-        /// Nothing in this form resets index between searches.
+        /// Reset to 0 when the search text changes, so a new word starts at its first match.
         /// </summary>
         private int index = 0;
         private System.ComponentModel.IContainer components = null;
@@ -57,6 +57,9 @@ namespace RalreLor
 
             //在桌面中心弹出
             this.StartPosition = FormStartPosition.CenterScreen;
+
+            //查找内容改变后从第一个匹配项开始
+            this.textBox1.TextChanged += delegate (object sender, EventArgs e) { this.index = 0; };
           
         }
 
@@ -67,7 +70,8 @@ namespace RalreLor
         /// <summary>
         /// Owner must be a Form2; otherwise the cast gives null and the click throws. The escaped
         /// text matches literally, ignoring case. Matches are rebuilt from the current text on
-        /// every click, but index is kept, so the search resumes by position in the new list.
+        /// every click, but index is kept while the search text is unchanged, so the search goes on
+        /// from where the last click left it.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
@@ -99,7 +103,7 @@ namespace RalreLor
         /// <param name="e"></param>
         private void btnNext_Click(object sender, EventArgs e)
         {
-            // An index past the end, which is possible after the text changes, selects nothing. An
+            // An index past the end selects nothing. An
             // empty search text gives a zero-length match at every position.
             if (matches.Count > 0 && index < matches.Count)
             {

@@ -149,6 +149,35 @@ public class MainWindowTests
         });
     }
 
+    /// <summary>查找 of a new word starts again at its first match.</summary>
+    [Fact]
+    public void FindOfANewWordStartsAtItsFirstMatch()
+    {
+        Ui.Run(() =>
+        {
+            var main = Start();
+            File.WriteAllText(Ui.Project + "转向块承载力复核.OUT", "ab x ab x ab cd");
+            var start = -1;
+            Ui.When<Form2>(form =>
+            {
+                Ui.When<FindForm>(find =>
+                {
+                    Ui.Fill(find, ("textBox1", "ab"));
+                    Ui.Click(find);
+                    Ui.Click(find);
+                    Ui.Fill(find, ("textBox1", "cd"));
+                    Ui.Click(find);
+                    start = form.richTextBox1.SelectionStart;
+                    find.Close();
+                    form.Close();
+                });
+                Ui.Click(form);
+            });
+            Item(main, "ID_4032").PerformClick();
+            Assert.Equal(13, start);
+        });
+    }
+
     /// <summary>A menu item's dialog is disposed once its handler returns, so no finalizer disposes it later.</summary>
     [Fact]
     public void MenuDialogIsDisposedOnceClosed()
