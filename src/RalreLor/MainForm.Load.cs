@@ -39,8 +39,8 @@ namespace RalreLor
             label2.Text = "版本：" + programdll_version +
                 "       更新日期：2024-04-17";
             // Repeats until PATHL names an existing directory. The only other ways out are the two
-            // returns on an empty SelectedPath. Cancelling the dialog in the first branch leaves
-            // folderpath.txt unchanged, so the same dialog comes back on the next pass.
+            // returns on an empty SelectedPath. Cancelling the dialog in either branch leaves
+            // folderpath.txt unchanged or absent, so the same dialog comes back on the next pass.
             while (true)
             {
 
@@ -107,6 +107,10 @@ namespace RalreLor
                                 MessageBox.Show(this, "文件夹路径不能为空", "提示");
                                 return;
                             }
+                        }
+                        else
+                        {
+                            continue;
                         }
                         var fs = new FileStream(path, FileMode.Create, FileAccess.Write);
                         var sw = new StreamWriter(fs);

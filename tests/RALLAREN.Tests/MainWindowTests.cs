@@ -34,6 +34,26 @@ public class MainWindowTests
         });
     }
 
+    /// <summary>With no folderpath.txt, cancelling the folder dialog asks again instead of taking the drive root.</summary>
+    [Fact]
+    public void StartAsksAgainWhenTheFirstFolderDialogIsCancelled()
+    {
+        Ui.Run(() =>
+        {
+            var project = Ui.Project;
+            Ui.When(f => f.GetType().Name == "DialogForm", form =>
+            {
+                form.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>()))
+                    .OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+                Ui.AnswerFileDialog(project.TrimEnd('\\'));
+            });
+            var main = new MainForm();
+            main.Show();
+            Application.DoEvents();
+            Assert.Equal(project, StaticParameter.PATHL);
+        });
+    }
+
     /// <summary>Each 输入及计算 item's handler opens the dialog class of the job map with its title and KEYID.</summary>
     [Fact]
     public void EveryCalculationHandlerOpensItsDialog()
