@@ -426,10 +426,11 @@ namespace RalreLor
                     {
                         // The first trial is the midpoint, (0.1 + 0.55) / 2 = 0.325.
                         REF11 = (REF2 + BG1) / 2;
-                        // The endpoints REF2 = 0.1 and BG1 = 0.55 never move. Each step moves α
-                        // halfway towards 0.1 when n1 is too large and halfway towards 0.55 when
-                        // it is too small. The loop stops when n1 is within 0.01 of n1b, or after
-                        // 10 steps whatever the remaining gap.
+                        // The endpoints start at REF2 = 0.1 and BG1 = 0.55. When n1 is too large
+                        // α becomes the upper endpoint BG1, and when it is too small α becomes the
+                        // lower endpoint REF2; the next α is the midpoint of the narrowed range.
+                        // The loop stops when n1 is within 0.01 of n1b, or after 10 steps whatever
+                        // the remaining gap, with α the one n1 was last found for.
                         do
                         {
                             II = II + 1;
@@ -444,17 +445,19 @@ namespace RalreLor
                             }
                             else
                             {
+                                if (II >= 10)
+                                {
+                                    break;
+                                }
                                 if (DBXS2 > ZN1m)
                                 {
+                                    BG1 = REF11;
                                     REF11 = (REF2 + REF11) / 2;
                                 }
                                 else if (DBXS2 < ZN1m)
                                 {
+                                    REF2 = REF11;
                                     REF11 = (REF11 + BG1) / 2;
-                                }
-                                if (II >= 10)
-                                {
-                                    break;
                                 }
                             }
                         } while (true);
