@@ -250,7 +250,7 @@ internal class Scsbv802
                 lambdaUsed = 3.0;
                 streamWriter.WriteLine(">3$,\\ 取$\\lambda=3$\\\\[9pt]");
             }
-            else
+            else if (lambdaUsed == lambda)
             {
                 streamWriter.WriteLine("$\\\\[9pt]");
             }

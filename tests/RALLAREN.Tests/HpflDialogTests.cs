@@ -109,6 +109,22 @@ public class HpflDialogTests
         });
     }
 
+    /// <summary>802: a concentrated load whose λ = a/h0 is under the 1.5 floor closes the λ line once.</summary>
+    [Fact]
+    public void BeamShear802FloorsShearSpanRatio()
+    {
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<CALLAREL802>(802, "CALLAREL-802 HPFL梁斜截面加固复核");
+            Ui.Get<CheckBox>(form, "checkBox1").Checked = true;
+            Ui.Fill(form, ("textBox7", "25"), ("textBox8", "200.00"), ("textBox5", "100"), ("textBox2", "300"));
+            Ui.Click(form);
+            var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+            Assert.Contains("<1.5$,\\ 取$\\lambda=1.5$\\\\[9pt]", report);
+            Assert.DoesNotMatch(@"取\$\\lambda=1\.5\$\\\\\[9pt\]\s*\$\\\\\[9pt\]", report);
+        });
+    }
+
     [Theory]
     [InlineData(803, "CALLAREL-803 HPFL轴压构件加固复核", "HPFL轴压柱加固复核.OUT")]
     [InlineData(804, "CALLAREL-804 HPFL轴压矩形柱加固成圆柱复核", "HPFL矩形柱成圆柱.OUT")]
