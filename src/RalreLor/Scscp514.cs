@@ -223,8 +223,11 @@ namespace RalreLor
 			return SIGCON;
 		}
 		//
-		public static void RFINDNPSD(double ARS, int NBAR, double DIM, double ASRT)
+		public static void RFINDNPSD(double ARS, out int NBAR, out double DIM, out double ASRT)
 		{
+			NBAR = 0;
+			DIM = 0.0;
+			ASRT = 0.0;
 			//
 			// 本子程序从初步计算得到的截面积ARS(mm^2)出发, 
 			// 确定用2根1×7钢绞线还是4根1×7钢绞线
@@ -341,8 +344,8 @@ namespace RalreLor
 			else
 			{
 				// ARS above 2280, or NaN (which fails every comparison), reaches this branch. It
-				// writes an error line to both files and assigns no strand. A negative ARS falls
-				// into the first band.
+				// writes an error line to both files and assigns no strand, so NBAR, DIM and ASRT
+				// stay 0. A negative ARS falls into the first band.
 				outM.WriteLine(@" WRONG for FINDNSD, 需要的钢绞线 > 8根直径21.6mm");
 				InputT.WriteLine(@"WRONG for FINDNSD, 需要的钢绞线 > 8根直径21.6mm\\[9pt]");
 			}
@@ -350,8 +353,10 @@ namespace RalreLor
 			InputT.Close();
 		}
 		//
-		public static void RFINDPSD(double ARS, double DIM, double ASR)
+		public static void RFINDPSD(double ARS, out double DIM, out double ASR)
 		{
+			DIM = 0.0;
+			ASR = 0.0;
 			//
 			// 本子程序从初步计算得到的截面积ARS(mm^2)出发, 确定用几根1×7钢绞线
 			// 本子程序该算法按GB50367-2006P40表4.3.5
