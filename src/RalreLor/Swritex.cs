@@ -291,9 +291,9 @@ namespace RalreLor
                 StreamWriterfig131new.WriteLine($"\\put({LZ + M1 - M,3},{H0 + I2 - M,3})" + "{" + $"\\circle" + "*" + "{" + $"{4}" + "}" + "}");
             }
 
-            // Every KEYID from 401 up takes this branch, so the else chain runs only for KEYID
-            // below 401.
-            if (KEYID >= 401)
+            // KEYIDs 401 to 403 take this branch; every other KEYID, 413 and 601 up included,
+            // runs the else chain.
+            if (KEYID >= 401 && KEYID < 404)
             {
                 StreamWriterfig131new.WriteLine($"\\color{{magenta}}");
                 // Each point sits M outside a web face and IAPK below the bottom face, where IAPK
@@ -301,7 +301,7 @@ namespace RalreLor
                 StreamWriterfig131new.WriteLine($"\\put({LZ - M1 - M,3},{H0 - IAPK,3})" + "{" + $"\\circle" + "*" + "{" + $"{4}" + "}" + "}");
                 StreamWriterfig131new.WriteLine($"\\put({LZ + M1 + M,3},{H0 - IAPK,3})" + "{" + $"\\circle" + "*" + "{" + $"{4}" + "}" + "}");
             }
-            else if (KEYID < 404)
+            else
             {
                 if (KEYID == 413)
                 {
@@ -318,7 +318,8 @@ namespace RalreLor
                         StreamWriterfig131new.WriteLine($"\\color{{magenta}}");
                         {
                             // Only 201, 202 and 301 get the strip 2 units below the bottom face.
-                            // The other KEYIDs reaching here from 302 up only switch the colour.
+                            // KEYIDs from 601 up get the strips of the else branch, and the other
+                            // KEYIDs reaching here from 302 up only switch the colour.
                             if ((KEYID >= 201 && KEYID <= 202) || (KEYID == 301))
                             {
                                 //下横线
