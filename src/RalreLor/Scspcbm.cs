@@ -1978,7 +1978,7 @@ namespace RalreLor
             {
                 NBAR = 16;
                 DIM = 21.6;
-                ASRT = 3990.0;
+                ASRT = 4560.0;
                 sw.WriteLine("选用16根1×7钢绞线，直径21.6mm\\\\[9pt]");
             }
             else
