@@ -1582,7 +1582,7 @@ namespace RalreLor
                 // For x < 2a', moments are taken about the compression steel.
                 if (C < IAB + IAB)
                 {
-                    sw.WriteLine("$M_u=f_{sd}A_s(h_0-a'_s)+\\sigma_{pu}A_{pe}(h+a_p-a'_s)$\\\\[9pt]");
+                    sw.WriteLine("$M_u=f_{sd}A_s(h-a_s-a'_s)+\\sigma_{pu}A_{pe}(h+a_p-a'_s)$\\\\[9pt]");
                     XMU = FY * AS * (TRAN47 - IAB) + SIGPU * AP * (IH + IAP - IAB);
                     sw.WriteLine(
                         "$={0,5:F1}\\times{1,7:F1}\\times({2,7:F1}-{3,3})+{4,5:F0}\\times{5,7:F1}\\times({6,4}+{7,3}-{8,3})$\\\\[9pt]",
@@ -1700,12 +1700,12 @@ namespace RalreLor
                         if (C < 2 * IAB)
                         {
                             sw.WriteLine("$x<2a'_s$\\\\[9pt]");
-                            sw.WriteLine("$M_{u2}=f_{sd}A_s(h_0-a'_s)+\\sigma_{pu}A_{pe}(h+a_p-a'_s)$\\\\[9pt]");
+                            sw.WriteLine("$M_{u2}=f_{sd}A_s(h-a_s-a'_s)+\\sigma_{pu}A_{pe}(h+a_p-a'_s)$\\\\[9pt]");
                             F9M = FY * AS * (TRAN47 - IAB) + SIGPU * AP * (IH + IAP - IAB);
                             sw.WriteLine(
                                 "$={0,5:F1}\\times{1,7:F1}\\times({2,7:F1}-{3,3})+{4,5:F0}\\times{5,7:F1}\\times[{6,4}+{7,4}-{8,3}]={9,8:F1}\\times10^6N\\bullet mm$\\\\[9pt]",
                                 FY, AS, TRAN47, IAB, SIGPU, AP, IH, IAP, IAB, F9M / 1000000.0);
-                            sw2.WriteLine(" Mu2=Fsd×As×(h0-a')+σpu×Ape×(h+ap-a's)={0,8:F1}kN·m", F9M / 1000000.0);
+                            sw2.WriteLine(" Mu2=Fsd×As×(h-as-a's)+σpu×Ape×(h+ap-a's)={0,8:F1}kN·m", F9M / 1000000.0);
                         }
                         else
                         {
