@@ -930,8 +930,8 @@ namespace RalreLor
         int NF, double AS, double ASB, double XMK, double XM2, double ERW, double TF,
         out double EF, out double EPSF, out double FFS)
         {
-            // EF and EPSF are filled only by the 503/504 branch, and the 601/602 branch fills only
-            // FFS. Elsewhere all three stay 0.
+            // EF and EPSF are filled by the 501/502 sheet and 503/504 plate branches, and the
+            // 601/602 branch fills only FFS. Elsewhere all three stay 0.
             EF = 0.0;
             EPSF = 0.0;
             FFS = 0.0;
@@ -1015,6 +1015,7 @@ namespace RalreLor
 
             if (KEYID == 501 || KEYID == 502)
             {
+                ScsbmF.WRITEFB(JSS, out EF, out EPSF, out _, out _, out FFS);
                 SWJM1 = File.Open(pathname1, FileMode.Append, FileAccess.Write);
                 sw1 = new StreamWriter(SWJM1, Encoding.GetEncoding("GB2312"));
                 FileStream SWJM21 = new FileStream(pathname2, FileMode.Append, FileAccess.Write);
