@@ -197,8 +197,16 @@ namespace RalreLor
                     if (X < 2.0 * E / H0)
                     {
                         WD.WriteLine(@"<\frac{{2a'_s}}{{h_0}}=\frac{{2\times{0,3}}}{{{1,4}}}={2,7:F3}$\\[9pt]", IA, IH - IA, 2.0 * E / H0);
-                        ZU = FY * AS * (H0 - E) / E2;
-                        WD.WriteLine(@"$N_u=\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,8:F2}kN$\\[9pt]", FY, AS, IH - IA, IA, E2, ZU * 0.001);
+                        if (KDZ == 1)
+                        {
+                            ZU = FY * AS * (H0 - E) / (0.85 * E2);
+                            WD.WriteLine(@"$N_u=\frac{{f_yA_s(h_0-a'_s)}}{{\gamma_{{RE}}e'}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{0.85\times{4,7:F1} }}={5,8:F2}kN$\\[9pt]", FY, AS, IH - IA, IA, E2, ZU * 0.001);
+                        }
+                        else
+                        {
+                            ZU = FY * AS * (H0 - E) / E2;
+                            WD.WriteLine(@"$N_u=\frac{{f_yA_s(h_0-a'_s)}}{{e'}}=\frac{{{0,4:F0}\times{1,7:F1}\times({2,4}-{3,3})}}{{{4,7:F1} }}={5,8:F2}kN$\\[9pt]", FY, AS, IH - IA, IA, E2, ZU * 0.001);
+                        }
                     }
                     else if (2.0 * E / H0 <= X && X <= sum)
                     {
