@@ -164,9 +164,9 @@ namespace RalreLor
             f.WriteLine("\\indent$=0.9\\times{0,5:F3}\\times({1,4:F1}\\times{2,9:F0}+{3,4:F0}\\times{4,7:F1})={5,7:F1}kN$\\\\[9pt]", RPHI, FZ, fcd, FYC0, AS, FN10 / 1000.0);
             f.WriteLine("加固前受压构件轴向承载力标准值\\\\");
             f.WriteLine("$N'_{1k}=0.9\\varphi(f_{ck}A_c+f'_{yk}A'_s)$\\\\[9pt]");
-            // The characteristic capacity always uses the rectangular gross area b·h, whichever
-            // branch ran above.
-            fcd = (double)IB * (double)IH;
+            // The characteristic capacity uses the same gross area as the design capacity above:
+            // b·h, or πd²/4 for a round column.
+            fcd = IB > 0 ? (double)IB * (double)IH : 0.785 * IH * IH;
             // The steel grade number IS0 itself serves as f'yk, e.g. grade 400 gives 400 N/mm².
             FN1JK = 0.9 * RPHI * (fc * fcd + IS0 * AS);
             f.WriteLine("\\indent$=0.9\\times{0,5:F3}\\times({1,4:F1}\\times{2,9:F0}+{3,4}\\times{4,7:F1})={5,8:F2}kN$\\\\[9pt]", RPHI, fc, fcd, IS0, AS, FN1JK / 1000.0);
