@@ -255,7 +255,7 @@ namespace RalreLor
                         // This is the same floor as the non-seismic case, with the bar term still
                         // divided by 0.85.
                         GJL2 = JSZJ / 0.85;
-                        wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[{0,12:F0}+{1,12:F0}]$\ 取\ V_u=\frac{{1}}{{0.85}}[{2,12:F0}]={3,9:F2}kN$\\[9pt]", VU2, JSZJ, JSZJ, GJL2 / 1000);
+                        wr.WriteLine(@"\indent$=\frac{{1}}{{0.85}}[{0,12:F0}+{1,12:F0}]$\ 取\ $V_u=\frac{{1}}{{0.85}}[{2,12:F0}]={3,9:F2}kN$\\[9pt]", VU2, JSZJ, JSZJ, GJL2 / 1000);
                     }
 
                 }
@@ -416,7 +416,7 @@ namespace RalreLor
                         else
                         {
                             GJL2 = JSZJ / XGXS;
-                            wr.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4} }}[{1,12:F0}+{2,12:F0}]$\ 取\ V_u=\frac{{1}}{{{3,7:F4} }}[{4,12:F0}]={5,9:F2}kN$\\[9pt]", XGXS, VU2, JSZJ, XGXS, JSZJ, GJL2 / 1000);
+                            wr.WriteLine(@"\indent$=\frac{{1}}{{{0,7:F4} }}[{1,12:F0}+{2,12:F0}]$\ 取\ $V_u=\frac{{1}}{{{3,7:F4} }}[{4,12:F0}]={5,9:F2}kN$\\[9pt]", XGXS, VU2, JSZJ, XGXS, JSZJ, GJL2 / 1000);
                         }
                         wx.WriteLine(" Veu1=(1/γRa)[(0.4Ft0×bw×hw0-0.1N1×Aw/A)/(λ-0.5)+0.8Fy×h×Ash×hw0/s]");
                         wr.WriteLine(@"$V_{Eu1}=\frac{1}{\gamma_{Ra}}[\frac{1}{\lambda-0.5}(0.4\alpha_cf_{t1}b_1h_{w0}-0.1N_1\frac{A_w}{A})+0.8\alpha_sf_{yh1}\frac{A_{sh1}}{s_1}h_{w0}]$\\[9pt]");
