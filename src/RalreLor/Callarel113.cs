@@ -91,16 +91,18 @@ namespace RalreLor
 			{
 				sw.WriteLine(" 新增箍筋直径d={0,2}mm;箍筋间距s={1,3}mm;箍筋肢数:b边=2; h边=2", JDG, ISS);
 			}
+			// Diameter code 7 stands for a 6.5mm bar, in the computation as in the text.
+			double D0 = IDG == 7 ? 6.5 : IDG, D = JDG == 7 ? 6.5 : JDG;
 			// 原配箍筋长度LX0,LY0
-			LX0 = IB0 - 2.0 * IA0 + IDG;
-			LY0 = IH0 - 2.0 * IA0 + IDG;
-			sw0.WriteLine("$l_{{x0}}=b_0-2(c_0-d_0/2)={0,5}-2\\times({1,3}-{2,2}/2)={3,8:F0}mm$\\\\[9pt]",IB0,IA0,IDG,LX0);
-			sw0.WriteLine("$l_{{y0}}=h_0-2(c_0-d_0/2)={0,5}-2\\times({1,3}-{2,2}/2)={3,8:F0}mm$\\\\[9pt]",IH0,IA0,IDG,LY0);
+			LX0 = IB0 - 2.0 * IA0 + D0;
+			LY0 = IH0 - 2.0 * IA0 + D0;
+			sw0.WriteLine("$l_{{x0}}=b_0-2(c_0-d_0/2)={0,5}-2\\times({1,3}-{2,2}/2)={3,8:F0}mm$\\\\[9pt]",IB0,IA0,D0,LX0);
+			sw0.WriteLine("$l_{{y0}}=h_0-2(c_0-d_0/2)={0,5}-2\\times({1,3}-{2,2}/2)={3,8:F0}mm$\\\\[9pt]",IH0,IA0,D0,LY0);
 			sw.WriteLine(" Lx0={0,7:F0}mm;Ly0={1,7:F0}mm", LX0,LY0);
-			LX = IB - 2.0 * IA + JDG;
-			LY = IH - 2.0 * IA + JDG;
-			sw0.WriteLine("$l_x=b-2(a-d/2)={0,5}-2\\times({1,3}-{2,2}/2)={3,8:F0}mm$\\\\[9pt]",IB,IA,JDG,LX);
-			sw0.WriteLine("$l_y=h-2(a-d/2)={0,5}-2\\times({1,3}-{2,2}/2)={3,8:F0}mm$\\\\[9pt]",IH,IA,JDG,LY);
+			LX = IB - 2.0 * IA + D;
+			LY = IH - 2.0 * IA + D;
+			sw0.WriteLine("$l_x=b-2(a-d/2)={0,5}-2\\times({1,3}-{2,2}/2)={3,8:F0}mm$\\\\[9pt]",IB,IA,D,LX);
+			sw0.WriteLine("$l_y=h-2(a-d/2)={0,5}-2\\times({1,3}-{2,2}/2)={3,8:F0}mm$\\\\[9pt]",IH,IA,D,LY);
 			// The product is taken in int before widening. Example: b=h=500, a=30 gives 440×440 =
 			// 193600mm².
 			A1 = (IB - IA - IA) * (IH - IA - IA);
@@ -109,9 +111,9 @@ namespace RalreLor
 			// Original ties count NB legs of length ly0 and NH of lx0, and new ties always two of
 			// each. Each leg's bar area πd²/4 per spacing is summed and divided by Acor. A zero
 			// spacing or Acor gives infinity.
-			VOL = ((NB * LY0 + NH * LX0) * IDG * IDG * PI / IS0 + 2.0 * (LY + LX) * JDG * JDG * PI / ISS) / (4.0 * A1);
+			VOL = ((NB * LY0 + NH * LX0) * D0 * D0 * PI / IS0 + 2.0 * (LY + LX) * D * D * PI / ISS) / (4.0 * A1);
 			sw0.WriteLine("$\\rho_v=\\frac{\\frac{(nl_{y0}+ml_{x0})d_0^2\\pi}{s_0}+\\frac{(2l_y+2l_x)d^2\\pi}{s}}{4A_{cor}}$\\\\[9pt]");
-			sw0.WriteLine("$=\\frac{{\\frac{{({0,2}\\times{1,7:F0}+{2,2}\\times{3,7:F0})\\times{4,2}^2\\pi}}{{{5,3}}}+\\frac{{(2\\times{6,7:F0}+2\\times{7,7:F0})\\times{8,2}^2\\pi}}{{{9,3}}}}}{{4\\times{10,12:F0} }}={11,8:F4}\\%$\\\\[9pt]",NB,LY0,NH,LX0,IDG,IS0,LY,LX,JDG,ISS,A1,100.0*VOL);
+			sw0.WriteLine("$=\\frac{{\\frac{{({0,2}\\times{1,7:F0}+{2,2}\\times{3,7:F0})\\times{4,2}^2\\pi}}{{{5,3}}}+\\frac{{(2\\times{6,7:F0}+2\\times{7,7:F0})\\times{8,2}^2\\pi}}{{{9,3}}}}}{{4\\times{10,12:F0} }}={11,8:F4}\\%$\\\\[9pt]",NB,LY0,NH,LX0,D0,IS0,LY,LX,D,ISS,A1,100.0*VOL);
 			// ===========纵筋配筋率
 			RHO0 = (AS0 + AS) / (IB * IH);
 			sw0.WriteLine("加固后柱纵筋配筋率$\\rho=\\frac{{A_{{s0}}+A_{{s1}}}}{{bh}}=\\frac{{{0,7:F1}+{1,7:F1} }}{{{2,5}\\times{3,5}}}={4,5:F3}\\%$\\\\[9pt]",AS0,AS,IB,IH,100.0*RHO0);
