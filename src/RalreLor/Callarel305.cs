@@ -359,9 +359,9 @@ namespace RalreLor
             }
             else if (LS == 10)
             {
-                LH = 8; AP1 = 902.0; XI = 19.4; Z0 = 17.4; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L63×5,\\ $A_{{p1}}=902mm^2,\\ i_x=19.4mm,\\ z_0=17.4mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢10:L63×5, A_{p1}=902mm^2, ix=19.4mm, z0=17.4mm");
+                LH = 8; AP1 = 902.0; XI = 18.1; Z0 = 17.8; za = Z0 - LH;
+                sw.WriteLine("\\hspace{{3.5em}}L60×8,\\ $A_{{p1}}=902mm^2,\\ i_x=18.1mm,\\ z_0=17.8mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢10:L60×8, A_{p1}=902mm^2, ix=18.1mm, z0=17.8mm");
             }
             else if (LS == 11)
             {
@@ -945,9 +945,9 @@ namespace RalreLor
             }
             else if (LS == 10)
             {
-                LH = 8; AP1 = 902.0f; XI = 19.4f; Z0 = 17.4f; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L63×5,\\ $A_{{p1}}=902mm^2,\\ i_x=19.4mm,\\ z_0=17.4mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢10:L63×5, A_{p1}=902mm^2, ix=19.4mm, z0=17.4mm");
+                LH = 8; AP1 = 902.0f; XI = 18.1f; Z0 = 17.8f; za = Z0 - LH;
+                sw.WriteLine("\\hspace{{3.5em}}L60×8,\\ $A_{{p1}}=902mm^2,\\ i_x=18.1mm,\\ z_0=17.8mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢10:L60×8, A_{p1}=902mm^2, ix=18.1mm, z0=17.8mm");
             }
             else if (LS == 11)
             {
