@@ -785,9 +785,9 @@ namespace RalreLor
             }
             else if (LS == 81)
             {
-                LH = 20; AP1 = 7675.0; XI = 67.9; Z0 = 61.1; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L220×20,\\ $A_{{p1}}=7675mm^2,\\ i_x=67.9mm,\\ z_0=61.1mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢81:L220×20, A_p1=7675mm^2, ix=67.9mm, z0=61.1mm");
+                LH = 20; AP1 = 8476.0; XI = 67.6; Z0 = 61.8; za = Z0 - LH;
+                sw.WriteLine("\\hspace{{3.5em}}L220×20,\\ $A_{{p1}}=8476mm^2,\\ i_x=67.6mm,\\ z_0=61.8mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢81:L220×20, A_p1=8476mm^2, ix=67.6mm, z0=61.8mm");
             }
             else if (LS == 82)
             {
@@ -1371,9 +1371,9 @@ namespace RalreLor
             }
             else if (LS == 81)
             {
-                LH = 20; AP1 = 7675.0f; XI = 67.9f; Z0 = 61.1f; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L220×20,\\ $A_{{p1}}=7675mm^2,\\ i_x=67.9mm,\\ z_0=61.1mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢81:L220×20, A_p1=7675mm^2, ix=67.9mm, z0=61.1mm");
+                LH = 20; AP1 = 8476.0f; XI = 67.6f; Z0 = 61.8f; za = Z0 - LH;
+                sw.WriteLine("\\hspace{{3.5em}}L220×20,\\ $A_{{p1}}=8476mm^2,\\ i_x=67.6mm,\\ z_0=61.8mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢81:L220×20, A_p1=8476mm^2, ix=67.6mm, z0=61.8mm");
             }
             else if (LS == 82)
             {
