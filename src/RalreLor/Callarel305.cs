@@ -791,9 +791,9 @@ namespace RalreLor
             }
             else if (LS == 82)
             {
-                LH = 22; AP1 = 8476.0; XI = 67.6; Z0 = 61.8; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L220×22,\\ $A_{{p1}}=8476mm^2,\\ i_x=67.6mm,\\ z_0=61.8mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢82:L220×22, A_p1=8476mm^2, ix=67.6mm, z0=61.8mm");
+                LH = 22; AP1 = 9268.0; XI = 67.3; Z0 = 62.6; za = Z0 - LH;
+                sw.WriteLine("\\hspace{{3.5em}}L220×22,\\ $A_{{p1}}=9268mm^2,\\ i_x=67.3mm,\\ z_0=62.6mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢82:L220×22, A_p1=9268mm^2, ix=67.3mm, z0=62.6mm");
             }
             else if (LS == 83)
             {
@@ -1377,9 +1377,9 @@ namespace RalreLor
             }
             else if (LS == 82)
             {
-                LH = 22; AP1 = 8476.0f; XI = 67.6f; Z0 = 61.8f; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L220×22,\\ $A_{{p1}}=8476mm^2,\\ i_x=67.6mm,\\ z_0=61.8mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢82:L220×22, A_p1=8476mm^2, ix=67.6mm, z0=61.8mm");
+                LH = 22; AP1 = 9268.0f; XI = 67.3f; Z0 = 62.6f; za = Z0 - LH;
+                sw.WriteLine("\\hspace{{3.5em}}L220×22,\\ $A_{{p1}}=9268mm^2,\\ i_x=67.3mm,\\ z_0=62.6mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢82:L220×22, A_p1=9268mm^2, ix=67.3mm, z0=62.6mm");
             }
             else if (LS == 83)
             {
