@@ -845,9 +845,9 @@ namespace RalreLor
             }
             else if (LS == 91)
             {
-                LH = 30; AP1 = 14180.0; XI = 75.6; Z0 = 73.7; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L250×30,\\ $A_{{p1}}=14180mm^2,\\ i_x=75.6mm,\\ z_0=73.7mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢91:L250×30, A_p1=14180mm^2, ix=75.6mm, z0=73.7mm");
+                LH = 30; AP1 = 14180.0; XI = 75.8; Z0 = 73.0; za = Z0 - LH;
+                sw.WriteLine("\\hspace{{3.5em}}L250×30,\\ $A_{{p1}}=14180mm^2,\\ i_x=75.8mm,\\ z_0=73.0mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢91:L250×30, A_p1=14180mm^2, ix=75.8mm, z0=73.0mm");
             }
             else if (LS == 92)
             {
@@ -1431,9 +1431,9 @@ namespace RalreLor
             }
             else if (LS == 91)
             {
-                LH = 30; AP1 = 14180.0f; XI = 75.6f; Z0 = 73.7f; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L250×30,\\ $A_{{p1}}=14180mm^2,\\ i_x=75.6mm,\\ z_0=73.7mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢91:L250×30, A_p1=14180mm^2, ix=75.6mm, z0=73.7mm");
+                LH = 30; AP1 = 14180.0f; XI = 75.8f; Z0 = 73.0f; za = Z0 - LH;
+                sw.WriteLine("\\hspace{{3.5em}}L250×30,\\ $A_{{p1}}=14180mm^2,\\ i_x=75.8mm,\\ z_0=73.0mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢91:L250×30, A_p1=14180mm^2, ix=75.8mm, z0=73.0mm");
             }
             else if (LS == 92)
             {
