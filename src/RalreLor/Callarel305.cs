@@ -684,8 +684,8 @@ namespace RalreLor
             else if (LS == 64)
             {
                 LH = 15; AP1 = 4306.0; XI = 45.9; Z0 = 42.7; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L150×10,\\ $A_{{p1}}=4306mm^2,\\ i_x=45.9mm,\\ z_0=42.7mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢64:L150×10, A_p1=4306mm^2, ix=45.9mm, z0=42.7mm");
+                sw.WriteLine("\\hspace{{3.5em}}L150×15,\\ $A_{{p1}}=4306mm^2,\\ i_x=45.9mm,\\ z_0=42.7mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢64:L150×15, A_p1=4306mm^2, ix=45.9mm, z0=42.7mm");
             }
             else if (LS == 65)
             {
@@ -696,8 +696,8 @@ namespace RalreLor
             else if (LS == 66)
             {
                 LH = 10; AP1 = 3150.0; XI = 49.8; Z0 = 43.1; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L150×10,\\ $A_{{p1}}=3150mm^2,\\ i_x=49.8mm,\\ z_0=43.1mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢66:L150×10, A_p1=3150mm^2, ix=49.8mm, z0=43.1mm");
+                sw.WriteLine("\\hspace{{3.5em}}L160×10,\\ $A_{{p1}}=3150mm^2,\\ i_x=49.8mm,\\ z_0=43.1mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢66:L160×10, A_p1=3150mm^2, ix=49.8mm, z0=43.1mm");
             }
             else if (LS == 67)
             {
@@ -1270,8 +1270,8 @@ namespace RalreLor
             else if (LS == 64)
             {
                 LH = 15; AP1 = 4306.0f; XI = 45.9f; Z0 = 42.7f; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L150×10,\\ $A_{{p1}}=4306mm^2,\\ i_x=45.9mm,\\ z_0=42.7mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢64:L150×10, A_p1=4306mm^2, ix=45.9mm, z0=42.7mm");
+                sw.WriteLine("\\hspace{{3.5em}}L150×15,\\ $A_{{p1}}=4306mm^2,\\ i_x=45.9mm,\\ z_0=42.7mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢64:L150×15, A_p1=4306mm^2, ix=45.9mm, z0=42.7mm");
             }
             else if (LS == 65)
             {
@@ -1282,8 +1282,8 @@ namespace RalreLor
             else if (LS == 66)
             {
                 LH = 10; AP1 = 3150.0f; XI = 49.8f; Z0 = 43.1f; za = Z0 - LH;
-                sw.WriteLine("\\hspace{{3.5em}}L150×10,\\ $A_{{p1}}=3150mm^2,\\ i_x=49.8mm,\\ z_0=43.1mm,\\ a_a={0,5:F1}mm$\\\\", za);
-                sw2.WriteLine(" 角钢66:L150×10, A_p1=3150mm^2, ix=49.8mm, z0=43.1mm");
+                sw.WriteLine("\\hspace{{3.5em}}L160×10,\\ $A_{{p1}}=3150mm^2,\\ i_x=49.8mm,\\ z_0=43.1mm,\\ a_a={0,5:F1}mm$\\\\", za);
+                sw2.WriteLine(" 角钢66:L160×10, A_p1=3150mm^2, ix=49.8mm, z0=43.1mm");
             }
             else if (LS == 67)
             {
