@@ -130,11 +130,11 @@ namespace RalreLor
             PA = 0.25 * PI * PID * PID;
             // Only KDZ == 1 scales the moment. XM2 is overwritten, so every later check uses the
             // reduced moment, and XM2R keeps the entered value. The 0.75 or 0.8 factor is chosen
-            // by the axial ratio n against 0.15.
+            // by the existing column's axial ratio n = N/(fc1·A1) against 0.15.
             if (KDZ == 1)
             {
                 XM2R = XM2;
-                ZN1m = 1000 * ZL / (FCK * PA);
+                ZN1m = 1000 * ZL / (CE0 * PA);
                 if (ZN1m < 0.15)
                 {
                     XM2 = 0.75 * XM2R;
