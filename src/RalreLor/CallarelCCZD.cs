@@ -205,13 +205,13 @@ namespace RalreLor
             if (EETA > 1.001)
             {
                 ZY1 = (float)LH0 / (float)ID1;
-                double G1 = 0.5 * FCK * PA / (1000 * ZL);
-                WDOC1.WriteLine("$\\zeta_c=\\frac{{0.5f_cA_c}}{{N}}=\\frac{{0.5\\times{0,6:F3}\\times{1,12:F0} }}{{{2,12:F0} }}={3,10:F3}$", FCK, PA, 1000 * ZL, G1);
+                double G1 = 0.5 * CE0 * PA / (1000 * ZL);
+                WDOC1.WriteLine("$\\zeta_c=\\frac{{0.5f_{{c1}}A_c}}{{N}}=\\frac{{0.5\\times{0,6:F3}\\times{1,12:F0} }}{{{2,12:F0} }}={3,10:F3}$", CE0, PA, 1000 * ZL, G1);
                 if (G1 > 1.0)
                 {
                     WDOC1.WriteLine("$>1.0$,\\ 取$\\zeta_c=1.0$\\\\[9pt]");
                     G1 = 1.00;
-                    WDOC2.WriteLine(" ζc=0.5×Fc×Ac/N={0,8:F3}; 取ζc=1.0", 0.5 * FCK * PA / (1000 * ZL));
+                    WDOC2.WriteLine(" ζc=0.5×Fc×Ac/N={0,8:F3}; 取ζc=1.0", 0.5 * CE0 * PA / (1000 * ZL));
                 }
                 else
                 {
