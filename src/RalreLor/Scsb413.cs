@@ -303,8 +303,13 @@ namespace RalreLor
                 swOpen7.WriteLine(@"$\xi={0,6:F1}/{1,4}={2,5:F3}> \xi_{{b,f}}=0.85\xi_b=0.85\times{3,5:F3}={4,5:F3}$\\[9pt]", XIC, IH-IA, RO0, ESB0, 0.85*ESB0);
                 XIC = 0.85*ESB0*H0;
                 swOpen7.WriteLine(@"属超筋梁,\ 取$x=0.85\xi_bh_0={0,5:F3}\times{1,4}={2,7:F1}mm$\\[9pt]", 0.85*ESB0, IH-IA, XIC);
-                PSPT = (0.8*0.0033*HF1/XIC-0.0033-EPSP0)/(0.8*FPP/EP0);
-                swOpen7.WriteLine(@"$\psi_{{sp}}=\frac{{0.8\epsilon_{{cu}}h_0/x-\epsilon_{{cu}}-\epsilon_{{sp,0}}}}{{0.8f_{{sp}}/E_{{sp}}}}={0,6:F3}$\\[9pt]", PSPT);
+                if (KDZ <= 0) {
+                    PSPT = (0.8*0.0033*HF1/XIC-0.0033-EPSP0)/(FPP/EP0);
+                    swOpen7.WriteLine(@"$\psi_{{sp}}=\frac{{0.8\epsilon_{{cu}}h_0/x-\epsilon_{{cu}}-\epsilon_{{sp,0}}}}{{f_{{sp}}/E_{{sp}}}}={0,6:F3}$\\[9pt]", PSPT);
+				} else {
+                    PSPT = (0.8*0.0033*HF1/XIC-0.0033-EPSP0)/(0.8*FPP/EP0);
+                    swOpen7.WriteLine(@"$\psi_{{sp}}=\frac{{0.8\epsilon_{{cu}}h_0/x-\epsilon_{{cu}}-\epsilon_{{sp,0}}}}{{0.8f_{{sp}}/E_{{sp}}}}={0,6:F3}$\\[9pt]", PSPT);
+				}
                 if (PSPT > 1.0) {
                     swOpen7.WriteLine(@"$\psi_{sp}>1$,\ 取$\psi_{sp}=1.0$\\[9pt]");
                     PSPT = 1.0;

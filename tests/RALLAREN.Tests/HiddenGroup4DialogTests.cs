@@ -126,6 +126,22 @@ public class HiddenGroup4DialogTests
         });
     }
 
+    /// <summary>Non-seismic, x capped at 0.85ξ_b·h0: ψ_sp = (0.8ε_cu·h0/x − ε_cu − ε_sp,0)/(f_sp/E_sp), without the seismic 0.8 on f_sp.</summary>
+    [Fact]
+    public void AngleBeamOverReinforcedCapTakesTheFullAngleStrength() =>
+        Ui.Run(() =>
+        {
+            Calculate<CALLAREL405>(413, AngleBeam, ("textBox10", "3000"), ("textBox13", "50"), ("comboBox2", "235"), ("comboBox4", "Q460"));
+            var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+            double Num(string pattern) => double.Parse(Regex.Match(report, pattern).Groups[1].Value);
+            var h0 = Num(@"h_0=h-a_\{a\}=.*=\s*([0-9.]+)mm");
+            var fsp = Num(@"f_\{py\}=\s*([0-9.]+)");
+            var eps0 = Num(@"\}=\s*([0-9.]+)\\times10\^\{-4\}") * 1e-4;
+            var x = Num(@"属超筋梁.*=\s*([0-9.]+)mm");
+            var psi = Num(@"\\psi_\{sp\}=\\frac\{0.8\\epsilon_\{cu\}h_0/x-.*=\s*([0-9.]+)\$");
+            Assert.Equal((0.8 * 0.0033 * h0 / x - 0.0033 - eps0) / (fsp / 206000.0), psi, 2);
+        });
+
     /// <summary>L250×22: i_x = 76.9 mm and z_0 = 70.0 mm, so a_a = z_0 − t = 48.0 mm.</summary>
     [Fact]
     public void AngleBeamTakesTheAngleDataFromTheTable() =>
