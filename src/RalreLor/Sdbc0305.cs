@@ -331,9 +331,9 @@ namespace RalreLor
                 double A02 = (double)IB * x1 + alpha * AS + (alpha - 1.0) * ASB;
                 sw.WriteLine("$={0,4}\\times{1,8:F1}+{2,5:F3}\\times{3,8:F1}+({4,5:F3}-1)\\times{5,8:F1}={6,12:F0}mm^2$\\\\[9pt]", IB, x1, alpha, AS, alpha, ASB, A02);
                 sw.WriteLine("开裂截面换算截面重心轴至截面受压边缘的距离\\\\[9pt]");
-                sw.WriteLine("$y'=\\frac{0.5bx^2_1+\\alpha_{Es}A'_sa'_s+(\\alpha_{Es}-1)A_sh_0}{A_{01}}$\\\\[9pt]");
-                double Y2 = (0.5 * (double)IB * x1 * x1 + alpha * ASB * IA + (alpha - 1.0) * AS * (double)(IH - IA)) / A02;
-                sw.WriteLine("$=\\frac{{0.5\\times{0,4}\\times{1,7:F1}^2+{2,5:F3}\\times{3,8:F1}\\times{4,4}+\\times({5,5:F3}-1)\\times{6,8:F1}\\times{7,4}}}{{{8,12:F0} }}={9,8:F1}mm$\\\\[9pt]", IB, x1, alpha, ASB, IA, alpha, AS, IH - IA, A02, Y2);
+                sw.WriteLine("$y'=\\frac{0.5bx^2_1+(\\alpha_{Es}-1)A'_sa'_s+\\alpha_{Es}A_sh_0}{A_{01}}$\\\\[9pt]");
+                double Y2 = (0.5 * (double)IB * x1 * x1 + (alpha - 1.0) * ASB * IAB + alpha * AS * (double)(IH - IA)) / A02;
+                sw.WriteLine("$=\\frac{{0.5\\times{0,4}\\times{1,7:F1}^2+({2,5:F3}-1)\\times{3,8:F1}\\times{4,4}+{5,5:F3}\\times{6,8:F1}\\times{7,4}}}{{{8,12:F0} }}={9,8:F1}mm$\\\\[9pt]", IB, x1, alpha, ASB, IAB, alpha, AS, IH - IA, A02, Y2);
                 sw.WriteLine("开裂截面换算截面重心轴至受拉边缘的距离\\\\[9pt]");
                 double Y4 = (double)IH - Y2;
                 sw.WriteLine("$y=h-y'={0,4}-{1,8:F1}={2,8:F1}mm$\\\\[9pt]", IH, Y2, Y4);

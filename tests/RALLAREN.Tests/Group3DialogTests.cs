@@ -154,6 +154,22 @@ public class Group3DialogTests
         Assert.True(Number(lines[1], "Nu") > Number(lines[0], "Nu"), string.Join(" / ", lines));
     }
 
+    /// <summary>The cracked centroid takes the bars as the area A01 and I_cr do: y' = [0.5b·x1² + (αEs − 1)A's·a's + αEs·As·h0]/A01.</summary>
+    [Fact]
+    public void EccentricCompressionCheckPutsTheCrackedCentroidWhereItsAreaIs() =>
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<RALLAREN307>(307, Title307);
+            Ui.Fill(form, ("textBox7", "50"));
+            Ui.Click(form);
+            var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+            var area = Regex.Match(report, @"\$=\s*400\\times\s*([0-9.]+)\+\s*([0-9.]+)\\times\s*1500\.0\+.*=\s*([0-9]+)mm\^2");
+            Assert.True(area.Success, report);
+            double x1 = double.Parse(area.Groups[1].Value), alpha = double.Parse(area.Groups[2].Value), a01 = double.Parse(area.Groups[3].Value);
+            var y = double.Parse(Regex.Match(report, @"y'=\\frac\{0\.5bx\^2_1.*\n.*=\s*([0-9.]+)mm").Groups[1].Value);
+            Assert.InRange(y - (0.5 * 400 * x1 * x1 + (alpha - 1) * 800 * 50 + alpha * 1500 * 560) / a01, -0.2, 0.2);
+        });
+
     /// <summary>
     /// 310 has no l0, and a failing large-eccentric check says so. With x &lt; 2a's the unstrengthened
     /// capacity is taken about the compression steel, Nu = fsd·As·(h0 − a's)/e's, and the input

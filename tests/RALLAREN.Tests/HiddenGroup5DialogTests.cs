@@ -180,7 +180,7 @@ public class HiddenGroup5DialogTests
             Assert.DoesNotContain("不满足要求", Eccentric(check, checkOut, n, m, layers.ToString()).Split('\n')[0]);
             Assert.Contains("kN不满足要求", Eccentric(check, checkOut, n, m, (layers - 1).ToString()));
             Assert.True(Number(Eccentric(design, designOut, n, more), @"^需粘贴纤维布nf=(\d+)层") > layers);
-            Assert.StartsWith("粘贴10层纤维布仍不满足要求", Eccentric(design, designOut, "500", "550"));
+            Assert.StartsWith("粘贴10层纤维布仍不满足要求", Eccentric(design, designOut, "500", "600"));
         });
     }
 
