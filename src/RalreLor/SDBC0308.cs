@@ -285,18 +285,17 @@ namespace RalreLor
                     fiberStrain = 0.0033 * (beta * IH - x) / x - epsC1 * (IH - x1) / x1;
                     swtemp9.WriteLine("$\\epsilon_{f}=\\frac{\\beta h-x}{x}\\epsilon_{cu}-\\frac{h-x_1}{x_1}\\epsilon_{c1}$\\\\[9pt]");
                     swtemp9.WriteLine("$=\\frac{{{0,4:F2}\\times{1,4}-{2,7:F1} }}{{{3,7:F1} }}\\times0.0033-\\frac{{{4,4}-{5,7:F1} }}{{{6,8:F1} }}\\times{7,9:F6}={8,9:F6}$\\\\[9pt]", beta, IH, x, x, IH, x1, x1, epsC1, fiberStrain);
-                    // Above 0.007 the stress is taken at 0.007 × E_f, independent of the [ε_f]
-                    // limit computed earlier.
-                    if (fiberStrain <= 0.007)
+                    // Above the [ε_f] limit computed earlier the stress is taken at [ε_f] × E_f.
+                    if (fiberStrain <= fiberStrainLimit)
                     {
                         fiberStress = fiberModulus * fiberStrain;
                         swtemp9.WriteLine("$\\sigma_f=E_{{f}}\\epsilon_{{f}}={0,9:F0}\\times{1,8:F5}={2,8:F1}MPa$\\\\[9pt]", fiberModulus, fiberStrain, fiberStress);
                     }
                     else
                     {
-                        swtemp9.WriteLine("$\\epsilon_{f}>0.007$,\\ 取$\\epsilon_{f}=0.007$\\\\[9pt]");
-                        fiberStress = fiberModulus * 0.007;
-                        swtemp9.WriteLine("$\\sigma_f=E_{{f}}\\epsilon_{{f}}={0,9:F0}\\times0.007={1,8:F1}MPa$\\\\[9pt]", fiberModulus, fiberStress);
+                        swtemp9.WriteLine("$\\epsilon_f>[\\epsilon_f]$取$\\epsilon_f=[\\epsilon_f]={0,8:F6}$\\\\[9pt]", fiberStrainLimit);
+                        fiberStress = fiberModulus * fiberStrainLimit;
+                        swtemp9.WriteLine("$\\sigma_f=E_{{f}}\\epsilon_{{f}}={0,9:F0}\\times{1,8:F6}={2,8:F1}MPa$\\\\[9pt]", fiberModulus, fiberStrainLimit, fiberStress);
                     }
                     swtemp9.WriteLine("截面承载力为：\\\\[9pt]");
                     // When x is below 2a'_s, capacity is not recomputed here and keeps the
