@@ -451,17 +451,17 @@ namespace RalreLor
                 double EPSf2 = 0.0033 * (xib * (double)IH - XJC) / XJC - EPSp1;
                 sw.WriteLine("$\\epsilon_{{f}}=\\frac{{\\beta h-x}}{{x}}\\epsilon_{{cu}}-\\epsilon_{{p1}}=\\frac{{{0,5:F2}\\times{1,4}-{2,8:F1} }}{{{3,8:F1} }}\\times0.0033-{4,8:F5}={5,8:F5}$\\\\[9pt]", xib, IH, XJC, XJC, EPSp1, EPSf2);
                 double sigmaf = 0.0;
-                // Fibre stress is limited to Ef × 0.007.
-                if (EPSf2 <= 0.007)
+                // Fibre stress is limited to Ef × [εf].
+                if (EPSf2 <= EPSf)
                 {
                     sigmaf = EF * EPSf2;
                     sw.WriteLine("$E_{{f}}\\epsilon_{{f}}={0,9:F0}\\times{1,8:F5}={2,8:F1}MPa$\\\\[9pt]", EF, EPSf2, sigmaf);
                 }
                 else
                 {
-                    sw.WriteLine("$\\epsilon_{f}>0.007$,\\ 取$\\epsilon_{f}=0.007$\\\\[9pt]");
-                    sigmaf = EF * 0.007;
-                    sw.WriteLine("$E_{{f}}\\epsilon_{{f}}={0,9:F0}\\times0.007={1,8:F1}MPa$\\\\[9pt]", EF, sigmaf);
+                    sw.WriteLine("$\\epsilon_f>[\\epsilon_f]$取$\\epsilon_f=[\\epsilon_f]={0,8:F6}$\\\\[9pt]", EPSf);
+                    sigmaf = EF * EPSf;
+                    sw.WriteLine("$E_{{f}}\\epsilon_{{f}}={0,9:F0}\\times{1,8:F6}={2,8:F1}MPa$\\\\[9pt]", EF, EPSf, sigmaf);
                 }
                 sw.WriteLine("截面承载力为：\\\\[9pt]");
                 sw.WriteLine("$N_u=f_{cd}bx+f'_{sd}A'_s-f_{sd}A_s-\\sigma_fA_f$\\\\[9pt]");
