@@ -128,6 +128,14 @@ public class Group1DialogTests
     public void BothSidesEnlargementMomentGrowsWithTheAddedTensionBars() =>
         Assert.True(Rise<RALLAREN103>(103, T103, "拉压区增大梁复核", "x=", ("textBox15", "800", "1600")) > 0);
 
+    /// <summary>
+    /// With As1 = 5000 mm² x (about 300 mm) passes 2(a's1 + h'c) = 280 mm: the added compression bars
+    /// A's2 count in the moment too, so more of them raise γ0Md.
+    /// </summary>
+    [Fact]
+    public void BothSidesEnlargementDeepZoneCountsTheAddedCompressionBars() =>
+        Assert.True(Rise<RALLAREN103>(103, T103, "拉压区增大梁复核", "x=", ("textBox17", "628", "942"), ("textBox14", "5000")) > 0);
+
     [Fact]
     public void HeightenedBeamShearGrowsWithTheOldStirrups() =>
         Assert.True(Rise<RALLAREN104>(104, T104, "仅增高梁受剪复核", "Vu=", ("textBox15", "101", "201")) > 0);
