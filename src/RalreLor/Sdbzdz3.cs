@@ -218,11 +218,11 @@ namespace RalreLor
                                 // Reached when X > 2(IA1B+IHCB); both compression steels count
                                 // here, the original one with its strength taken equal to hor0.
                                 FSW9.WriteLine("且$x\\geq 2a'_{{s1}}=2\\times{0,3}={1,4}mm$\\\\[9pt]",IA1B,2*IA1B);
-                                xdpmu1 = xdpfcc * IB * X * (ipp - IA2 - X / 2) + hor0 * AS1B * (ipp - IA2 - IA1B) + 0.9 * hor1 * AS2B * (ipp - IA2 - IA2B) - hor0 * AS1 * (IHC + A1 - IA2);
+                                xdpmu1 = xdpfcc * IB * X * (ipp - IA2 - X / 2) + hor0 * AS1B * (ipp - IA2 - IHCB - IA1B) + 0.9 * hor1 * AS2B * (ipp - IA2 - IA2B) - hor0 * AS1 * (IHC + A1 - IA2);
                                 FSW8.WriteLine(" γ0×Md=0.9Fy×As×(h0-x/2)+Fy0×As1×(h01-x/2)+F'y0×A's1×(x/2-a')={0,9:F2}kN-m",xdpmu1/1000000);
-                                FSW9.WriteLine("$\\gamma_0M_d=f_{cc}bx(h_{02}-x/2)+f'_{sd1}A'_{s1}(h_{02}-a'_{s1})+\\alpha_sf'_{sd2}A'_{s2}(h_{02}-a'_{s2})-f_{sd1}A_{s1}(h_c+a_{s1}-a_{s2})$\\\\[9pt]");
-                    FSW9.WriteLine("\\indent$={0,4:F1}\\times{1,4}\\times{2,7:F1}\\times({3,4}-{4,7:F1}/2)+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,3})$\\\\[9pt]",
-                     xdpfcc, IB, X, ipp - IA2, X, hor0, AS1B, ipp - IA2, IA1B);
+                                FSW9.WriteLine("$\\gamma_0M_d=f_{cc}bx(h_{02}-x/2)+f'_{sd1}A'_{s1}(h_{02}-h'_c-a'_{s1})+\\alpha_sf'_{sd2}A'_{s2}(h_{02}-a'_{s2})-f_{sd1}A_{s1}(h_c+a_{s1}-a_{s2})$\\\\[9pt]");
+                    FSW9.WriteLine("\\indent$={0,4:F1}\\times{1,4}\\times{2,7:F1}\\times({3,4}-{4,7:F1}/2)+{5,4:F0}\\times{6,7:F1}\\times({7,4}-{8,3}-{9,3})$\\\\[9pt]",
+                     xdpfcc, IB, X, ipp - IA2, X, hor0, AS1B, ipp - IA2, IHCB, IA1B);
                     FSW9.WriteLine("\\indent$+0.9\\times{0,4:F0}\\times{1,7:F1}\\times({2,4}-{3,3})-{4,4:F0}\\times{5,7:F1}\\times({6,4}+{7,5:F1}-{8,3})={9,9:F2}kN\\bullet m$\\\\[9pt]",
                      hor1, AS2B, ipp - IA2, IA2B, hor0, AS1, IHC, A1, IA2, xdpmu1 / 1000000);
                             }

@@ -136,6 +136,14 @@ public class Group1DialogTests
     public void BothSidesEnlargementDeepZoneCountsTheAddedCompressionBars() =>
         Assert.True(Rise<RALLAREN103>(103, T103, "拉压区增大梁复核", "x=", ("textBox17", "628", "942"), ("textBox14", "5000")) > 0);
 
+    /// <summary>
+    /// There the old compression bars sit h'c + a's1 = 140 mm below the new top, so their lever is
+    /// h02 − h'c − a's1 = 620 mm: γ0Md = 957.01 − 280 × 402 × 100 / 10⁶ = 945.75 kN·m.
+    /// </summary>
+    [Fact]
+    public void BothSidesEnlargementDeepZoneTakesTheOldCompressionBarsBelowTheAddedTop() =>
+        Assert.Equal(945.75, Kn(Calculate<RALLAREN103>(103, T103, "拉压区增大梁复核", ("textBox14", "5000")).line), 2);
+
     [Fact]
     public void HeightenedBeamShearGrowsWithTheOldStirrups() =>
         Assert.True(Rise<RALLAREN104>(104, T104, "仅增高梁受剪复核", "Vu=", ("textBox15", "101", "201")) > 0);
