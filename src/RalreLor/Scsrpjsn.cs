@@ -499,10 +499,10 @@ namespace RalreLor{
                         sw8To9.WriteLine("钢筋应力与上次求出的不同，重新计算\\\\[9pt]");
                         sw8To9.WriteLine("$C=N(e-h_0+a)+(h_0-a')(f'_{y0}A'_{s0}-0.9\\sigma_sA_s-\\sigma_{s0}A_{s0})$\\\\[9pt]");
                         sw8To9.WriteLine("\\indent$-(h_0-a'_0)f'_{y0}A'_{s0}+\\sigma_{s0}(a_0-a)A_{s0}$\\\\[9pt]");
-                        DD = 1000.0 * ZL * (ES - ZS) + ZS * (FY0 * AS1B - 0.9 * SIGS * AS - SIGS0 * AS1) - (IH02 - IA1B) * FY0 * AS1B + SIGS0 * (IA1 - IA) * AS1;
+                        DD = 1000.0 * ZL * (ES - ZS) + ZS * (FY0 * AS1B - 0.9 * SIGS2 * AS - SIGS1 * AS1) - (IH02 - IA1B) * FY0 * AS1B + SIGS1 * (IA1 - IA) * AS1;
                         sw8To9.WriteLine("$={0,11:f0}\\times({1,7:f1}-{2,4}+{3,3})$\\\\[9pt]", 1000.0 * ZL, ES, IH2 - IA, IA);
-                        sw8To9.WriteLine("$+({0,4}-{1,3})\\times({2,4:f0}\\times{3,7:f1}-0.9\\times{4,9:f1}\\times{5,7:f1}-{6,9:f1}\\times{7,7:f1})$\\\\[9pt]", IH2 - IA, IA, FY0, AS1B, SIGS, AS, SIGS0, AS1);
-                        sw8To9.WriteLine("$-({0,4}-{1,3})\\times{2,4:f0}\\times{3,7:f1}+{4,7:f1}\\times({5,3}-{6,3})\\times{7,7:f1}={8,15:f0}$\\\\[9pt]", IH02, IA1B, FY0, AS1B, SIGS0, IA1, IA, AS1, DD);
+                        sw8To9.WriteLine("$+({0,4}-{1,3})\\times({2,4:f0}\\times{3,7:f1}-0.9\\times{4,9:f1}\\times{5,7:f1}-{6,9:f1}\\times{7,7:f1})$\\\\[9pt]", IH2 - IA, IA, FY0, AS1B, SIGS2, AS, SIGS1, AS1);
+                        sw8To9.WriteLine("$-({0,4}-{1,3})\\times{2,4:f0}\\times{3,7:f1}+{4,7:f1}\\times({5,3}-{6,3})\\times{7,7:f1}={8,15:f0}$\\\\[9pt]", IH02, IA1B, FY0, AS1B, SIGS1, IA1, IA, AS1, DD);
                         DD = DD / AA;
                         sw8To9.WriteLine("规一化得$A=1,\\ B={0,8:f1},\\ C={1,12:f1}$\\\\[9pt]", BB, DD);
                         DD = BB * BB - 4.0 * DD;

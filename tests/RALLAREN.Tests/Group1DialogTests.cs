@@ -177,6 +177,20 @@ public class Group1DialogTests
         Assert.Single(System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(Ui.Project + "增截面偏压柱复核.OUT"), "求解结束x="));
     }
 
+    /// <summary>
+    /// With As1 = 3200 mm², N = 600 kN and M = 400 kN·m the old bars first yield, then stay elastic at
+    /// σs1 = 267.1 N/mm² after the second solve, so x is solved again with that σs1, as Nu takes it:
+    /// C = −109 745 506 (with the first σs1 = 280 it was −127 054 955).
+    /// </summary>
+    [Fact]
+    public void EccentricColumnResolvesXWithTheNewStresses()
+    {
+        Calculate<RALLAREN108>(108, T108, "增截面偏压柱复核", ("textBox12", "3200"), ("textBox15", "600"), ("textBox16", "400"));
+        var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+        Assert.Contains(@"再次确定作用力远侧钢筋应力$\sigma_{s2}= 330.0,\ \sigma_{s1}= 267.1N/mm^2$", report);
+        Assert.Matches(@"-\s*267\.1\\times 3200\.0\)\$\\\\\[9pt\]\s*\$-.*=\s*-109745506\$", report);
+    }
+
     [Fact]
     public void BeamDialogRefusesANarrowSection() =>
         Refused<RALLAREN101>(101, T101, "受拉区增大梁复核", ("textBox4", "20"));
