@@ -1042,8 +1042,8 @@ namespace RalreLor
 				IDG = 6;
 			}
 			// Every diameter up to 20 mm gets α_spt = 1.00 whatever the cover. Larger bars get a
-			// value only for diameters 22, 25, 28 and 32 and the listed cover and stirrup
-			// combinations.
+			// value only for diameters 22, 25, 28 and 32 and a cover of 25 mm or more; a cover
+			// between the listed values takes the column of the next smaller one.
 			if (JD <= 20)
 			{
 				ASPT = 1;
@@ -1052,35 +1052,35 @@ namespace RalreLor
 			}
 			else if (JD == 22)
 			{
-				if (JC == 25)
+				if (JC >= 25 && JC < 30)
 				{
 					if (IDG == 6)
 					{
 						ASPT = 1.04;
-						InputT.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=22mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.04$\\");
-						outM.WriteLine(" 保护层c=25mm, 植筋直径=22mm, 箍筋直径=6mm, αspt=1.04");
+						InputT.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=22mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.04$\\");
+						outM.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=22mm, 箍筋直径=6mm, αspt=1.04");
 
 					}
 					else if (IDG >= 8)
 					{
 						ASPT = 1.02;
-						InputT.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=22mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.02$\\");
-						outM.WriteLine(" 保护层c=25mm, 植筋直径=22mm, 箍筋直径≥8mm, αspt=1.02");
+						InputT.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=22mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.02$\\");
+						outM.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=22mm, 箍筋直径≥8mm, αspt=1.02");
 					}
 				}
-				else if (JC == 30)
+				else if (JC >= 30 && JC < 35)
 				{
 					if (IDG == 6)
 					{
 						ASPT = 1.02;
-						InputT.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=22mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.02$\\");
-						outM.WriteLine(" 保护层c=30mm, 植筋直径=22mm, 箍筋直径=6mm, αspt=1.02");
+						InputT.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=22mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.02$\\");
+						outM.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=22mm, 箍筋直径=6mm, αspt=1.02");
 					}
 					else if (IDG >= 8)
 					{
 						ASPT = 1.00;
-						InputT.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=22mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.00$\\");
-						outM.WriteLine(" 保护层c=30mm, 植筋直径=22mm, 箍筋直径≥8mm, αspt=1.00");
+						InputT.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=22mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.00$\\");
+						outM.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=22mm, 箍筋直径≥8mm, αspt=1.00");
 					}
 				}
 				else if (JC >= 35)
@@ -1092,34 +1092,34 @@ namespace RalreLor
 			}
 			else if (JD == 25)
 			{
-				if (JC == 25)
+				if (JC >= 25 && JC < 30)
 				{
 					if (IDG == 6)
 					{
 						ASPT = 1.10;
-						InputT.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=25mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.10$\\");
-						outM.WriteLine(" 保护层c=25mm, 植筋直径=25mm, 箍筋直径=6mm, αspt=1.10");
+						InputT.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=25mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.10$\\");
+						outM.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=25mm, 箍筋直径=6mm, αspt=1.10");
 					}
 					else if (IDG >= 8)
 					{
 						ASPT = 1.05;
-						InputT.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=25mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.05$\\");
-						outM.WriteLine(" 保护层c=25mm, 植筋直径=25mm, 箍筋直径≥8mm, αspt=1.05");
+						InputT.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=25mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.05$\\");
+						outM.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=25mm, 箍筋直径≥8mm, αspt=1.05");
 					}
 				}
-				else if (JC == 30)
+				else if (JC >= 30 && JC < 35)
 				{
 					if (IDG == 6)
 					{
 						ASPT = 1.05;
-						InputT.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=25mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.05$\\");
-						outM.WriteLine(" 保护层c=30mm, 植筋直径=25mm, 箍筋直径=6mm, αspt=1.05");
+						InputT.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=25mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.05$\\");
+						outM.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=25mm, 箍筋直径=6mm, αspt=1.05");
 					}
 					else if (IDG >= 8)
 					{
 						ASPT = 1.00;
-						InputT.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=25mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.00$\\");
-						outM.WriteLine(" 保护层c=30mm, 植筋直径=25mm, 箍筋直径≥8mm, αspt=1.00");
+						InputT.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=25mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.00$\\");
+						outM.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=25mm, 箍筋直径≥8mm, αspt=1.00");
 					}
 				}
 				else if (JC >= 35)
@@ -1131,41 +1131,41 @@ namespace RalreLor
 			}
 			else if (JD == 28)
 			{
-				if (JC == 25)
+				if (JC >= 25 && JC < 30)
 				{
 					if (IDG == 6)
 					{
 						ASPT = 1.17;
-						InputT.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=28mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.17$\\");
-						outM.WriteLine(" 保护层c=25mm, 植筋直径=28mm, 箍筋直径=6mm, αspt=1.17");
+						InputT.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=28mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.17$\\");
+						outM.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=28mm, 箍筋直径=6mm, αspt=1.17");
 					}
 					else if (IDG >= 8)
 					{
 						ASPT = 1.10;
-						InputT.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=28mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.10$\\");
-						outM.WriteLine(" 保护层c=25mm, 植筋直径=28mm, 箍筋直径≥8mm, αspt=1.10");
+						InputT.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=28mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.10$\\");
+						outM.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=28mm, 箍筋直径≥8mm, αspt=1.10");
 					}
 				}
-				else if (JC == 30)
+				else if (JC >= 30 && JC < 35)
 				{
 					if (IDG == 6)
 					{
 						ASPT = 1.10;
-						InputT.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=28mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.10$\\");
-						outM.WriteLine(" 保护层c=30mm, 植筋直径=28mm, 箍筋直径=6mm, αspt=1.10");
+						InputT.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=28mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.10$\\");
+						outM.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=28mm, 箍筋直径=6mm, αspt=1.10");
 					}
 					else if (IDG >= 8)
 					{
 						ASPT = 1.05;
-						InputT.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=28mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.05$\\");
-						outM.WriteLine(" 保护层c=30mm, 植筋直径=28mm, 箍筋直径≥8mm, αspt=1.05");
+						InputT.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=28mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.05$\\");
+						outM.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=28mm, 箍筋直径≥8mm, αspt=1.05");
 					}
 				}
-				else if (JC == 35)
+				else if (JC >= 35 && JC < 40)
 				{
 					ASPT = 1.05;
-					InputT.WriteLine(@"\hspace{2em}保护层c=35mm,\ 植筋直径=28mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.05$\\");
-					outM.WriteLine(" 保护层c=35mm, 植筋直径=28mm, 箍筋直径≥6mm, αspt=1.05");
+					InputT.WriteLine(@"\hspace{2em}保护层$35mm\leq c<40mm$,\ 植筋直径=28mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.05$\\");
+					outM.WriteLine(" 保护层35mm≤c<40mm, 植筋直径=28mm, 箍筋直径≥6mm, αspt=1.05");
 				}
 				else if (JC >= 40)
 				{
@@ -1176,41 +1176,41 @@ namespace RalreLor
 			}
 			else if (JD == 32)
 			{
-				if (JC == 25)
+				if (JC >= 25 && JC < 30)
 				{
 					if (IDG == 6)
 					{
 						ASPT = 1.25;
-						InputT.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=32mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.25$\\");
-						outM.WriteLine(" 保护层c=25mm, 植筋直径=32mm, 箍筋直径=6mm, αspt=1.25");
+						InputT.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=32mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.25$\\");
+						outM.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=32mm, 箍筋直径=6mm, αspt=1.25");
 					}
 					else if (IDG >= 8)
 					{
 						ASPT = 1.15;
-						InputT.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=32mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.15$\\");
-						outM.WriteLine(" 保护层c=25mm, 植筋直径=32mm, 箍筋直径≥8mm, αspt=1.15");
+						InputT.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=32mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.15$\\");
+						outM.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=32mm, 箍筋直径≥8mm, αspt=1.15");
 					}
 				}
-				else if (JC == 30)
+				else if (JC >= 30 && JC < 35)
 				{
 					if (IDG == 6)
 					{
 						ASPT = 1.15;
-						InputT.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=32mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.15$\\");
-						outM.WriteLine(" 保护层c=30mm, 植筋直径=32mm, 箍筋直径=6mm, αspt=1.15");
+						InputT.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=32mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.15$\\");
+						outM.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=32mm, 箍筋直径=6mm, αspt=1.15");
 					}
 					else if (IDG >= 8)
 					{
 						ASPT = 1.10;
-						InputT.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=32mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.10$\\");
-						outM.WriteLine(" 保护层c=30mm, 植筋直径=32mm, 箍筋直径≥8mm, αspt=1.10");
+						InputT.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=32mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.10$\\");
+						outM.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=32mm, 箍筋直径≥8mm, αspt=1.10");
 					}
 				}
-				else if (JC == 35)
+				else if (JC >= 35 && JC < 40)
 				{
 					ASPT = 1.10;
-					InputT.WriteLine(@"\hspace{2em}保护层c=35mm,\ 植筋直径=32mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.10$\\");
-					outM.WriteLine(" 保护层c=35mm, 植筋直径=32mm, 箍筋直径≥6mm, αspt=1.10");
+					InputT.WriteLine(@"\hspace{2em}保护层$35mm\leq c<40mm$,\ 植筋直径=32mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.10$\\");
+					outM.WriteLine(" 保护层35mm≤c<40mm, 植筋直径=32mm, 箍筋直径≥6mm, αspt=1.10");
 				}
 				else if (JC >= 40)
 				{

@@ -99,67 +99,67 @@ namespace RalreLor
             }
             else if (JD == 22)
             {
-                // Cover is matched exactly at 25 and 30. Cover below 25 or between the listed
-                // values leaves α_spt at 0. The stirrup code 7, printed as 6.5 mm, takes the 6 mm
-                // values in these branches.
-                if (JC == 25) { if (IDG == 6 || IDG == 7) { DXA00 = 1.04; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=22mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.04$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=22mm, 箍筋直径=6mm, αspt=1.04"); }
-                                else if (IDG >= 8) { DXA00 = 1.02; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=22mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.02$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=22mm, 箍筋直径≥8mm, αspt=1.02"); }
+                // A cover between the listed values takes the column of the next smaller one.
+                // Cover below 25 leaves α_spt at 0. The stirrup code 7, printed as 6.5 mm, takes
+                // the 6 mm values in these branches.
+                if (JC >= 25 && JC < 30) { if (IDG == 6 || IDG == 7) { DXA00 = 1.04; sw.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=22mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.04$\\"); sw1.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=22mm, 箍筋直径=6mm, αspt=1.04"); }
+                                else if (IDG >= 8) { DXA00 = 1.02; sw.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=22mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.02$\\"); sw1.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=22mm, 箍筋直径≥8mm, αspt=1.02"); }
                               }
-                else if (JC == 30) { if (IDG == 6 || IDG == 7) { DXA00 = 1.02; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=22mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.02$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=22mm, 箍筋直径=6mm, αspt=1.02"); }
-                                else if (IDG >= 8) { DXA00 = 1.00; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=22mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.00$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=22mm, 箍筋直径≥8mm, αspt=1.00"); }
+                else if (JC >= 30 && JC < 35) { if (IDG == 6 || IDG == 7) { DXA00 = 1.02; sw.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=22mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.02$\\"); sw1.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=22mm, 箍筋直径=6mm, αspt=1.02"); }
+                                else if (IDG >= 8) { DXA00 = 1.00; sw.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=22mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.00$\\"); sw1.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=22mm, 箍筋直径≥8mm, αspt=1.00"); }
                                    }
                 else if (JC >= 35) { DXA00 = 1.00; sw.WriteLine(@"\hspace{2em}保护层c≥35mm,\ 植筋直径=22mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.00$\\"); sw1.WriteLine(" 保护层c≥35mm, 植筋直径=22mm, 箍筋直径≥6mm, αspt=1.00"); }
             }
 
             else if (JD == 25)
             {
-                if (JC == 25) { if (IDG == 6 || IDG == 7) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=25mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.10$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=25mm, 箍筋直径=6mm, αspt=1.10"); }
-                                else if (IDG >= 8) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=25mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=25mm, 箍筋直径≥8mm, αspt=1.05"); }
+                if (JC >= 25 && JC < 30) { if (IDG == 6 || IDG == 7) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=25mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.10$\\"); sw1.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=25mm, 箍筋直径=6mm, αspt=1.10"); }
+                                else if (IDG >= 8) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=25mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=25mm, 箍筋直径≥8mm, αspt=1.05"); }
                               }
-                else if (JC == 30) { if (IDG == 6 || IDG == 7) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=25mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=25mm, 箍筋直径=6mm, αspt=1.05"); }
-                                else if(IDG >= 8 ) { DXA00 = 1.00; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=25mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.00$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=25mm, 箍筋直径≥8mm, αspt=1.00"); }
+                else if (JC >= 30 && JC < 35) { if (IDG == 6 || IDG == 7) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=25mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=25mm, 箍筋直径=6mm, αspt=1.05"); }
+                                else if(IDG >= 8 ) { DXA00 = 1.00; sw.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=25mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.00$\\"); sw1.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=25mm, 箍筋直径≥8mm, αspt=1.00"); }
                                    }
                 else if (JC >= 35) { DXA00 = 1.00; sw.WriteLine(@"\hspace{2em}保护层c≥35mm,\ 植筋直径=25mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.00$\\"); sw1.WriteLine(" 保护层c≥35mm, 植筋直径=25mm, 箍筋直径≥6mm, αspt=1.00"); }
             }
 
             else if (JD == 28)
             {
-                if (JC == 25) { if (IDG == 6 || IDG == 7) { DXA00 = 1.17; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=28mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.17$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=28mm, 箍筋直径=6mm, αspt=1.17");
+                if (JC >= 25 && JC < 30) { if (IDG == 6 || IDG == 7) { DXA00 = 1.17; sw.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=28mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.17$\\"); sw1.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=28mm, 箍筋直径=6mm, αspt=1.17");
                     }
-                    else if (IDG >= 8) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=28mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.10$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=28mm, 箍筋直径≥8mm, αspt=1.10"); }
+                    else if (IDG >= 8) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=28mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.10$\\"); sw1.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=28mm, 箍筋直径≥8mm, αspt=1.10"); }
                 }
-                else if (JC == 30)
+                else if (JC >= 30 && JC < 35)
                 { 
-                    if (IDG == 6 || IDG == 7) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=28mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.10$\\");sw1.WriteLine(" 保护层c=30mm, 植筋直径=28mm, 箍筋直径=6mm, αspt=1.10"); }
+                    if (IDG == 6 || IDG == 7) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=28mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.10$\\");sw1.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=28mm, 箍筋直径=6mm, αspt=1.10"); }
                     
-                    else if (IDG >= 8) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=28mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=28mm, 箍筋直径≥8mm, αspt=1.05"); }
+                    else if (IDG >= 8) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=28mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=28mm, 箍筋直径≥8mm, αspt=1.05"); }
                 }
-                else if (JC == 35) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层c=35mm,\ 植筋直径=28mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层c=35mm, 植筋直径=28mm, 箍筋直径≥6mm, αspt=1.05"); }
+                else if (JC >= 35 && JC < 40) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层$35mm\leq c<40mm$,\ 植筋直径=28mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层35mm≤c<40mm, 植筋直径=28mm, 箍筋直径≥6mm, αspt=1.05"); }
                 else if (JC >= 40) { DXA00 = 1.02; sw.WriteLine(@"\hspace{2em}保护层c≥40mm,\ 植筋直径=28mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.02$\\"); sw1.WriteLine(" 保护层c≥40mm, 植筋直径=28mm, 箍筋直径≥6mm, αspt=1.02"); }
             }
 
             else if (JD == 32)
             {
-                if (JC == 25)
+                if (JC >= 25 && JC < 30)
                 {
                     if (IDG == 6 || IDG == 7)
                     {
-                        DXA00 = 1.25; sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=32mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.25$\\"); sw1.WriteLine(" 保护层c=25mm, 植筋直径=32mm, 箍筋直径=6mm, αspt=1.25");
+                        DXA00 = 1.25; sw.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=32mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.25$\\"); sw1.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=32mm, 箍筋直径=6mm, αspt=1.25");
                     }
                     else if (IDG >= 8)
                     {
                         DXA00 = 1.15;
-                        sw.WriteLine(@"\hspace{2em}保护层c=25mm,\ 植筋直径=32mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.15$\\");
-                        sw1.WriteLine(" 保护层c=25mm, 植筋直径=32mm, 箍筋直径≥8mm, αspt=1.15");
+                        sw.WriteLine(@"\hspace{2em}保护层$25mm\leq c<30mm$,\ 植筋直径=32mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.15$\\");
+                        sw1.WriteLine(" 保护层25mm≤c<30mm, 植筋直径=32mm, 箍筋直径≥8mm, αspt=1.15");
                     }
                 }
-                else if (JC == 30)
+                else if (JC >= 30 && JC < 35)
                 {
-                    if (IDG == 6 || IDG == 7) { DXA00 = 1.15; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=32mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.15$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=32mm, 箍筋直径=6mm, αspt=1.15"); }
+                    if (IDG == 6 || IDG == 7) { DXA00 = 1.15; sw.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=32mm,\ 箍筋直径=6mm,\ $\alpha_{spt}=1.15$\\"); sw1.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=32mm, 箍筋直径=6mm, αspt=1.15"); }
                     
-                    else if (IDG >= 8) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层c=30mm,\ 植筋直径=32mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.10$\\"); sw1.WriteLine(" 保护层c=30mm, 植筋直径=32mm, 箍筋直径≥8mm, αspt=1.10"); }
+                    else if (IDG >= 8) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层$30mm\leq c<35mm$,\ 植筋直径=32mm,\ 箍筋直径≥8mm,\ $\alpha_{spt}=1.10$\\"); sw1.WriteLine(" 保护层30mm≤c<35mm, 植筋直径=32mm, 箍筋直径≥8mm, αspt=1.10"); }
                 }
-                else if (JC == 35) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层c=35mm,\ 植筋直径=32mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.10$\\"); sw1.WriteLine(" 保护层c=35mm, 植筋直径=32mm, 箍筋直径≥6mm, αspt=1.10"); }
+                else if (JC >= 35 && JC < 40) { DXA00 = 1.10; sw.WriteLine(@"\hspace{2em}保护层$35mm\leq c<40mm$,\ 植筋直径=32mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.10$\\"); sw1.WriteLine(" 保护层35mm≤c<40mm, 植筋直径=32mm, 箍筋直径≥6mm, αspt=1.10"); }
                 else if (JC >= 40) { DXA00 = 1.05; sw.WriteLine(@"\hspace{2em}保护层c≥40mm,\ 植筋直径=32mm,\ 箍筋直径≥6mm,\ $\alpha_{spt}=1.05$\\"); sw1.WriteLine(" 保护层c≥40mm, 植筋直径=32mm, 箍筋直径≥6mm, αspt=1.05"); }
             }
             sw.WriteLine(@"确定植筋用胶粘剂的粘结抗剪强度设计值,\ 查GB50367-2013表15.2.4\\");

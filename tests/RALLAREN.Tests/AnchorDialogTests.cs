@@ -132,6 +132,8 @@ public class AnchorDialogTests
             // HRB400 d=20: 330×314.16 N; l_d = 1.1×0.2×20×330/4.5.
             Assert.Equal("N^b_t= 103.7kN, Ld=   323mm", Compute<RALLAREN607>(607, title, "植筋长度及力计算.OUT"));
             Assert.Equal("N^b_t= 162.0kN, Ld=   454mm", Compute<RALLAREN607>(607, title, "植筋长度及力计算.OUT", ("comboBox3", "25")));
+            // A 28 mm cover takes the 25 mm column: α_spt = 1.05, l_d = 1.1×0.2×1.05×25×330/4.0.
+            Assert.Equal("N^b_t= 162.0kN, Ld=   476mm", Compute<RALLAREN607>(607, title, "植筋长度及力计算.OUT", ("comboBox3", "25"), ("textBox4", "28")));
             // A 6.5 mm stirrup takes the 6 mm row of α_spt, as d = 22 with a 6 mm stirrup gives.
             Assert.Equal("N^b_t= 125.4kN, Ld=   407mm", Compute<RALLAREN607>(607, title, "植筋长度及力计算.OUT", ("comboBox3", "22"), ("comboBox4", "6.5")));
             Rejects<RALLAREN607>(607, ("textBox5", "0"));
