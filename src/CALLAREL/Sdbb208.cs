@@ -1685,6 +1685,46 @@ if(n==1&&IJ==0&&x==0&& I==0)
 
                     }
 
+                    else if (n == 1 && IJ == 0 && x == 1 && I == 0)
+
+                    {
+
+                        TXT = string.Format("σ'c，σp不满足要求！Mu≥γ0×Md={0,7:F1}kN·m，满足要求。", GAM0 * SM1);
+
+                    }
+
+                    else if (n == 1 && IJ == 0 && x == 0 && I == 1)
+
+                    {
+
+                        TXT = string.Format("σ'c，σs不满足要求！Mu≥γ0×Md={0,7:F1}kN·m，满足要求。", GAM0 * SM1);
+
+                    }
+
+                    else if (n == 1 && IJ == 0 && x == 1 && I == 1)
+
+                    {
+
+                        TXT = string.Format("σ'c，σp，σs不满足要求！Mu≥γ0×Md={0,7:F1}kN·m，满足要求。", GAM0 * SM1);
+
+                    }
+
+                    else if (n == 1 && IJ == 1 && x == 0 && I == 1)
+
+                    {
+
+                        TXT = string.Format("σ'c，σn，σs不满足要求！Mu≥γ0×Md={0,7:F1}kN·m，满足要求。", GAM0 * SM1);
+
+                    }
+
+                    else if (n == 0 && IJ == 0 && x == 1 && I == 1)
+
+                    {
+
+                        TXT = string.Format("σp，σs不满足要求！Mu≥γ0×Md={0,7:F1}kN·m，满足要求。", GAM0 * SM1);
+
+                    }
+
                     else
 
                     {

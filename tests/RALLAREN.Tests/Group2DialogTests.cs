@@ -156,6 +156,14 @@ public class Group2DialogTests
         });
     }
 
+    [Fact]
+    public void Check208NamesEveryFailedStressCheckWhenMuSuffices()
+    {
+        // A C20 beam: σ'c = 7.8 > 6.7 MPa and σp = 1271.4 > 1209.0 MPa both fail while Mu ≥ γ0·Md.
+        Ui.Run(() => Assert.Equal("σ'c，σp不满足要求！Mu≥γ0×Md= 2800.0kN·m，满足要求。", Calculate<RALLAREN208>(208, T208, "PC梁增高粘钢复核",
+            ("comboBox1", "C20"), ("textBox15", "20"), ("comboBox5", "Q420"), ("textBox22", "1000"))));
+    }
+
     /// <summary>One harmless mistake per dialog: the error shows and nothing is written.</summary>
     [Theory]
     [InlineData(201, "textBox4", "40")]     // b below 50 mm
