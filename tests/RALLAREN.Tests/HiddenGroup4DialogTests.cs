@@ -142,13 +142,15 @@ public class HiddenGroup4DialogTests
             Assert.Equal((0.8 * 0.0033 * h0 / x - 0.0033 - eps0) / (fsp / 206000.0), psi, 2);
         });
 
-    /// <summary>L250×22: i_x = 76.9 mm and z_0 = 70.0 mm, so a_a = z_0 − t = 48.0 mm.</summary>
+    /// <summary>L250×22: i_x = 76.9 mm and z_0 = 70.0 mm, so a_a = z_0 − t = 48.0 mm; L60×8 has its own i_x and z_0.</summary>
     [Fact]
     public void AngleBeamTakesTheAngleDataFromTheTable() =>
         Ui.Run(() =>
         {
             Calculate<CALLAREL405>(413, AngleBeam, ("comboBox3", "L250×22"));
             Assert.Contains(@"i_x=76.9mm,\ z_0=70.0mm,\ a_a= 48.0mm", Ui.Report(Ui.Project + StaticParameter.NMGA));
+            Calculate<CALLAREL405>(413, AngleBeam, ("comboBox3", "L60×8"));
+            Assert.Contains(@"L60×8,\ $A_{p1}=902mm^2,\ i_x=18.1mm,\ z_0=17.8mm,\ a_a=  9.8mm", Ui.Report(Ui.Project + StaticParameter.NMGA));
         });
 
     [Fact]
