@@ -283,9 +283,6 @@ namespace RalreLor{
                 sw8To9.WriteLine("$A=0.5f_{{cc}}b_2=0.5\\times{0,5:f2}\\times{1,4}={2,9:f0}$\\\\[9pt]", FFCC, IB2, AA);
                 double BB = FFCC * IB2 * (ES - H00);
                 sw8To9.WriteLine("$B=f_{{cc}}b_2(e_s-h_{{00}})={0,5:f2}\\times{1,4}\\times({2,8:f1}-{3,8:f1})={4,11:f0}$\\\\[9pt]", FFCC, IB2, ES, H00, BB);
-                // Lever arm between the two layers of new steel. It is used only when the stresses
-                // are recomputed in the KEY ≥ 2 branch.
-                double ZS = IH2 - IA - IA;
                 sw8To9.WriteLine("$C=\\alpha_sf'_{sd2}A'_{s2}(e_s-h_{02}+a'_{s2})+f'_{sd1}A'_{s1}(e_s-h_{02}+h'_c+a'_{s1})$\\\\[9pt]");
                 sw8To9.WriteLine("\\indent$+\\epsilon_{cu}[\\alpha_sA_{s2}E_{s2}e_s+A_{s1}E_{s1}(e_s-a_{s1}-h_c+a_{s2})]$\\\\[9pt]");
 
@@ -497,12 +494,12 @@ namespace RalreLor{
                     else
                     {
                         sw8To9.WriteLine("钢筋应力与上次求出的不同，重新计算\\\\[9pt]");
-                        sw8To9.WriteLine("$C=N(e-h_0+a)+(h_0-a')(f'_{y0}A'_{s0}-0.9\\sigma_sA_s-\\sigma_{s0}A_{s0})$\\\\[9pt]");
-                        sw8To9.WriteLine("\\indent$-(h_0-a'_0)f'_{y0}A'_{s0}+\\sigma_{s0}(a_0-a)A_{s0}$\\\\[9pt]");
-                        DD = 1000.0 * ZL * (ES - ZS) + ZS * (FY0 * AS1B - 0.9 * SIGS2 * AS - SIGS1 * AS1) - (IH02 - IA1B) * FY0 * AS1B + SIGS1 * (IA1 - IA) * AS1;
-                        sw8To9.WriteLine("$={0,11:f0}\\times({1,7:f1}-{2,4}+{3,3})$\\\\[9pt]", 1000.0 * ZL, ES, IH2 - IA, IA);
-                        sw8To9.WriteLine("$+({0,4}-{1,3})\\times({2,4:f0}\\times{3,7:f1}-0.9\\times{4,9:f1}\\times{5,7:f1}-{6,9:f1}\\times{7,7:f1})$\\\\[9pt]", IH2 - IA, IA, FY0, AS1B, SIGS2, AS, SIGS1, AS1);
-                        sw8To9.WriteLine("$-({0,4}-{1,3})\\times{2,4:f0}\\times{3,7:f1}+{4,7:f1}\\times({5,3}-{6,3})\\times{7,7:f1}={8,15:f0}$\\\\[9pt]", IH02, IA1B, FY0, AS1B, SIGS1, IA1, IA, AS1, DD);
+                        sw8To9.WriteLine("$C=f'_{sd1}A'_{s1}(e_s-h_{02}+h'_c+a'_{s1})+\\alpha_sf'_{sd2}A'_{s2}(e_s-h_{02}+a'_{s2})$\\\\[9pt]");
+                        sw8To9.WriteLine("$+\\sigma_{s1}A_{s1}(h_c+a_{s1}-a_{s2}-e_s)-\\alpha_s\\sigma_{s2}A_{s2}e_s$\\\\[9pt]");
+                        DD = FY0 * AS1B * (ES - IH2 + IA1B + IA + n) + 0.9 * FYB * AS * (ES - IH02 + IA) + SIGS1 * AS1 * (n + IA1 - IA - ES) - 0.9 * SIGS2 * AS * ES;
+                        sw8To9.WriteLine("$={0,5:f0}\\times{1,7:f1}\\times({2,7:f1}-{3,4}+{4,3}+{5,3})+0.9\\times{6,5:f0}\\times{7,7:f1}\\times({8,7:f1}-{9,4}+{10,3})$\\\\[9pt]", FY0, AS1B, ES, IH02, n, IA1B, FYB, AS, ES, IH02, IA);
+                        sw8To9.WriteLine("$+{0,7:f1}\\times{1,7:f1}\\times({2,4}+{3,3}-{4,3}-{5,8:f1})-0.9\\times{6,7:f1}\\times{7,7:f1}\\times{8,7:f1}$\\\\[9pt]", SIGS1, AS1, n, IA1, IA, ES, SIGS2, AS, ES);
+                        sw8To9.WriteLine("$={0,15:f0}$\\\\[9pt]", DD);
                         DD = DD / AA;
                         sw8To9.WriteLine("规一化得$A=1,\\ B={0,8:f1},\\ C={1,12:f1}$\\\\[9pt]", BB, DD);
                         DD = BB * BB - 4.0 * DD;
@@ -510,7 +507,7 @@ namespace RalreLor{
                         if (DD > 0)
                         {
                             x = (-BB + Math.Sqrt(DD)) / 2.0;
-                            sw8To9.WriteLine("由GB50367式(5.4.2-1),\\ 式(5.4.2-2)得$x={0,7:f1}mm$\\\\[9pt]", x);
+                            sw8To9.WriteLine("由CJJ/T239-2016式(5.3.2-1),\\ 式(5.3.2-2)得$x={0,7:f1}mm$\\\\[9pt]", x);
                         }
                         else
                         {

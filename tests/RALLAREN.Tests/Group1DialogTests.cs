@@ -179,16 +179,19 @@ public class Group1DialogTests
 
     /// <summary>
     /// With As1 = 3200 mm², N = 600 kN and M = 400 kN·m the old bars first yield, then stay elastic at
-    /// σs1 = 267.1 N/mm² after the second solve, so x is solved again with that σs1, as Nu takes it:
-    /// C = −109 745 506 (with the first σs1 = 280 it was −127 054 955).
+    /// σs1 = 267.1 N/mm² after the second solve, so x is solved again from the first equation with that
+    /// σs1, as Nu takes it: C = −704 122 414 (with the first σs1 = 280 it was −741 873 620), and x moves
+    /// only from 233.5 to 223.3 mm, so Nu stays near 477 kN.
     /// </summary>
     [Fact]
     public void EccentricColumnResolvesXWithTheNewStresses()
     {
-        Calculate<RALLAREN108>(108, T108, "增截面偏压柱复核", ("textBox12", "3200"), ("textBox15", "600"), ("textBox16", "400"));
+        var line = Calculate<RALLAREN108>(108, T108, "增截面偏压柱复核", ("textBox12", "3200"), ("textBox15", "600"), ("textBox16", "400")).line;
         var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
         Assert.Contains(@"再次确定作用力远侧钢筋应力$\sigma_{s2}= 330.0,\ \sigma_{s1}= 267.1N/mm^2$", report);
-        Assert.Matches(@"-\s*267\.1\\times 3200\.0\)\$\\\\\[9pt\]\s*\$-.*=\s*-109745506\$", report);
+        Assert.Matches(@"\+\s*267\.1\\times 3200\.0\\times.*\s*\$=\s*-704122414\$", report);
+        Assert.StartsWith("x= 223.3mm", line.Trim());
+        Assert.InRange(Kn(line), 470, 485);
     }
 
     [Fact]
