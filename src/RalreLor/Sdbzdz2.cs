@@ -184,10 +184,10 @@ namespace RalreLor
                         // uac is in N·mm. Dividing by 10^6 gives kN·m, e.g. 1.5e9 N·mm prints as
                         // 1500.00 kN·m.
                         uac = fcc * IB * uab * (a - A1 - uab / 2) - fs1 * AS1 * (IHCB + A1B - A1);
-                        tp2.WriteLine(" γ0×Md=Fcd×B×(h02-x/2)-Fsd1×As1×(Hc+as1-as2)={0,9:F2}kN-m", uac / 1000000);
-                        tp1.WriteLine(@"$\gamma_0M_d=f_{cc}bx(h_{02}-x/2)-f_{sd1}A_{s1}(h_{c}+a_{s1}-a_{s2})$\\[9pt]");
+                        tp2.WriteLine(" γ0×Md=Fcd×B×(h00-x/2)-Fsd1×As1×(Hc+as1-as2)={0,9:F2}kN-m", uac / 1000000);
+                        tp1.WriteLine(@"$\gamma_0M_d=f_{cc}bx(h_{00}-x/2)-f_{sd1}A_{s1}(h_{c}+a_{s1}-a_{s2})$\\[9pt]");
                         tp1.WriteLine(@"\indent$={0,4:F1}\times{1,4}\times{2,7:F1}\times({3,7:F1}-{4,7:F1}/2)-{5,4:F0}\times{6,7:F1}\times({7,4}+{8,5:F1}-{9,5:F1})$\\[9pt]",
-                                        fcc, IB, uab, h02, uab, fs1, AS1, IHCB, A1B, A1);
+                                        fcc, IB, uab, af, uab, fs1, AS1, IHCB, A1B, A1);
                         tp1.WriteLine(@"\indent$={0,9:F2}kN\bullet m$\\[9pt]", uac / 1000000);
                     }
                     else
@@ -195,9 +195,9 @@ namespace RalreLor
                         tp1.WriteLine(@"且$x\geq 2a'_{{s1}}=2\times{0,3}={1,4}mm$\\[9pt]", IA2B, 2 * IA2B);
                         uac = fcc * IB * uab * (a - A1 - uab / 2) + fs1b * AS1B * (a - A1 - IA2B) - fs1 * AS1 * (IHCB + A1B - A1);
                         tp2.WriteLine(" γ0×Md=0.9Fy×As×(h0-x/2)+Fy0×As1×(h01-x/2)+F'y0×A's1×(x/2-a')={0,9:F2}kN-m", uac / 1000000);
-                        tp1.WriteLine(@"$\gamma_0M_d=f_cbx(h_{02}-x/2)+f'_{sd1}A'_{s1}(h_{02}-a'_{s1})-f_{sd1}A_{s1}(h_c+a_{s1}-a_{s2})$\\[9pt]");
+                        tp1.WriteLine(@"$\gamma_0M_d=f_{cc}bx(h_{00}-x/2)+f'_{sd1}A'_{s1}(h_{00}-a'_{s2})-f_{sd1}A_{s1}(h_c+a_{s1}-a_{s2})$\\[9pt]");
                         tp1.WriteLine(@"\indent$={0,4:F1}\times{1,4}\times{2,7:F1}\times({3,7:F1}-{4,7:F1}/2)+{5,4:F0}\times{6,7:F1}\times({7,7:F1}-{8,3})$\\[9pt]",
-                                        fcc, IB, uab, h02, uab, fs1b, AS1B, h02, IA2B);
+                                        fcc, IB, uab, af, uab, fs1b, AS1B, af, IA2B);
                         tp1.WriteLine(@"\indent$-{0,4:F0}\times{1,7:F1}\times({2,4}+{3,5:F1}-{4,5:F1})={5,9:F2}kN\bullet m$\\[9pt]",
                                         fs1, AS1, IHCB, A1B, A1, uac / 1000000);
                     }
@@ -370,7 +370,7 @@ namespace RalreLor
                     if (AS1B > 0)
                     {
                         tp1.WriteLine(@"$\gamma_0M_d=f_{cc}[bx(h_{02}-0.5x)+(b'_f-b)h'_{f2}(h_{02}-0.5h'_{f2})]$\\[9pt]");
-                        tp1.WriteLine(@"\indent$+f'_{sd1}A'_{s1}(h_{02}-a'_{s1})-f_{sd1}A_{s1}(h_c+a_{s1}-a_{s2})$\\[9pt]");
+                        tp1.WriteLine(@"\indent$+f'_{sd1}A'_{s1}(h_{00}-a'_{s2})-f_{sd1}A_{s1}(h_c+a_{s1}-a_{s2})$\\[9pt]");
                     }
                     else
                     {
@@ -381,7 +381,7 @@ namespace RalreLor
                     if (AS1B > 0)
                     {
                         tp1.WriteLine(@"\indent$+{0,4:F0}\times{1,7:F1}\times({2,7:F1}-{3,3})-{4,4:F0}\times{5,7:F1}\times({6,4}+{7,5:F1}-{8,5:F1})={9,9:F2}kN\bullet m$\\[9pt]",
-                                fs1b, AS1B, h02, IA2B, fs1, AS1, IHCB, A1B, A1, uac / 1000000);
+                                fs1b, AS1B, af, IA2B, fs1, AS1, IHCB, A1B, A1, uac / 1000000);
                     }
                     else
                     {

@@ -124,6 +124,22 @@ public class Group1DialogTests
         Assert.Equal(607.69, Kn(Calculate<RALLAREN101>(102, T102, "受压区增大梁复核", ("textBox6", "600"), ("textBox7", "100"), ("comboBox3", "400"),
             ("textBox12", "50"), ("textBox14", "4000"), ("textBox17", "0")).line), 2);
 
+    /// <summary>
+    /// A flanged beam with x past h'f2 and a_s1 = 60 mm ≠ a's2 = 40 mm: the old compression bars' lever
+    /// is computed as h00 − a's2 = 640 − 40 mm, and the report prints those numbers, not h02 − a's2; so
+    /// does a rectangular beam, whose concrete lever is computed and printed as h00 − x/2.
+    /// </summary>
+    [Fact]
+    public void CompressionSideEnlargementPrintsTheWebLeverItComputes()
+    {
+        Calculate<RALLAREN101>(102, T102, "受压区增大梁复核", ("textBox6", "600"), ("textBox7", "100"), ("textBox8", "60"), ("textBox14", "9000"));
+        var report = Ui.Report(Ui.Project + StaticParameter.NMGA);
+        Assert.Contains(@"$x>h'_{f2}$", report);
+        Assert.Contains(@"\indent$+ 280\times  402.0\times(  640.0- 40)", report);
+        Calculate<RALLAREN101>(102, T102, "受压区增大梁复核", ("textBox8", "60"), ("textBox14", "2281"));
+        Assert.Contains(@"\times(  640.0-  115.5/2)+ 280\times  402.0\times(  640.0- 40)", Ui.Report(Ui.Project + StaticParameter.NMGA));
+    }
+
     [Fact]
     public void BothSidesEnlargementMomentGrowsWithTheAddedTensionBars() =>
         Assert.True(Rise<RALLAREN103>(103, T103, "拉压区增大梁复核", "x=", ("textBox15", "800", "1600")) > 0);
