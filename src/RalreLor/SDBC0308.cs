@@ -298,8 +298,8 @@ namespace RalreLor
                         swtemp9.WriteLine("$\\sigma_f=E_{{f}}\\epsilon_{{f}}={0,9:F0}\\times{1,8:F6}={2,8:F1}MPa$\\\\[9pt]", fiberModulus, fiberStrainLimit, fiberStress);
                     }
                     swtemp9.WriteLine("截面承载力为：\\\\[9pt]");
-                    // When x is below 2a'_s, capacity is not recomputed here and keeps the
-                    // unstrengthened value from the first check.
+                    // When x is below 2a'_s, moments are taken about the compression steel, as in
+                    // the first check, with the fibre force at h - a'_s.
                     if (x >= IAB + IAB)
                     {
                         swtemp9.WriteLine("$N_u=f_{sd}A_s+\\sigma_fA_f-f_{cd}bx-f'_{sd}A'_s$\\\\[9pt]");
@@ -309,17 +309,26 @@ namespace RalreLor
                         swtemp9.WriteLine("\\indent$={0,12:F0}N$\\\\[9pt]", capacity);
                         swtext8.WriteLine($" Nu=Fsd×As+σf×Af-Fcd×b×x-F'sd×A's={capacity,12:F0}N");
                     }
+                    else
+                    {
+                        swtemp9.WriteLine("$x<2a'_s$取$x=2a'_s={0,3}mm$\\\\[9pt]", IAB + IAB);
+                        swtemp9.WriteLine("$N_u=\\frac{f_{sd}A_s(h_0-a'_s)+\\sigma_fA_f(h-a'_s)}{e'_s}$\\\\[9pt]");
+                        capacity = (fsd * AS * (h0 - IAB) + fiberStress * fiberArea * (IH - IAB)) / esPrime;
+                        swtemp9.WriteLine("\\indent$=\\frac{{{0,4:F0}\\times{1,7:F1}\\times({2,7:F1}-{3,3})+{4,9:F1}\\times{5,7:F1}\\times({6,4}-{7,3})}}{{{8,8:F1} }}={9,12:F0}N$\\\\[9pt]", fsd, AS, h0, IAB,
+                                                                        fiberStress, fiberArea, IH, IAB, esPrime, capacity);
+                        swtext8.WriteLine($" Nu=[Fsd×As×(h0-a's)+σf×Af×(h-a's)]/e's={capacity,12:F0}N");
+                    }
 
                     // capacity is in N and ZD2 in kN.
-                    if (0.001 * capacity >= ZD2)
+                    if (0.001 * capacity >= GAM0 * ZD2)
                     {
-                        swtemp9.WriteLine("大偏心受拉, 承载力$N_u={0,7:F2}kN\\ge N_{{d2}}$满足要求。\\\\[9pt]", 0.001 * capacity);
+                        swtemp9.WriteLine("大偏心受拉, 承载力$N_u={0,7:F2}kN\\ge \\gamma_0N_{{d2}}$满足要求。\\\\[9pt]", 0.001 * capacity);
                         swtext8.WriteLine($" 大偏心受拉, 承载力Nu={0.001 * capacity,7:F2}kN满足要求");
                         result = string.Format("大偏心受拉, 承载力Nu={0,7:F2}kN满足要求", 0.001 * capacity);
                     }
                     else
                     {
-                        swtemp9.WriteLine("大偏心受拉, 承载力$N_u={0,7:F2}kN<N_{{d2}}$不满足要求。\\\\[9pt]", 0.001 * capacity);
+                        swtemp9.WriteLine("大偏心受拉, 承载力$N_u={0,7:F2}kN<\\gamma_0N_{{d2}}$不满足要求。\\\\[9pt]", 0.001 * capacity);
                         swtext8.WriteLine($" 大偏心受拉, 承载力Nu={0.001 * capacity,7:F2}kN不满足要求");
                         result = string.Format("大偏心受拉, 承载力Nu={0,7:F2}kN不满足要求", 0.001 * capacity);
                     }

@@ -470,16 +470,16 @@ namespace RalreLor
                 sw.WriteLine("\\indent$={0,5:F1}\\times{1,4}\\times{2,7:F1}+{3,4:F0}\\times{4,7:F1}-{5,4:F0}\\times{6,7:F1}-{7,7:F1}\\times{8,8:F1}$\\\\[9pt]", fsd, IB, XJC, FY0, ASB, FY0, AS, sigmaf, aff);
                 sw.WriteLine("\\indent$={0,12:F0}N$\\\\[9pt]", M4);
                 // M4 is in N and ZD2 in kN, so M4 is scaled by 0.001 before the comparison.
-                if ((0.001 * M4) >= ZD2)
+                if ((0.001 * M4) >= GAM0 * ZD2)
                 {
 
-                    sw.WriteLine("大偏心受压, 承载力$N_u={0,7:F2}kN\\ge N_{{d2}}$满足要求。\\\\[9pt]", 0.001 * M4);
+                    sw.WriteLine("大偏心受压, 承载力$N_u={0,7:F2}kN\\ge \\gamma_0N_{{d2}}$满足要求。\\\\[9pt]", 0.001 * M4);
                     m1.WriteLine(" 大偏心受压, 承载力Nu={0,7:F2}kN满足要求", 0.001 * M4);
                     sjc = string.Format("大偏心受压, 承载力Nu={0,7:F2}kN满足要求", 0.001 * M4);
                 }
                 else
                 {
-                    sw.WriteLine("大偏心受压, 承载力$N_u={0,7:F2}kN<N_{{d2}}$不满足要求。\\\\[9pt]", 0.001 * M4);
+                    sw.WriteLine("大偏心受压, 承载力$N_u={0,7:F2}kN<\\gamma_0N_{{d2}}$不满足要求。\\\\[9pt]", 0.001 * M4);
                     m1.WriteLine(" 大偏心受压, 承载力Nu={0,7:F2}kN不满足要求", 0.001 * M4);
                     sjc = string.Format("大偏心受压, 承载力Nu={0,7:F2}kN不满足要求", 0.001 * M4);
                 }

@@ -12,7 +12,7 @@ namespace RalreLor
     /// beside Sdbc0308.SDBC0308. The strengthened capacity depends on the sheet area through the
     /// fibre strain, the reduction factor κm (n_f E_f t_f) and the depth x of the check's cubic, so
     /// the number of layers n_f is found by trial: n_f = 1, 2, … NFMAX, each verified by the check
-    /// itself, until N_u ≥ N_d. The report is the check of the layers found, titled as a design,
+    /// itself, until N_u ≥ γ0·N_d. The report is the check of the layers found, titled as a design,
     /// followed by the trials and the result. Units as the checks: mm, kN, kN·m.
     /// </summary>
     public class Sdbc0305D
@@ -23,19 +23,19 @@ namespace RalreLor
         /// <summary>510: fibre sheets for a large-eccentric compression member (CJJ/T239-2016, as Sdbc0305.SDBC0305).</summary>
         public static void SDBC0305D(string NMGJ, int IA, int IAB, int IB, int IH, int IC0, int IS0, int KZY, int ISF, int JBF, int LH0, double GAM0, double AS, double ASB, double TF, double ZD1, double ZD2, double XM1, double XM2)
         {
-            DESIGN("粘纤维大偏压柱承载力复核", "粘纤维大偏压柱受拉边粘纤维加固设计", "受压", ZD2, JBF, TF,
+            DESIGN("粘纤维大偏压柱承载力复核", "粘纤维大偏压柱受拉边粘纤维加固设计", "受压", GAM0 * ZD2, JBF, TF,
                 NF => Sdbc0305.SDBC0305(NMGJ, IA, IAB, IB, IH, IC0, IS0, KZY, ISF, JBF, LH0, NF, GAM0, AS, ASB, TF, ZD1, ZD2, XM1, XM2));
         }
 
         /// <summary>512: fibre sheets for a large-eccentric tension member (CJJ/T239-2016, as Sdbc0308.SDBC0308).</summary>
         public static void SDBC0308D(string NMGJ, int IA, int IAB, int IB, int IH, int IC0, int IS0, int KZY, int ISF, int JBF, double GAM0, double AS, double ASB, double TF, double ZD1, double ZD2, double XM1, double XM2)
         {
-            DESIGN("粘纤维大偏拉柱承载力复核", "粘纤维大偏拉柱受拉边粘纤维加固设计", "受拉", ZD2, JBF, TF,
+            DESIGN("粘纤维大偏拉柱承载力复核", "粘纤维大偏拉柱受拉边粘纤维加固设计", "受拉", GAM0 * ZD2, JBF, TF,
                 NF => Sdbc0308.SDBC0308(NMGJ, IA, IAB, IB, IH, IC0, IS0, KZY, ISF, JBF, NF, GAM0, AS, ASB, TF, ZD1, ZD2, XM1, XM2));
         }
 
         /// <summary>
-        /// Runs the check for n_f = 1 … NFMAX and stops at the first that carries N_d. When the
+        /// Runs the check for n_f = 1 … NFMAX and stops at the first that carries γ0·N_d. When the
         /// check ends before the strengthened section (original member adequate, small
         /// eccentricity), its verdict is the design's. The last check's temp9.tex and text8.tex
         /// become the design report, with the design title and a result section added.
@@ -60,13 +60,13 @@ namespace RalreLor
                 double NU = double.Parse(m.Groups[1].Value);
                 double AF = NF * JBF * TF;
                 bool ok = m.Groups[2].Value == "";
-                trials.Add(string.Format("$n_f={0,2},\\ A_f=n_fb_ft_f={0,2}\\times{1,4}\\times{2,5:F3}={3,7:F1}mm^2,\\ N_u={4,9:F2}kN{5}N_d={6,9:F2}kN$\\\\[9pt]",
+                trials.Add(string.Format("$n_f={0,2},\\ A_f=n_fb_ft_f={0,2}\\times{1,4}\\times{2,5:F3}={3,7:F1}mm^2,\\ N_u={4,9:F2}kN{5}\\gamma_0N_d={6,9:F2}kN$\\\\[9pt]",
                     NF, JBF, TF, AF, NU, ok ? "\\geq " : "<", ZD2));
-                briefs.Add(string.Format(" nf={0,2}, Af=nf×bf×tf={1,7:F1}mm^2, Nu={2,9:F2}kN{3}Nd={4,9:F2}kN", NF, AF, NU, ok ? "≥" : "<", ZD2));
+                briefs.Add(string.Format(" nf={0,2}, Af=nf×bf×tf={1,7:F1}mm^2, Nu={2,9:F2}kN{3}γ0×Nd={4,9:F2}kN", NF, AF, NU, ok ? "≥" : "<", ZD2));
                 if (ok)
                 {
-                    result = string.Format("需粘贴纤维布nf={0}层, Af={1,7:F1}mm^2, 大偏心{2}承载力Nu={3,7:F2}kN≥Nd", NF, AF, kind, NU);
-                    tex = string.Format("需粘贴纤维布$n_f={0}$层,\\ $A_f={1,7:F1}mm^2$,\\ 大偏心{2}承载力$N_u={3,7:F2}kN\\geq N_d$。", NF, AF, kind, NU);
+                    result = string.Format("需粘贴纤维布nf={0}层, Af={1,7:F1}mm^2, 大偏心{2}承载力Nu={3,7:F2}kN≥γ0×Nd", NF, AF, kind, NU);
+                    tex = string.Format("需粘贴纤维布$n_f={0}$层,\\ $A_f={1,7:F1}mm^2$,\\ 大偏心{2}承载力$N_u={3,7:F2}kN\\geq \\gamma_0N_d$。", NF, AF, kind, NU);
                     break;
                 }
             }

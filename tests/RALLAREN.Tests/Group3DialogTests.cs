@@ -152,6 +152,26 @@ public class Group3DialogTests
         var lines = Computes<RALLAREN307>(307, Title307, "大偏压粘纤维复核", "numericUpDown1", "1", "3");
         Assert.StartsWith("大偏心受压, 承载力Nu=", lines[0]);
         Assert.True(Number(lines[1], "Nu") > Number(lines[0], "Nu"), string.Join(" / ", lines));
+        // Nu = 850.13 kN carries Nd = 800 kN, but not γ0·Nd = 880 kN.
+        Assert.Equal(new[] { "满足要求", "不满足要求" }, PassesOnlyWithoutTheImportanceFactor(307, Title307, ("textBox15", "800"), ("textBox16", "400")));
+    }
+
+    /// <summary>Runs the strengthened check with γ0 = 1.0 and 1.1 and returns the verdict that ends each result line.</summary>
+    private static string[] PassesOnlyWithoutTheImportanceFactor(int keyid, string title, params (string, string)[] inputs)
+    {
+        var verdicts = new List<string>();
+        Ui.Run(() =>
+        {
+            var form = Ui.Open<RALLAREN307>(keyid, title);
+            Ui.Fill(form, inputs);
+            foreach (var gam0 in new[] { "1.0", "1.1" })
+            {
+                Ui.Fill(form, ("comboBox5", gam0));
+                Ui.Click(form);
+                verdicts.Add(Regex.Match(Ui.Get<TextBox>(form, "textBox2").Text, "kN(不?满足要求)$").Groups[1].Value);
+            }
+        });
+        return verdicts.ToArray();
     }
 
     /// <summary>The cracked centroid takes the bars as the area A01 and I_cr do: y' = [0.5b·x1² + (αEs − 1)A's·a's + αEs·As·h0]/A01.</summary>
@@ -171,9 +191,9 @@ public class Group3DialogTests
         });
 
     /// <summary>
-    /// 310 has no l0, and a failing large-eccentric check says so. With x &lt; 2a's the unstrengthened
-    /// capacity is taken about the compression steel, Nu = fsd·As·(h0 − a's)/e's, and the input
-    /// section lists the tension loads.
+    /// 310 has no l0, and a failing large-eccentric check says so. With x &lt; 2a's the capacity is
+    /// taken about the compression steel, Nu = fsd·As·(h0 − a's)/e's, and once strengthened with the
+    /// fibre force added at h − a's; the input section lists the tension loads.
     /// </summary>
     [Fact]
     public void EccentricTensionCheckGivesTheStrengthenedCapacity()
@@ -191,7 +211,11 @@ public class Group3DialogTests
             Assert.Contains("第一阶段轴心拉力设计值", report);
             // e0 = 500, e's = 500 + 600/2 − 40 = 760 mm; 330 × 1500 × (560 − 40)/760 = 338684 N.
             Assert.Matches(@"\{e'_s\}=\\frac.*=\s*338684N", report);
+            // σf·Af = 1680 × 66.8: (257400000 + 112224 × 560)/760 = 421376 N.
+            Assert.Equal(421.38, Number(Ui.Get<TextBox>(form, "textBox2").Text, "Nu"));
         });
+        Assert.Equal(new[] { "满足要求", "不满足要求" }, PassesOnlyWithoutTheImportanceFactor(310, Title310,
+            ("textBox8", "1500"), ("textBox9", "800"), ("textBox15", "400"), ("textBox16", "200")));
     }
 
     [Fact]
